@@ -1,0 +1,23 @@
+using System.Windows.Data;
+using ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities;
+
+namespace ALROREX.Infrastructure.Client.Utilities.Converters
+{
+    public class ACLRoleIdToDomainName_2 : IValueConverter
+    {
+        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // Looks up the role's domain; an unknown role gives an empty string rather than null.
+            if (value == null) return null;
+
+            // The bound value must be a boxed int or the cast throws.
+            int nRoleId = (int)value;
+            return ACLRoleIdToName_2.RoleIdToDomainName(nRoleId);
+        }
+
+        public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
+}

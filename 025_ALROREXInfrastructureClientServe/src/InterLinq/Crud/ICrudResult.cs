@@ -1,0 +1,8 @@
+namespace ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud
+{
+    public interface ICrudResult
+    {
+        bool Success { get; }
+        object Result { get; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.ServiceModel.Description;
+
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Net.Security;
+
+using ALROREX.Infrastructure.Extensions;
+using LZMA.Compression;
+
+namespace ALROREX.Infrastructure.ClientServerLib.Services.WCF
+{
+    public enum CompressionAlgorithm
+    {
+        Gzip,
+        SevenZip
+    }
+}

@@ -1,0 +1,20 @@
+using ALROREX.Infrastructure.DAL;
+using ALROREX.Infrastructure.DAL.FactoryClasses;
+
+namespace ALROREX.Infrastructure.DAL.HelperClasses
+{
+	/// <summary>Field Creation Class for entity Schema_ExtTable. </summary>
+	public class Schema_ExtTableFields
+	{
+		/// <summary>Returns an EntityField2 instance representing the ID_Schema_TableBase field.</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ID_Schema_TableBase { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)ALROREX.Infrastructure.DAL.FactoryClasses.EntityFieldFactory.Create(Schema_ExtTableFieldIndex.ID_Schema_TableBase); }}
+		/// <summary>Returns an EntityField2 instance representing the TableName field.</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TableName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)ALROREX.Infrastructure.DAL.FactoryClasses.EntityFieldFactory.Create(Schema_ExtTableFieldIndex.TableName); }}
+		/// <summary>Returns an EntityField2 instance representing the RowValidator field.</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 RowValidator { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)ALROREX.Infrastructure.DAL.FactoryClasses.EntityFieldFactory.Create(Schema_ExtTableFieldIndex.RowValidator); }}
+		/// <summary>Returns an EntityField2 instance representing the ID field.</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ID { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)ALROREX.Infrastructure.DAL.FactoryClasses.EntityFieldFactory.Create(Schema_ExtTableFieldIndex.ID); }}
+		/// <summary>Returns an EntityField2 instance representing the TableDotNetType field.</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TableDotNetType { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)ALROREX.Infrastructure.DAL.FactoryClasses.EntityFieldFactory.Create(Schema_ExtTableFieldIndex.TableDotNetType); }}
+	}
+}

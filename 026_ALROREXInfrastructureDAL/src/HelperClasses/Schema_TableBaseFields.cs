@@ -1,0 +1,16 @@
+using ALROREX.Infrastructure.DAL;
+using ALROREX.Infrastructure.DAL.FactoryClasses;
+
+namespace ALROREX.Infrastructure.DAL.HelperClasses
+{
+	/// <summary>Field Creation Class for entity Schema_TableBase. </summary>
+	public class Schema_TableBaseFields
+	{
+		/// <summary>Returns an EntityField2 instance representing the ID field.</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ID { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)ALROREX.Infrastructure.DAL.FactoryClasses.EntityFieldFactory.Create(Schema_TableBaseFieldIndex.ID); }}
+		/// <summary>Returns an EntityField2 instance representing the TableName field.</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 TableName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)ALROREX.Infrastructure.DAL.FactoryClasses.EntityFieldFactory.Create(Schema_TableBaseFieldIndex.TableName); }}
+		/// <summary>Returns an EntityField2 instance representing the RowValidator field.</summary>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 RowValidator { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)ALROREX.Infrastructure.DAL.FactoryClasses.EntityFieldFactory.Create(Schema_TableBaseFieldIndex.RowValidator); }}
+	}
+}

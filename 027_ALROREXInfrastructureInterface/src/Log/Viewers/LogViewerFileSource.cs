@@ -1,0 +1,6 @@
+using System.Windows;
+using System.Windows.Threading;
+
+namespace ALROREX.Infrastructure.Interface.Log.Viewers
+{
+}

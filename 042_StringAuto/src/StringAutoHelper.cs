@@ -1,0 +1,63 @@
+using System;
+using System.ComponentModel;
+using System.Data.Linq;
+using System.Linq;
+using System.Linq.Expressions;
+
+namespace StringAuto
+{
+	/// <summary>
+	/// Helpers that build the next numbered code from the digits at the end of existing codes.
+	/// </summary>
+	public static class StringAutoHelper
+	{
+		public static long GetMaxNumAtEndTheStringInDB<TEntity>(Func<TEntity, string> fieldName, Expression<Func<TEntity, bool>> filter, int len) where TEntity : class, INotifyPropertyChanged, INotifyPropertyChanging
+		{
+			long result = 0L;
+			try
+			{
+				using (DataContext db = new DataContext(DBMLHelper.DataConfigurations.SQLServerAddress))
+				{
+					if (filter == null)
+					{
+						// fieldName is a delegate, so every row is read and the maximum is found
+						// in memory.
+						foreach (string num  in ((from e in db.GetTable<TEntity>() select fieldName(e))))
+						{
+							long num2;
+							// Skips values shorter than len or whose last len characters are not
+							// numeric; they never lower the maximum.
+							if (!string.IsNullOrEmpty(num) && num.Length - len >= 0 && long.TryParse(num.Substring(num.Length - len), out num2) && (result < num2))
+							{
+								result = num2;
+							}
+						}
+					}
+					else
+					{
+						foreach (string num  in ((from e in db.GetTable<TEntity>().Where(filter) select fieldName(e))))
+						{
+							long num3;
+							if (!string.IsNullOrEmpty(num) && num.Length - len >= 0 && long.TryParse(num.Substring(num.Length - len), out num3) && (result < num3))
+							{
+								result = num3;
+							}
+						}
+					}
+				}
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.Message);
+			}
+			return result;
+		}
+
+		public static string GetNewCode<TEntity>(Func<TEntity, string> fieldName, Expression<Func<TEntity, bool>> filter, int len) where TEntity : class, INotifyPropertyChanged, INotifyPropertyChanging
+		{
+			// The custom format pads to len digits, e.g. max 41 with len 4 gives "0042"; values
+			// needing more digits are not truncated.
+			return (GetMaxNumAtEndTheStringInDB<TEntity>(fieldName, filter, len) + 1L).ToString(new string('0', len));
+		}
+	}
+}

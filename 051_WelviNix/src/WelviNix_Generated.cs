@@ -1,0 +1,917 @@
+#pragma warning disable 1591
+
+namespace WelviNix
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Collections.Generic;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+	using System.Runtime.Serialization;
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.TradeGoods")]
+	[DataContract()]
+	public partial class TradeGood : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private long _TradeGoodsId;
+		
+		private string _TradeGoodsCode;
+		
+		private string _TradeGoodsName;
+		
+		private string _Note;
+		
+		private bool _InValid;
+		
+		private bool _Disable;
+		
+		private System.Data.Linq.Binary _timestamp;
+		
+		private string _ClientCode;
+		
+		private string _SyncCode;
+		
+		private System.Data.Linq.Binary _TimeStampCode;
+		
+		private EntitySet<TypeGood> _TypeGoods;
+
+		private EntitySet<BuildDetail> _BuildDetails;
+
+		private bool serializing;
+		
+		public TradeGood()
+		{
+			this.Initialize();
+		}
+		
+		/// <summary>
+		/// The database assigns this identity; it is read back only after insert. Setting it by
+		/// hand on a new object does not control the stored key.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TradeGoodsId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=1)]
+		public long TradeGoodsId
+		{
+			get
+			{
+				return this._TradeGoodsId;
+			}
+			set
+			{
+				// The Changing hook and PropertyChanging fire before the field is written. LINQ to
+				// SQL change tracking relies on that event to capture the original state, so it
+				// must come before the assignment. Nothing fires when the value is unchanged.
+				if ((this._TradeGoodsId != value))
+				{
+					this.OnTradeGoodsIdChanging(value);
+					this.SendPropertyChanging();
+					this._TradeGoodsId = value;
+					this.SendPropertyChanged("TradeGoodsId");
+					this.OnTradeGoodsIdChanged();
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The column is NOT NULL, and a fresh object leaves this field null until it is set, so it
+		/// must be assigned before the row is submitted.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TradeGoodsCode", DbType="NVarChar(50) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=2)]
+		public string TradeGoodsCode
+		{
+			get
+			{
+				return this._TradeGoodsCode;
+			}
+			set
+			{
+				// String comparison is by value, and null and empty count as different, so
+				// switching between them raises the events.
+				if ((this._TradeGoodsCode != value))
+				{
+					this.OnTradeGoodsCodeChanging(value);
+					this.SendPropertyChanging();
+					this._TradeGoodsCode = value;
+					this.SendPropertyChanged("TradeGoodsCode");
+					this.OnTradeGoodsCodeChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TradeGoodsName", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=3)]
+		public string TradeGoodsName
+		{
+			get
+			{
+				return this._TradeGoodsName;
+			}
+			set
+			{
+				if ((this._TradeGoodsName != value))
+				{
+					this.OnTradeGoodsNameChanging(value);
+					this.SendPropertyChanging();
+					this._TradeGoodsName = value;
+					this.SendPropertyChanged("TradeGoodsName");
+					this.OnTradeGoodsNameChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Note", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=4)]
+		public string Note
+		{
+			get
+			{
+				return this._Note;
+			}
+			set
+			{
+				if ((this._Note != value))
+				{
+					this.OnNoteChanging(value);
+					this.SendPropertyChanging();
+					this._Note = value;
+					this.SendPropertyChanged("Note");
+					this.OnNoteChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InValid", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=5)]
+		public bool InValid
+		{
+			get
+			{
+				return this._InValid;
+			}
+			set
+			{
+				if ((this._InValid != value))
+				{
+					this.OnInValidChanging(value);
+					this.SendPropertyChanging();
+					this._InValid = value;
+					this.SendPropertyChanged("InValid");
+					this.OnInValidChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Disable", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=6)]
+		public bool Disable
+		{
+			get
+			{
+				return this._Disable;
+			}
+			set
+			{
+				if ((this._Disable != value))
+				{
+					this.OnDisableChanging(value);
+					this.SendPropertyChanging();
+					this._Disable = value;
+					this.SendPropertyChanged("Disable");
+					this.OnDisableChanged();
+				}
+			}
+		}
+		
+		/// <summary>
+		/// This is the optimistic concurrency token. Every other column uses UpdateCheck.Never, so
+		/// only this value is compared on update or delete. It is generated by the database and
+		/// read back after every insert and update.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_timestamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=7)]
+		public System.Data.Linq.Binary timestamp
+		{
+			get
+			{
+				return this._timestamp;
+			}
+			set
+			{
+				// Binary overloads != to compare contents, so an equal byte sequence in a new
+				// instance raises no events.
+				if ((this._timestamp != value))
+				{
+					this.OntimestampChanging(value);
+					this.SendPropertyChanging();
+					this._timestamp = value;
+					this.SendPropertyChanged("timestamp");
+					this.OntimestampChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=8)]
+		public string ClientCode
+		{
+			get
+			{
+				return this._ClientCode;
+			}
+			set
+			{
+				if ((this._ClientCode != value))
+				{
+					this.OnClientCodeChanging(value);
+					this.SendPropertyChanging();
+					this._ClientCode = value;
+					this.SendPropertyChanged("ClientCode");
+					this.OnClientCodeChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=9)]
+		public string SyncCode
+		{
+			get
+			{
+				return this._SyncCode;
+			}
+			set
+			{
+				if ((this._SyncCode != value))
+				{
+					this.OnSyncCodeChanging(value);
+					this.SendPropertyChanging();
+					this._SyncCode = value;
+					this.SendPropertyChanged("SyncCode");
+					this.OnSyncCodeChanged();
+				}
+			}
+		}
+		
+		/// <summary>
+		/// This is a separate nullable 8-byte value that is not generated by the database and plays
+		/// no part in the concurrency check.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=10)]
+		public System.Data.Linq.Binary TimeStampCode
+		{
+			get
+			{
+				return this._TimeStampCode;
+			}
+			set
+			{
+				if ((this._TimeStampCode != value))
+				{
+					this.OnTimeStampCodeChanging(value);
+					this.SendPropertyChanging();
+					this._TimeStampCode = value;
+					this.SendPropertyChanged("TimeStampCode");
+					this.OnTimeStampCodeChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="TradeGood_TypeGood", Storage="_TypeGoods", ThisKey="TradeGoodsId", OtherKey="TradeGoodsId")]
+		[DataMember(Order=11, EmitDefaultValue=false)]
+		public EntitySet<TypeGood> TypeGoods
+		{
+			get
+			{
+				// While serializing, a set that was never loaded or assigned is reported as null
+				// so that EmitDefaultValue=false leaves it out. This also avoids enumerating the
+				// set, which could trigger a deferred load.
+				if ((serializing && !this._TypeGoods.HasLoadedOrAssignedValues))
+					return null;
+				return this._TypeGoods;
+			}
+			set
+			{
+				this._TypeGoods.Assign(value);
+			}
+		}
+		
+		/// <summary>
+		/// The key names differ on each side: this entity's TradeGoodsId matches
+		/// BuildDetail.TradeMaterialId.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="TradeGood_BuildDetail", Storage="_BuildDetails", ThisKey="TradeGoodsId", OtherKey="TradeMaterialId")]
+		[DataMember(Order=12, EmitDefaultValue=false)]
+		public EntitySet<BuildDetail> BuildDetails
+		{
+			get
+			{
+				if ((serializing && !this._BuildDetails.HasLoadedOrAssignedValues))
+					return null;
+				return this._BuildDetails;
+			}
+			set
+			{
+				this._BuildDetails.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				// A single shared args instance with an empty name is raised for every property,
+				// so handlers cannot tell which property is about to change.
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_TypeGoods(TypeGood entity)
+		{
+			// The parent raises its changing event before the child's reference and foreign key
+			// are rewritten.
+			this.SendPropertyChanging();
+			entity.TradeGood = this;
+		}
+		
+		private void detach_TypeGoods(TypeGood entity)
+		{
+			this.SendPropertyChanging();
+			entity.TradeGood = null;
+		}
+
+		private void attach_BuildDetails(BuildDetail entity)
+		{
+			this.SendPropertyChanging();
+			entity.TradeGood = this;
+		}
+		
+		private void detach_BuildDetails(BuildDetail entity)
+		{
+			this.SendPropertyChanging();
+			entity.TradeGood = null;
+		}
+
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+		[global::System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never), global::System.Runtime.Serialization.OnDeserializing()]
+		public void OnDeserializing(StreamingContext context)
+		{
+			// The data contract serializer does not run the constructor. Without this, the
+			// EntitySet fields would be null after deserialization, and the collection setters and
+			// attach callbacks would fail.
+			Initialize();
+		}
+		
+		[global::System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never), global::System.Runtime.Serialization.OnSerializing()]
+		public void OnSerializing(StreamingContext context)
+		{
+			// The flag is true only between OnSerializing and OnSerialized, so the collection
+			// getters behave normally at all other times.
+			serializing = true;
+		}
+		
+		[global::System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never), global::System.Runtime.Serialization.OnSerialized()]
+		public void OnSerialized(StreamingContext context)
+		{
+			serializing = false;
+		}
+
+		void Initialize()
+		{
+			// The attach and detach callbacks keep each child's TradeGood reference in line with
+			// membership of this set. Adding a child sets its parent, and removing one clears it.
+			this._TypeGoods = new EntitySet<TypeGood>(new Action<TypeGood>(this.attach_TypeGoods), new Action<TypeGood>(this.detach_TypeGoods));
+			this._BuildDetails = new EntitySet<BuildDetail>(new Action<BuildDetail>(this.attach_BuildDetails), new Action<BuildDetail>(this.detach_BuildDetails));
+			// OnCreated runs both after construction and after deserialization, so any partial
+			// implementation must be safe to call in either path.
+			OnCreated();
+		}
+		
+		partial void OnCreated();
+		
+		partial void OnTradeGoodsIdChanging(long value);
+		partial void OnTradeGoodsIdChanged();
+		
+		partial void OnTradeGoodsCodeChanging(string value);
+		partial void OnTradeGoodsCodeChanged();
+		
+		partial void OnTradeGoodsNameChanging(string value);
+		partial void OnTradeGoodsNameChanged();
+		
+		partial void OnNoteChanging(string value);
+		partial void OnNoteChanged();
+		
+		partial void OnInValidChanging(bool value);
+		partial void OnInValidChanged();
+		
+		partial void OnDisableChanging(bool value);
+		partial void OnDisableChanged();
+		
+		partial void OntimestampChanging(System.Data.Linq.Binary value);
+		partial void OntimestampChanged();
+		
+		partial void OnClientCodeChanging(string value);
+		partial void OnClientCodeChanged();
+		
+		partial void OnSyncCodeChanging(string value);
+		partial void OnSyncCodeChanged();
+		
+		partial void OnTimeStampCodeChanging(System.Data.Linq.Binary value);
+		partial void OnTimeStampCodeChanged();
+	}
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.TypeGoods")]
+	[DataContract()]
+	public partial class TypeGood : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private long _TypeGoodsId;
+		
+		private long _TradeGoodsId;
+		
+		private string _TypeGoodsCode;
+		
+		private string _TypeGoodsName;
+		
+		private string _Note;
+		
+		private bool _InValid;
+		
+		private bool _Disable;
+		
+		private System.Data.Linq.Binary _Timestamp;
+		
+		private string _ClientCode;
+		
+		private string _SyncCode;
+		
+		private System.Data.Linq.Binary _TimeStampCode;
+		
+		private EntitySet<GrpMaterial> _GrpMaterials;
+
+		private EntitySet<BuildDetail> _BuildDetails;
+
+		private EntityRef<TradeGood> _TradeGood;
+
+		private bool serializing;
+		
+		public TypeGood()
+		{
+			this.Initialize();
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TypeGoodsId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=1)]
+		public long TypeGoodsId
+		{
+			get
+			{
+				return this._TypeGoodsId;
+			}
+			set
+			{
+				if ((this._TypeGoodsId != value))
+				{
+					this.OnTypeGoodsIdChanging(value);
+					this.SendPropertyChanging();
+					this._TypeGoodsId = value;
+					this.SendPropertyChanged("TypeGoodsId");
+					this.OnTypeGoodsIdChanged();
+				}
+			}
+		}
+		
+		/// <summary>
+		/// This is the foreign key to dbo.TradeGoods. It is normally kept in step by the TradeGood
+		/// property rather than set directly.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TradeGoodsId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=2)]
+		public long TradeGoodsId
+		{
+			get
+			{
+				return this._TradeGoodsId;
+			}
+			set
+			{
+				if ((this._TradeGoodsId != value))
+				{
+					// Once the TradeGood reference has been loaded or assigned, the raw key cannot
+					// be changed on its own, because it would disagree with the reference. Change
+					// the parent through the TradeGood property instead.
+					if (this._TradeGood.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.OnTradeGoodsIdChanging(value);
+					this.SendPropertyChanging();
+					this._TradeGoodsId = value;
+					this.SendPropertyChanged("TradeGoodsId");
+					this.OnTradeGoodsIdChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TypeGoodsCode", DbType="NVarChar(50) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=3)]
+		public string TypeGoodsCode
+		{
+			get
+			{
+				return this._TypeGoodsCode;
+			}
+			set
+			{
+				if ((this._TypeGoodsCode != value))
+				{
+					this.OnTypeGoodsCodeChanging(value);
+					this.SendPropertyChanging();
+					this._TypeGoodsCode = value;
+					this.SendPropertyChanged("TypeGoodsCode");
+					this.OnTypeGoodsCodeChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TypeGoodsName", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=4)]
+		public string TypeGoodsName
+		{
+			get
+			{
+				return this._TypeGoodsName;
+			}
+			set
+			{
+				if ((this._TypeGoodsName != value))
+				{
+					this.OnTypeGoodsNameChanging(value);
+					this.SendPropertyChanging();
+					this._TypeGoodsName = value;
+					this.SendPropertyChanged("TypeGoodsName");
+					this.OnTypeGoodsNameChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Note", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=5)]
+		public string Note
+		{
+			get
+			{
+				return this._Note;
+			}
+			set
+			{
+				if ((this._Note != value))
+				{
+					this.OnNoteChanging(value);
+					this.SendPropertyChanging();
+					this._Note = value;
+					this.SendPropertyChanged("Note");
+					this.OnNoteChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InValid", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=6)]
+		public bool InValid
+		{
+			get
+			{
+				return this._InValid;
+			}
+			set
+			{
+				if ((this._InValid != value))
+				{
+					this.OnInValidChanging(value);
+					this.SendPropertyChanging();
+					this._InValid = value;
+					this.SendPropertyChanged("InValid");
+					this.OnInValidChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Disable", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=7)]
+		public bool Disable
+		{
+			get
+			{
+				return this._Disable;
+			}
+			set
+			{
+				if ((this._Disable != value))
+				{
+					this.OnDisableChanging(value);
+					this.SendPropertyChanging();
+					this._Disable = value;
+					this.SendPropertyChanged("Disable");
+					this.OnDisableChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Timestamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=8)]
+		public System.Data.Linq.Binary Timestamp
+		{
+			get
+			{
+				return this._Timestamp;
+			}
+			set
+			{
+				if ((this._Timestamp != value))
+				{
+					this.OnTimestampChanging(value);
+					this.SendPropertyChanging();
+					this._Timestamp = value;
+					this.SendPropertyChanged("Timestamp");
+					this.OnTimestampChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=9)]
+		public string ClientCode
+		{
+			get
+			{
+				return this._ClientCode;
+			}
+			set
+			{
+				if ((this._ClientCode != value))
+				{
+					this.OnClientCodeChanging(value);
+					this.SendPropertyChanging();
+					this._ClientCode = value;
+					this.SendPropertyChanged("ClientCode");
+					this.OnClientCodeChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=10)]
+		public string SyncCode
+		{
+			get
+			{
+				return this._SyncCode;
+			}
+			set
+			{
+				if ((this._SyncCode != value))
+				{
+					this.OnSyncCodeChanging(value);
+					this.SendPropertyChanging();
+					this._SyncCode = value;
+					this.SendPropertyChanged("SyncCode");
+					this.OnSyncCodeChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order=11)]
+		public System.Data.Linq.Binary TimeStampCode
+		{
+			get
+			{
+				return this._TimeStampCode;
+			}
+			set
+			{
+				if ((this._TimeStampCode != value))
+				{
+					this.OnTimeStampCodeChanging(value);
+					this.SendPropertyChanging();
+					this._TimeStampCode = value;
+					this.SendPropertyChanged("TimeStampCode");
+					this.OnTimeStampCodeChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="TypeGood_GrpMaterial", Storage="_GrpMaterials", ThisKey="TypeGoodsId", OtherKey="TypeGoodsId")]
+		[DataMember(Order=12, EmitDefaultValue=false)]
+		public EntitySet<GrpMaterial> GrpMaterials
+		{
+			get
+			{
+				if ((serializing && !this._GrpMaterials.HasLoadedOrAssignedValues))
+					return null;
+				return this._GrpMaterials;
+			}
+			set
+			{
+				this._GrpMaterials.Assign(value);
+			}
+		}
+		
+		/// <summary>
+		/// The key names differ on each side: TypeGoodsId matches BuildDetail.TypeMaterialId.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="TypeGood_BuildDetail", Storage="_BuildDetails", ThisKey="TypeGoodsId", OtherKey="TypeMaterialId")]
+		[DataMember(Order=13, EmitDefaultValue=false)]
+		public EntitySet<BuildDetail> BuildDetails
+		{
+			get
+			{
+				if ((serializing && !this._BuildDetails.HasLoadedOrAssignedValues))
+					return null;
+				return this._BuildDetails;
+			}
+			set
+			{
+				this._BuildDetails.Assign(value);
+			}
+		}
+		
+		/// <summary>
+		/// There is no DataMember here, so the parent is never serialized from the child side; only
+		/// TradeGoodsId travels. The parent already serializes its TypeGoods, so emitting this as
+		/// well would make a cycle.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="TradeGood_TypeGood", Storage="_TradeGood", ThisKey="TradeGoodsId", OtherKey="TradeGoodsId", IsForeignKey=true)]
+		public TradeGood TradeGood
+		{
+			get
+			{
+				return this._TradeGood.Entity;
+			}
+			set
+			{
+				// Both sides of the link are kept in step. The reference is cleared before Remove
+				// and set before Add. When the parent's detach_TypeGoods or attach_TypeGoods
+				// callback sets this property again, the previous value already matches, so the
+				// call does nothing instead of recursing.
+				TradeGood previousValue = this._TradeGood.Entity;
+				// The HasLoadedOrAssignedValue test lets the first assignment go through even when
+				// the value equals the current one. For example, setting null on a fresh object
+				// still marks the reference as assigned and resets the foreign key.
+				if (((previousValue != value) 
+							|| (this._TradeGood.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._TradeGood.Entity = null;
+						previousValue.TypeGoods.Remove(this);
+					}
+					this._TradeGood.Entity = value;
+					if ((value != null))
+					{
+						value.TypeGoods.Add(this);
+						// Only the parent's id at this moment is copied. A parent that has not
+						// been inserted yet still holds 0 here.
+						this._TradeGoodsId = value.TradeGoodsId;
+					}
+					else
+					{
+						// Clearing the parent sets the foreign key to 0, which is not a value an
+						// identity column hands out.
+						this._TradeGoodsId = default(long);
+					}
+					this.SendPropertyChanged("TradeGood");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_GrpMaterials(GrpMaterial entity)
+		{
+			this.SendPropertyChanging();
+			entity.TypeGood = this;
+		}
+		
+		private void detach_GrpMaterials(GrpMaterial entity)
+		{
+			this.SendPropertyChanging();
+			entity.TypeGood = null;
+		}
+
+		private void attach_BuildDetails(BuildDetail entity)
+		{
+			this.SendPropertyChanging();
+			entity.TypeGood = this;
+		}
+		
+		private void detach_BuildDetails(BuildDetail entity)
+		{
+			this.SendPropertyChanging();
+			entity.TypeGood = null;
+		}
+
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+		[global::System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never), global::System.Runtime.Serialization.OnDeserializing()]
+		public void OnDeserializing(StreamingContext context)
+		{
+			Initialize();
+		}
+		
+		[global::System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never), global::System.Runtime.Serialization.OnSerializing()]
+		public void OnSerializing(StreamingContext context)
+		{
+			serializing = true;
+		}
+		
+		[global::System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never), global::System.Runtime.Serialization.OnSerialized()]
+		public void OnSerialized(StreamingContext context)
+		{
+			serializing = false;
+		}
+
+		void Initialize()
+		{
+			this._GrpMaterials = new EntitySet<GrpMaterial>(new Action<GrpMaterial>(this.attach_GrpMaterials), new Action<GrpMaterial>(this.detach_GrpMaterials));
+			this._BuildDetails = new EntitySet<BuildDetail>(new Action<BuildDetail>(this.attach_BuildDetails), new Action<BuildDetail>(this.detach_BuildDetails));
+			// A default EntityRef counts as neither loaded nor assigned, so the first set of
+			// TradeGood always goes through and the TradeGoodsId setter stays open until then.
+			this._TradeGood = default(EntityRef<TradeGood>);
+			OnCreated();
+		}
+		
+		partial void OnCreated();
+		
+		partial void OnTypeGoodsIdChanging(long value);
+		partial void OnTypeGoodsIdChanged();
+		
+		partial void OnTradeGoodsIdChanging(long value);
+		partial void OnTradeGoodsIdChanged();
+		
+		partial void OnTypeGoodsCodeChanging(string value);
+		partial void OnTypeGoodsCodeChanged();
+		
+		partial void OnTypeGoodsNameChanging(string value);
+		partial void OnTypeGoodsNameChanged();
+		
+		partial void OnNoteChanging(string value);
+		partial void OnNoteChanged();
+		
+		partial void OnInValidChanging(bool value);
+		partial void OnInValidChanged();
+		
+		partial void OnDisableChanging(bool value);
+		partial void OnDisableChanged();
+		
+		partial void OnTimestampChanging(System.Data.Linq.Binary value);
+		partial void OnTimestampChanged();
+		
+		partial void OnClientCodeChanging(string value);
+		partial void OnClientCodeChanged();
+		
+		partial void OnSyncCodeChanging(string value);
+		partial void OnSyncCodeChanged();
+		
+		partial void OnTimeStampCodeChanging(System.Data.Linq.Binary value);
+		partial void OnTimeStampCodeChanged();
+	}
+}
+#pragma warning restore 1591

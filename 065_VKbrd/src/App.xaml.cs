@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace VKbrd
+{
+    public partial class App : Application
+    {
+    }
+}

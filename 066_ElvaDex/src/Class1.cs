@@ -1,0 +1,5 @@
+namespace ElvaDex {
+    public class Class1 {
+        public Class1() { }
+    }
+}
