@@ -304,6 +304,8 @@ namespace VietnameseHelper
 
     public enum FontType
     {
-        Unicode, TCNV3, VNI
+        Unicode, TCNV3, VNI,
+        // The names the label screens (053) call the same fonts by.
+        UNICODE = Unicode, TCVN3 = TCNV3, VNI_Windows = VNI, VNI_Win = VNI
     }
 }
