@@ -1,6 +1,5 @@
 using System;
 using DBMLHelper.Support;
-using Shared.Support;
 
 namespace DBMLHelper
 {
@@ -15,6 +14,12 @@ namespace DBMLHelper
 		public Enum_SaveType SaveType { get; internal set; }
 		public object OldEntity { get; internal set; }
 		public object NewEntity { get; internal set; }
+		public EntitySavedEventArgs(Enum_SaveType savetype, object oldEntity, object newEntity)
+		{
+			SaveType = savetype;
+			OldEntity = oldEntity;
+			NewEntity = newEntity;
+		}
 		/// <summary>
 		/// Deletes expose the removed record, Inserts the new one, and every other save type falls
 		/// back to OldEntity.

@@ -10,6 +10,7 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using CloneHelper;
 using StartService;
+using ALROREX.Infrastructure.Module.Utilities.DebugUtils;
 
 namespace DBMLHelper
 {

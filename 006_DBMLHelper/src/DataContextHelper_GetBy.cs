@@ -1,6 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using System.Linq;
+using System.Linq.Dynamic.Core;
 using System.Data.Linq;
 using System.ComponentModel;
 using System.Data.Linq.Mapping;

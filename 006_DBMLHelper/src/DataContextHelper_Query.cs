@@ -1,5 +1,7 @@
+using System;
 using System.Linq;
 using System.Data.Linq;
+using ALROREX.Infrastructure.Module.Utilities.DebugUtils;
 
 namespace DBMLHelper
 {
@@ -14,6 +16,20 @@ namespace DBMLHelper
             using (DataContext dc = new DataContext(DataConfigurations.SQLServerAddress))
             {
                 return dc.ExecuteQuery<TResult>(sQuery).ToArray();
+            }
+        }
+        /// <summary>
+        /// Runs the expression against a new TContext opened on SQLServerAddress, e.g.
+        /// dc =&gt; dc.BranchInfos.Any(b =&gt; b.BranchCode == code). The context is disposed on
+        /// return, so the result must not be a deferred query.
+        /// </summary>
+        public static TResult ExecExpression<TContext, TResult>(Func<TContext, TResult> expression)
+            where TContext : DataContext
+        {
+            using (TContext dc = (TContext)Activator.CreateInstance(typeof(TContext), DataConfigurations.SQLServerAddress))
+            {
+                dc.Log = new DebuggerWriter(0, "Linq");
+                return expression(dc);
             }
         }
     }

@@ -6,6 +6,12 @@ namespace DBMLHelper
 
         Update = 1,
 
-        Delete = 2
+        Delete = 2,
+
+        SaveType_Add = Insert,
+
+        SaveType_Modify = Update,
+
+        SaveType_Delete = Delete
     }
 }

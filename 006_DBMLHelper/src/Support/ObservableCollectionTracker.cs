@@ -59,7 +59,7 @@ namespace DBMLHelper.Support
 		public EnumItemChangeStatus CheckItemChangeStatus(T item)
 		{
 			return hashOriginal.Contains(item) ? 
-				(hashModified.Contains(item) ? EnumItemChangeStatus.Modified : EnumItemChangeStatus.Unchanged) 
+				(hashModified.Contains(item) ? EnumItemChangeStatus.Modified : EnumItemChangeStatus.Original) 
 				: EnumItemChangeStatus.New;
 		}
 
