@@ -1,0 +1,198 @@
+// Stand-in for Xceed.Wpf.DataGrid (Xceed DataGrid for WPF) by Xceed Software, which no package registry here serves: only what this project calls.
+using System;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+using ViewBase = Xceed.Wpf.DataGrid.Views.ViewBase;
+
+[assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid")]
+[assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid.Views")]
+[assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid.Markup")]
+[assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid.Stats")]
+[assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid.Converters")]
+
+namespace Xceed.Wpf.DataGrid
+{
+    public static class Licenser
+    {
+        public static string LicenseKey { get; set; }
+    }
+
+    public enum ItemScrollingBehavior { Default, Immediate, Deferred }
+
+    public enum CellEditorDisplayConditions
+    {
+        None = 0,
+        RowIsBeingEdited = 1,
+        MouseOverCell = 2,
+        MouseOverRow = 4,
+        RowIsCurrent = 8,
+        CellIsCurrent = 16,
+        Always = 31
+    }
+
+    [Flags]
+    public enum EditTriggers
+    {
+        None = 0,
+        BeginEditCommand = 1,
+        ClickOnCurrentCell = 2,
+        SingleClick = 4,
+        CellIsCurrent = 8,
+        ActivationGesture = 16,
+        RowIsCurrent = 32
+    }
+
+    public enum DataGridUpdateSourceTrigger { CellContentChanged, CellEndingEdit, RowEndingEdit }
+
+    public delegate void DataGridSelectionChangedEventHandler(object sender, DataGridSelectionChangedEventArgs e);
+
+    public class DataGridSelectionChangedEventArgs : RoutedEventArgs
+    {
+        public DataGridSelectionChangedEventArgs(IList addedItems, IList removedItems)
+        {
+            AddedItems = addedItems;
+            RemovedItems = removedItems;
+        }
+
+        public IList AddedItems { get; private set; }
+        public IList RemovedItems { get; private set; }
+    }
+
+    /// <summary>
+    /// Grid control: an ItemsControl that keeps its columns, current item and selection.
+    /// No cell rendering of its own.
+    /// </summary>
+    public class DataGridControl : ItemsControl
+    {
+        public static readonly DependencyProperty ReadOnlyProperty =
+            DependencyProperty.Register("ReadOnly", typeof(bool), typeof(DataGridControl), new UIPropertyMetadata(false));
+
+        public static readonly DependencyProperty SelectedItemProperty =
+            DependencyProperty.Register("SelectedItem", typeof(object), typeof(DataGridControl),
+                new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnSelectedItemChanged));
+
+        public static readonly DependencyProperty ViewProperty =
+            DependencyProperty.Register("View", typeof(ViewBase), typeof(DataGridControl), new UIPropertyMetadata(null));
+
+        public static readonly DependencyProperty AutoCreateColumnsProperty =
+            DependencyProperty.Register("AutoCreateColumns", typeof(bool), typeof(DataGridControl), new UIPropertyMetadata(true));
+
+        public static readonly DependencyProperty AutoCreateDetailConfigurationsProperty =
+            DependencyProperty.Register("AutoCreateDetailConfigurations", typeof(bool), typeof(DataGridControl), new UIPropertyMetadata(false));
+
+        public static readonly DependencyProperty ItemScrollingBehaviorProperty =
+            DependencyProperty.Register("ItemScrollingBehavior", typeof(ItemScrollingBehavior), typeof(DataGridControl), new UIPropertyMetadata(ItemScrollingBehavior.Default));
+
+        public static readonly DependencyProperty CellEditorDisplayConditionsProperty =
+            DependencyProperty.Register("CellEditorDisplayConditions", typeof(CellEditorDisplayConditions), typeof(DataGridControl), new UIPropertyMetadata(CellEditorDisplayConditions.None));
+
+        public static readonly DependencyProperty EditTriggersProperty =
+            DependencyProperty.Register("EditTriggers", typeof(EditTriggers), typeof(DataGridControl), new UIPropertyMetadata(EditTriggers.BeginEditCommand));
+
+        public static readonly DependencyProperty UpdateSourceTriggerProperty =
+            DependencyProperty.Register("UpdateSourceTrigger", typeof(DataGridUpdateSourceTrigger), typeof(DataGridControl), new UIPropertyMetadata(DataGridUpdateSourceTrigger.RowEndingEdit));
+
+        private readonly ColumnCollection _columns;
+        private readonly ObservableCollection<object> _selectedItems = new ObservableCollection<object>();
+
+        public DataGridControl()
+        {
+            _columns = new ColumnCollection(this);
+        }
+
+        public ColumnCollection Columns { get { return _columns; } }
+
+        public IList SelectedItems { get { return _selectedItems; } }
+
+        public bool ReadOnly
+        {
+            get { return (bool)GetValue(ReadOnlyProperty); }
+            set { SetValue(ReadOnlyProperty, value); }
+        }
+
+        public object SelectedItem
+        {
+            get { return GetValue(SelectedItemProperty); }
+            set { SetValue(SelectedItemProperty, value); }
+        }
+
+        public ViewBase View
+        {
+            get { return (ViewBase)GetValue(ViewProperty); }
+            set { SetValue(ViewProperty, value); }
+        }
+
+        public bool AutoCreateColumns
+        {
+            get { return (bool)GetValue(AutoCreateColumnsProperty); }
+            set { SetValue(AutoCreateColumnsProperty, value); }
+        }
+
+        public bool AutoCreateDetailConfigurations
+        {
+            get { return (bool)GetValue(AutoCreateDetailConfigurationsProperty); }
+            set { SetValue(AutoCreateDetailConfigurationsProperty, value); }
+        }
+
+        public ItemScrollingBehavior ItemScrollingBehavior
+        {
+            get { return (ItemScrollingBehavior)GetValue(ItemScrollingBehaviorProperty); }
+            set { SetValue(ItemScrollingBehaviorProperty, value); }
+        }
+
+        public CellEditorDisplayConditions CellEditorDisplayConditions
+        {
+            get { return (CellEditorDisplayConditions)GetValue(CellEditorDisplayConditionsProperty); }
+            set { SetValue(CellEditorDisplayConditionsProperty, value); }
+        }
+
+        public EditTriggers EditTriggers
+        {
+            get { return (EditTriggers)GetValue(EditTriggersProperty); }
+            set { SetValue(EditTriggersProperty, value); }
+        }
+
+        public DataGridUpdateSourceTrigger UpdateSourceTrigger
+        {
+            get { return (DataGridUpdateSourceTrigger)GetValue(UpdateSourceTriggerProperty); }
+            set { SetValue(UpdateSourceTriggerProperty, value); }
+        }
+
+        public event DataGridSelectionChangedEventHandler SelectionChanged;
+
+        private static void OnSelectedItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var grid = (DataGridControl)d;
+            var removed = new ArrayList();
+            foreach (var item in grid._selectedItems)
+                removed.Add(item);
+            grid._selectedItems.Clear();
+            var added = new ArrayList();
+            if (e.NewValue != null)
+            {
+                grid._selectedItems.Add(e.NewValue);
+                added.Add(e.NewValue);
+            }
+            grid.OnSelectionChanged(new DataGridSelectionChangedEventArgs(added, removed));
+        }
+
+        protected virtual void OnSelectionChanged(DataGridSelectionChangedEventArgs e)
+        {
+            var handler = SelectionChanged;
+            if (handler != null)
+                handler(this, e);
+        }
+
+        public void BeginEdit() { }
+        public void EndEdit() { }
+        public void CancelEdit() { }
+
+        public DependencyObject GetContainerFromItem(object item)
+        {
+            return ItemContainerGenerator.ContainerFromItem(item);
+        }
+    }
+}
