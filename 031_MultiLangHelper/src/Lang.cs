@@ -10,8 +10,11 @@ namespace MultiLangHelper
         ///English
         ///</summary>
         English = 0,
+        EN = English,
 
         Default = 1,
+        IndoChina = Default,
+        vi = Default,
     }
     /// <summary>
     /// 名称	英文名	中文名

@@ -92,7 +92,7 @@ namespace PagingFilter.Filter
 
             // The predicate rejects null rows. The field name is read again on each call rather
             // than captured here.
-            return obj => obj != null && IsTheSame(obj.GetProperty(FilterControl.GetFieldName(this)));
+            return obj => obj != null && IsTheSame(ReflectorHelper.GetProperty(obj, FilterControl.GetFieldName(this)));
         }
 
         public bool AddExpressionFilter<TEntity>(Shared.Filter.FilterRequest<TEntity> filterInfo) where TEntity : class

@@ -505,6 +505,11 @@ namespace PagingFilter.Filter
                     throw new NotSupportedException();
             }
         }
+
+        public Func<object, bool> GetFuncFilter()
+        {
+            throw new NotSupportedException();
+        }
         #endregion
 
         #region Implementation of IFocusAble

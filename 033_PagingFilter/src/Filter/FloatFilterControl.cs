@@ -1,4 +1,3 @@
-using Shared.Converter;
 using Shared.Focus;
 using System;
 using System.Diagnostics;
@@ -263,6 +262,11 @@ namespace PagingFilter.Filter
                             && (_toValue == null || value_obj < _toValue || (IncludeTo && value_obj == _toValue));
             }
             return false;
+        }
+
+        public Func<object, bool> GetFuncFilter()
+        {
+            throw new NotSupportedException();
         }
         #endregion
 
