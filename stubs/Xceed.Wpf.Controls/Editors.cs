@@ -166,3 +166,22 @@ namespace Xceed.Wpf.Controls
         }
     }
 }
+
+namespace Xceed.Wpf.Controls
+{
+    public class WatermarkedTextBox : AutoSelectTextBox
+    {
+        public static readonly DependencyProperty WatermarkTextProperty =
+            DependencyProperty.Register("WatermarkText", typeof(string), typeof(WatermarkedTextBox), new UIPropertyMetadata(string.Empty));
+
+        public string WatermarkText
+        {
+            get { return (string)GetValue(WatermarkTextProperty); }
+            set { SetValue(WatermarkTextProperty, value); }
+        }
+    }
+
+    public class WatermarkedComboBox : ComboBox
+    {
+    }
+}

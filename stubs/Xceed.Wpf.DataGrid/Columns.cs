@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Data;
+using Xceed.Wpf.DataGrid.ValidationRules;
 
 namespace Xceed.Wpf.DataGrid
 {
@@ -46,6 +47,10 @@ namespace Xceed.Wpf.DataGrid
         public static readonly DependencyProperty AllowGroupProperty = Register("AllowGroup", typeof(bool), true);
         public static readonly DependencyProperty AllowAutoFilterProperty = Register("AllowAutoFilter", typeof(bool), true);
         public static readonly DependencyProperty HasValidationErrorProperty = Register("HasValidationError", typeof(bool), false);
+        public static readonly DependencyProperty SortDirectionProperty = Register("SortDirection", typeof(SortDirection), SortDirection.None);
+        public static readonly DependencyProperty AutoFilterControlStyleProperty = Register("AutoFilterControlStyle", typeof(Style), null);
+
+        private readonly Collection<CellValidationRule> _cellValidationRules = new Collection<CellValidationRule>();
 
         private static DependencyProperty Register(string name, Type type, object defaultValue)
         {
@@ -143,6 +148,20 @@ namespace Xceed.Wpf.DataGrid
             get { return (bool)GetValue(AllowAutoFilterProperty); }
             set { SetValue(AllowAutoFilterProperty, value); }
         }
+
+        public SortDirection SortDirection
+        {
+            get { return (SortDirection)GetValue(SortDirectionProperty); }
+            set { SetValue(SortDirectionProperty, value); }
+        }
+
+        public Style AutoFilterControlStyle
+        {
+            get { return (Style)GetValue(AutoFilterControlStyleProperty); }
+            set { SetValue(AutoFilterControlStyleProperty, value); }
+        }
+
+        public Collection<CellValidationRule> CellValidationRules { get { return _cellValidationRules; } }
 
         public bool HasValidationError
         {

@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
+using Xceed.Wpf.DataGrid.Settings;
 using ViewBase = Xceed.Wpf.DataGrid.Views.ViewBase;
 
 [assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid")]
@@ -94,6 +95,18 @@ namespace Xceed.Wpf.DataGrid
 
         public static readonly DependencyProperty UpdateSourceTriggerProperty =
             DependencyProperty.Register("UpdateSourceTrigger", typeof(DataGridUpdateSourceTrigger), typeof(DataGridControl), new UIPropertyMetadata(DataGridUpdateSourceTrigger.RowEndingEdit));
+
+        public static readonly DependencyProperty IsDeleteCommandEnabledProperty =
+            DependencyProperty.Register("IsDeleteCommandEnabled", typeof(bool), typeof(DataGridControl), new UIPropertyMetadata(false));
+
+        public bool IsDeleteCommandEnabled
+        {
+            get { return (bool)GetValue(IsDeleteCommandEnabledProperty); }
+            set { SetValue(IsDeleteCommandEnabledProperty, value); }
+        }
+
+        public event CancelRoutedEventHandler DeletingSelectedItems;
+        public event DeletingSelectedItemErrorRoutedEventHandler DeletingSelectedItemError;
 
         private readonly ColumnCollection _columns;
         private readonly ObservableCollection<object> _selectedItems = new ObservableCollection<object>();
@@ -189,6 +202,44 @@ namespace Xceed.Wpf.DataGrid
         public void BeginEdit() { }
         public void EndEdit() { }
         public void CancelEdit() { }
+
+        public void BringItemIntoView(object item)
+        {
+            var element = GetContainerFromItem(item) as FrameworkElement;
+            if (element != null)
+                element.BringIntoView();
+        }
+
+        /// <summary>Puts back the layout kept in the repository (grid under "DataGridControl", columns under their field names).</summary>
+        public void LoadUserSettings(SettingsRepository settingsRepository, UserSettings settings)
+        {
+            SettingsBase stored;
+            if (settingsRepository.Settings.TryGetValue(GridSettingsKey, out stored))
+                stored.ApplyTo(this);
+            foreach (var column in Columns)
+                if (column.FieldName != null && settingsRepository.Settings.TryGetValue(column.FieldName, out stored))
+                    stored.ApplyTo(column);
+        }
+
+        /// <summary>Keeps this grid's layout in the repository, replacing what was there under the same keys.</summary>
+        public void SaveUserSettings(SettingsRepository settingsRepository, UserSettings settings)
+        {
+            var gridSettings = settingsRepository.NewDataGridControlSettings();
+            gridSettings.SettingsKey = GridSettingsKey;
+            gridSettings.PersistFrom(this);
+            settingsRepository.Settings[GridSettingsKey] = gridSettings;
+            foreach (var column in Columns)
+            {
+                if (column.FieldName == null)
+                    continue;
+                var columnSettings = settingsRepository.NewColumnSettings();
+                columnSettings.SettingsKey = column.FieldName;
+                columnSettings.PersistFrom(column);
+                settingsRepository.Settings[column.FieldName] = columnSettings;
+            }
+        }
+
+        private const string GridSettingsKey = "DataGridControl";
 
         public DependencyObject GetContainerFromItem(object item)
         {
