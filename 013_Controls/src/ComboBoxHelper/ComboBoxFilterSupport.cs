@@ -11,8 +11,6 @@ using System.ComponentModel;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using System.Windows.Input;
-using System.Windows.Controls.Ext;
-using Core;
 
 namespace Controls.ComboBoxHelper
 {
