@@ -18,7 +18,7 @@ namespace ElvaDex.Utilities {
             return propInfo;
         }
 
-        public static object GetValue(object subject, string path) {
+        public static object GetValue(this object subject, string path) {
             try {
                 object currentobject = subject;
                 string[] props = path.Split('.');
