@@ -11,7 +11,7 @@ namespace StringAuto
 	/// </summary>
 	public static class StringAutoHelper
 	{
-		public static long GetMaxNumAtEndTheStringInDB<TEntity>(Func<TEntity, string> fieldName, Expression<Func<TEntity, bool>> filter, int len) where TEntity : class, INotifyPropertyChanged, INotifyPropertyChanging
+		public static long GetMaxNumAtEndTheStringInDB<TEntity>(Func<TEntity, string> fieldName, Expression<Func<TEntity, bool>> filter = null, int len = 4) where TEntity : class, INotifyPropertyChanged, INotifyPropertyChanging
 		{
 			long result = 0L;
 			try
@@ -53,11 +53,11 @@ namespace StringAuto
 			return result;
 		}
 
-		public static string GetNewCode<TEntity>(Func<TEntity, string> fieldName, Expression<Func<TEntity, bool>> filter, int len) where TEntity : class, INotifyPropertyChanged, INotifyPropertyChanging
+		public static string GetNewCode<TEntity>(Func<TEntity, string> fieldName, Expression<Func<TEntity, bool>> filter = null, int digitAuto = 4) where TEntity : class, INotifyPropertyChanged, INotifyPropertyChanging
 		{
-			// The custom format pads to len digits, e.g. max 41 with len 4 gives "0042"; values
-			// needing more digits are not truncated.
-			return (GetMaxNumAtEndTheStringInDB<TEntity>(fieldName, filter, len) + 1L).ToString(new string('0', len));
+			// The custom format pads to digitAuto digits, e.g. max 41 with digitAuto 4 gives "0042";
+			// values needing more digits are not truncated.
+			return (GetMaxNumAtEndTheStringInDB<TEntity>(fieldName, filter, digitAuto) + 1L).ToString(new string('0', digitAuto));
 		}
 	}
 }
