@@ -11,6 +11,13 @@ namespace CheckMAC
         #region Methods
 
         /// <summary>
+        /// Address of the check page: appSettings "CheckMacUrl" when the program's config sets it,
+        /// else the address below.
+        /// </summary>
+        public static string CheckUrl = System.Configuration.ConfigurationManager.AppSettings["CheckMacUrl"]
+            ?? "http://licensing.example/CheckMac/CheckValid.aspx";
+
+        /// <summary>
         /// Check MAC Address
         /// </summary>
         /// <param name="mac">MAC Address</param>
@@ -19,21 +26,60 @@ namespace CheckMAC
             if (string.IsNullOrEmpty(mac))
                 return string.Empty; 
 
+            string sMsg;
+            string key = Ask(mac, out sMsg);
+            MessageBoxIcon icon = MessageBoxIcon.Asterisk;
+            switch (key)
+            {
+                case "":
+                case "***OK***":
+                    return string.Empty;
+                case "***Stop***":
+                    icon = MessageBoxIcon.Hand;
+                    break;
+                case "***Warning***":
+                    icon = MessageBoxIcon.Warning;
+                    break;
+                case "***Message***":
+                    break;
+            }
+
+            System.Windows.Forms.MessageBox.Show(sMsg, "ZenriLio", System.Windows.Forms.MessageBoxButtons.OK, icon);
+            return key;
+        }
+
+        /// <summary>
+        /// Asks the page at CheckUrl about mac and reads its answer (see ReadAnswer). A page that
+        /// cannot be reached gives an empty answer.
+        /// </summary>
+        public static string Ask(string mac, out string sMsg)
+        {
             WebClient client = new WebClient();
             UTF8Encoding utf8 = new UTF8Encoding();
             string sData = "";
             try
             {
-                byte[] data = client.DownloadData("http://licensing.example/CheckMac/CheckValid.aspx?mac=" + mac);
+                byte[] data = client.DownloadData(CheckUrl + "?mac=" + Uri.EscapeDataString(mac));
                 sData = utf8.GetString(data);
             }
             catch (WebException webEx)
             {
                 Console.Write(webEx.ToString());
             }
+            return ReadAnswer(WebUtility.HtmlDecode(sData), mac, out sMsg);
+        }
+
+        /// <summary>
+        /// The answer stands between KeyToUser.KeyStart and KeyToUser.KeyEnd. Returns the first of
+        /// KeyToUser.Keys found in it, or empty when there is none; sMsg is the rest of the answer
+        /// without the MAC and the stars.
+        /// </summary>
+        public static string ReadAnswer(string sData, string mac, out string sMsg)
+        {
+            sMsg = string.Empty;
             // Get Value
-            String sStart  = "***StartZenriLio***";
-            String sEnd    = "***EndZenriLio***";
+            String sStart  = KeyToUser.KeyStart;
+            String sEnd    = KeyToUser.KeyEnd;
 
             int iStart = sData.IndexOf(sStart);
             int iEnd   = sData.IndexOf(sEnd);
@@ -45,32 +91,16 @@ namespace CheckMAC
                 for (int i = 0; i < keys.Length; i++)
                 {
                     string key = keys[i];
-                    string sMsg = sOutput.Replace(key, "");
-                    if (sMsg != sOutput)
+                    string sRest = sOutput.Replace(key, "");
+                    if (sRest != sOutput)
                     {
-                        sMsg = sMsg.Replace("***", "");
-                        MessageBoxIcon icon = MessageBoxIcon.Asterisk;
-                        switch (key)
-                        {
-                            case "***OK***":
-                                return string.Empty;
-                            case "***Stop***":
-                                icon = MessageBoxIcon.Hand;
-                                break;
-                            case "***Warning***":
-                                icon = MessageBoxIcon.Warning;
-                                break;
-                            case "***Message***":
-                                break;
-                        }
-
-                        System.Windows.Forms.MessageBox.Show(sMsg, "ZenriLio", System.Windows.Forms.MessageBoxButtons.OK, icon);
+                        sMsg = sRest.Replace("***", "");
                         return key;
                     }
-                    }
                 }
-            return string.Empty;
             }
+            return string.Empty;
+        }
         #endregion
     }
 }
