@@ -4,7 +4,8 @@ namespace BelsaZo
     public enum AboutType
     {
         StockSale,
-        Sale
+        Sale,
+        Hand_Made
     }
 
     public partial class About : Window
