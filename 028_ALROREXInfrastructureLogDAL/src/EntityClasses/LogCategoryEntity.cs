@@ -387,8 +387,8 @@ namespace ALROREX.Infrastructure.LogDAL.EntityClasses
 		public IPredicateExpression ConstructFilterForUCName()
 		{
 			IPredicateExpression toReturn = new PredicateExpression();
-			// This compares Name with null, not with the current Name value, so as written it
-			// matches only rows whose name is NULL.
+			// The null is the persistence info; the value compared is the current Name value of
+			// this entity's field.
 			toReturn.Add(new FieldCompareValuePredicate(Fields[(int)LogCategoryFieldIndex.Name], null, ComparisonOperator.Equal));
 			return toReturn;
 		}
