@@ -168,6 +168,12 @@ namespace Xceed.Wpf.DataGrid
             get { return (bool)GetValue(HasValidationErrorProperty); }
         }
 
+        /// <summary>Position of this column in its grid's Columns (-1 while outside one).</summary>
+        public int Index
+        {
+            get { return DataGridControl == null ? -1 : DataGridControl.Columns.IndexOf(this); }
+        }
+
         /// <summary>The grid whose Columns holds this column (null while outside one).</summary>
         public DataGridControl DataGridControl { get; internal set; }
 

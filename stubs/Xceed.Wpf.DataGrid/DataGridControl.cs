@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
@@ -98,6 +99,39 @@ namespace Xceed.Wpf.DataGrid
 
         public static readonly DependencyProperty IsDeleteCommandEnabledProperty =
             DependencyProperty.Register("IsDeleteCommandEnabled", typeof(bool), typeof(DataGridControl), new UIPropertyMetadata(false));
+
+        public static readonly DependencyProperty IsCopyCommandEnabledProperty =
+            DependencyProperty.Register("IsCopyCommandEnabled", typeof(bool), typeof(DataGridControl), new UIPropertyMetadata(true));
+
+        public static readonly DependencyProperty CurrentItemProperty =
+            DependencyProperty.Register("CurrentItem", typeof(object), typeof(DataGridControl), new UIPropertyMetadata(null));
+
+        public static readonly DependencyProperty CurrentColumnProperty =
+            DependencyProperty.Register("CurrentColumn", typeof(ColumnBase), typeof(DataGridControl), new UIPropertyMetadata(null));
+
+        public bool IsCopyCommandEnabled
+        {
+            get { return (bool)GetValue(IsCopyCommandEnabledProperty); }
+            set { SetValue(IsCopyCommandEnabledProperty, value); }
+        }
+
+        public object CurrentItem
+        {
+            get { return GetValue(CurrentItemProperty); }
+            set { SetValue(CurrentItemProperty, value); }
+        }
+
+        public ColumnBase CurrentColumn
+        {
+            get { return (ColumnBase)GetValue(CurrentColumnProperty); }
+            set { SetValue(CurrentColumnProperty, value); }
+        }
+
+        /// <summary>The visible columns, in their visible order.</summary>
+        public ReadOnlyCollection<ColumnBase> VisibleColumns
+        {
+            get { return new ReadOnlyCollection<ColumnBase>(Columns.Where(c => c.Visible).OrderBy(c => c.VisiblePosition).ToList()); }
+        }
 
         public bool IsDeleteCommandEnabled
         {
