@@ -1,16 +1,18 @@
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas
+namespace WelviNix
 {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
 	using System;
 	using System.Linq.Expressions;
 	using System.ComponentModel;
+	using System.Runtime.Serialization;
 
 	/// <summary>
 	/// Maps dbo.ChangeStock, the header of a stock transfer, with the same change-notification
 	/// pattern as ChangeDetail. Line items link to it only through ChangeDetail.ChangeStockId.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.ChangeStock")]
+	[DataContract()]
 	public class ChangeStock : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
@@ -52,6 +54,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		
 		public ChangeStock()
 		{
+		    this.Initialize();
 		}
 		
 		/// <summary>
@@ -59,6 +62,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// column has UpdateCheck.Never, so only TimeStamp is used to detect concurrent edits.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChangeStockId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public long ChangeStockId
 		{
 			get
@@ -77,6 +81,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CompanyId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public long CompanyId
 		{
 			get
@@ -95,6 +100,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntNumber", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public string EntNumber
 		{
 			get
@@ -113,6 +119,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntDate", DbType="DateTime NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 4)]
 		public System.DateTime EntDate
 		{
 			get
@@ -131,6 +138,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockSource", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 5)]
 		public long StockSource
 		{
 			get
@@ -141,6 +149,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._StockSource != value))
 				{
+				    if (this._Stock.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._StockSource = value;
 					this.SendPropertyChanged("StockSource");
@@ -149,6 +161,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockTaget", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 6)]
 		public long StockTaget
 		{
 			get
@@ -159,6 +172,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._StockTaget != value))
 				{
+				    if (this._Stock1.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._StockTaget = value;
 					this.SendPropertyChanged("StockTaget");
@@ -167,6 +184,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 7)]
 		public decimal TotalMoney
 		{
 			get
@@ -185,6 +203,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StatusSend", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 8)]
 		public bool StatusSend
 		{
 			get
@@ -207,6 +226,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// count.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NumOfDetail", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 9)]
 		public bool NumOfDetail
 		{
 			get
@@ -225,6 +245,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StatusReceive", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 10)]
 		public bool StatusReceive
 		{
 			get
@@ -247,6 +268,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// note. A null is rejected only on submit.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Note", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 11)]
 		public string Note
 		{
 			get
@@ -265,6 +287,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserSendId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 12)]
 		public long UserSendId
 		{
 			get
@@ -287,6 +310,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// been received, and assigning null counts as a change.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserReceiveId", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 13)]
 		public System.Nullable<long> UserReceiveId
 		{
 			get
@@ -305,6 +329,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 14)]
 		public string ClientCode
 		{
 			get
@@ -323,6 +348,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 15)]
 		public string SyncCode
 		{
 			get
@@ -345,6 +371,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// is refreshed from the database after insert and update, so it should not be set by hand.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 16)]
 		public System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -367,6 +394,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// limited to 8 bytes and may be null.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 17)]
 		public System.Data.Linq.Binary TimeStampCode
 		{
 			get
@@ -406,5 +434,142 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntitySet<ChangeDetail> _ChangeDetails;
+		private EntityRef<Stock> _Stock;
+		private EntityRef<Stock> _Stock1;
+		private bool serializing;
+
+		[Association(Name="ChangeStock_ChangeDetail", Storage="_ChangeDetails", ThisKey="ChangeStockId", OtherKey="ChangeStockId")]
+		[DataMember(Order = 18, EmitDefaultValue = false)]
+		public EntitySet<ChangeDetail> ChangeDetails
+		{
+		    get
+		    {
+		        if ((this.serializing && (this._ChangeDetails.HasLoadedOrAssignedValues == false)))
+		        {
+		            return null;
+		        }
+		        return this._ChangeDetails;
+		    }
+		    set
+		    {
+		        this._ChangeDetails.Assign(value);
+		    }
+		}
+
+		[Association(Name="Stock_ChangeStock", Storage="_Stock", ThisKey="StockSource", OtherKey="StockId", IsForeignKey=true)]
+		public Stock Stock
+		{
+		    get
+		    {
+		        return this._Stock.Entity;
+		    }
+		    set
+		    {
+		        Stock previousValue = this._Stock.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Stock.Entity = null;
+		                previousValue.ChangeStocks.Remove(this);
+		            }
+		            this._Stock.Entity = value;
+		            if ((value != null))
+		            {
+		                value.ChangeStocks.Add(this);
+		                this._StockSource = value.StockId;
+		            }
+		            else
+		            {
+		                this._StockSource = default(long);
+		            }
+		            this.SendPropertyChanged("Stock");
+		        }
+		    }
+		}
+
+		[Association(Name="Stock_ChangeStock1", Storage="_Stock1", ThisKey="StockTaget", OtherKey="StockId", IsForeignKey=true)]
+		public Stock Stock1
+		{
+		    get
+		    {
+		        return this._Stock1.Entity;
+		    }
+		    set
+		    {
+		        Stock previousValue = this._Stock1.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Stock1.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Stock1.Entity = null;
+		                previousValue.ChangeStocks1.Remove(this);
+		            }
+		            this._Stock1.Entity = value;
+		            if ((value != null))
+		            {
+		                value.ChangeStocks1.Add(this);
+		                this._StockTaget = value.StockId;
+		            }
+		            else
+		            {
+		                this._StockTaget = default(long);
+		            }
+		            this.SendPropertyChanged("Stock1");
+		        }
+		    }
+		}
+
+		private void attach_ChangeDetails(ChangeDetail entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.ChangeStock = this;
+		}
+
+		private void detach_ChangeDetails(ChangeDetail entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.ChangeStock = null;
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._ChangeDetails = new EntitySet<ChangeDetail>(new Action<ChangeDetail>(this.attach_ChangeDetails), new Action<ChangeDetail>(this.detach_ChangeDetails));
+		    this._Stock = default(EntityRef<Stock>);
+		    this._Stock1 = default(EntityRef<Stock>);
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+
+		[OnSerializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnSerializing(StreamingContext context)
+		{
+		    this.serializing = true;
+		}
+
+		[OnSerialized()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnSerialized(StreamingContext context)
+		{
+		    this.serializing = false;
+		}
+		#endregion
 	}
 }

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas
+namespace WelviNix
 {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
@@ -8,11 +8,13 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using System.Runtime.Serialization;
 
 	/// <summary>
 	/// Phiếu xuất hàng hoặc nhập hàng
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.IOStock")]
+	[DataContract()]
 	public partial class IOStock : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
@@ -164,6 +166,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// generated keys.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IOStockId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck = UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public long IOStockId
 		{
 			get
@@ -194,6 +197,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// updates. Optimistic concurrency therefore rests only on the TimeStamp version column.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntDate", DbType="DateTime NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public System.DateTime EntDate
 		{
 			get
@@ -214,6 +218,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CompanyId", DbType="BigInt NOT NULL", UpdateCheck = UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public long CompanyId
 		{
 			get
@@ -234,6 +239,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockId", DbType="BigInt NOT NULL", UpdateCheck = UpdateCheck.Never)]
+		[DataMember(Order = 4)]
 		public long StockId
 		{
 			get
@@ -244,6 +250,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._StockId != value))
 				{
+				    if (this._Stock.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.OnStockIdChanging(value);
 					this.SendPropertyChanging();
 					this._StockId = value;
@@ -258,6 +268,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// 255 characters, or the database rejects the submit.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IONumber", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 5)]
 		public string IONumber
 		{
 			get
@@ -278,6 +289,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 6)]
 		public long SupplierId
 		{
 			get
@@ -288,6 +300,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._SupplierId != value))
 				{
+				    if (this._Supplier.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.OnSupplierIdChanging(value);
 					this.SendPropertyChanging();
 					this._SupplierId = value;
@@ -303,6 +319,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// rounded on save.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TradeMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 7)]
 		public decimal TradeMoney
 		{
 			get
@@ -327,6 +344,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// Neither value is derived from the other here.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountPercent", DbType="Float", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 8)]
 		public System.Nullable<double> DiscountPercent
 		{
 			get
@@ -350,6 +368,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountMoney", DbType="Money", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 9)]
 		public System.Nullable<decimal> DiscountMoney
 		{
 			get
@@ -370,6 +389,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaxType", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 10)]
 		public System.Nullable<int> TaxType
 		{
 			get
@@ -390,6 +410,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaxMoney", DbType="Money", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 11)]
 		public System.Nullable<decimal> TaxMoney
 		{
 			get
@@ -410,6 +431,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StatusTax", DbType="Bit", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 12)]
 		public System.Nullable<bool> StatusTax
 		{
 			get
@@ -430,6 +452,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaxSeri", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 13)]
 		public string TaxSeri
 		{
 			get
@@ -450,6 +473,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaxNumber", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 14)]
 		public string TaxNumber
 		{
 			get
@@ -470,6 +494,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 15)]
 		public decimal TotalMoney
 		{
 			get
@@ -490,6 +515,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IOTypeId", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 16)]
 		public int IOTypeId
 		{
 			get
@@ -510,6 +536,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IOType", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 17)]
 		public string IOType
 		{
 			get
@@ -530,6 +557,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 18)]
 		public long UserId
 		{
 			get
@@ -555,6 +583,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// follow the same rule.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Note", DbType="NVarChar(500) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 19)]
 		public string Note
 		{
 			get
@@ -575,6 +604,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(500) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 20)]
 		public string ClientCode
 		{
 			get
@@ -595,6 +625,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(500) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 21)]
 		public string SyncCode
 		{
 			get
@@ -621,6 +652,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// ordinary nullable column.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never, IsVersion=true)]
+		[DataMember(Order = 22)]
 		public System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -643,6 +675,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PaymentForm", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 23)]
 		public int PaymentForm
 		{
 			get
@@ -663,6 +696,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserInputId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 24)]
 		public long UserInputId
 		{
 			get
@@ -687,6 +721,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// application writes itself.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 25)]
 		public System.Data.Linq.Binary TimeStampCode
 		{
 			get
@@ -707,6 +742,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalSpend", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 26)]
 		public decimal TotalSpend
 		{
 			get
@@ -727,6 +763,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SendDiscountType", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 27)]
 		public int SendDiscountType
 		{
 			get
@@ -751,6 +788,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// range from 1753 onward, or the submit fails.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SendDiscountDate", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 28)]
 		public System.Nullable<System.DateTime> SendDiscountDate
 		{
 			get
@@ -771,6 +809,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SendDiscountStatus", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 29)]
 		public int SendDiscountStatus
 		{
 			get
@@ -791,6 +830,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrintLastTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 30)]
 		public System.Nullable<System.DateTime> PrintLastTime
 		{
 			get
@@ -811,6 +851,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateLastTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 31)]
 		public System.Nullable<System.DateTime> UpdateLastTime
 		{
 			get
@@ -831,6 +872,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateLastByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 32)]
 		public System.Nullable<long> UpdateLastByUser
 		{
 			get
@@ -851,6 +893,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DeleteByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 33)]
 		public System.Nullable<long> DeleteByUser
 		{
 			get
@@ -895,6 +938,148 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntitySet<IODetail> _IODetails;
+		private EntityRef<Stock> _Stock;
+		private EntityRef<Supplier> _Supplier;
+		private bool serializing;
+
+		public IOStock()
+		{
+		    this.Initialize();
+		}
+
+		[Association(Name="IOStock_IODetail", Storage="_IODetails", ThisKey="IOStockId", OtherKey="IOStockId")]
+		[DataMember(Order = 34, EmitDefaultValue = false)]
+		public EntitySet<IODetail> IODetails
+		{
+		    get
+		    {
+		        if ((this.serializing && (this._IODetails.HasLoadedOrAssignedValues == false)))
+		        {
+		            return null;
+		        }
+		        return this._IODetails;
+		    }
+		    set
+		    {
+		        this._IODetails.Assign(value);
+		    }
+		}
+
+		[Association(Name="Stock_IOStock", Storage="_Stock", ThisKey="StockId", OtherKey="StockId", IsForeignKey=true)]
+		public Stock Stock
+		{
+		    get
+		    {
+		        return this._Stock.Entity;
+		    }
+		    set
+		    {
+		        Stock previousValue = this._Stock.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Stock.Entity = null;
+		                previousValue.IOStocks.Remove(this);
+		            }
+		            this._Stock.Entity = value;
+		            if ((value != null))
+		            {
+		                value.IOStocks.Add(this);
+		                this._StockId = value.StockId;
+		            }
+		            else
+		            {
+		                this._StockId = default(long);
+		            }
+		            this.SendPropertyChanged("Stock");
+		        }
+		    }
+		}
+
+		[Association(Name="Supplier_IOStock", Storage="_Supplier", ThisKey="SupplierId", OtherKey="SupplierId", IsForeignKey=true)]
+		public Supplier Supplier
+		{
+		    get
+		    {
+		        return this._Supplier.Entity;
+		    }
+		    set
+		    {
+		        Supplier previousValue = this._Supplier.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Supplier.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Supplier.Entity = null;
+		                previousValue.IOStocks.Remove(this);
+		            }
+		            this._Supplier.Entity = value;
+		            if ((value != null))
+		            {
+		                value.IOStocks.Add(this);
+		                this._SupplierId = value.SupplierId;
+		            }
+		            else
+		            {
+		                this._SupplierId = default(long);
+		            }
+		            this.SendPropertyChanged("Supplier");
+		        }
+		    }
+		}
+
+		private void attach_IODetails(IODetail entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.IOStock = this;
+		}
+
+		private void detach_IODetails(IODetail entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.IOStock = null;
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._IODetails = new EntitySet<IODetail>(new Action<IODetail>(this.attach_IODetails), new Action<IODetail>(this.detach_IODetails));
+		    this._Stock = default(EntityRef<Stock>);
+		    this._Supplier = default(EntityRef<Supplier>);
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+
+		[OnSerializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnSerializing(StreamingContext context)
+		{
+		    this.serializing = true;
+		}
+
+		[OnSerialized()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnSerialized(StreamingContext context)
+		{
+		    this.serializing = false;
+		}
+		#endregion
 	}
 }
 #pragma warning restore 1591

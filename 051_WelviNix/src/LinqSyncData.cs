@@ -1,4 +1,4 @@
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas
+namespace WelviNix
 {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
@@ -6,6 +6,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using System.Runtime.Serialization;
 
 	/// <summary>
 	/// The primary key of this mapped table is assigned by the caller. Every column uses
@@ -13,6 +14,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	/// column.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.CheckStock")]
+	[DataContract()]
 	public class CheckStock : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		/// <summary>
@@ -62,6 +64,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// </summary>
 		public CheckStock()
 		{
+		    this.Initialize();
 		}
 		
 		/// <summary>
@@ -69,6 +72,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// Two new rows with the same value collide in the identity map or in the database.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CheckStockId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public long CheckStockId
 		{
 			get
@@ -91,6 +95,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public long StockId
 		{
 			get
@@ -101,6 +106,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._StockId != value))
 				{
+				    if (this._Stock.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._StockId = value;
 					this.SendPropertyChanged("StockId");
@@ -113,6 +122,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// than stored. The same holds for the other NOT NULL string columns.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockCode", DbType="NVarChar(250) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public string StockCode
 		{
 			get
@@ -131,6 +141,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockName", DbType="NVarChar(250) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 4)]
 		public string StockName
 		{
 			get
@@ -149,6 +160,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntDate", DbType="DateTime NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 5)]
 		public System.DateTime EntDate
 		{
 			get
@@ -167,6 +179,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemCode", DbType="NVarChar(250) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 6)]
 		public string ItemCode
 		{
 			get
@@ -185,6 +198,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemName", DbType="NVarChar(250) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 7)]
 		public string ItemName
 		{
 			get
@@ -203,6 +217,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Unit", DbType="NVarChar(250) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 8)]
 		public string Unit
 		{
 			get
@@ -225,6 +240,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// in the decimal is lost when it is stored.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InventoryPrice", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 9)]
 		public decimal InventoryPrice
 		{
 			get
@@ -247,6 +263,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// significant digits.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InventoryQuantity", DbType="Real NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 10)]
 		public float InventoryQuantity
 		{
 			get
@@ -265,6 +282,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RealQuantity", DbType="Real NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 11)]
 		public float RealQuantity
 		{
 			get
@@ -283,6 +301,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DistanceQuantity", DbType="Real NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 12)]
 		public float DistanceQuantity
 		{
 			get
@@ -301,6 +320,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 13)]
 		public long UserId
 		{
 			get
@@ -311,6 +331,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._UserId != value))
 				{
+				    if (this._LoginUserList.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._UserId = value;
 					this.SendPropertyChanged("UserId");
@@ -323,6 +347,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// NULL.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(250)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 14)]
 		public string ClientCode
 		{
 			get
@@ -341,6 +366,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(250)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 15)]
 		public string SyncCode
 		{
 			get
@@ -364,6 +390,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// and update, so a value copied in from another database is always overwritten.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 16)]
 		public System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -386,6 +413,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// ordinary data. Unlike TimeStamp, the database never regenerates it.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 17)]
 		public System.Data.Linq.Binary TimeStampCode
 		{
 			get
@@ -431,6 +459,96 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntityRef<LoginUserList> _LoginUserList;
+		private EntityRef<Stock> _Stock;
+
+		[Association(Name="LoginUserList_CheckStock", Storage="_LoginUserList", ThisKey="UserId", OtherKey="LoginId", IsForeignKey=true)]
+		public LoginUserList LoginUserList
+		{
+		    get
+		    {
+		        return this._LoginUserList.Entity;
+		    }
+		    set
+		    {
+		        LoginUserList previousValue = this._LoginUserList.Entity;
+		        if (((previousValue != value) 
+		                    || (this._LoginUserList.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._LoginUserList.Entity = null;
+		                previousValue.CheckStocks.Remove(this);
+		            }
+		            this._LoginUserList.Entity = value;
+		            if ((value != null))
+		            {
+		                value.CheckStocks.Add(this);
+		                this._UserId = value.LoginId;
+		            }
+		            else
+		            {
+		                this._UserId = default(long);
+		            }
+		            this.SendPropertyChanged("LoginUserList");
+		        }
+		    }
+		}
+
+		[Association(Name="Stock_CheckStock", Storage="_Stock", ThisKey="StockId", OtherKey="StockId", IsForeignKey=true)]
+		public Stock Stock
+		{
+		    get
+		    {
+		        return this._Stock.Entity;
+		    }
+		    set
+		    {
+		        Stock previousValue = this._Stock.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Stock.Entity = null;
+		                previousValue.CheckStocks.Remove(this);
+		            }
+		            this._Stock.Entity = value;
+		            if ((value != null))
+		            {
+		                value.CheckStocks.Add(this);
+		                this._StockId = value.StockId;
+		            }
+		            else
+		            {
+		                this._StockId = default(long);
+		            }
+		            this.SendPropertyChanged("Stock");
+		        }
+		    }
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._LoginUserList = default(EntityRef<LoginUserList>);
+		    this._Stock = default(EntityRef<Stock>);
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+		#endregion
 	}
 
 	/// <summary>

@@ -1,13 +1,18 @@
 using System;
 using System.Data.SqlClient;
+using System.ComponentModel;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Runtime.Serialization;
 
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas
+namespace WelviNix
 {
 	
 	/// <summary>
 	/// Maps dbo.SupplierType, the list of types that Supplier4Import.TypeId refers to.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.SupplierType")]
+	[DataContract()]
 	public class SupplierType : global::System.ComponentModel.INotifyPropertyChanging, global::System.ComponentModel.INotifyPropertyChanged
 	{
 		
@@ -32,6 +37,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		
 		public SupplierType()
 		{
+		    this.Initialize();
 		}
 		
 		/// <summary>
@@ -39,6 +45,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// same on both databases, and a duplicate fails on insert.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TypeId", DbType="Int NOT NULL", IsPrimaryKey=true, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public int TypeId
 		{
 			get
@@ -61,6 +68,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// the table, or setting an explicit Name on the column.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Discription", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public string Discription
 		{
 			get
@@ -83,6 +91,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// on it because every other column has UpdateCheck.Never.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=global::System.Data.Linq.Mapping.AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public global::System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -101,6 +110,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 4)]
 		public global::System.Data.Linq.Binary TimeStampCode
 		{
 			get
@@ -119,6 +129,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(255)", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 5)]
 		public string ClientCode
 		{
 			get
@@ -137,6 +148,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(255)", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 6)]
 		public string SyncCode
 		{
 			get
@@ -179,5 +191,70 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 				this.PropertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntitySet<Supplier> _Suppliers;
+		private bool serializing;
+
+		[Association(Name="SupplierType_Supplier", Storage="_Suppliers", ThisKey="TypeId", OtherKey="TypeId")]
+		[DataMember(Order = 7, EmitDefaultValue = false)]
+		public EntitySet<Supplier> Suppliers
+		{
+		    get
+		    {
+		        if ((this.serializing && (this._Suppliers.HasLoadedOrAssignedValues == false)))
+		        {
+		            return null;
+		        }
+		        return this._Suppliers;
+		    }
+		    set
+		    {
+		        this._Suppliers.Assign(value);
+		    }
+		}
+
+		private void attach_Suppliers(Supplier entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.SupplierType = this;
+		}
+
+		private void detach_Suppliers(Supplier entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.SupplierType = null;
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._Suppliers = new EntitySet<Supplier>(new Action<Supplier>(this.attach_Suppliers), new Action<Supplier>(this.detach_Suppliers));
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+
+		[OnSerializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnSerializing(StreamingContext context)
+		{
+		    this.serializing = true;
+		}
+
+		[OnSerialized()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnSerialized(StreamingContext context)
+		{
+		    this.serializing = false;
+		}
+		#endregion
 	}
 }

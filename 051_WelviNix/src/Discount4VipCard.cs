@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas
+namespace WelviNix
 {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
@@ -8,8 +8,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using System.Runtime.Serialization;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Discount4VipCard")]
+	[DataContract()]
 	public partial class Discount4VipCard : INotifyPropertyChanging, INotifyPropertyChanged
 	{		
 		/// <summary>
@@ -35,6 +37,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 
 		public Discount4VipCard()
 		{
+		    this.Initialize();
 			OnCreated();
 		}
 		
@@ -44,6 +47,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// is ignored.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public long Id
 		{
 			get
@@ -65,6 +69,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MaterialId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public long MaterialId
 		{
 			get
@@ -75,6 +80,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._MaterialId != value))
 				{
+				    if (this._Material.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.OnMaterialIdChanging(value);
 					this.SendPropertyChanging();
 					this._MaterialId = value;
@@ -89,6 +98,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// when this rowversion differs.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -131,6 +141,60 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntityRef<Material> _Material;
+
+		[Association(Name="Material_Discount4VipCard", Storage="_Material", ThisKey="MaterialId", OtherKey="MaterialId", IsForeignKey=true)]
+		public Material Material
+		{
+		    get
+		    {
+		        return this._Material.Entity;
+		    }
+		    set
+		    {
+		        Material previousValue = this._Material.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Material.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Material.Entity = null;
+		                previousValue.Discount4VipCards.Remove(this);
+		            }
+		            this._Material.Entity = value;
+		            if ((value != null))
+		            {
+		                value.Discount4VipCards.Add(this);
+		                this._MaterialId = value.MaterialId;
+		            }
+		            else
+		            {
+		                this._MaterialId = default(long);
+		            }
+		            this.SendPropertyChanged("Material");
+		        }
+		    }
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._Material = default(EntityRef<Material>);
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+		#endregion
 	}
 }
 #pragma warning restore 1591

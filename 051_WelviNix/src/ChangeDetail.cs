@@ -1,10 +1,11 @@
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas
+namespace WelviNix
 {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
 	using System;
 	using System.Linq.Expressions;
 	using System.ComponentModel;
+	using System.Runtime.Serialization;
 
 	/// <summary>
 	/// Maps one row of dbo.ChangeDetail, a line item of a stock transfer. Setters raise
@@ -12,6 +13,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	/// DataContext can snapshot the old values and track the row as modified.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.ChangeDetail")]
+	[DataContract()]
 	public class ChangeDetail : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
@@ -66,6 +68,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		
 		public ChangeDetail()
 		{
+		    this.Initialize();
 		}
 		
 		/// <summary>
@@ -74,6 +77,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// is the only concurrency check.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChangeDetailId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public long ChangeDetailId
 		{
 			get
@@ -94,6 +98,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntDate", DbType="DateTime NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public System.DateTime EntDate
 		{
 			get
@@ -116,6 +121,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// association mapped, so nothing here keeps the two in step.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChangeStockId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public long ChangeStockId
 		{
 			get
@@ -126,6 +132,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._ChangeStockId != value))
 				{
+				    if (this._ChangeStock.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._ChangeStockId = value;
 					this.SendPropertyChanged("ChangeStockId");
@@ -134,6 +144,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChangeStockNum", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 4)]
 		public string ChangeStockNum
 		{
 			get
@@ -152,6 +163,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChangeDetailNum", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 5)]
 		public string ChangeDetailNum
 		{
 			get
@@ -170,6 +182,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockSource", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 6)]
 		public long StockSource
 		{
 			get
@@ -180,6 +193,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._StockSource != value))
 				{
+				    if (this._Stock.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._StockSource = value;
 					this.SendPropertyChanged("StockSource");
@@ -188,6 +205,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockTaget", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 7)]
 		public long StockTaget
 		{
 			get
@@ -198,6 +216,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._StockTaget != value))
 				{
+				    if (this._Stock1.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._StockTaget = value;
 					this.SendPropertyChanged("StockTaget");
@@ -206,6 +228,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 8)]
 		public string ItemCode
 		{
 			get
@@ -228,6 +251,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// the database when changes are submitted, not by this setter.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemName", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 9)]
 		public string ItemName
 		{
 			get
@@ -246,6 +270,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Unit", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 10)]
 		public string Unit
 		{
 			get
@@ -264,6 +289,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Price", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 11)]
 		public decimal Price
 		{
 			get
@@ -287,6 +313,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// marks the row dirty.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_QuantityPlan", DbType="Float NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 12)]
 		public double QuantityPlan
 		{
 			get
@@ -305,6 +332,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_QuantityReal", DbType="Float NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 13)]
 		public double QuantityReal
 		{
 			get
@@ -328,6 +356,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// quantity of 4 would give 10.00.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalPrice", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 14)]
 		public decimal TotalPrice
 		{
 			get
@@ -346,6 +375,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemGrp", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 15)]
 		public long ItemGrp
 		{
 			get
@@ -364,6 +394,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemType", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 16)]
 		public long ItemType
 		{
 			get
@@ -382,6 +413,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemTrade", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 17)]
 		public long ItemTrade
 		{
 			get
@@ -400,6 +432,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 18)]
 		public string ClientCode
 		{
 			get
@@ -421,6 +454,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// This column cannot be null, so every row needs a sync code before insert.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 19)]
 		public string SyncCode
 		{
 			get
@@ -445,6 +479,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// update, so code should not set it by hand.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 20)]
 		public System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -467,6 +502,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// version column and plays no part in conflict detection.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 21)]
 		public System.Data.Linq.Binary TimeStampCode
 		{
 			get
@@ -511,5 +547,131 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntityRef<Stock> _Stock;
+		private EntityRef<Stock> _Stock1;
+		private EntityRef<ChangeStock> _ChangeStock;
+
+		[Association(Name="Stock_ChangeDetail", Storage="_Stock", ThisKey="StockSource", OtherKey="StockId", IsForeignKey=true)]
+		public Stock Stock
+		{
+		    get
+		    {
+		        return this._Stock.Entity;
+		    }
+		    set
+		    {
+		        Stock previousValue = this._Stock.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Stock.Entity = null;
+		                previousValue.ChangeDetails.Remove(this);
+		            }
+		            this._Stock.Entity = value;
+		            if ((value != null))
+		            {
+		                value.ChangeDetails.Add(this);
+		                this._StockSource = value.StockId;
+		            }
+		            else
+		            {
+		                this._StockSource = default(long);
+		            }
+		            this.SendPropertyChanged("Stock");
+		        }
+		    }
+		}
+
+		[Association(Name="Stock_ChangeDetail1", Storage="_Stock1", ThisKey="StockTaget", OtherKey="StockId", IsForeignKey=true)]
+		public Stock Stock1
+		{
+		    get
+		    {
+		        return this._Stock1.Entity;
+		    }
+		    set
+		    {
+		        Stock previousValue = this._Stock1.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Stock1.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Stock1.Entity = null;
+		                previousValue.ChangeDetails1.Remove(this);
+		            }
+		            this._Stock1.Entity = value;
+		            if ((value != null))
+		            {
+		                value.ChangeDetails1.Add(this);
+		                this._StockTaget = value.StockId;
+		            }
+		            else
+		            {
+		                this._StockTaget = default(long);
+		            }
+		            this.SendPropertyChanged("Stock1");
+		        }
+		    }
+		}
+
+		[Association(Name="ChangeStock_ChangeDetail", Storage="_ChangeStock", ThisKey="ChangeStockId", OtherKey="ChangeStockId", IsForeignKey=true)]
+		public ChangeStock ChangeStock
+		{
+		    get
+		    {
+		        return this._ChangeStock.Entity;
+		    }
+		    set
+		    {
+		        ChangeStock previousValue = this._ChangeStock.Entity;
+		        if (((previousValue != value) 
+		                    || (this._ChangeStock.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._ChangeStock.Entity = null;
+		                previousValue.ChangeDetails.Remove(this);
+		            }
+		            this._ChangeStock.Entity = value;
+		            if ((value != null))
+		            {
+		                value.ChangeDetails.Add(this);
+		                this._ChangeStockId = value.ChangeStockId;
+		            }
+		            else
+		            {
+		                this._ChangeStockId = default(long);
+		            }
+		            this.SendPropertyChanged("ChangeStock");
+		        }
+		    }
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._Stock = default(EntityRef<Stock>);
+		    this._Stock1 = default(EntityRef<Stock>);
+		    this._ChangeStock = default(EntityRef<ChangeStock>);
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+		#endregion
 	}
 }

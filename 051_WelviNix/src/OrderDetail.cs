@@ -1,4 +1,4 @@
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas
+namespace WelviNix
 {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
@@ -6,12 +6,14 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using System.Runtime.Serialization;
 
 	/// <summary>
 	/// Maps dbo.OrderDetail. Its key is assigned by the caller, not the database, so each row needs
 	/// a distinct OrderDetailId before insert.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.OrderDetail")]
+	[DataContract()]
 	public class OrderDetail : INotifyPropertyChanging, INotifyPropertyChanged {
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -60,6 +62,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 
         public OrderDetail()
         {
+		    this.Initialize();
         }
 		
 		/// <summary>
@@ -67,6 +70,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// when nothing is set.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderDetailId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public long OrderDetailId
 		{
 			get
@@ -89,6 +93,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// DateTime range, so the insert is rejected.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntDate", DbType="DateTime NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public System.DateTime EntDate
 		{
 			get
@@ -107,6 +112,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public long StockId
 		{
 			get
@@ -117,6 +123,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._StockId != value))
 				{
+				    if (this._Stock.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._StockId = value;
 					this.SendPropertyChanged("StockId");
@@ -125,6 +135,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderStockId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 4)]
 		public long OrderStockId
 		{
 			get
@@ -135,6 +146,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._OrderStockId != value))
 				{
+				    if (this._OrderStock.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._OrderStockId = value;
 					this.SendPropertyChanged("OrderStockId");
@@ -143,6 +158,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 5)]
 		public string ItemCode
 		{
 			get
@@ -165,6 +181,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// fails on insert, while every other string may be null.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemName", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 6)]
 		public string ItemName
 		{
 			get
@@ -187,6 +204,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// needs a conversion.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Unit", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 7)]
 		public string Unit
 		{
 			get
@@ -209,6 +227,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// that differs only by rounding still counts as a change and raises events.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_QuantityPlan", DbType="Float NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 8)]
 		public double QuantityPlan
 		{
 			get
@@ -227,6 +246,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_QuantityReal", DbType="Float NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 9)]
 		public double QuantityReal
 		{
 			get
@@ -249,6 +269,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// rounded when stored.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BuyPrice", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 10)]
 		public decimal BuyPrice
 		{
 			get
@@ -267,6 +288,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Price", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 11)]
 		public decimal Price
 		{
 			get
@@ -289,6 +311,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// keeping them consistent is up to the caller.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalPrice", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 12)]
 		public decimal TotalPrice
 		{
 			get
@@ -307,6 +330,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Debit", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 13)]
 		public string Debit
 		{
 			get
@@ -325,6 +349,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Credit", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 14)]
 		public string Credit
 		{
 			get
@@ -346,6 +371,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// These three ids are NOT NULL longs and default to 0 when not set.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GrpMaterialId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 15)]
 		public long GrpMaterialId
 		{
 			get
@@ -364,6 +390,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TypeMaterialId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 16)]
 		public long TypeMaterialId
 		{
 			get
@@ -382,6 +409,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TradeMaterialId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 17)]
 		public long TradeMaterialId
 		{
 			get
@@ -404,6 +432,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// version when updates are checked for concurrency.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 18)]
 		public System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -426,6 +455,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// database.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 19)]
 		public System.Data.Linq.Binary TimeStampCode
 		{
 			get
@@ -444,6 +474,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 20)]
 		public string ClientCode
 		{
 			get
@@ -462,6 +493,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 21)]
 		public string SyncCode
 		{
 			get
@@ -505,5 +537,95 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntityRef<Stock> _Stock;
+		private EntityRef<OrderStock> _OrderStock;
+
+		[Association(Name="Stock_OrderDetail", Storage="_Stock", ThisKey="StockId", OtherKey="StockId", IsForeignKey=true)]
+		public Stock Stock
+		{
+		    get
+		    {
+		        return this._Stock.Entity;
+		    }
+		    set
+		    {
+		        Stock previousValue = this._Stock.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Stock.Entity = null;
+		                previousValue.OrderDetails.Remove(this);
+		            }
+		            this._Stock.Entity = value;
+		            if ((value != null))
+		            {
+		                value.OrderDetails.Add(this);
+		                this._StockId = value.StockId;
+		            }
+		            else
+		            {
+		                this._StockId = default(long);
+		            }
+		            this.SendPropertyChanged("Stock");
+		        }
+		    }
+		}
+
+		[Association(Name="OrderStock_OrderDetail", Storage="_OrderStock", ThisKey="OrderStockId", OtherKey="OrderStockId", IsForeignKey=true)]
+		public OrderStock OrderStock
+		{
+		    get
+		    {
+		        return this._OrderStock.Entity;
+		    }
+		    set
+		    {
+		        OrderStock previousValue = this._OrderStock.Entity;
+		        if (((previousValue != value) 
+		                    || (this._OrderStock.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._OrderStock.Entity = null;
+		                previousValue.OrderDetails.Remove(this);
+		            }
+		            this._OrderStock.Entity = value;
+		            if ((value != null))
+		            {
+		                value.OrderDetails.Add(this);
+		                this._OrderStockId = value.OrderStockId;
+		            }
+		            else
+		            {
+		                this._OrderStockId = default(long);
+		            }
+		            this.SendPropertyChanged("OrderStock");
+		        }
+		    }
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._Stock = default(EntityRef<Stock>);
+		    this._OrderStock = default(EntityRef<OrderStock>);
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+		#endregion
 	}
 }

@@ -1,5 +1,5 @@
 #pragma warning disable 1591
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas
+namespace WelviNix
 {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
@@ -7,6 +7,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using System.Runtime.Serialization;
 
 	/// <summary>
 	/// Maps one row of dbo.Build. The class raises change notifications so that a DataContext can
@@ -14,6 +15,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	/// database to be copied field by field into another.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Build")]
+	[DataContract()]
 	public class Build : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		/// <summary>
@@ -101,6 +103,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// </summary>
 		public Build()
 		{
+		    this.Initialize();
 		}
 		
 		/// <summary>
@@ -108,6 +111,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// database after an insert, so the key read before submit may differ from the one stored.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BuildId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public long BuildId
 		{
 			get
@@ -137,6 +141,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// before the earliest date a SQL DateTime column can hold, so the submit fails.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntDate", DbType="DateTime NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public System.DateTime EntDate
 		{
 			get
@@ -158,6 +163,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// Nullable, up to 255 characters. The length is enforced only by the database at submit.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IONumber", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public string IONumber
 		{
 			get
@@ -181,6 +187,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// stored.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TradeMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 4)]
 		public decimal TradeMoney
 		{
 			get
@@ -199,6 +206,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountOnItem", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 5)]
 		public decimal DiscountOnItem
 		{
 			get
@@ -217,6 +225,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VATMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 6)]
 		public decimal VATMoney
 		{
 			get
@@ -235,6 +244,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 7)]
 		public decimal TotalMoney
 		{
 			get
@@ -253,6 +263,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 8)]
 		public long UserId
 		{
 			get
@@ -271,6 +282,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CounterId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 9)]
 		public long CounterId
 		{
 			get
@@ -281,6 +293,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._CounterId != value))
 				{
+				    if (this._Counter.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._CounterId = value;
 					this.SendPropertyChanged("CounterId");
@@ -289,6 +305,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Note", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 10)]
 		public string Note
 		{
 			get
@@ -307,6 +324,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StatusBill", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 11)]
 		public bool StatusBill
 		{
 			get
@@ -330,6 +348,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// DiscountOnBuildByTotalMoneyDescription, DiscountByNote and DebtNote.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 12)]
 		public string ClientCode
 		{
 			get
@@ -352,6 +371,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// does not check it.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 13)]
 		public string SyncCode
 		{
 			get
@@ -377,6 +397,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// stored.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 14)]
 		public System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -395,6 +416,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountOnBuildByTotalMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 15)]
 		public decimal DiscountOnBuildByTotalMoney
 		{
 			get
@@ -417,6 +439,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// DiscountOnBuildByTotalMoney stays non-null.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountOnBuildByTotalMoneyId", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 16)]
 		public System.Nullable<long> DiscountOnBuildByTotalMoneyId
 		{
 			get
@@ -439,6 +462,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// null, so a bill with no such discount still needs a non-null string here.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountOnBuildByTotalMoneyDescription", DbType="NVarChar(500) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 17)]
 		public string DiscountOnBuildByTotalMoneyDescription
 		{
 			get
@@ -457,6 +481,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CustomerPaymentId", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 18)]
 		public System.Nullable<long> CustomerPaymentId
 		{
 			get
@@ -480,6 +505,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// assigned. It has the same width as a rowversion, so it can hold one.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 19)]
 		public System.Data.Linq.Binary TimeStampCode
 		{
 			get
@@ -498,6 +524,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountOnBuild", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 20)]
 		public decimal DiscountOnBuild
 		{
 			get
@@ -520,6 +547,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// accepted as they stand.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountPercentOnBuild", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 21)]
 		public int DiscountPercentOnBuild
 		{
 			get
@@ -538,6 +566,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VoucherNumber", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 22)]
 		public string VoucherNumber
 		{
 			get
@@ -556,6 +585,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VoucherType", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 23)]
 		public bool VoucherType
 		{
 			get
@@ -578,6 +608,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// class does not derive one from the other.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VoucherPercent", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 24)]
 		public int VoucherPercent
 		{
 			get
@@ -596,6 +627,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VoucherMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 25)]
 		public decimal VoucherMoney
 		{
 			get
@@ -614,6 +646,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountByUserType", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 26)]
 		public bool DiscountByUserType
 		{
 			get
@@ -636,6 +669,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// the Storage field name must still match.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountByUserPecent", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 27)]
 		public int DiscountByUserPecent
 		{
 			get
@@ -654,6 +688,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountByUserMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 28)]
 		public decimal DiscountByUserMoney
 		{
 			get
@@ -672,6 +707,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DiscountByNote", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 29)]
 		public string DiscountByNote
 		{
 			get
@@ -690,6 +726,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TableId", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 30)]
 		public System.Nullable<long> TableId
 		{
 			get
@@ -700,6 +737,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._TableId != value))
 				{
+				    if (this._ResTable.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._TableId = value;
 					this.SendPropertyChanged("TableId");
@@ -708,6 +749,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DebtStatus", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 31)]
 		public bool DebtStatus
 		{
 			get
@@ -726,6 +768,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DebtMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 32)]
 		public decimal DebtMoney
 		{
 			get
@@ -744,6 +787,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DebtNote", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 33)]
 		public string DebtNote
 		{
 			get
@@ -766,6 +810,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// NULL and always carry a value.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DebtDate", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 34)]
 		public System.Nullable<System.DateTime> DebtDate
 		{
 			get
@@ -787,6 +832,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// An int code with no range check here.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrintStatus", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 35)]
 		public int PrintStatus
 		{
 			get
@@ -808,6 +854,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// Null until a payment time is assigned. It is not set anywhere in this class.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PaymentTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 36)]
 		public System.Nullable<System.DateTime> PaymentTime
 		{
 			get
@@ -856,6 +903,175 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntitySet<CustomerPayment> _CustomerPayments;
+		private EntitySet<SalesCustomer> _SalesCustomers;
+		private EntityRef<ResTable> _ResTable;
+		private EntityRef<Counter> _Counter;
+		private bool serializing;
+
+		[Association(Name="Build_CustomerPayment", Storage="_CustomerPayments", ThisKey="BuildId", OtherKey="BuildId")]
+		[DataMember(Order = 37, EmitDefaultValue = false)]
+		public EntitySet<CustomerPayment> CustomerPayments
+		{
+		    get
+		    {
+		        if ((this.serializing && (this._CustomerPayments.HasLoadedOrAssignedValues == false)))
+		        {
+		            return null;
+		        }
+		        return this._CustomerPayments;
+		    }
+		    set
+		    {
+		        this._CustomerPayments.Assign(value);
+		    }
+		}
+
+		[Association(Name="Build_SalesCustomer", Storage="_SalesCustomers", ThisKey="BuildId", OtherKey="BuildId")]
+		[DataMember(Order = 38, EmitDefaultValue = false)]
+		public EntitySet<SalesCustomer> SalesCustomers
+		{
+		    get
+		    {
+		        if ((this.serializing && (this._SalesCustomers.HasLoadedOrAssignedValues == false)))
+		        {
+		            return null;
+		        }
+		        return this._SalesCustomers;
+		    }
+		    set
+		    {
+		        this._SalesCustomers.Assign(value);
+		    }
+		}
+
+		[Association(Name="ResTable_Build", Storage="_ResTable", ThisKey="TableId", OtherKey="TableId", IsForeignKey=true)]
+		public ResTable ResTable
+		{
+		    get
+		    {
+		        return this._ResTable.Entity;
+		    }
+		    set
+		    {
+		        ResTable previousValue = this._ResTable.Entity;
+		        if (((previousValue != value) 
+		                    || (this._ResTable.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._ResTable.Entity = null;
+		                previousValue.Builds.Remove(this);
+		            }
+		            this._ResTable.Entity = value;
+		            if ((value != null))
+		            {
+		                value.Builds.Add(this);
+		                this._TableId = value.TableId;
+		            }
+		            else
+		            {
+		                this._TableId = default(System.Nullable<long>);
+		            }
+		            this.SendPropertyChanged("ResTable");
+		        }
+		    }
+		}
+
+		[Association(Name="Counter_Build", Storage="_Counter", ThisKey="CounterId", OtherKey="CounterId", IsForeignKey=true)]
+		public Counter Counter
+		{
+		    get
+		    {
+		        return this._Counter.Entity;
+		    }
+		    set
+		    {
+		        Counter previousValue = this._Counter.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Counter.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Counter.Entity = null;
+		                previousValue.Builds.Remove(this);
+		            }
+		            this._Counter.Entity = value;
+		            if ((value != null))
+		            {
+		                value.Builds.Add(this);
+		                this._CounterId = value.CounterId;
+		            }
+		            else
+		            {
+		                this._CounterId = default(long);
+		            }
+		            this.SendPropertyChanged("Counter");
+		        }
+		    }
+		}
+
+		private void attach_CustomerPayments(CustomerPayment entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.Build = this;
+		}
+
+		private void detach_CustomerPayments(CustomerPayment entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.Build = null;
+		}
+
+		private void attach_SalesCustomers(SalesCustomer entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.Build = this;
+		}
+
+		private void detach_SalesCustomers(SalesCustomer entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.Build = null;
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._CustomerPayments = new EntitySet<CustomerPayment>(new Action<CustomerPayment>(this.attach_CustomerPayments), new Action<CustomerPayment>(this.detach_CustomerPayments));
+		    this._SalesCustomers = new EntitySet<SalesCustomer>(new Action<SalesCustomer>(this.attach_SalesCustomers), new Action<SalesCustomer>(this.detach_SalesCustomers));
+		    this._ResTable = default(EntityRef<ResTable>);
+		    this._Counter = default(EntityRef<Counter>);
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+
+		[OnSerializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnSerializing(StreamingContext context)
+		{
+		    this.serializing = true;
+		}
+
+		[OnSerialized()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnSerialized(StreamingContext context)
+		{
+		    this.serializing = false;
+		}
+		#endregion
 	}
 }
 #pragma warning restore 1591

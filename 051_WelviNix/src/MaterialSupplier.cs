@@ -1,15 +1,17 @@
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
+namespace WelviNix {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using System.Runtime.Serialization;
 
 	/// <summary>
 	/// Row of dbo.MaterialSupplier. This is the only table here whose key is not an identity, so
 	/// the caller must assign MaterialSupId before inserting.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.MaterialSupplier")]
+	[DataContract()]
 	public class MaterialSupplier : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
@@ -35,6 +37,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 		
 		public MaterialSupplier()
 		{
+		    this.Initialize();
 		}
 		
 		/// <summary>
@@ -42,6 +45,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 		/// same MaterialSupId fails on the key.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MaterialSupId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public long MaterialSupId
 		{
 			get
@@ -60,6 +64,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MaterialId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public long MaterialId
 		{
 			get
@@ -70,6 +75,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 			{
 				if ((this._MaterialId != value))
 				{
+				    if (this._Material.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._MaterialId = value;
 					this.SendPropertyChanged("MaterialId");
@@ -82,6 +91,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 		/// MaterialName fails when the row is written.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MaterialCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public string MaterialCode
 		{
 			get
@@ -100,6 +110,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MaterialName", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 4)]
 		public string MaterialName
 		{
 			get
@@ -118,6 +129,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 5)]
 		public long SupplierId
 		{
 			get
@@ -128,6 +140,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 			{
 				if ((this._SupplierId != value))
 				{
+				    if (this._Supplier.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._SupplierId = value;
 					this.SendPropertyChanged("SupplierId");
@@ -140,6 +156,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 		/// set here is not sent.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 6)]
 		public System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -162,6 +179,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 		/// be null.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 7)]
 		public System.Data.Linq.Binary TimeStampCode
 		{
 			get
@@ -180,6 +198,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 8)]
 		public string ClientCode
 		{
 			get
@@ -198,6 +217,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 9)]
 		public string SyncCode
 		{
 			get
@@ -237,6 +257,96 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntityRef<Material> _Material;
+		private EntityRef<Supplier> _Supplier;
+
+		[Association(Name="Material_MaterialSupplier", Storage="_Material", ThisKey="MaterialId", OtherKey="MaterialId", IsForeignKey=true)]
+		public Material Material
+		{
+		    get
+		    {
+		        return this._Material.Entity;
+		    }
+		    set
+		    {
+		        Material previousValue = this._Material.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Material.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Material.Entity = null;
+		                previousValue.MaterialSuppliers.Remove(this);
+		            }
+		            this._Material.Entity = value;
+		            if ((value != null))
+		            {
+		                value.MaterialSuppliers.Add(this);
+		                this._MaterialId = value.MaterialId;
+		            }
+		            else
+		            {
+		                this._MaterialId = default(long);
+		            }
+		            this.SendPropertyChanged("Material");
+		        }
+		    }
+		}
+
+		[Association(Name="Supplier_MaterialSupplier", Storage="_Supplier", ThisKey="SupplierId", OtherKey="SupplierId", IsForeignKey=true)]
+		public Supplier Supplier
+		{
+		    get
+		    {
+		        return this._Supplier.Entity;
+		    }
+		    set
+		    {
+		        Supplier previousValue = this._Supplier.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Supplier.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Supplier.Entity = null;
+		                previousValue.MaterialSuppliers.Remove(this);
+		            }
+		            this._Supplier.Entity = value;
+		            if ((value != null))
+		            {
+		                value.MaterialSuppliers.Add(this);
+		                this._SupplierId = value.SupplierId;
+		            }
+		            else
+		            {
+		                this._SupplierId = default(long);
+		            }
+		            this.SendPropertyChanged("Supplier");
+		        }
+		    }
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._Material = default(EntityRef<Material>);
+		    this._Supplier = default(EntityRef<Supplier>);
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+		#endregion
 	}
 }
 #pragma warning restore 1591

@@ -1,7 +1,11 @@
 using System;
 using System.Data.SqlClient;
+using System.ComponentModel;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Runtime.Serialization;
 
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas
+namespace WelviNix
 {
 	
 	/// <summary>
@@ -9,6 +13,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	/// instead of comparing snapshots.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.SupplierDebt")]
+	[DataContract()]
 	public class SupplierDebt : global::System.ComponentModel.INotifyPropertyChanging, global::System.ComponentModel.INotifyPropertyChanged
 	{
 		
@@ -59,6 +64,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		
 		public SupplierDebt()
 		{
+		    this.Initialize();
 		}
 
 
@@ -68,6 +74,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// it stands if never set.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierDebtId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public long SupplierDebtId
 		{
 			get
@@ -90,6 +97,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CompanyId", DbType="BigInt NOT NULL", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public long CompanyId
 		{
 			get
@@ -108,6 +116,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CompanyCode", DbType="NVarChar(255)", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public string CompanyCode
 		{
 			get
@@ -130,6 +139,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// (year 1) fails on submit.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntDate", DbType="DateTime NOT NULL", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 4)]
 		public System.DateTime EntDate
 		{
 			get
@@ -148,6 +158,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntNumber", DbType="NVarChar(255)", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 5)]
 		public string EntNumber
 		{
 			get
@@ -170,6 +181,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// keys are generated, the value may need translating through SyncIdClientServer.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierId", DbType="BigInt NOT NULL", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 6)]
 		public long SupplierId
 		{
 			get
@@ -180,6 +192,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._SupplierId != value))
 				{
+				    if (this._Supplier.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._SupplierId = value;
 					this.SendPropertyChanged("SupplierId");
@@ -188,6 +204,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierCode", DbType="NVarChar(255)", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 7)]
 		public string SupplierCode
 		{
 			get
@@ -206,6 +223,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierName", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 8)]
 		public string SupplierName
 		{
 			get
@@ -224,6 +242,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Address", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 9)]
 		public string Address
 		{
 			get
@@ -246,6 +265,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// on write.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MoneyDebt", DbType="Money NOT NULL", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 10)]
 		public decimal MoneyDebt
 		{
 			get
@@ -268,6 +288,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// longer string is rejected by the server.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Content", DbType="NVarChar(250) NOT NULL", CanBeNull=false, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 11)]
 		public string Content
 		{
 			get
@@ -286,6 +307,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Debit", DbType="NVarChar(255)", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 12)]
 		public string Debit
 		{
 			get
@@ -304,6 +326,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Credit", DbType="NVarChar(255)", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 13)]
 		public string Credit
 		{
 			get
@@ -322,6 +345,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Note", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 14)]
 		public string Note
 		{
 			get
@@ -340,6 +364,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserId", DbType="BigInt NOT NULL", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 15)]
 		public long UserId
 		{
 			get
@@ -362,6 +387,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// though the same columns are nullable in the other tables.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 16)]
 		public string ClientCode
 		{
 			get
@@ -380,6 +406,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 17)]
 		public string SyncCode
 		{
 			get
@@ -402,6 +429,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// every column and this is the version column, updates check this column only.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=global::System.Data.Linq.Mapping.AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 18)]
 		public global::System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -420,6 +448,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[DataMember(Order = 19)]
 		public global::System.Data.Linq.Binary TimeStampCode
 		{
 			get
@@ -463,5 +492,59 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 				this.PropertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntityRef<Supplier> _Supplier;
+
+		[Association(Name="Supplier_SupplierDebt", Storage="_Supplier", ThisKey="SupplierId", OtherKey="SupplierId", IsForeignKey=true)]
+		public Supplier Supplier
+		{
+		    get
+		    {
+		        return this._Supplier.Entity;
+		    }
+		    set
+		    {
+		        Supplier previousValue = this._Supplier.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Supplier.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Supplier.Entity = null;
+		                previousValue.SupplierDebts.Remove(this);
+		            }
+		            this._Supplier.Entity = value;
+		            if ((value != null))
+		            {
+		                value.SupplierDebts.Add(this);
+		                this._SupplierId = value.SupplierId;
+		            }
+		            else
+		            {
+		                this._SupplierId = default(long);
+		            }
+		            this.SendPropertyChanged("Supplier");
+		        }
+		    }
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._Supplier = default(EntityRef<Supplier>);
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+		#endregion
 	}
 }

@@ -1,4 +1,4 @@
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas
+namespace WelviNix
 {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
@@ -6,6 +6,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using System.Runtime.Serialization;
 
 	/// <summary>
 	/// Every column has UpdateCheck.Never and TimeStamp is the version column, so optimistic
@@ -14,6 +15,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 	/// loaded row.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.IODetail")]
+	[DataContract()]
 	public class IODetail : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		/// <summary>
@@ -110,6 +112,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// </summary>
 		public IODetail()
 		{
+		    this.Initialize();
 		}
 		
 		/// <summary>
@@ -118,6 +121,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// to it once the entity is attached and tracked.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IODetailId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 1)]
 		public long IODetailId
 		{
 			get
@@ -146,6 +150,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// EntDate unset makes the insert fail with an overflow.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntDate", DbType="DateTime NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 2)]
 		public System.DateTime EntDate
 		{
 			get
@@ -164,6 +169,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StockId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 3)]
 		public long StockId
 		{
 			get
@@ -174,6 +180,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._StockId != value))
 				{
+				    if (this._Stock.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._StockId = value;
 					this.SendPropertyChanged("StockId");
@@ -182,6 +192,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IOStockId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 4)]
 		public long IOStockId
 		{
 			get
@@ -192,6 +203,10 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 			{
 				if ((this._IOStockId != value))
 				{
+				    if (this._IOStock.HasLoadedOrAssignedValue)
+				    {
+				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+				    }
 					this.SendPropertyChanging();
 					this._IOStockId = value;
 					this.SendPropertyChanged("IOStockId");
@@ -200,6 +215,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 5)]
 		public string ItemCode
 		{
 			get
@@ -222,6 +238,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// fails when changes are submitted, because the column is NOT NULL.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemName", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 6)]
 		public string ItemName
 		{
 			get
@@ -240,6 +257,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemType", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 7)]
 		public int ItemType
 		{
 			get
@@ -258,6 +276,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Unit", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 8)]
 		public string Unit
 		{
 			get
@@ -276,6 +295,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Quantity", DbType="Float NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 9)]
 		public double Quantity
 		{
 			get
@@ -300,6 +320,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// round trip unchanged. The same holds for the other Money columns.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BuyPrice", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 10)]
 		public decimal BuyPrice
 		{
 			get
@@ -318,6 +339,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Price", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 11)]
 		public decimal Price
 		{
 			get
@@ -336,6 +358,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Discount", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 12)]
 		public decimal Discount
 		{
 			get
@@ -354,6 +377,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalPrice", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 13)]
 		public decimal TotalPrice
 		{
 			get
@@ -372,6 +396,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IOTypeId", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 14)]
 		public int IOTypeId
 		{
 			get
@@ -390,6 +415,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IOType", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 15)]
 		public string IOType
 		{
 			get
@@ -408,6 +434,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Debit", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 16)]
 		public string Debit
 		{
 			get
@@ -426,6 +453,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Credit", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 17)]
 		public string Credit
 		{
 			get
@@ -444,6 +472,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GrpMaterialId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 18)]
 		public long GrpMaterialId
 		{
 			get
@@ -462,6 +491,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TypeMaterialId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 19)]
 		public long TypeMaterialId
 		{
 			get
@@ -480,6 +510,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TradeMaterialId", DbType="BigInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 20)]
 		public long TradeMaterialId
 		{
 			get
@@ -502,6 +533,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// the 500-character limit.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ClientCode", DbType="NVarChar(500) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 21)]
 		public string ClientCode
 		{
 			get
@@ -520,6 +552,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SyncCode", DbType="NVarChar(500) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 22)]
 		public string SyncCode
 		{
 			get
@@ -538,6 +571,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FromPos", DbType="Bit", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 23)]
 		public System.Nullable<bool> FromPos
 		{
 			get
@@ -558,6 +592,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsFromMaGop", DbType="Bit", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 24)]
 		public System.Nullable<bool> IsFromMaGop
 		{
 			get
@@ -583,6 +618,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// database is not sent to the target.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 25)]
 		public System.Data.Linq.Binary TimeStamp
 		{
 			get
@@ -603,6 +639,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PlanQuantity", DbType="Float NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 26)]
 		public double PlanQuantity
 		{
 			get
@@ -625,6 +662,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// non-null string.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Note", DbType="NVarChar(250) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 27)]
 		public string Note
 		{
 			get
@@ -647,6 +685,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// written exactly as assigned and plays no part in concurrency checks.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeStampCode", DbType="VarBinary(8)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 28)]
 		public System.Data.Linq.Binary TimeStampCode
 		{
 			get
@@ -665,6 +704,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExpireDate4Used", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 29)]
 		public System.Nullable<System.DateTime> ExpireDate4Used
 		{
 			get
@@ -683,6 +723,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemNumberLine", DbType="NVarChar(250)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 30)]
 		public string ItemNumberLine
 		{
 			get
@@ -701,6 +742,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PriceCost", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 31)]
 		public decimal PriceCost
 		{
 			get
@@ -719,6 +761,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Price_ForeignCurrencyCode", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 32)]
 		public string Price_ForeignCurrencyCode
 		{
 			get
@@ -737,6 +780,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Price_ForeignCurrencyValue", DbType="Money", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 33)]
 		public System.Nullable<decimal> Price_ForeignCurrencyValue
 		{
 			get
@@ -760,6 +804,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// rate.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Price_ForeignCurrencyRate", DbType="Real", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 34)]
 		public System.Nullable<float> Price_ForeignCurrencyRate
 		{
 			get
@@ -782,6 +827,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// slightly from the one assigned.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreateTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 35)]
 		public System.Nullable<System.DateTime> CreateTime
 		{
 			get
@@ -800,6 +846,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrintLastTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 36)]
 		public System.Nullable<System.DateTime> PrintLastTime
 		{
 			get
@@ -818,6 +865,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateLastTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 37)]
 		public System.Nullable<System.DateTime> UpdateLastTime
 		{
 			get
@@ -836,6 +884,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateLastByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 38)]
 		public System.Nullable<long> UpdateLastByUser
 		{
 			get
@@ -854,6 +903,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DeleteByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 39)]
 		public System.Nullable<long> DeleteByUser
 		{
 			get
@@ -872,6 +922,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SerialNumber", DbType="NVarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 40)]
 		public string SerialNumber
 		{
 			get
@@ -916,6 +967,143 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+
+		#region Associations
+		private EntitySet<IODetail_Monitor_DistancePlanQuantity> _IODetail_Monitor_DistancePlanQuantities;
+		private EntityRef<Stock> _Stock;
+		private EntityRef<IOStock> _IOStock;
+		private bool serializing;
+
+		[Association(Name="IODetail_IODetail_Monitor_DistancePlanQuantity", Storage="_IODetail_Monitor_DistancePlanQuantities", ThisKey="IODetailId", OtherKey="IODetailId")]
+		[DataMember(Order = 41, EmitDefaultValue = false)]
+		public EntitySet<IODetail_Monitor_DistancePlanQuantity> IODetail_Monitor_DistancePlanQuantities
+		{
+		    get
+		    {
+		        if ((this.serializing && (this._IODetail_Monitor_DistancePlanQuantities.HasLoadedOrAssignedValues == false)))
+		        {
+		            return null;
+		        }
+		        return this._IODetail_Monitor_DistancePlanQuantities;
+		    }
+		    set
+		    {
+		        this._IODetail_Monitor_DistancePlanQuantities.Assign(value);
+		    }
+		}
+
+		[Association(Name="Stock_IODetail", Storage="_Stock", ThisKey="StockId", OtherKey="StockId", IsForeignKey=true)]
+		public Stock Stock
+		{
+		    get
+		    {
+		        return this._Stock.Entity;
+		    }
+		    set
+		    {
+		        Stock previousValue = this._Stock.Entity;
+		        if (((previousValue != value) 
+		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._Stock.Entity = null;
+		                previousValue.IODetails.Remove(this);
+		            }
+		            this._Stock.Entity = value;
+		            if ((value != null))
+		            {
+		                value.IODetails.Add(this);
+		                this._StockId = value.StockId;
+		            }
+		            else
+		            {
+		                this._StockId = default(long);
+		            }
+		            this.SendPropertyChanged("Stock");
+		        }
+		    }
+		}
+
+		[Association(Name="IOStock_IODetail", Storage="_IOStock", ThisKey="IOStockId", OtherKey="IOStockId", IsForeignKey=true)]
+		public IOStock IOStock
+		{
+		    get
+		    {
+		        return this._IOStock.Entity;
+		    }
+		    set
+		    {
+		        IOStock previousValue = this._IOStock.Entity;
+		        if (((previousValue != value) 
+		                    || (this._IOStock.HasLoadedOrAssignedValue == false)))
+		        {
+		            this.SendPropertyChanging();
+		            if ((previousValue != null))
+		            {
+		                this._IOStock.Entity = null;
+		                previousValue.IODetails.Remove(this);
+		            }
+		            this._IOStock.Entity = value;
+		            if ((value != null))
+		            {
+		                value.IODetails.Add(this);
+		                this._IOStockId = value.IOStockId;
+		            }
+		            else
+		            {
+		                this._IOStockId = default(long);
+		            }
+		            this.SendPropertyChanged("IOStock");
+		        }
+		    }
+		}
+
+		private void attach_IODetail_Monitor_DistancePlanQuantities(IODetail_Monitor_DistancePlanQuantity entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.IODetail = this;
+		}
+
+		private void detach_IODetail_Monitor_DistancePlanQuantities(IODetail_Monitor_DistancePlanQuantity entity)
+		{
+		    this.SendPropertyChanging();
+		    entity.IODetail = null;
+		}
+
+		/// <summary>
+		/// Shared by the constructor and deserialization: the data contract serializer runs no
+		/// constructor, so the association holders are set up here.
+		/// </summary>
+		private void Initialize()
+		{
+		    this._IODetail_Monitor_DistancePlanQuantities = new EntitySet<IODetail_Monitor_DistancePlanQuantity>(new Action<IODetail_Monitor_DistancePlanQuantity>(this.attach_IODetail_Monitor_DistancePlanQuantities), new Action<IODetail_Monitor_DistancePlanQuantity>(this.detach_IODetail_Monitor_DistancePlanQuantities));
+		    this._Stock = default(EntityRef<Stock>);
+		    this._IOStock = default(EntityRef<IOStock>);
+		}
+
+		[OnDeserializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnDeserializing(StreamingContext context)
+		{
+		    this.Initialize();
+		}
+
+		[OnSerializing()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnSerializing(StreamingContext context)
+		{
+		    this.serializing = true;
+		}
+
+		[OnSerialized()]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public void OnSerialized(StreamingContext context)
+		{
+		    this.serializing = false;
+		}
+		#endregion
 	}
 }
 #pragma warning restore 1591

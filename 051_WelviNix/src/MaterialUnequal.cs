@@ -1,4 +1,4 @@
-namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
+namespace WelviNix {
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
 	using System.Linq.Expressions;
