@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using ElvaDex;
+using ElvaDex.ExcelInfos;
+using ElvaDex.Utilities;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace BackEnd.Tests
+{
+    [Collection("Excel stand-in")]
+    public class ElvaDexTests
+    {
+        public class Supplier { public string Name { get; set; } }
+        public class Item
+        {
+            public string Name { get; set; }
+            public decimal Price { get; set; }
+            public Supplier Supplier { get; set; }
+        }
+
+        static readonly List<Item> Items = new List<Item>
+        {
+            new Item { Name = "Gạo", Price = 12000m, Supplier = new Supplier { Name = "NCC 1" } },
+            new Item { Name = "Muối", Price = 3000m, Supplier = new Supplier { Name = "NCC 2" } },
+            new Item { Name = "Đường", Price = 15000m, Supplier = new Supplier { Name = "NCC 1" } },
+        };
+
+        [Fact]
+        public void ZoneCellsGiveTheirValueForEachEntity()
+        {
+            var zone = new ZoneInfo();
+            zone.Parameters.Add("TenCty", "Cty A");
+            zone.FixedPart.Cells.Add(new ParameterCellInfo(1, 1, zone.Parameters) { ParameterName = "TenCty" });
+            zone.RepeatPart.Cells.Add(new AutoNumberCellInfo(3, 1));
+            zone.RepeatPart.Cells.Add(new FieldCellInfo(3, 2, "Supplier.Name"));
+            zone.RepeatPart.Cells.Add(new FieldCellInfo<Item>(3, 3, "Price"));
+            zone.RepeatPart.Cells.Add(new ConstantCellInfo(3, 4) { ConstantValue = "đ" });
+
+            Assert.Equal("Cty A", zone.FixedPart.Cells[0].GetValue(null, null));
+            var rows = new List<object[]>();
+            foreach (var item in Items)
+            {
+                var row = new List<object>();
+                foreach (var cell in zone.RepeatPart.Cells) row.Add(cell.GetValue(Items, item));
+                rows.Add(row.ToArray());
+            }
+            Assert.Equal(new object[] { 1, "NCC 1", 12000m, "đ" }, rows[0]);
+            Assert.Equal(new object[] { 3, "NCC 1", 15000m, "đ" }, rows[2]);
+        }
+
+        [Fact]
+        public void ParameterAndFieldCellsGiveNullForWhatIsMissing()
+        {
+            var zone = new ZoneInfo();
+            Assert.Null(new ParameterCellInfo(1, 1, zone.Parameters) { ParameterName = "Ngay" }.GetValue(null, null));
+            Assert.Null(new FieldCellInfo(3, 2, "Supplier.Phone").GetValue(Items, Items[0]));
+            Assert.Throws<Exception>(() => new FieldCellInfo<Item>(3, 2, "Phone"));
+        }
+
+        static string SaveTemplate(Action<Excel.Worksheet> fill)
+        {
+            var app = new Excel.ApplicationClass();
+            var book = app.Workbooks.Add();
+            var sheet = (Excel.Worksheet)book.ActiveSheet;
+            sheet.Name = "Data";
+            fill(sheet);
+            string path = Path.Combine(Path.GetTempPath(), "elvadex_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            book.SaveAs(path);
+            book.Close(false);
+            return path;
+        }
+
+        [Fact]
+        public void DeleteAfterExportRemovesTheMarkerRowBelowTheRecords()
+        {
+            // Marker on relative row 3; with 3 records the data pushed it down to row 5.
+            string path = SaveTemplate(sheet =>
+            {
+                sheet.Cells[1, 1] = "Tên";
+                for (int i = 0; i < Items.Count; i++) sheet.Cells[2 + i, 1] = Items[i].Name;
+                sheet.Cells[5, 1] = "#*#";
+                sheet.Cells[6, 1] = "Tổng";
+            });
+            try
+            {
+                var app = ExcelReaderWriterHelper.GetApplication();
+                var book = ExcelReaderWriterHelper.GetWorkbook(app, path);
+                Assert.Null(ExcelReaderWriterHelper.GetWorksheet(book, "data"));
+                var sheet = ExcelReaderWriterHelper.GetWorksheet(book, "Data");
+
+                new DeleteAfterExportCellInfo(3, 1).Action(sheet.UsedRange, Items, null);
+
+                Assert.Equal("Đường", ((Excel.Range)sheet.Cells[4, 1]).Value2);
+                Assert.Equal("Tổng", ((Excel.Range)sheet.Cells[5, 1]).Value2);
+                Assert.Equal(5, sheet.UsedRange.Rows.Count);
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Theory]
+        [InlineData(false, 3)]
+        [InlineData(true, 5)]
+        public void AutoFitClearsItsMarkerCellOnlyInsideTheRepeatZoneShift(bool repeatZone, int clearedRow)
+        {
+            var sheet = (Excel.Worksheet)new Excel.ApplicationClass().Workbooks.Add().ActiveSheet;
+            sheet.Cells[1, 1] = "Tên";
+            sheet.Cells[3, 2] = "#*#F3";
+            sheet.Cells[5, 2] = "#*#F5";
+
+            new ColumnAutoFitAfterExportCellInfo(3, 2) { IsRepeatZone = repeatZone }.Action(sheet.UsedRange, Items, null);
+
+            Assert.Null(((Excel.Range)sheet.Cells[clearedRow, 2]).Value2);
+            Assert.NotNull(((Excel.Range)sheet.Cells[8 - clearedRow, 2]).Value2);
+        }
+
+        [Fact]
+        public void ExporterConfigIsSavedAndReadBackAsXml()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "elvadex_" + Guid.NewGuid().ToString("N") + ".config");
+            try
+            {
+                SettingSerializer<ExcelExporterConfig> serializer = new XmlSettingSerializer<ExcelExporterConfig>(path);
+                Assert.Null(serializer.Deserialize());
+                Assert.True(serializer.Serialize(new ExcelExporterConfig { BreakPages = 2, Font = new FontConfig { Size = 7.5 } }));
+
+                var config = serializer.Deserialize();
+
+                Assert.Equal(2, config.BreakPages);
+                Assert.Equal(7.5, config.Font.Size);
+            }
+            finally { File.Delete(path); }
+        }
+    }
+}
