@@ -187,10 +187,10 @@ namespace Controls.ComboBoxHelper
 
         public Action actionFocusWhenKeyDown;
 
-        public ComboBoxFilterSupport(ComboBox combobox, IEnumerable<TEntity> source, Func<TEntity, string> filterField, string fieldNameSearch)
+        public ComboBoxFilterSupport(ComboBox combobox, IEnumerable<TEntity> source, Func<TEntity, string> filterField, string displayPath)
         {
             // The FilterEnitity field is still null at this point, so no entity filter applies.
-            Constructor(combobox, source, filterField, FilterEnitity, fieldNameSearch, Enum_ComboBoxFilterType.StartWith);
+            Constructor(combobox, source, filterField, FilterEnitity, displayPath, Enum_ComboBoxFilterType.StartWith);
 
         }
 
@@ -204,9 +204,9 @@ namespace Controls.ComboBoxHelper
             Constructor(combobox, source, filterField, FilterEnitity, string.Empty, Enum_ComboBoxFilterType.StartWith);
         }
 
-        public ComboBoxFilterSupport(ComboBox combobox, IEnumerable<TEntity> source, Func<TEntity, string> filterField, Func<TEntity, bool> FilterEnitity, string fiedNameSearch)
+        public ComboBoxFilterSupport(ComboBox combobox, IEnumerable<TEntity> source, Func<TEntity, string> filterField, Func<TEntity, bool> filters, string displayPath)
         {
-            Constructor(combobox, source, filterField, FilterEnitity, fiedNameSearch, Enum_ComboBoxFilterType.StartWith);
+            Constructor(combobox, source, filterField, filters, displayPath, Enum_ComboBoxFilterType.StartWith);
         }
 
         public ComboBoxFilterSupport(ComboBox combobox, IEnumerable<TEntity> source, Func<TEntity, string> filterField, Func<TEntity, bool> FilterEnitity, string fiedNameSearch, Enum_ComboBoxFilterType FilterType)
