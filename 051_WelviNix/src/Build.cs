@@ -103,7 +103,7 @@ namespace WelviNix
 		/// </summary>
 		public Build()
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		
 		/// <summary>
@@ -293,10 +293,10 @@ namespace WelviNix
 			{
 				if ((this._CounterId != value))
 				{
-				    if (this._Counter.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Counter.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._CounterId = value;
 					this.SendPropertyChanged("CounterId");
@@ -737,10 +737,10 @@ namespace WelviNix
 			{
 				if ((this._TableId != value))
 				{
-				    if (this._ResTable.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._ResTable.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._TableId = value;
 					this.SendPropertyChanged("TableId");
@@ -915,128 +915,128 @@ namespace WelviNix
 		[DataMember(Order = 37, EmitDefaultValue = false)]
 		public EntitySet<CustomerPayment> CustomerPayments
 		{
-		    get
-		    {
-		        if ((this.serializing && (this._CustomerPayments.HasLoadedOrAssignedValues == false)))
-		        {
-		            return null;
-		        }
-		        return this._CustomerPayments;
-		    }
-		    set
-		    {
-		        this._CustomerPayments.Assign(value);
-		    }
+			get
+			{
+				if ((this.serializing && (this._CustomerPayments.HasLoadedOrAssignedValues == false)))
+				{
+					return null;
+				}
+				return this._CustomerPayments;
+			}
+			set
+			{
+				this._CustomerPayments.Assign(value);
+			}
 		}
 
 		[Association(Name="Build_SalesCustomer", Storage="_SalesCustomers", ThisKey="BuildId", OtherKey="BuildId")]
 		[DataMember(Order = 38, EmitDefaultValue = false)]
 		public EntitySet<SalesCustomer> SalesCustomers
 		{
-		    get
-		    {
-		        if ((this.serializing && (this._SalesCustomers.HasLoadedOrAssignedValues == false)))
-		        {
-		            return null;
-		        }
-		        return this._SalesCustomers;
-		    }
-		    set
-		    {
-		        this._SalesCustomers.Assign(value);
-		    }
+			get
+			{
+				if ((this.serializing && (this._SalesCustomers.HasLoadedOrAssignedValues == false)))
+				{
+					return null;
+				}
+				return this._SalesCustomers;
+			}
+			set
+			{
+				this._SalesCustomers.Assign(value);
+			}
 		}
 
 		[Association(Name="ResTable_Build", Storage="_ResTable", ThisKey="TableId", OtherKey="TableId", IsForeignKey=true)]
 		public ResTable ResTable
 		{
-		    get
-		    {
-		        return this._ResTable.Entity;
-		    }
-		    set
-		    {
-		        ResTable previousValue = this._ResTable.Entity;
-		        if (((previousValue != value) 
-		                    || (this._ResTable.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._ResTable.Entity = null;
-		                previousValue.Builds.Remove(this);
-		            }
-		            this._ResTable.Entity = value;
-		            if ((value != null))
-		            {
-		                value.Builds.Add(this);
-		                this._TableId = value.TableId;
-		            }
-		            else
-		            {
-		                this._TableId = default(System.Nullable<long>);
-		            }
-		            this.SendPropertyChanged("ResTable");
-		        }
-		    }
+			get
+			{
+				return this._ResTable.Entity;
+			}
+			set
+			{
+				ResTable previousValue = this._ResTable.Entity;
+				if (((previousValue != value) 
+							|| (this._ResTable.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._ResTable.Entity = null;
+						previousValue.Builds.Remove(this);
+					}
+					this._ResTable.Entity = value;
+					if ((value != null))
+					{
+						value.Builds.Add(this);
+						this._TableId = value.TableId;
+					}
+					else
+					{
+						this._TableId = default(System.Nullable<long>);
+					}
+					this.SendPropertyChanged("ResTable");
+				}
+			}
 		}
 
 		[Association(Name="Counter_Build", Storage="_Counter", ThisKey="CounterId", OtherKey="CounterId", IsForeignKey=true)]
 		public Counter Counter
 		{
-		    get
-		    {
-		        return this._Counter.Entity;
-		    }
-		    set
-		    {
-		        Counter previousValue = this._Counter.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Counter.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Counter.Entity = null;
-		                previousValue.Builds.Remove(this);
-		            }
-		            this._Counter.Entity = value;
-		            if ((value != null))
-		            {
-		                value.Builds.Add(this);
-		                this._CounterId = value.CounterId;
-		            }
-		            else
-		            {
-		                this._CounterId = default(long);
-		            }
-		            this.SendPropertyChanged("Counter");
-		        }
-		    }
+			get
+			{
+				return this._Counter.Entity;
+			}
+			set
+			{
+				Counter previousValue = this._Counter.Entity;
+				if (((previousValue != value) 
+							|| (this._Counter.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Counter.Entity = null;
+						previousValue.Builds.Remove(this);
+					}
+					this._Counter.Entity = value;
+					if ((value != null))
+					{
+						value.Builds.Add(this);
+						this._CounterId = value.CounterId;
+					}
+					else
+					{
+						this._CounterId = default(long);
+					}
+					this.SendPropertyChanged("Counter");
+				}
+			}
 		}
 
 		private void attach_CustomerPayments(CustomerPayment entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.Build = this;
+			this.SendPropertyChanging();
+			entity.Build = this;
 		}
 
 		private void detach_CustomerPayments(CustomerPayment entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.Build = null;
+			this.SendPropertyChanging();
+			entity.Build = null;
 		}
 
 		private void attach_SalesCustomers(SalesCustomer entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.Build = this;
+			this.SendPropertyChanging();
+			entity.Build = this;
 		}
 
 		private void detach_SalesCustomers(SalesCustomer entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.Build = null;
+			this.SendPropertyChanging();
+			entity.Build = null;
 		}
 
 		/// <summary>
@@ -1045,31 +1045,31 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._CustomerPayments = new EntitySet<CustomerPayment>(new Action<CustomerPayment>(this.attach_CustomerPayments), new Action<CustomerPayment>(this.detach_CustomerPayments));
-		    this._SalesCustomers = new EntitySet<SalesCustomer>(new Action<SalesCustomer>(this.attach_SalesCustomers), new Action<SalesCustomer>(this.detach_SalesCustomers));
-		    this._ResTable = default(EntityRef<ResTable>);
-		    this._Counter = default(EntityRef<Counter>);
+			this._CustomerPayments = new EntitySet<CustomerPayment>(new Action<CustomerPayment>(this.attach_CustomerPayments), new Action<CustomerPayment>(this.detach_CustomerPayments));
+			this._SalesCustomers = new EntitySet<SalesCustomer>(new Action<SalesCustomer>(this.attach_SalesCustomers), new Action<SalesCustomer>(this.detach_SalesCustomers));
+			this._ResTable = default(EntityRef<ResTable>);
+			this._Counter = default(EntityRef<Counter>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 
 		[OnSerializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnSerializing(StreamingContext context)
 		{
-		    this.serializing = true;
+			this.serializing = true;
 		}
 
 		[OnSerialized()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnSerialized(StreamingContext context)
 		{
-		    this.serializing = false;
+			this.serializing = false;
 		}
 		#endregion
 	}

@@ -95,7 +95,7 @@ namespace WelviNix
 
 		public BuildDetail()
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 
 		/// <summary>
@@ -326,10 +326,10 @@ namespace WelviNix
 			{
 				if ((this._DiscountOnItemId != value))
 				{
-				    if (this._DisCountOnItem.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._DisCountOnItem.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._DiscountOnItemId = value;
 					this.SendPropertyChanged("DiscountOnItemId");
@@ -387,10 +387,10 @@ namespace WelviNix
 			{
 				if ((this._GrpMaterialId != value))
 				{
-				    if (this._GrpMaterial.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._GrpMaterial.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._GrpMaterialId = value;
 					this.SendPropertyChanged("GrpMaterialId");
@@ -410,10 +410,10 @@ namespace WelviNix
 			{
 				if ((this._TypeMaterialId != value))
 				{
-				    if (this._TypeGood.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._TypeGood.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._TypeMaterialId = value;
 					this.SendPropertyChanged("TypeMaterialId");
@@ -433,10 +433,10 @@ namespace WelviNix
 			{
 				if ((this._TradeMaterialId != value))
 				{
-				    if (this._TradeGood.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._TradeGood.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._TradeMaterialId = value;
 					this.SendPropertyChanged("TradeMaterialId");
@@ -456,10 +456,10 @@ namespace WelviNix
 			{
 				if ((this._UserId != value))
 				{
-				    if (this._LoginUserList.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._LoginUserList.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._UserId = value;
 					this.SendPropertyChanged("UserId");
@@ -479,10 +479,10 @@ namespace WelviNix
 			{
 				if ((this._CounterId != value))
 				{
-				    if (this._Counter.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Counter.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._CounterId = value;
 					this.SendPropertyChanged("CounterId");
@@ -823,205 +823,205 @@ namespace WelviNix
 		[Association(Name="Counter_BuildDetail", Storage="_Counter", ThisKey="CounterId", OtherKey="CounterId", IsForeignKey=true)]
 		public Counter Counter
 		{
-		    get
-		    {
-		        return this._Counter.Entity;
-		    }
-		    set
-		    {
-		        Counter previousValue = this._Counter.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Counter.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Counter.Entity = null;
-		                previousValue.BuildDetails.Remove(this);
-		            }
-		            this._Counter.Entity = value;
-		            if ((value != null))
-		            {
-		                value.BuildDetails.Add(this);
-		                this._CounterId = value.CounterId;
-		            }
-		            else
-		            {
-		                this._CounterId = default(long);
-		            }
-		            this.SendPropertyChanged("Counter");
-		        }
-		    }
+			get
+			{
+				return this._Counter.Entity;
+			}
+			set
+			{
+				Counter previousValue = this._Counter.Entity;
+				if (((previousValue != value) 
+							|| (this._Counter.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Counter.Entity = null;
+						previousValue.BuildDetails.Remove(this);
+					}
+					this._Counter.Entity = value;
+					if ((value != null))
+					{
+						value.BuildDetails.Add(this);
+						this._CounterId = value.CounterId;
+					}
+					else
+					{
+						this._CounterId = default(long);
+					}
+					this.SendPropertyChanged("Counter");
+				}
+			}
 		}
 
 		[Association(Name="LoginUserList_BuildDetail", Storage="_LoginUserList", ThisKey="UserId", OtherKey="LoginId", IsForeignKey=true)]
 		public LoginUserList LoginUserList
 		{
-		    get
-		    {
-		        return this._LoginUserList.Entity;
-		    }
-		    set
-		    {
-		        LoginUserList previousValue = this._LoginUserList.Entity;
-		        if (((previousValue != value) 
-		                    || (this._LoginUserList.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._LoginUserList.Entity = null;
-		                previousValue.BuildDetails.Remove(this);
-		            }
-		            this._LoginUserList.Entity = value;
-		            if ((value != null))
-		            {
-		                value.BuildDetails.Add(this);
-		                this._UserId = value.LoginId;
-		            }
-		            else
-		            {
-		                this._UserId = default(long);
-		            }
-		            this.SendPropertyChanged("LoginUserList");
-		        }
-		    }
+			get
+			{
+				return this._LoginUserList.Entity;
+			}
+			set
+			{
+				LoginUserList previousValue = this._LoginUserList.Entity;
+				if (((previousValue != value) 
+							|| (this._LoginUserList.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._LoginUserList.Entity = null;
+						previousValue.BuildDetails.Remove(this);
+					}
+					this._LoginUserList.Entity = value;
+					if ((value != null))
+					{
+						value.BuildDetails.Add(this);
+						this._UserId = value.LoginId;
+					}
+					else
+					{
+						this._UserId = default(long);
+					}
+					this.SendPropertyChanged("LoginUserList");
+				}
+			}
 		}
 
 		[Association(Name="GrpMaterial_BuildDetail", Storage="_GrpMaterial", ThisKey="GrpMaterialId", OtherKey="GrpMaterialId", IsForeignKey=true)]
 		public GrpMaterial GrpMaterial
 		{
-		    get
-		    {
-		        return this._GrpMaterial.Entity;
-		    }
-		    set
-		    {
-		        GrpMaterial previousValue = this._GrpMaterial.Entity;
-		        if (((previousValue != value) 
-		                    || (this._GrpMaterial.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._GrpMaterial.Entity = null;
-		                previousValue.BuildDetails.Remove(this);
-		            }
-		            this._GrpMaterial.Entity = value;
-		            if ((value != null))
-		            {
-		                value.BuildDetails.Add(this);
-		                this._GrpMaterialId = value.GrpMaterialId;
-		            }
-		            else
-		            {
-		                this._GrpMaterialId = default(long);
-		            }
-		            this.SendPropertyChanged("GrpMaterial");
-		        }
-		    }
+			get
+			{
+				return this._GrpMaterial.Entity;
+			}
+			set
+			{
+				GrpMaterial previousValue = this._GrpMaterial.Entity;
+				if (((previousValue != value) 
+							|| (this._GrpMaterial.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._GrpMaterial.Entity = null;
+						previousValue.BuildDetails.Remove(this);
+					}
+					this._GrpMaterial.Entity = value;
+					if ((value != null))
+					{
+						value.BuildDetails.Add(this);
+						this._GrpMaterialId = value.GrpMaterialId;
+					}
+					else
+					{
+						this._GrpMaterialId = default(long);
+					}
+					this.SendPropertyChanged("GrpMaterial");
+				}
+			}
 		}
 
 		[Association(Name="TradeGood_BuildDetail", Storage="_TradeGood", ThisKey="TradeMaterialId", OtherKey="TradeGoodsId", IsForeignKey=true)]
 		public TradeGood TradeGood
 		{
-		    get
-		    {
-		        return this._TradeGood.Entity;
-		    }
-		    set
-		    {
-		        TradeGood previousValue = this._TradeGood.Entity;
-		        if (((previousValue != value) 
-		                    || (this._TradeGood.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._TradeGood.Entity = null;
-		                previousValue.BuildDetails.Remove(this);
-		            }
-		            this._TradeGood.Entity = value;
-		            if ((value != null))
-		            {
-		                value.BuildDetails.Add(this);
-		                this._TradeMaterialId = value.TradeGoodsId;
-		            }
-		            else
-		            {
-		                this._TradeMaterialId = default(long);
-		            }
-		            this.SendPropertyChanged("TradeGood");
-		        }
-		    }
+			get
+			{
+				return this._TradeGood.Entity;
+			}
+			set
+			{
+				TradeGood previousValue = this._TradeGood.Entity;
+				if (((previousValue != value) 
+							|| (this._TradeGood.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._TradeGood.Entity = null;
+						previousValue.BuildDetails.Remove(this);
+					}
+					this._TradeGood.Entity = value;
+					if ((value != null))
+					{
+						value.BuildDetails.Add(this);
+						this._TradeMaterialId = value.TradeGoodsId;
+					}
+					else
+					{
+						this._TradeMaterialId = default(long);
+					}
+					this.SendPropertyChanged("TradeGood");
+				}
+			}
 		}
 
 		[Association(Name="TypeGood_BuildDetail", Storage="_TypeGood", ThisKey="TypeMaterialId", OtherKey="TypeGoodsId", IsForeignKey=true)]
 		public TypeGood TypeGood
 		{
-		    get
-		    {
-		        return this._TypeGood.Entity;
-		    }
-		    set
-		    {
-		        TypeGood previousValue = this._TypeGood.Entity;
-		        if (((previousValue != value) 
-		                    || (this._TypeGood.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._TypeGood.Entity = null;
-		                previousValue.BuildDetails.Remove(this);
-		            }
-		            this._TypeGood.Entity = value;
-		            if ((value != null))
-		            {
-		                value.BuildDetails.Add(this);
-		                this._TypeMaterialId = value.TypeGoodsId;
-		            }
-		            else
-		            {
-		                this._TypeMaterialId = default(long);
-		            }
-		            this.SendPropertyChanged("TypeGood");
-		        }
-		    }
+			get
+			{
+				return this._TypeGood.Entity;
+			}
+			set
+			{
+				TypeGood previousValue = this._TypeGood.Entity;
+				if (((previousValue != value) 
+							|| (this._TypeGood.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._TypeGood.Entity = null;
+						previousValue.BuildDetails.Remove(this);
+					}
+					this._TypeGood.Entity = value;
+					if ((value != null))
+					{
+						value.BuildDetails.Add(this);
+						this._TypeMaterialId = value.TypeGoodsId;
+					}
+					else
+					{
+						this._TypeMaterialId = default(long);
+					}
+					this.SendPropertyChanged("TypeGood");
+				}
+			}
 		}
 
 		[Association(Name="DisCountOnItem_BuildDetail", Storage="_DisCountOnItem", ThisKey="DiscountOnItemId", OtherKey="DisCountOnItemId", IsForeignKey=true)]
 		public DisCountOnItem DisCountOnItem
 		{
-		    get
-		    {
-		        return this._DisCountOnItem.Entity;
-		    }
-		    set
-		    {
-		        DisCountOnItem previousValue = this._DisCountOnItem.Entity;
-		        if (((previousValue != value) 
-		                    || (this._DisCountOnItem.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._DisCountOnItem.Entity = null;
-		                previousValue.BuildDetails.Remove(this);
-		            }
-		            this._DisCountOnItem.Entity = value;
-		            if ((value != null))
-		            {
-		                value.BuildDetails.Add(this);
-		                this._DiscountOnItemId = value.DisCountOnItemId;
-		            }
-		            else
-		            {
-		                this._DiscountOnItemId = default(System.Nullable<long>);
-		            }
-		            this.SendPropertyChanged("DisCountOnItem");
-		        }
-		    }
+			get
+			{
+				return this._DisCountOnItem.Entity;
+			}
+			set
+			{
+				DisCountOnItem previousValue = this._DisCountOnItem.Entity;
+				if (((previousValue != value) 
+							|| (this._DisCountOnItem.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._DisCountOnItem.Entity = null;
+						previousValue.BuildDetails.Remove(this);
+					}
+					this._DisCountOnItem.Entity = value;
+					if ((value != null))
+					{
+						value.BuildDetails.Add(this);
+						this._DiscountOnItemId = value.DisCountOnItemId;
+					}
+					else
+					{
+						this._DiscountOnItemId = default(System.Nullable<long>);
+					}
+					this.SendPropertyChanged("DisCountOnItem");
+				}
+			}
 		}
 
 		/// <summary>
@@ -1030,19 +1030,19 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._Counter = default(EntityRef<Counter>);
-		    this._LoginUserList = default(EntityRef<LoginUserList>);
-		    this._GrpMaterial = default(EntityRef<GrpMaterial>);
-		    this._TradeGood = default(EntityRef<TradeGood>);
-		    this._TypeGood = default(EntityRef<TypeGood>);
-		    this._DisCountOnItem = default(EntityRef<DisCountOnItem>);
+			this._Counter = default(EntityRef<Counter>);
+			this._LoginUserList = default(EntityRef<LoginUserList>);
+			this._GrpMaterial = default(EntityRef<GrpMaterial>);
+			this._TradeGood = default(EntityRef<TradeGood>);
+			this._TypeGood = default(EntityRef<TypeGood>);
+			this._DisCountOnItem = default(EntityRef<DisCountOnItem>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		#endregion
 	}

@@ -68,7 +68,7 @@ namespace WelviNix
 		
 		public ChangeDetail()
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		
 		/// <summary>
@@ -132,10 +132,10 @@ namespace WelviNix
 			{
 				if ((this._ChangeStockId != value))
 				{
-				    if (this._ChangeStock.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._ChangeStock.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._ChangeStockId = value;
 					this.SendPropertyChanged("ChangeStockId");
@@ -193,10 +193,10 @@ namespace WelviNix
 			{
 				if ((this._StockSource != value))
 				{
-				    if (this._Stock.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Stock.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._StockSource = value;
 					this.SendPropertyChanged("StockSource");
@@ -216,10 +216,10 @@ namespace WelviNix
 			{
 				if ((this._StockTaget != value))
 				{
-				    if (this._Stock1.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Stock1.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._StockTaget = value;
 					this.SendPropertyChanged("StockTaget");
@@ -556,103 +556,103 @@ namespace WelviNix
 		[Association(Name="Stock_ChangeDetail", Storage="_Stock", ThisKey="StockSource", OtherKey="StockId", IsForeignKey=true)]
 		public Stock Stock
 		{
-		    get
-		    {
-		        return this._Stock.Entity;
-		    }
-		    set
-		    {
-		        Stock previousValue = this._Stock.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Stock.Entity = null;
-		                previousValue.ChangeDetails.Remove(this);
-		            }
-		            this._Stock.Entity = value;
-		            if ((value != null))
-		            {
-		                value.ChangeDetails.Add(this);
-		                this._StockSource = value.StockId;
-		            }
-		            else
-		            {
-		                this._StockSource = default(long);
-		            }
-		            this.SendPropertyChanged("Stock");
-		        }
-		    }
+			get
+			{
+				return this._Stock.Entity;
+			}
+			set
+			{
+				Stock previousValue = this._Stock.Entity;
+				if (((previousValue != value) 
+							|| (this._Stock.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Stock.Entity = null;
+						previousValue.ChangeDetails.Remove(this);
+					}
+					this._Stock.Entity = value;
+					if ((value != null))
+					{
+						value.ChangeDetails.Add(this);
+						this._StockSource = value.StockId;
+					}
+					else
+					{
+						this._StockSource = default(long);
+					}
+					this.SendPropertyChanged("Stock");
+				}
+			}
 		}
 
 		[Association(Name="Stock_ChangeDetail1", Storage="_Stock1", ThisKey="StockTaget", OtherKey="StockId", IsForeignKey=true)]
 		public Stock Stock1
 		{
-		    get
-		    {
-		        return this._Stock1.Entity;
-		    }
-		    set
-		    {
-		        Stock previousValue = this._Stock1.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Stock1.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Stock1.Entity = null;
-		                previousValue.ChangeDetails1.Remove(this);
-		            }
-		            this._Stock1.Entity = value;
-		            if ((value != null))
-		            {
-		                value.ChangeDetails1.Add(this);
-		                this._StockTaget = value.StockId;
-		            }
-		            else
-		            {
-		                this._StockTaget = default(long);
-		            }
-		            this.SendPropertyChanged("Stock1");
-		        }
-		    }
+			get
+			{
+				return this._Stock1.Entity;
+			}
+			set
+			{
+				Stock previousValue = this._Stock1.Entity;
+				if (((previousValue != value) 
+							|| (this._Stock1.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Stock1.Entity = null;
+						previousValue.ChangeDetails1.Remove(this);
+					}
+					this._Stock1.Entity = value;
+					if ((value != null))
+					{
+						value.ChangeDetails1.Add(this);
+						this._StockTaget = value.StockId;
+					}
+					else
+					{
+						this._StockTaget = default(long);
+					}
+					this.SendPropertyChanged("Stock1");
+				}
+			}
 		}
 
 		[Association(Name="ChangeStock_ChangeDetail", Storage="_ChangeStock", ThisKey="ChangeStockId", OtherKey="ChangeStockId", IsForeignKey=true)]
 		public ChangeStock ChangeStock
 		{
-		    get
-		    {
-		        return this._ChangeStock.Entity;
-		    }
-		    set
-		    {
-		        ChangeStock previousValue = this._ChangeStock.Entity;
-		        if (((previousValue != value) 
-		                    || (this._ChangeStock.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._ChangeStock.Entity = null;
-		                previousValue.ChangeDetails.Remove(this);
-		            }
-		            this._ChangeStock.Entity = value;
-		            if ((value != null))
-		            {
-		                value.ChangeDetails.Add(this);
-		                this._ChangeStockId = value.ChangeStockId;
-		            }
-		            else
-		            {
-		                this._ChangeStockId = default(long);
-		            }
-		            this.SendPropertyChanged("ChangeStock");
-		        }
-		    }
+			get
+			{
+				return this._ChangeStock.Entity;
+			}
+			set
+			{
+				ChangeStock previousValue = this._ChangeStock.Entity;
+				if (((previousValue != value) 
+							|| (this._ChangeStock.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._ChangeStock.Entity = null;
+						previousValue.ChangeDetails.Remove(this);
+					}
+					this._ChangeStock.Entity = value;
+					if ((value != null))
+					{
+						value.ChangeDetails.Add(this);
+						this._ChangeStockId = value.ChangeStockId;
+					}
+					else
+					{
+						this._ChangeStockId = default(long);
+					}
+					this.SendPropertyChanged("ChangeStock");
+				}
+			}
 		}
 
 		/// <summary>
@@ -661,16 +661,16 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._Stock = default(EntityRef<Stock>);
-		    this._Stock1 = default(EntityRef<Stock>);
-		    this._ChangeStock = default(EntityRef<ChangeStock>);
+			this._Stock = default(EntityRef<Stock>);
+			this._Stock1 = default(EntityRef<Stock>);
+			this._ChangeStock = default(EntityRef<ChangeStock>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		#endregion
 	}

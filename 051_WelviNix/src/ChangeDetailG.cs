@@ -460,5 +460,46 @@ namespace WelviNix
                 this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+
+        private System.Nullable<System.DateTime> _CreateTime;
+        private System.Nullable<long> _DeleteByUser;
+
+        [Column(Storage="_CreateTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+        [DataMember(Order = 22)]
+        public System.Nullable<System.DateTime> CreateTime
+        {
+            get
+            {
+                return this._CreateTime;
+            }
+            set
+            {
+                if ((this._CreateTime != value))
+                {
+                    this.SendPropertyChanging();
+                    this._CreateTime = value;
+                    this.SendPropertyChanged("CreateTime");
+                }
+            }
+        }
+
+        [Column(Storage="_DeleteByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+        [DataMember(Order = 23)]
+        public System.Nullable<long> DeleteByUser
+        {
+            get
+            {
+                return this._DeleteByUser;
+            }
+            set
+            {
+                if ((this._DeleteByUser != value))
+                {
+                    this.SendPropertyChanging();
+                    this._DeleteByUser = value;
+                    this.SendPropertyChanged("DeleteByUser");
+                }
+            }
+        }
     }
 }

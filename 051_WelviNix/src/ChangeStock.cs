@@ -54,7 +54,7 @@ namespace WelviNix
 		
 		public ChangeStock()
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		
 		/// <summary>
@@ -149,10 +149,10 @@ namespace WelviNix
 			{
 				if ((this._StockSource != value))
 				{
-				    if (this._Stock.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Stock.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._StockSource = value;
 					this.SendPropertyChanged("StockSource");
@@ -172,10 +172,10 @@ namespace WelviNix
 			{
 				if ((this._StockTaget != value))
 				{
-				    if (this._Stock1.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Stock1.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._StockTaget = value;
 					this.SendPropertyChanged("StockTaget");
@@ -435,6 +435,67 @@ namespace WelviNix
 			}
 		}
 
+		private System.Nullable<System.DateTime> _UpdateLastTime;
+		private System.Nullable<long> _UpdateLastByUser;
+		private System.Nullable<long> _DeleteByUser;
+
+		[Column(Storage="_UpdateLastTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 19)]
+		public System.Nullable<System.DateTime> UpdateLastTime
+		{
+			get
+			{
+				return this._UpdateLastTime;
+			}
+			set
+			{
+				if ((this._UpdateLastTime != value))
+				{
+					this.SendPropertyChanging();
+					this._UpdateLastTime = value;
+					this.SendPropertyChanged("UpdateLastTime");
+				}
+			}
+		}
+
+		[Column(Storage="_UpdateLastByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 20)]
+		public System.Nullable<long> UpdateLastByUser
+		{
+			get
+			{
+				return this._UpdateLastByUser;
+			}
+			set
+			{
+				if ((this._UpdateLastByUser != value))
+				{
+					this.SendPropertyChanging();
+					this._UpdateLastByUser = value;
+					this.SendPropertyChanged("UpdateLastByUser");
+				}
+			}
+		}
+
+		[Column(Storage="_DeleteByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 21)]
+		public System.Nullable<long> DeleteByUser
+		{
+			get
+			{
+				return this._DeleteByUser;
+			}
+			set
+			{
+				if ((this._DeleteByUser != value))
+				{
+					this.SendPropertyChanging();
+					this._DeleteByUser = value;
+					this.SendPropertyChanged("DeleteByUser");
+				}
+			}
+		}
+
 		#region Associations
 		private EntitySet<ChangeDetail> _ChangeDetails;
 		private EntityRef<Stock> _Stock;
@@ -445,98 +506,98 @@ namespace WelviNix
 		[DataMember(Order = 18, EmitDefaultValue = false)]
 		public EntitySet<ChangeDetail> ChangeDetails
 		{
-		    get
-		    {
-		        if ((this.serializing && (this._ChangeDetails.HasLoadedOrAssignedValues == false)))
-		        {
-		            return null;
-		        }
-		        return this._ChangeDetails;
-		    }
-		    set
-		    {
-		        this._ChangeDetails.Assign(value);
-		    }
+			get
+			{
+				if ((this.serializing && (this._ChangeDetails.HasLoadedOrAssignedValues == false)))
+				{
+					return null;
+				}
+				return this._ChangeDetails;
+			}
+			set
+			{
+				this._ChangeDetails.Assign(value);
+			}
 		}
 
 		[Association(Name="Stock_ChangeStock", Storage="_Stock", ThisKey="StockSource", OtherKey="StockId", IsForeignKey=true)]
 		public Stock Stock
 		{
-		    get
-		    {
-		        return this._Stock.Entity;
-		    }
-		    set
-		    {
-		        Stock previousValue = this._Stock.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Stock.Entity = null;
-		                previousValue.ChangeStocks.Remove(this);
-		            }
-		            this._Stock.Entity = value;
-		            if ((value != null))
-		            {
-		                value.ChangeStocks.Add(this);
-		                this._StockSource = value.StockId;
-		            }
-		            else
-		            {
-		                this._StockSource = default(long);
-		            }
-		            this.SendPropertyChanged("Stock");
-		        }
-		    }
+			get
+			{
+				return this._Stock.Entity;
+			}
+			set
+			{
+				Stock previousValue = this._Stock.Entity;
+				if (((previousValue != value) 
+							|| (this._Stock.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Stock.Entity = null;
+						previousValue.ChangeStocks.Remove(this);
+					}
+					this._Stock.Entity = value;
+					if ((value != null))
+					{
+						value.ChangeStocks.Add(this);
+						this._StockSource = value.StockId;
+					}
+					else
+					{
+						this._StockSource = default(long);
+					}
+					this.SendPropertyChanged("Stock");
+				}
+			}
 		}
 
 		[Association(Name="Stock_ChangeStock1", Storage="_Stock1", ThisKey="StockTaget", OtherKey="StockId", IsForeignKey=true)]
 		public Stock Stock1
 		{
-		    get
-		    {
-		        return this._Stock1.Entity;
-		    }
-		    set
-		    {
-		        Stock previousValue = this._Stock1.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Stock1.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Stock1.Entity = null;
-		                previousValue.ChangeStocks1.Remove(this);
-		            }
-		            this._Stock1.Entity = value;
-		            if ((value != null))
-		            {
-		                value.ChangeStocks1.Add(this);
-		                this._StockTaget = value.StockId;
-		            }
-		            else
-		            {
-		                this._StockTaget = default(long);
-		            }
-		            this.SendPropertyChanged("Stock1");
-		        }
-		    }
+			get
+			{
+				return this._Stock1.Entity;
+			}
+			set
+			{
+				Stock previousValue = this._Stock1.Entity;
+				if (((previousValue != value) 
+							|| (this._Stock1.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Stock1.Entity = null;
+						previousValue.ChangeStocks1.Remove(this);
+					}
+					this._Stock1.Entity = value;
+					if ((value != null))
+					{
+						value.ChangeStocks1.Add(this);
+						this._StockTaget = value.StockId;
+					}
+					else
+					{
+						this._StockTaget = default(long);
+					}
+					this.SendPropertyChanged("Stock1");
+				}
+			}
 		}
 
 		private void attach_ChangeDetails(ChangeDetail entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.ChangeStock = this;
+			this.SendPropertyChanging();
+			entity.ChangeStock = this;
 		}
 
 		private void detach_ChangeDetails(ChangeDetail entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.ChangeStock = null;
+			this.SendPropertyChanging();
+			entity.ChangeStock = null;
 		}
 
 		/// <summary>
@@ -545,30 +606,30 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._ChangeDetails = new EntitySet<ChangeDetail>(new Action<ChangeDetail>(this.attach_ChangeDetails), new Action<ChangeDetail>(this.detach_ChangeDetails));
-		    this._Stock = default(EntityRef<Stock>);
-		    this._Stock1 = default(EntityRef<Stock>);
+			this._ChangeDetails = new EntitySet<ChangeDetail>(new Action<ChangeDetail>(this.attach_ChangeDetails), new Action<ChangeDetail>(this.detach_ChangeDetails));
+			this._Stock = default(EntityRef<Stock>);
+			this._Stock1 = default(EntityRef<Stock>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 
 		[OnSerializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnSerializing(StreamingContext context)
 		{
-		    this.serializing = true;
+			this.serializing = true;
 		}
 
 		[OnSerialized()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnSerialized(StreamingContext context)
 		{
-		    this.serializing = false;
+			this.serializing = false;
 		}
 		#endregion
 	}

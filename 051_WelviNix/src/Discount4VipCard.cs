@@ -37,7 +37,7 @@ namespace WelviNix
 
 		public Discount4VipCard()
 		{
-		    this.Initialize();
+			this.Initialize();
 			OnCreated();
 		}
 		
@@ -80,10 +80,10 @@ namespace WelviNix
 			{
 				if ((this._MaterialId != value))
 				{
-				    if (this._Material.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Material.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.OnMaterialIdChanging(value);
 					this.SendPropertyChanging();
 					this._MaterialId = value;
@@ -148,35 +148,35 @@ namespace WelviNix
 		[Association(Name="Material_Discount4VipCard", Storage="_Material", ThisKey="MaterialId", OtherKey="MaterialId", IsForeignKey=true)]
 		public Material Material
 		{
-		    get
-		    {
-		        return this._Material.Entity;
-		    }
-		    set
-		    {
-		        Material previousValue = this._Material.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Material.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Material.Entity = null;
-		                previousValue.Discount4VipCards.Remove(this);
-		            }
-		            this._Material.Entity = value;
-		            if ((value != null))
-		            {
-		                value.Discount4VipCards.Add(this);
-		                this._MaterialId = value.MaterialId;
-		            }
-		            else
-		            {
-		                this._MaterialId = default(long);
-		            }
-		            this.SendPropertyChanged("Material");
-		        }
-		    }
+			get
+			{
+				return this._Material.Entity;
+			}
+			set
+			{
+				Material previousValue = this._Material.Entity;
+				if (((previousValue != value) 
+							|| (this._Material.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Material.Entity = null;
+						previousValue.Discount4VipCards.Remove(this);
+					}
+					this._Material.Entity = value;
+					if ((value != null))
+					{
+						value.Discount4VipCards.Add(this);
+						this._MaterialId = value.MaterialId;
+					}
+					else
+					{
+						this._MaterialId = default(long);
+					}
+					this.SendPropertyChanged("Material");
+				}
+			}
 		}
 
 		/// <summary>
@@ -185,14 +185,14 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._Material = default(EntityRef<Material>);
+			this._Material = default(EntityRef<Material>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		#endregion
 	}

@@ -13,7 +13,17 @@ namespace WelviNix
         NVL = 32,
         MaMo = 64,
         MaGop = 128,
-        HangCanKy = 256
+        HangCanKy = 256,
+
+        // The names the category screens and the main menu use for the same kinds.
+        Material = HangHoa,
+        Tai_san_co_dinh = TSCD,
+        ConsignMaterial = HangKyGoi,
+        MaterialOpenCode = MaMo,
+        HangMoHangHoa = MaMo,
+        MaterialMaGop = MaGop,
+        ComBo = MaGop,
+        MaterialTenderIs = HangCanKy
     }
 
 }

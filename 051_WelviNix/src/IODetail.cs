@@ -112,7 +112,7 @@ namespace WelviNix
 		/// </summary>
 		public IODetail()
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		
 		/// <summary>
@@ -180,10 +180,10 @@ namespace WelviNix
 			{
 				if ((this._StockId != value))
 				{
-				    if (this._Stock.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Stock.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._StockId = value;
 					this.SendPropertyChanged("StockId");
@@ -203,10 +203,10 @@ namespace WelviNix
 			{
 				if ((this._IOStockId != value))
 				{
-				    if (this._IOStock.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._IOStock.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._IOStockId = value;
 					this.SendPropertyChanged("IOStockId");
@@ -978,98 +978,98 @@ namespace WelviNix
 		[DataMember(Order = 41, EmitDefaultValue = false)]
 		public EntitySet<IODetail_Monitor_DistancePlanQuantity> IODetail_Monitor_DistancePlanQuantities
 		{
-		    get
-		    {
-		        if ((this.serializing && (this._IODetail_Monitor_DistancePlanQuantities.HasLoadedOrAssignedValues == false)))
-		        {
-		            return null;
-		        }
-		        return this._IODetail_Monitor_DistancePlanQuantities;
-		    }
-		    set
-		    {
-		        this._IODetail_Monitor_DistancePlanQuantities.Assign(value);
-		    }
+			get
+			{
+				if ((this.serializing && (this._IODetail_Monitor_DistancePlanQuantities.HasLoadedOrAssignedValues == false)))
+				{
+					return null;
+				}
+				return this._IODetail_Monitor_DistancePlanQuantities;
+			}
+			set
+			{
+				this._IODetail_Monitor_DistancePlanQuantities.Assign(value);
+			}
 		}
 
 		[Association(Name="Stock_IODetail", Storage="_Stock", ThisKey="StockId", OtherKey="StockId", IsForeignKey=true)]
 		public Stock Stock
 		{
-		    get
-		    {
-		        return this._Stock.Entity;
-		    }
-		    set
-		    {
-		        Stock previousValue = this._Stock.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Stock.Entity = null;
-		                previousValue.IODetails.Remove(this);
-		            }
-		            this._Stock.Entity = value;
-		            if ((value != null))
-		            {
-		                value.IODetails.Add(this);
-		                this._StockId = value.StockId;
-		            }
-		            else
-		            {
-		                this._StockId = default(long);
-		            }
-		            this.SendPropertyChanged("Stock");
-		        }
-		    }
+			get
+			{
+				return this._Stock.Entity;
+			}
+			set
+			{
+				Stock previousValue = this._Stock.Entity;
+				if (((previousValue != value) 
+							|| (this._Stock.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Stock.Entity = null;
+						previousValue.IODetails.Remove(this);
+					}
+					this._Stock.Entity = value;
+					if ((value != null))
+					{
+						value.IODetails.Add(this);
+						this._StockId = value.StockId;
+					}
+					else
+					{
+						this._StockId = default(long);
+					}
+					this.SendPropertyChanged("Stock");
+				}
+			}
 		}
 
 		[Association(Name="IOStock_IODetail", Storage="_IOStock", ThisKey="IOStockId", OtherKey="IOStockId", IsForeignKey=true)]
 		public IOStock IOStock
 		{
-		    get
-		    {
-		        return this._IOStock.Entity;
-		    }
-		    set
-		    {
-		        IOStock previousValue = this._IOStock.Entity;
-		        if (((previousValue != value) 
-		                    || (this._IOStock.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._IOStock.Entity = null;
-		                previousValue.IODetails.Remove(this);
-		            }
-		            this._IOStock.Entity = value;
-		            if ((value != null))
-		            {
-		                value.IODetails.Add(this);
-		                this._IOStockId = value.IOStockId;
-		            }
-		            else
-		            {
-		                this._IOStockId = default(long);
-		            }
-		            this.SendPropertyChanged("IOStock");
-		        }
-		    }
+			get
+			{
+				return this._IOStock.Entity;
+			}
+			set
+			{
+				IOStock previousValue = this._IOStock.Entity;
+				if (((previousValue != value) 
+							|| (this._IOStock.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._IOStock.Entity = null;
+						previousValue.IODetails.Remove(this);
+					}
+					this._IOStock.Entity = value;
+					if ((value != null))
+					{
+						value.IODetails.Add(this);
+						this._IOStockId = value.IOStockId;
+					}
+					else
+					{
+						this._IOStockId = default(long);
+					}
+					this.SendPropertyChanged("IOStock");
+				}
+			}
 		}
 
 		private void attach_IODetail_Monitor_DistancePlanQuantities(IODetail_Monitor_DistancePlanQuantity entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.IODetail = this;
+			this.SendPropertyChanging();
+			entity.IODetail = this;
 		}
 
 		private void detach_IODetail_Monitor_DistancePlanQuantities(IODetail_Monitor_DistancePlanQuantity entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.IODetail = null;
+			this.SendPropertyChanging();
+			entity.IODetail = null;
 		}
 
 		/// <summary>
@@ -1078,30 +1078,30 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._IODetail_Monitor_DistancePlanQuantities = new EntitySet<IODetail_Monitor_DistancePlanQuantity>(new Action<IODetail_Monitor_DistancePlanQuantity>(this.attach_IODetail_Monitor_DistancePlanQuantities), new Action<IODetail_Monitor_DistancePlanQuantity>(this.detach_IODetail_Monitor_DistancePlanQuantities));
-		    this._Stock = default(EntityRef<Stock>);
-		    this._IOStock = default(EntityRef<IOStock>);
+			this._IODetail_Monitor_DistancePlanQuantities = new EntitySet<IODetail_Monitor_DistancePlanQuantity>(new Action<IODetail_Monitor_DistancePlanQuantity>(this.attach_IODetail_Monitor_DistancePlanQuantities), new Action<IODetail_Monitor_DistancePlanQuantity>(this.detach_IODetail_Monitor_DistancePlanQuantities));
+			this._Stock = default(EntityRef<Stock>);
+			this._IOStock = default(EntityRef<IOStock>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 
 		[OnSerializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnSerializing(StreamingContext context)
 		{
-		    this.serializing = true;
+			this.serializing = true;
 		}
 
 		[OnSerialized()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnSerialized(StreamingContext context)
 		{
-		    this.serializing = false;
+			this.serializing = false;
 		}
 		#endregion
 	}

@@ -250,10 +250,10 @@ namespace WelviNix
 			{
 				if ((this._StockId != value))
 				{
-				    if (this._Stock.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Stock.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.OnStockIdChanging(value);
 					this.SendPropertyChanging();
 					this._StockId = value;
@@ -300,10 +300,10 @@ namespace WelviNix
 			{
 				if ((this._SupplierId != value))
 				{
-				    if (this._Supplier.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Supplier.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.OnSupplierIdChanging(value);
 					this.SendPropertyChanging();
 					this._SupplierId = value;
@@ -947,105 +947,105 @@ namespace WelviNix
 
 		public IOStock()
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 
 		[Association(Name="IOStock_IODetail", Storage="_IODetails", ThisKey="IOStockId", OtherKey="IOStockId")]
 		[DataMember(Order = 34, EmitDefaultValue = false)]
 		public EntitySet<IODetail> IODetails
 		{
-		    get
-		    {
-		        if ((this.serializing && (this._IODetails.HasLoadedOrAssignedValues == false)))
-		        {
-		            return null;
-		        }
-		        return this._IODetails;
-		    }
-		    set
-		    {
-		        this._IODetails.Assign(value);
-		    }
+			get
+			{
+				if ((this.serializing && (this._IODetails.HasLoadedOrAssignedValues == false)))
+				{
+					return null;
+				}
+				return this._IODetails;
+			}
+			set
+			{
+				this._IODetails.Assign(value);
+			}
 		}
 
 		[Association(Name="Stock_IOStock", Storage="_Stock", ThisKey="StockId", OtherKey="StockId", IsForeignKey=true)]
 		public Stock Stock
 		{
-		    get
-		    {
-		        return this._Stock.Entity;
-		    }
-		    set
-		    {
-		        Stock previousValue = this._Stock.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Stock.Entity = null;
-		                previousValue.IOStocks.Remove(this);
-		            }
-		            this._Stock.Entity = value;
-		            if ((value != null))
-		            {
-		                value.IOStocks.Add(this);
-		                this._StockId = value.StockId;
-		            }
-		            else
-		            {
-		                this._StockId = default(long);
-		            }
-		            this.SendPropertyChanged("Stock");
-		        }
-		    }
+			get
+			{
+				return this._Stock.Entity;
+			}
+			set
+			{
+				Stock previousValue = this._Stock.Entity;
+				if (((previousValue != value) 
+							|| (this._Stock.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Stock.Entity = null;
+						previousValue.IOStocks.Remove(this);
+					}
+					this._Stock.Entity = value;
+					if ((value != null))
+					{
+						value.IOStocks.Add(this);
+						this._StockId = value.StockId;
+					}
+					else
+					{
+						this._StockId = default(long);
+					}
+					this.SendPropertyChanged("Stock");
+				}
+			}
 		}
 
 		[Association(Name="Supplier_IOStock", Storage="_Supplier", ThisKey="SupplierId", OtherKey="SupplierId", IsForeignKey=true)]
 		public Supplier Supplier
 		{
-		    get
-		    {
-		        return this._Supplier.Entity;
-		    }
-		    set
-		    {
-		        Supplier previousValue = this._Supplier.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Supplier.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Supplier.Entity = null;
-		                previousValue.IOStocks.Remove(this);
-		            }
-		            this._Supplier.Entity = value;
-		            if ((value != null))
-		            {
-		                value.IOStocks.Add(this);
-		                this._SupplierId = value.SupplierId;
-		            }
-		            else
-		            {
-		                this._SupplierId = default(long);
-		            }
-		            this.SendPropertyChanged("Supplier");
-		        }
-		    }
+			get
+			{
+				return this._Supplier.Entity;
+			}
+			set
+			{
+				Supplier previousValue = this._Supplier.Entity;
+				if (((previousValue != value) 
+							|| (this._Supplier.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Supplier.Entity = null;
+						previousValue.IOStocks.Remove(this);
+					}
+					this._Supplier.Entity = value;
+					if ((value != null))
+					{
+						value.IOStocks.Add(this);
+						this._SupplierId = value.SupplierId;
+					}
+					else
+					{
+						this._SupplierId = default(long);
+					}
+					this.SendPropertyChanged("Supplier");
+				}
+			}
 		}
 
 		private void attach_IODetails(IODetail entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.IOStock = this;
+			this.SendPropertyChanging();
+			entity.IOStock = this;
 		}
 
 		private void detach_IODetails(IODetail entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.IOStock = null;
+			this.SendPropertyChanging();
+			entity.IOStock = null;
 		}
 
 		/// <summary>
@@ -1054,30 +1054,30 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._IODetails = new EntitySet<IODetail>(new Action<IODetail>(this.attach_IODetails), new Action<IODetail>(this.detach_IODetails));
-		    this._Stock = default(EntityRef<Stock>);
-		    this._Supplier = default(EntityRef<Supplier>);
+			this._IODetails = new EntitySet<IODetail>(new Action<IODetail>(this.attach_IODetails), new Action<IODetail>(this.detach_IODetails));
+			this._Stock = default(EntityRef<Stock>);
+			this._Supplier = default(EntityRef<Supplier>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 
 		[OnSerializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnSerializing(StreamingContext context)
 		{
-		    this.serializing = true;
+			this.serializing = true;
 		}
 
 		[OnSerialized()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnSerialized(StreamingContext context)
 		{
-		    this.serializing = false;
+			this.serializing = false;
 		}
 		#endregion
 	}

@@ -65,7 +65,7 @@ namespace WelviNix {
 		
     public Inventory()
     {
-		    this.Initialize();
+			this.Initialize();
     }
 		
 		/// <summary>
@@ -278,10 +278,10 @@ namespace WelviNix {
 			{
 				if ((this._StockId != value))
 				{
-				    if (this._Stock.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Stock.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._StockId = value;
 					this.SendPropertyChanged("StockId");
@@ -339,10 +339,10 @@ namespace WelviNix {
 			{
 				if ((this._GrpMaterialId != value))
 				{
-				    if (this._GrpMaterial.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._GrpMaterial.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._GrpMaterialId = value;
 					this.SendPropertyChanged("GrpMaterialId");
@@ -532,6 +532,47 @@ namespace WelviNix {
 			}
 		}
 
+
+		private decimal _TotalMoney;
+		/// <summary>
+		/// Price times Quantity of the line, worked out by the stock-taking screen; not a column.
+		/// </summary>
+		public decimal TotalMoney
+		{
+			get
+			{
+				return this._TotalMoney;
+			}
+			set
+			{
+				if ((this._TotalMoney != value))
+				{
+					this._TotalMoney = value;
+					this.SendPropertyChanged("TotalMoney");
+				}
+			}
+		}
+
+		private string _IM_GrpMaterialName;
+		/// <summary>
+		/// Name of the line's material group, copied in for display; not a column.
+		/// </summary>
+		public string IM_GrpMaterialName
+		{
+			get
+			{
+				return this._IM_GrpMaterialName;
+			}
+			set
+			{
+				if ((this._IM_GrpMaterialName != value))
+				{
+					this._IM_GrpMaterialName = value;
+					this.SendPropertyChanged("IM_GrpMaterialName");
+				}
+			}
+		}
+
 		#region Associations
 		private EntityRef<GrpMaterial> _GrpMaterial;
 		private EntityRef<Stock> _Stock;
@@ -539,69 +580,69 @@ namespace WelviNix {
 		[Association(Name="GrpMaterial_Inventory", Storage="_GrpMaterial", ThisKey="GrpMaterialId", OtherKey="GrpMaterialId", IsForeignKey=true)]
 		public GrpMaterial GrpMaterial
 		{
-		    get
-		    {
-		        return this._GrpMaterial.Entity;
-		    }
-		    set
-		    {
-		        GrpMaterial previousValue = this._GrpMaterial.Entity;
-		        if (((previousValue != value) 
-		                    || (this._GrpMaterial.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._GrpMaterial.Entity = null;
-		                previousValue.Inventories.Remove(this);
-		            }
-		            this._GrpMaterial.Entity = value;
-		            if ((value != null))
-		            {
-		                value.Inventories.Add(this);
-		                this._GrpMaterialId = value.GrpMaterialId;
-		            }
-		            else
-		            {
-		                this._GrpMaterialId = default(long);
-		            }
-		            this.SendPropertyChanged("GrpMaterial");
-		        }
-		    }
+			get
+			{
+				return this._GrpMaterial.Entity;
+			}
+			set
+			{
+				GrpMaterial previousValue = this._GrpMaterial.Entity;
+				if (((previousValue != value) 
+							|| (this._GrpMaterial.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._GrpMaterial.Entity = null;
+						previousValue.Inventories.Remove(this);
+					}
+					this._GrpMaterial.Entity = value;
+					if ((value != null))
+					{
+						value.Inventories.Add(this);
+						this._GrpMaterialId = value.GrpMaterialId;
+					}
+					else
+					{
+						this._GrpMaterialId = default(long);
+					}
+					this.SendPropertyChanged("GrpMaterial");
+				}
+			}
 		}
 
 		[Association(Name="Stock_Inventory", Storage="_Stock", ThisKey="StockId", OtherKey="StockId", IsForeignKey=true)]
 		public Stock Stock
 		{
-		    get
-		    {
-		        return this._Stock.Entity;
-		    }
-		    set
-		    {
-		        Stock previousValue = this._Stock.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Stock.Entity = null;
-		                previousValue.Inventories.Remove(this);
-		            }
-		            this._Stock.Entity = value;
-		            if ((value != null))
-		            {
-		                value.Inventories.Add(this);
-		                this._StockId = value.StockId;
-		            }
-		            else
-		            {
-		                this._StockId = default(long);
-		            }
-		            this.SendPropertyChanged("Stock");
-		        }
-		    }
+			get
+			{
+				return this._Stock.Entity;
+			}
+			set
+			{
+				Stock previousValue = this._Stock.Entity;
+				if (((previousValue != value) 
+							|| (this._Stock.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Stock.Entity = null;
+						previousValue.Inventories.Remove(this);
+					}
+					this._Stock.Entity = value;
+					if ((value != null))
+					{
+						value.Inventories.Add(this);
+						this._StockId = value.StockId;
+					}
+					else
+					{
+						this._StockId = default(long);
+					}
+					this.SendPropertyChanged("Stock");
+				}
+			}
 		}
 
 		/// <summary>
@@ -610,15 +651,15 @@ namespace WelviNix {
 		/// </summary>
 		private void Initialize()
 		{
-		    this._GrpMaterial = default(EntityRef<GrpMaterial>);
-		    this._Stock = default(EntityRef<Stock>);
+			this._GrpMaterial = default(EntityRef<GrpMaterial>);
+			this._Stock = default(EntityRef<Stock>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		#endregion
 	}

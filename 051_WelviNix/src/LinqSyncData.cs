@@ -64,7 +64,7 @@ namespace WelviNix
 		/// </summary>
 		public CheckStock()
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		
 		/// <summary>
@@ -106,10 +106,10 @@ namespace WelviNix
 			{
 				if ((this._StockId != value))
 				{
-				    if (this._Stock.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Stock.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._StockId = value;
 					this.SendPropertyChanged("StockId");
@@ -331,10 +331,10 @@ namespace WelviNix
 			{
 				if ((this._UserId != value))
 				{
-				    if (this._LoginUserList.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._LoginUserList.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._UserId = value;
 					this.SendPropertyChanged("UserId");
@@ -467,69 +467,69 @@ namespace WelviNix
 		[Association(Name="LoginUserList_CheckStock", Storage="_LoginUserList", ThisKey="UserId", OtherKey="LoginId", IsForeignKey=true)]
 		public LoginUserList LoginUserList
 		{
-		    get
-		    {
-		        return this._LoginUserList.Entity;
-		    }
-		    set
-		    {
-		        LoginUserList previousValue = this._LoginUserList.Entity;
-		        if (((previousValue != value) 
-		                    || (this._LoginUserList.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._LoginUserList.Entity = null;
-		                previousValue.CheckStocks.Remove(this);
-		            }
-		            this._LoginUserList.Entity = value;
-		            if ((value != null))
-		            {
-		                value.CheckStocks.Add(this);
-		                this._UserId = value.LoginId;
-		            }
-		            else
-		            {
-		                this._UserId = default(long);
-		            }
-		            this.SendPropertyChanged("LoginUserList");
-		        }
-		    }
+			get
+			{
+				return this._LoginUserList.Entity;
+			}
+			set
+			{
+				LoginUserList previousValue = this._LoginUserList.Entity;
+				if (((previousValue != value) 
+							|| (this._LoginUserList.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._LoginUserList.Entity = null;
+						previousValue.CheckStocks.Remove(this);
+					}
+					this._LoginUserList.Entity = value;
+					if ((value != null))
+					{
+						value.CheckStocks.Add(this);
+						this._UserId = value.LoginId;
+					}
+					else
+					{
+						this._UserId = default(long);
+					}
+					this.SendPropertyChanged("LoginUserList");
+				}
+			}
 		}
 
 		[Association(Name="Stock_CheckStock", Storage="_Stock", ThisKey="StockId", OtherKey="StockId", IsForeignKey=true)]
 		public Stock Stock
 		{
-		    get
-		    {
-		        return this._Stock.Entity;
-		    }
-		    set
-		    {
-		        Stock previousValue = this._Stock.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Stock.Entity = null;
-		                previousValue.CheckStocks.Remove(this);
-		            }
-		            this._Stock.Entity = value;
-		            if ((value != null))
-		            {
-		                value.CheckStocks.Add(this);
-		                this._StockId = value.StockId;
-		            }
-		            else
-		            {
-		                this._StockId = default(long);
-		            }
-		            this.SendPropertyChanged("Stock");
-		        }
-		    }
+			get
+			{
+				return this._Stock.Entity;
+			}
+			set
+			{
+				Stock previousValue = this._Stock.Entity;
+				if (((previousValue != value) 
+							|| (this._Stock.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Stock.Entity = null;
+						previousValue.CheckStocks.Remove(this);
+					}
+					this._Stock.Entity = value;
+					if ((value != null))
+					{
+						value.CheckStocks.Add(this);
+						this._StockId = value.StockId;
+					}
+					else
+					{
+						this._StockId = default(long);
+					}
+					this.SendPropertyChanged("Stock");
+				}
+			}
 		}
 
 		/// <summary>
@@ -538,15 +538,15 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._LoginUserList = default(EntityRef<LoginUserList>);
-		    this._Stock = default(EntityRef<Stock>);
+			this._LoginUserList = default(EntityRef<LoginUserList>);
+			this._Stock = default(EntityRef<Stock>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		#endregion
 	}

@@ -202,6 +202,47 @@ namespace WelviNix
             }
         }
 
+
+        private string _MaterialName;
+        /// <summary>
+        /// Name of the material with MaterialCode, filled in by the price screen; not a column.
+        /// </summary>
+        public string MaterialName
+        {
+            get
+            {
+                return this._MaterialName;
+            }
+            set
+            {
+                if ((this._MaterialName != value))
+                {
+                    this._MaterialName = value;
+                    this.SendPropertyChanged("MaterialName");
+                }
+            }
+        }
+
+        private string _Unit;
+        /// <summary>
+        /// Unit of the material with MaterialCode, filled in by the price screen; not a column.
+        /// </summary>
+        public string Unit
+        {
+            get
+            {
+                return this._Unit;
+            }
+            set
+            {
+                if ((this._Unit != value))
+                {
+                    this._Unit = value;
+                    this.SendPropertyChanged("Unit");
+                }
+            }
+        }
+
         #region Associations
         private EntityRef<Branch> _Branch;
 

@@ -37,7 +37,7 @@ namespace WelviNix {
 		
 		public MaterialSupplier()
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		
 		/// <summary>
@@ -75,10 +75,10 @@ namespace WelviNix {
 			{
 				if ((this._MaterialId != value))
 				{
-				    if (this._Material.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Material.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._MaterialId = value;
 					this.SendPropertyChanged("MaterialId");
@@ -140,10 +140,10 @@ namespace WelviNix {
 			{
 				if ((this._SupplierId != value))
 				{
-				    if (this._Supplier.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Supplier.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._SupplierId = value;
 					this.SendPropertyChanged("SupplierId");
@@ -265,69 +265,69 @@ namespace WelviNix {
 		[Association(Name="Material_MaterialSupplier", Storage="_Material", ThisKey="MaterialId", OtherKey="MaterialId", IsForeignKey=true)]
 		public Material Material
 		{
-		    get
-		    {
-		        return this._Material.Entity;
-		    }
-		    set
-		    {
-		        Material previousValue = this._Material.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Material.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Material.Entity = null;
-		                previousValue.MaterialSuppliers.Remove(this);
-		            }
-		            this._Material.Entity = value;
-		            if ((value != null))
-		            {
-		                value.MaterialSuppliers.Add(this);
-		                this._MaterialId = value.MaterialId;
-		            }
-		            else
-		            {
-		                this._MaterialId = default(long);
-		            }
-		            this.SendPropertyChanged("Material");
-		        }
-		    }
+			get
+			{
+				return this._Material.Entity;
+			}
+			set
+			{
+				Material previousValue = this._Material.Entity;
+				if (((previousValue != value) 
+							|| (this._Material.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Material.Entity = null;
+						previousValue.MaterialSuppliers.Remove(this);
+					}
+					this._Material.Entity = value;
+					if ((value != null))
+					{
+						value.MaterialSuppliers.Add(this);
+						this._MaterialId = value.MaterialId;
+					}
+					else
+					{
+						this._MaterialId = default(long);
+					}
+					this.SendPropertyChanged("Material");
+				}
+			}
 		}
 
 		[Association(Name="Supplier_MaterialSupplier", Storage="_Supplier", ThisKey="SupplierId", OtherKey="SupplierId", IsForeignKey=true)]
 		public Supplier Supplier
 		{
-		    get
-		    {
-		        return this._Supplier.Entity;
-		    }
-		    set
-		    {
-		        Supplier previousValue = this._Supplier.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Supplier.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Supplier.Entity = null;
-		                previousValue.MaterialSuppliers.Remove(this);
-		            }
-		            this._Supplier.Entity = value;
-		            if ((value != null))
-		            {
-		                value.MaterialSuppliers.Add(this);
-		                this._SupplierId = value.SupplierId;
-		            }
-		            else
-		            {
-		                this._SupplierId = default(long);
-		            }
-		            this.SendPropertyChanged("Supplier");
-		        }
-		    }
+			get
+			{
+				return this._Supplier.Entity;
+			}
+			set
+			{
+				Supplier previousValue = this._Supplier.Entity;
+				if (((previousValue != value) 
+							|| (this._Supplier.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Supplier.Entity = null;
+						previousValue.MaterialSuppliers.Remove(this);
+					}
+					this._Supplier.Entity = value;
+					if ((value != null))
+					{
+						value.MaterialSuppliers.Add(this);
+						this._SupplierId = value.SupplierId;
+					}
+					else
+					{
+						this._SupplierId = default(long);
+					}
+					this.SendPropertyChanged("Supplier");
+				}
+			}
 		}
 
 		/// <summary>
@@ -336,15 +336,15 @@ namespace WelviNix {
 		/// </summary>
 		private void Initialize()
 		{
-		    this._Material = default(EntityRef<Material>);
-		    this._Supplier = default(EntityRef<Supplier>);
+			this._Material = default(EntityRef<Material>);
+			this._Supplier = default(EntityRef<Supplier>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		#endregion
 	}

@@ -62,7 +62,7 @@ namespace WelviNix
 
         public OrderDetail()
         {
-		    this.Initialize();
+			this.Initialize();
         }
 		
 		/// <summary>
@@ -123,10 +123,10 @@ namespace WelviNix
 			{
 				if ((this._StockId != value))
 				{
-				    if (this._Stock.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Stock.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._StockId = value;
 					this.SendPropertyChanged("StockId");
@@ -146,10 +146,10 @@ namespace WelviNix
 			{
 				if ((this._OrderStockId != value))
 				{
-				    if (this._OrderStock.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._OrderStock.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._OrderStockId = value;
 					this.SendPropertyChanged("OrderStockId");
@@ -538,6 +538,87 @@ namespace WelviNix
 			}
 		}
 
+		private System.Nullable<System.DateTime> _CreateTime;
+		private System.Nullable<System.DateTime> _UpdateLastTime;
+		private System.Nullable<long> _UpdateLastByUser;
+		private System.Nullable<long> _DeleteByUser;
+
+		[Column(Storage="_CreateTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 22)]
+		public System.Nullable<System.DateTime> CreateTime
+		{
+			get
+			{
+				return this._CreateTime;
+			}
+			set
+			{
+				if ((this._CreateTime != value))
+				{
+					this.SendPropertyChanging();
+					this._CreateTime = value;
+					this.SendPropertyChanged("CreateTime");
+				}
+			}
+		}
+
+		[Column(Storage="_UpdateLastTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 23)]
+		public System.Nullable<System.DateTime> UpdateLastTime
+		{
+			get
+			{
+				return this._UpdateLastTime;
+			}
+			set
+			{
+				if ((this._UpdateLastTime != value))
+				{
+					this.SendPropertyChanging();
+					this._UpdateLastTime = value;
+					this.SendPropertyChanged("UpdateLastTime");
+				}
+			}
+		}
+
+		[Column(Storage="_UpdateLastByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 24)]
+		public System.Nullable<long> UpdateLastByUser
+		{
+			get
+			{
+				return this._UpdateLastByUser;
+			}
+			set
+			{
+				if ((this._UpdateLastByUser != value))
+				{
+					this.SendPropertyChanging();
+					this._UpdateLastByUser = value;
+					this.SendPropertyChanged("UpdateLastByUser");
+				}
+			}
+		}
+
+		[Column(Storage="_DeleteByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 25)]
+		public System.Nullable<long> DeleteByUser
+		{
+			get
+			{
+				return this._DeleteByUser;
+			}
+			set
+			{
+				if ((this._DeleteByUser != value))
+				{
+					this.SendPropertyChanging();
+					this._DeleteByUser = value;
+					this.SendPropertyChanged("DeleteByUser");
+				}
+			}
+		}
+
 		#region Associations
 		private EntityRef<Stock> _Stock;
 		private EntityRef<OrderStock> _OrderStock;
@@ -545,69 +626,69 @@ namespace WelviNix
 		[Association(Name="Stock_OrderDetail", Storage="_Stock", ThisKey="StockId", OtherKey="StockId", IsForeignKey=true)]
 		public Stock Stock
 		{
-		    get
-		    {
-		        return this._Stock.Entity;
-		    }
-		    set
-		    {
-		        Stock previousValue = this._Stock.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Stock.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Stock.Entity = null;
-		                previousValue.OrderDetails.Remove(this);
-		            }
-		            this._Stock.Entity = value;
-		            if ((value != null))
-		            {
-		                value.OrderDetails.Add(this);
-		                this._StockId = value.StockId;
-		            }
-		            else
-		            {
-		                this._StockId = default(long);
-		            }
-		            this.SendPropertyChanged("Stock");
-		        }
-		    }
+			get
+			{
+				return this._Stock.Entity;
+			}
+			set
+			{
+				Stock previousValue = this._Stock.Entity;
+				if (((previousValue != value) 
+							|| (this._Stock.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Stock.Entity = null;
+						previousValue.OrderDetails.Remove(this);
+					}
+					this._Stock.Entity = value;
+					if ((value != null))
+					{
+						value.OrderDetails.Add(this);
+						this._StockId = value.StockId;
+					}
+					else
+					{
+						this._StockId = default(long);
+					}
+					this.SendPropertyChanged("Stock");
+				}
+			}
 		}
 
 		[Association(Name="OrderStock_OrderDetail", Storage="_OrderStock", ThisKey="OrderStockId", OtherKey="OrderStockId", IsForeignKey=true)]
 		public OrderStock OrderStock
 		{
-		    get
-		    {
-		        return this._OrderStock.Entity;
-		    }
-		    set
-		    {
-		        OrderStock previousValue = this._OrderStock.Entity;
-		        if (((previousValue != value) 
-		                    || (this._OrderStock.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._OrderStock.Entity = null;
-		                previousValue.OrderDetails.Remove(this);
-		            }
-		            this._OrderStock.Entity = value;
-		            if ((value != null))
-		            {
-		                value.OrderDetails.Add(this);
-		                this._OrderStockId = value.OrderStockId;
-		            }
-		            else
-		            {
-		                this._OrderStockId = default(long);
-		            }
-		            this.SendPropertyChanged("OrderStock");
-		        }
-		    }
+			get
+			{
+				return this._OrderStock.Entity;
+			}
+			set
+			{
+				OrderStock previousValue = this._OrderStock.Entity;
+				if (((previousValue != value) 
+							|| (this._OrderStock.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._OrderStock.Entity = null;
+						previousValue.OrderDetails.Remove(this);
+					}
+					this._OrderStock.Entity = value;
+					if ((value != null))
+					{
+						value.OrderDetails.Add(this);
+						this._OrderStockId = value.OrderStockId;
+					}
+					else
+					{
+						this._OrderStockId = default(long);
+					}
+					this.SendPropertyChanged("OrderStock");
+				}
+			}
 		}
 
 		/// <summary>
@@ -616,15 +697,15 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._Stock = default(EntityRef<Stock>);
-		    this._OrderStock = default(EntityRef<OrderStock>);
+			this._Stock = default(EntityRef<Stock>);
+			this._OrderStock = default(EntityRef<OrderStock>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		#endregion
 	}

@@ -483,5 +483,66 @@ namespace WelviNix
         {
             this.serializing = false;
         }
+
+        private System.Nullable<System.DateTime> _UpdateLastTime;
+        private System.Nullable<long> _UpdateLastByUser;
+        private System.Nullable<long> _DeleteByUser;
+
+        [Column(Storage="_UpdateLastTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+        [DataMember(Order = 17)]
+        public System.Nullable<System.DateTime> UpdateLastTime
+        {
+            get
+            {
+                return this._UpdateLastTime;
+            }
+            set
+            {
+                if ((this._UpdateLastTime != value))
+                {
+                    this.SendPropertyChanging();
+                    this._UpdateLastTime = value;
+                    this.SendPropertyChanged("UpdateLastTime");
+                }
+            }
+        }
+
+        [Column(Storage="_UpdateLastByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+        [DataMember(Order = 18)]
+        public System.Nullable<long> UpdateLastByUser
+        {
+            get
+            {
+                return this._UpdateLastByUser;
+            }
+            set
+            {
+                if ((this._UpdateLastByUser != value))
+                {
+                    this.SendPropertyChanging();
+                    this._UpdateLastByUser = value;
+                    this.SendPropertyChanged("UpdateLastByUser");
+                }
+            }
+        }
+
+        [Column(Storage="_DeleteByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+        [DataMember(Order = 19)]
+        public System.Nullable<long> DeleteByUser
+        {
+            get
+            {
+                return this._DeleteByUser;
+            }
+            set
+            {
+                if ((this._DeleteByUser != value))
+                {
+                    this.SendPropertyChanging();
+                    this._DeleteByUser = value;
+                    this.SendPropertyChanged("DeleteByUser");
+                }
+            }
+        }
     }
 }

@@ -396,6 +396,83 @@ namespace WelviNix
                 this.propertyChangingHandler(this, emptyChangingEventArgs);
             }
         }
+
+        private System.Nullable<System.DateTime> _CreateTime;
+        private System.Nullable<System.DateTime> _UpdateLastTime;
+        private System.Nullable<long> _UpdateLastByUser;
+        private System.Nullable<long> _DeleteByUser;
+
+        [Column(Storage="_CreateTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<System.DateTime> CreateTime
+        {
+            get
+            {
+                return this._CreateTime;
+            }
+            set
+            {
+                if ((this._CreateTime != value))
+                {
+                    this.SendPropertyChanging();
+                    this._CreateTime = value;
+                    this.SendPropertyChanged("CreateTime");
+                }
+            }
+        }
+
+        [Column(Storage="_UpdateLastTime", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<System.DateTime> UpdateLastTime
+        {
+            get
+            {
+                return this._UpdateLastTime;
+            }
+            set
+            {
+                if ((this._UpdateLastTime != value))
+                {
+                    this.SendPropertyChanging();
+                    this._UpdateLastTime = value;
+                    this.SendPropertyChanged("UpdateLastTime");
+                }
+            }
+        }
+
+        [Column(Storage="_UpdateLastByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<long> UpdateLastByUser
+        {
+            get
+            {
+                return this._UpdateLastByUser;
+            }
+            set
+            {
+                if ((this._UpdateLastByUser != value))
+                {
+                    this.SendPropertyChanging();
+                    this._UpdateLastByUser = value;
+                    this.SendPropertyChanged("UpdateLastByUser");
+                }
+            }
+        }
+
+        [Column(Storage="_DeleteByUser", DbType="BigInt", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<long> DeleteByUser
+        {
+            get
+            {
+                return this._DeleteByUser;
+            }
+            set
+            {
+                if ((this._DeleteByUser != value))
+                {
+                    this.SendPropertyChanging();
+                    this._DeleteByUser = value;
+                    this.SendPropertyChanged("DeleteByUser");
+                }
+            }
+        }
     }
 
 }

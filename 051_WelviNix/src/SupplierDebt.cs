@@ -64,7 +64,7 @@ namespace WelviNix
 		
 		public SupplierDebt()
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 
 
@@ -192,10 +192,10 @@ namespace WelviNix
 			{
 				if ((this._SupplierId != value))
 				{
-				    if (this._Supplier.HasLoadedOrAssignedValue)
-				    {
-				        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-				    }
+					if (this._Supplier.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._SupplierId = value;
 					this.SendPropertyChanged("SupplierId");
@@ -499,35 +499,35 @@ namespace WelviNix
 		[Association(Name="Supplier_SupplierDebt", Storage="_Supplier", ThisKey="SupplierId", OtherKey="SupplierId", IsForeignKey=true)]
 		public Supplier Supplier
 		{
-		    get
-		    {
-		        return this._Supplier.Entity;
-		    }
-		    set
-		    {
-		        Supplier previousValue = this._Supplier.Entity;
-		        if (((previousValue != value) 
-		                    || (this._Supplier.HasLoadedOrAssignedValue == false)))
-		        {
-		            this.SendPropertyChanging();
-		            if ((previousValue != null))
-		            {
-		                this._Supplier.Entity = null;
-		                previousValue.SupplierDebts.Remove(this);
-		            }
-		            this._Supplier.Entity = value;
-		            if ((value != null))
-		            {
-		                value.SupplierDebts.Add(this);
-		                this._SupplierId = value.SupplierId;
-		            }
-		            else
-		            {
-		                this._SupplierId = default(long);
-		            }
-		            this.SendPropertyChanged("Supplier");
-		        }
-		    }
+			get
+			{
+				return this._Supplier.Entity;
+			}
+			set
+			{
+				Supplier previousValue = this._Supplier.Entity;
+				if (((previousValue != value) 
+							|| (this._Supplier.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Supplier.Entity = null;
+						previousValue.SupplierDebts.Remove(this);
+					}
+					this._Supplier.Entity = value;
+					if ((value != null))
+					{
+						value.SupplierDebts.Add(this);
+						this._SupplierId = value.SupplierId;
+					}
+					else
+					{
+						this._SupplierId = default(long);
+					}
+					this.SendPropertyChanged("Supplier");
+				}
+			}
 		}
 
 		/// <summary>
@@ -536,14 +536,14 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._Supplier = default(EntityRef<Supplier>);
+			this._Supplier = default(EntityRef<Supplier>);
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		#endregion
 	}

@@ -37,7 +37,7 @@ namespace WelviNix
 		
 		public SupplierType()
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 		
 		/// <summary>
@@ -200,30 +200,30 @@ namespace WelviNix
 		[DataMember(Order = 7, EmitDefaultValue = false)]
 		public EntitySet<Supplier> Suppliers
 		{
-		    get
-		    {
-		        if ((this.serializing && (this._Suppliers.HasLoadedOrAssignedValues == false)))
-		        {
-		            return null;
-		        }
-		        return this._Suppliers;
-		    }
-		    set
-		    {
-		        this._Suppliers.Assign(value);
-		    }
+			get
+			{
+				if ((this.serializing && (this._Suppliers.HasLoadedOrAssignedValues == false)))
+				{
+					return null;
+				}
+				return this._Suppliers;
+			}
+			set
+			{
+				this._Suppliers.Assign(value);
+			}
 		}
 
 		private void attach_Suppliers(Supplier entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.SupplierType = this;
+			this.SendPropertyChanging();
+			entity.SupplierType = this;
 		}
 
 		private void detach_Suppliers(Supplier entity)
 		{
-		    this.SendPropertyChanging();
-		    entity.SupplierType = null;
+			this.SendPropertyChanging();
+			entity.SupplierType = null;
 		}
 
 		/// <summary>
@@ -232,28 +232,28 @@ namespace WelviNix
 		/// </summary>
 		private void Initialize()
 		{
-		    this._Suppliers = new EntitySet<Supplier>(new Action<Supplier>(this.attach_Suppliers), new Action<Supplier>(this.detach_Suppliers));
+			this._Suppliers = new EntitySet<Supplier>(new Action<Supplier>(this.attach_Suppliers), new Action<Supplier>(this.detach_Suppliers));
 		}
 
 		[OnDeserializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnDeserializing(StreamingContext context)
 		{
-		    this.Initialize();
+			this.Initialize();
 		}
 
 		[OnSerializing()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnSerializing(StreamingContext context)
 		{
-		    this.serializing = true;
+			this.serializing = true;
 		}
 
 		[OnSerialized()]
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OnSerialized(StreamingContext context)
 		{
-		    this.serializing = false;
+			this.serializing = false;
 		}
 		#endregion
 	}
