@@ -13,7 +13,6 @@ namespace Xceed.Wpf.Controls
 
     public enum AutoSelectBehavior
     {
-        Never,
         OnFocus
     }
 
@@ -21,11 +20,7 @@ namespace Xceed.Wpf.Controls
     {
         Auto,
         ShortDate,
-        LongDate,
-        ShortTime,
-        LongTime,
-        FullDateTime,
-        Custom
+        CalendarControl
     }
 
     public class AutoSelectTextBox : TextBox
@@ -34,7 +29,7 @@ namespace Xceed.Wpf.Controls
             DependencyProperty.Register("AutoMoveFocus", typeof(bool), typeof(AutoSelectTextBox), new UIPropertyMetadata(false));
 
         public static readonly DependencyProperty AutoSelectBehaviorProperty =
-            DependencyProperty.Register("AutoSelectBehavior", typeof(AutoSelectBehavior), typeof(AutoSelectTextBox), new UIPropertyMetadata(AutoSelectBehavior.Never));
+            DependencyProperty.Register("AutoSelectBehavior", typeof(AutoSelectBehavior), typeof(AutoSelectTextBox), new UIPropertyMetadata(AutoSelectBehavior.OnFocus));
 
         public bool AutoMoveFocus
         {
@@ -103,14 +98,6 @@ namespace Xceed.Wpf.Controls
 
     public class MaskedTextBox : ValueRangeTextBox
     {
-        public static readonly DependencyProperty MaskProperty =
-            DependencyProperty.Register("Mask", typeof(string), typeof(MaskedTextBox), new UIPropertyMetadata(string.Empty));
-
-        public string Mask
-        {
-            get { return (string)GetValue(MaskProperty); }
-            set { SetValue(MaskProperty, value); }
-        }
     }
 
     public class DateTimeTextBox : ValueRangeTextBox

@@ -1,21 +1,10 @@
 // Stand-in for Xceed.Wpf.DataGrid (Xceed DataGrid for WPF) by Xceed Software, which no package registry here serves: only what this project calls.
 using System.Collections.ObjectModel;
 using System.Windows;
-using System.Windows.Input;
 
 namespace Xceed.Wpf.DataGrid
 {
     public abstract class ActivationGesture
-    {
-    }
-
-    public class KeyActivationGesture : ActivationGesture
-    {
-        public Key Key { get; set; }
-        public ModifierKeys Modifiers { get; set; }
-    }
-
-    public class TextInputActivationGesture : ActivationGesture
     {
     }
 

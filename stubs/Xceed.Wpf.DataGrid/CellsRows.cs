@@ -10,7 +10,6 @@ namespace Xceed.Wpf.DataGrid
     public class CancelRoutedEventArgs : RoutedEventArgs
     {
         public CancelRoutedEventArgs() { }
-        public CancelRoutedEventArgs(RoutedEvent routedEvent) : base(routedEvent) { }
         public CancelRoutedEventArgs(RoutedEvent routedEvent, object source) : base(routedEvent, source) { }
 
         public bool Cancel { get; set; }
@@ -18,80 +17,26 @@ namespace Xceed.Wpf.DataGrid
 
     public class Cell : ContentControl
     {
-        public static readonly RoutedEvent EditBeginningEvent =
-            EventManager.RegisterRoutedEvent("EditBeginning", RoutingStrategy.Bubble, typeof(CancelRoutedEventHandler), typeof(Cell));
-        public static readonly RoutedEvent EditBegunEvent =
-            EventManager.RegisterRoutedEvent("EditBegun", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Cell));
-        public static readonly RoutedEvent EditEndingEvent =
-            EventManager.RegisterRoutedEvent("EditEnding", RoutingStrategy.Bubble, typeof(CancelRoutedEventHandler), typeof(Cell));
         public static readonly RoutedEvent EditEndedEvent =
             EventManager.RegisterRoutedEvent("EditEnded", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Cell));
-        public static readonly RoutedEvent EditCancelingEvent =
-            EventManager.RegisterRoutedEvent("EditCanceling", RoutingStrategy.Bubble, typeof(CancelRoutedEventHandler), typeof(Cell));
         public static readonly RoutedEvent EditCanceledEvent =
             EventManager.RegisterRoutedEvent("EditCanceled", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Cell));
-
-        public static readonly DependencyProperty ReadOnlyProperty =
-            DependencyProperty.Register("ReadOnly", typeof(bool), typeof(Cell), new UIPropertyMetadata(false));
-
-        public bool ReadOnly
-        {
-            get { return (bool)GetValue(ReadOnlyProperty); }
-            set { SetValue(ReadOnlyProperty, value); }
-        }
 
         public string FieldName { get { return ParentColumn == null ? null : ParentColumn.FieldName; } }
 
         public ColumnBase ParentColumn { get; set; }
 
         public Row ParentRow { get; set; }
-
-        public bool IsBeingEdited { get; private set; }
-
-        public void BeginEdit() { IsBeingEdited = true; }
-        public void EndEdit() { IsBeingEdited = false; }
-        public void CancelEdit() { IsBeingEdited = false; }
     }
 
     public class CellCollection : Collection<Cell>
     {
-        public Cell this[string fieldName]
-        {
-            get
-            {
-                foreach (var cell in this)
-                    if (cell.FieldName == fieldName)
-                        return cell;
-                return null;
-            }
-        }
-
-        public Cell this[ColumnBase column]
-        {
-            get
-            {
-                foreach (var cell in this)
-                    if (cell.ParentColumn == column)
-                        return cell;
-                return null;
-            }
-        }
     }
 
     public abstract class Row : Control
     {
         public static readonly RoutedEvent EditBeginningEvent =
             EventManager.RegisterRoutedEvent("EditBeginning", RoutingStrategy.Bubble, typeof(CancelRoutedEventHandler), typeof(Row));
-        public static readonly RoutedEvent EditBegunEvent =
-            EventManager.RegisterRoutedEvent("EditBegun", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Row));
-        public static readonly RoutedEvent EditEndingEvent =
-            EventManager.RegisterRoutedEvent("EditEnding", RoutingStrategy.Bubble, typeof(CancelRoutedEventHandler), typeof(Row));
-        public static readonly RoutedEvent EditEndedEvent =
-            EventManager.RegisterRoutedEvent("EditEnded", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Row));
-        public static readonly RoutedEvent EditCancelingEvent =
-            EventManager.RegisterRoutedEvent("EditCanceling", RoutingStrategy.Bubble, typeof(CancelRoutedEventHandler), typeof(Row));
-        public static readonly RoutedEvent EditCanceledEvent =
-            EventManager.RegisterRoutedEvent("EditCanceled", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Row));
 
         private readonly CellCollection _cells = new CellCollection();
 
@@ -99,18 +44,15 @@ namespace Xceed.Wpf.DataGrid
 
         public bool IsDirty { get; set; }
 
-        public bool IsBeingEdited { get; private set; }
+        public bool IsBeingEdited { get; protected set; }
 
-        public void BeginEdit() { IsBeingEdited = true; }
-        public void EndEdit() { IsBeingEdited = false; }
-        public void CancelEdit() { IsBeingEdited = false; }
+        public void EndEdit()
+        {
+            IsBeingEdited = false;
+        }
     }
 
     public class DataRow : Row
-    {
-    }
-
-    public class DataCell : Cell
     {
     }
 }

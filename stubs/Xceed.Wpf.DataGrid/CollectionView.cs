@@ -7,7 +7,7 @@ using Xceed.Wpf.DataGrid.Stats;
 
 namespace Xceed.Wpf.DataGrid
 {
-    public enum AutoFilterMode { None, And, Or }
+    public enum AutoFilterMode { None, And }
 
     public abstract class DataGridItemPropertyBase
     {
@@ -19,13 +19,6 @@ namespace Xceed.Wpf.DataGrid
 
     public class DataGridItemProperty : DataGridItemPropertyBase
     {
-        public DataGridItemProperty() { }
-
-        public DataGridItemProperty(string name, Type dataType)
-        {
-            Name = name;
-            DataType = dataType;
-        }
     }
 
     public class DataGridItemEventArgs : EventArgs

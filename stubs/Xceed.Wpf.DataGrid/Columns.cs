@@ -9,7 +9,7 @@ using Xceed.Wpf.DataGrid.ValidationRules;
 
 namespace Xceed.Wpf.DataGrid
 {
-    public enum ColumnWidthUnitType { Pixel, Star }
+    public enum ColumnWidthUnitType { Pixel }
 
     public struct ColumnWidth
     {
@@ -40,7 +40,6 @@ namespace Xceed.Wpf.DataGrid
         public static readonly DependencyProperty VisiblePositionProperty = Register("VisiblePosition", typeof(int), int.MaxValue);
         public static readonly DependencyProperty WidthProperty = Register("Width", typeof(ColumnWidth), new ColumnWidth(125d));
         public static readonly DependencyProperty MinWidthProperty = Register("MinWidth", typeof(double), 0d);
-        public static readonly DependencyProperty MaxWidthProperty = Register("MaxWidth", typeof(double), double.PositiveInfinity);
         public static readonly DependencyProperty CellContentTemplateProperty = Register("CellContentTemplate", typeof(DataTemplate), null);
         public static readonly DependencyProperty CellEditorProperty = Register("CellEditor", typeof(CellEditor), null);
         public static readonly DependencyProperty AllowSortProperty = Register("AllowSort", typeof(bool), true);
@@ -111,12 +110,6 @@ namespace Xceed.Wpf.DataGrid
         {
             get { return (double)GetValue(MinWidthProperty); }
             set { SetValue(MinWidthProperty, value); }
-        }
-
-        public double MaxWidth
-        {
-            get { return (double)GetValue(MaxWidthProperty); }
-            set { SetValue(MaxWidthProperty, value); }
         }
 
         public DataTemplate CellContentTemplate
@@ -260,21 +253,9 @@ namespace Xceed.Wpf.DataGrid
     public class DataGridBindingInfo
     {
         public PropertyPath Path { get; set; }
-        public string XPath { get; set; }
         public IValueConverter Converter { get; set; }
         public object ConverterParameter { get; set; }
-        public System.Globalization.CultureInfo ConverterCulture { get; set; }
         public BindingMode Mode { get; set; }
-        public bool NotifyOnSourceUpdated { get; set; }
-        public bool NotifyOnTargetUpdated { get; set; }
-        public bool NotifyOnValidationError { get; set; }
-        public bool ValidatesOnDataErrors { get; set; }
-        public bool ValidatesOnExceptions { get; set; }
-        public object FallbackValue { get; set; }
-        public object TargetNullValue { get; set; }
-        public string StringFormat { get; set; }
-        public bool BindsDirectlyToSource { get; set; }
-        public bool IsAsync { get; set; }
         public UpdateSourceTrigger UpdateSourceTrigger { get; set; }
     }
 }

@@ -10,10 +10,6 @@ using Xceed.Wpf.DataGrid.Settings;
 using ViewBase = Xceed.Wpf.DataGrid.Views.ViewBase;
 
 [assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid")]
-[assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid.Views")]
-[assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid.Markup")]
-[assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid.Stats")]
-[assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/datagrid", "Xceed.Wpf.DataGrid.Converters")]
 
 namespace Xceed.Wpf.DataGrid
 {
@@ -22,32 +18,26 @@ namespace Xceed.Wpf.DataGrid
         public static string LicenseKey { get; set; }
     }
 
-    public enum ItemScrollingBehavior { Default, Immediate, Deferred }
+    public enum ItemScrollingBehavior { Deferred, Immediate }
 
+    [Flags]
     public enum CellEditorDisplayConditions
     {
         None = 0,
         RowIsBeingEdited = 1,
         MouseOverCell = 2,
         MouseOverRow = 4,
-        RowIsCurrent = 8,
-        CellIsCurrent = 16,
-        Always = 31
+        CellIsCurrent = 8
     }
 
     [Flags]
     public enum EditTriggers
     {
-        None = 0,
         BeginEditCommand = 1,
-        ClickOnCurrentCell = 2,
-        SingleClick = 4,
-        CellIsCurrent = 8,
-        ActivationGesture = 16,
-        RowIsCurrent = 32
+        ActivationGesture = 2
     }
 
-    public enum DataGridUpdateSourceTrigger { CellContentChanged, CellEndingEdit, RowEndingEdit }
+    public enum DataGridUpdateSourceTrigger { RowEndingEdit, CellEndingEdit }
 
     public delegate void DataGridSelectionChangedEventHandler(object sender, DataGridSelectionChangedEventArgs e);
 
@@ -86,7 +76,7 @@ namespace Xceed.Wpf.DataGrid
             DependencyProperty.Register("AutoCreateDetailConfigurations", typeof(bool), typeof(DataGridControl), new UIPropertyMetadata(false));
 
         public static readonly DependencyProperty ItemScrollingBehaviorProperty =
-            DependencyProperty.Register("ItemScrollingBehavior", typeof(ItemScrollingBehavior), typeof(DataGridControl), new UIPropertyMetadata(ItemScrollingBehavior.Default));
+            DependencyProperty.Register("ItemScrollingBehavior", typeof(ItemScrollingBehavior), typeof(DataGridControl), new UIPropertyMetadata(ItemScrollingBehavior.Deferred));
 
         public static readonly DependencyProperty CellEditorDisplayConditionsProperty =
             DependencyProperty.Register("CellEditorDisplayConditions", typeof(CellEditorDisplayConditions), typeof(DataGridControl), new UIPropertyMetadata(CellEditorDisplayConditions.None));
@@ -233,9 +223,18 @@ namespace Xceed.Wpf.DataGrid
                 handler(this, e);
         }
 
-        public void BeginEdit() { }
-        public void EndEdit() { }
-        public void CancelEdit() { }
+        /// <summary>No cell editing happens here, so an edit is only ever ended or cancelled.</summary>
+        public bool IsBeingEdited { get; private set; }
+
+        public void EndEdit()
+        {
+            IsBeingEdited = false;
+        }
+
+        public void CancelEdit()
+        {
+            IsBeingEdited = false;
+        }
 
         public void BringItemIntoView(object item)
         {

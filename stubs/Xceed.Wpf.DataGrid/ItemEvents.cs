@@ -4,7 +4,7 @@ using System.Windows;
 
 namespace Xceed.Wpf.DataGrid
 {
-    public enum SortDirection { None, Ascending, Descending }
+    public enum SortDirection { None }
 
     public class DataGridCreatingNewItemEventArgs : EventArgs
     {
@@ -43,7 +43,7 @@ namespace Xceed.Wpf.DataGrid
         public int Index { get; private set; }
     }
 
-    public enum DeletingSelectedItemErrorAction { Abort, Retry, Skip }
+    public enum DeletingSelectedItemErrorAction { Abort }
 
     public delegate void DeletingSelectedItemErrorRoutedEventHandler(object sender, DeletingSelectedItemErrorRoutedEventArgs e);
 

@@ -9,15 +9,7 @@ namespace Xceed.Wpf.DataGrid.Settings
     [Flags]
     public enum UserSettings
     {
-        None = 0,
-        ColumnWidths = 1,
-        ColumnPositions = 2,
-        ColumnVisibilities = 4,
-        Sorting = 8,
-        Grouping = 16,
-        FixedColumnCount = 32,
-        CardWidths = 64,
-        All = 127
+        All = 1
     }
 
     public struct XmlColumnWidth
