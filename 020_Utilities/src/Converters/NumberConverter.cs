@@ -19,6 +19,8 @@ namespace Utilities.Converters
         
         public static NumberFormatInfo nfiGarsaRex => nfiMimeRix;
 
+        public static NumberFormatInfo nfiMortgageEzy => nfiMimeRix;
+
         public virtual int? NumOfDecimalWhenFormatNumber { get; set; }
 
         public virtual int? NumOfDecimalWhenFormatCurrency { get; set; }

@@ -6,10 +6,9 @@ using System.Windows.Controls;
 using Xceed.Wpf.Controls;
 using System.Diagnostics;
 using Utilities.Filter;
-using Utilities.Request;
-using Utilities.DBAction;
 using Utilities.Reflector;
 using DatePicker = Xceed.Wpf.Controls.DatePicker;
+using PagingFilter.Filter;
 
 namespace Utilities.Filter
 {

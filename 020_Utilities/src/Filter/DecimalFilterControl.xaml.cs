@@ -3,6 +3,7 @@ using System.Text;
 using System.Windows.Controls;
 using System.Diagnostics;
 using System.Windows;
+using PagingFilter.Filter;
 
 namespace Utilities.Filter
 {

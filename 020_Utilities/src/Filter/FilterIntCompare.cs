@@ -1,4 +1,5 @@
 using System;
+using PagingFilter.Filter;
 
 namespace Utilities.Filter
 {

@@ -4,8 +4,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using Utilities.Filter;
-using Utilities.Request;
-using Utilities.DBAction;
 using Utilities.Reflector;
 using System.Diagnostics;
 using System.Windows.Input;

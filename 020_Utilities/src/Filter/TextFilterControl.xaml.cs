@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Utilities.Reflector;
 using System.Diagnostics;
+using PagingFilter.Filter;
 
 namespace Utilities.Filter
 {
