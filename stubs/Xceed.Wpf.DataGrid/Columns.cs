@@ -38,7 +38,7 @@ namespace Xceed.Wpf.DataGrid
         public static readonly DependencyProperty ReadOnlyProperty = Register("ReadOnly", typeof(bool), false);
         public static readonly DependencyProperty VisibleProperty = Register("Visible", typeof(bool), true);
         public static readonly DependencyProperty VisiblePositionProperty = Register("VisiblePosition", typeof(int), int.MaxValue);
-        public static readonly DependencyProperty WidthProperty = Register("Width", typeof(ColumnWidth), new ColumnWidth(125d));
+        public static readonly DependencyProperty WidthProperty = Register("Width", typeof(ColumnWidth), new ColumnWidth(double.NaN));
         public static readonly DependencyProperty MinWidthProperty = Register("MinWidth", typeof(double), 0d);
         public static readonly DependencyProperty CellContentTemplateProperty = Register("CellContentTemplate", typeof(DataTemplate), null);
         public static readonly DependencyProperty CellEditorProperty = Register("CellEditor", typeof(CellEditor), null);

@@ -43,14 +43,6 @@ namespace Xceed.Wpf.DataGrid
 
     public class DataGridSelectionChangedEventArgs : RoutedEventArgs
     {
-        public DataGridSelectionChangedEventArgs(IList addedItems, IList removedItems)
-        {
-            AddedItems = addedItems;
-            RemovedItems = removedItems;
-        }
-
-        public IList AddedItems { get; private set; }
-        public IList RemovedItems { get; private set; }
     }
 
     /// <summary>
@@ -203,17 +195,10 @@ namespace Xceed.Wpf.DataGrid
         private static void OnSelectedItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var grid = (DataGridControl)d;
-            var removed = new ArrayList();
-            foreach (var item in grid._selectedItems)
-                removed.Add(item);
             grid._selectedItems.Clear();
-            var added = new ArrayList();
             if (e.NewValue != null)
-            {
                 grid._selectedItems.Add(e.NewValue);
-                added.Add(e.NewValue);
-            }
-            grid.OnSelectionChanged(new DataGridSelectionChangedEventArgs(added, removed));
+            grid.OnSelectionChanged(new DataGridSelectionChangedEventArgs());
         }
 
         protected virtual void OnSelectionChanged(DataGridSelectionChangedEventArgs e)
