@@ -5,6 +5,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas {
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using WelviNix;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="SyvaFenStock")]
 	public class DataNonIdentityDataContext : System.Data.Linq.DataContext

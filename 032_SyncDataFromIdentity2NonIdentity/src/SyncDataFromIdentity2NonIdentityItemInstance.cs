@@ -38,7 +38,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     // come cards, stock places, shifts, tables and counters, then suppliers and
                     // goods hierarchies, materials and their links. Promotions and cards follow,
                     // then stock documents, debts, and finally sales bills and their payments.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Company>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Company>()
                     {
                         ItemName = "Công ty",
                         IsRun = true,
@@ -58,7 +58,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Unit>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Unit>()
                     {
                         ItemName = "Đơn vị tính",
                         IsRun = true,
@@ -70,7 +70,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     // RuleUser comes before LoginUserList and the UserLoginBy entries further
                     // down. The user link tables appear only after both the users and the linked
                     // tables (stock, goods group, supplier) are listed.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.RuleUser>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.RuleUser>()
                     {
                         ItemName = "Quyền Người dùng",
                         IsRun = true,
@@ -79,7 +79,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.TaxType>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.TaxType>()
                     {
                         ItemName = "VAT",
                         IsRun = true,
@@ -106,7 +106,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.AccountSystem>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.AccountSystem>()
                     {
                         ItemName = "Trạng thái Bill",
                         IsRun = true,
@@ -115,7 +115,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.LoginUserList>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.LoginUserList>()
                     {
                         ItemName = "Người dùng",
                         IsRun = true,
@@ -162,7 +162,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Shelf>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Shelf>()
                     {
                         ItemName = "Kệ",
                         IsRun = true,
@@ -171,7 +171,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Shift>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Shift>()
                     {
                         ItemName = "Ca làm việc",
                         IsRun = true,
@@ -207,7 +207,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.SupplierType>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.SupplierType>()
                     {
                         ItemName = "Loại KH - NCC",
                         IsRun = true,
@@ -276,7 +276,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialUnequal>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialUnequal>()
                     {
                         ItemName = "Hàng hóa MaterialUnequal",
                         IsRun = true,
@@ -285,7 +285,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialCodeEquivalent>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialCodeEquivalent>()
                     {
                         ItemName = "Hàng hóa MaterialCodeEquivalent",
                         IsRun = true,
@@ -303,7 +303,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialShelf>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialShelf>()
                     {
                         ItemName = "Hàng hóa - Kệ",
                         IsRun = true,
@@ -312,7 +312,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialSupplier>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialSupplier>()
                     {
                         ItemName = "Hàng hóa - NCC",
                         IsRun = true,
@@ -324,7 +324,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     // The entity type here is the same one used a few entries above, so the list
                     // holds two items over one type with different display names. A lookup by
                     // entity type alone would find the first of them.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialUnequal>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialUnequal>()
                     {
                         ItemName = "Hàng đại diện",
                         IsRun = true,
@@ -342,7 +342,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.UserLoginByGrpMaterial>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.UserLoginByGrpMaterial>()
                     {
                         ItemName = "Người dùng - Nhóm hàng",
                         IsRun = true,
@@ -351,7 +351,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.UserLoginByStock>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.UserLoginByStock>()
                     {
                         ItemName = "Người dùng - Kho",
                         IsRun = true,
@@ -360,7 +360,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.UserLoginBySupplier>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.UserLoginBySupplier>()
                     {
                         ItemName = "Người dùng - Khach hàng, NCC",
                         IsRun = true,
@@ -369,7 +369,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.UserUseMenuItem>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.UserUseMenuItem>()
                     {
                         ItemName = "Người dùng - Menu Item",
                         IsRun = true,
@@ -378,7 +378,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.CusFriendly>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.CusFriendly>()
                     {
                         ItemName = "Khách hàng thân thiết",
                         IsRun = true,
@@ -414,7 +414,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Quantum>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Quantum>()
                     {
                         ItemName = "Định lượng",
                         IsRun = true,
@@ -426,7 +426,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     // Each promotion header comes directly before its detail table: Promotion then
                     // PromotionDetail, DisCountOnItem then DisCountOnItemDetail, BonusOnItem then
                     // BonusOnItemDetail.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Promotion>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Promotion>()
                     {
                         ItemName = "KM tặng hàng",
                         IsRun = true,
@@ -435,7 +435,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.PromotionDetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.PromotionDetail>()
                     {
                         ItemName = "Chi tiết KM tặng hàng",
                         IsRun = true,
@@ -480,7 +480,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.DisCountOnBuildByTotalMoney>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.DisCountOnBuildByTotalMoney>()
                     {
                         ItemName = "KM trên tổng tiền",
                         IsRun = true,
@@ -500,7 +500,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                 );
                     // Per-branch material prices are listed after both Branch and Material entries
                     // exist earlier in the list.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialPrice4Branch>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialPrice4Branch>()
                     {
                         ItemName = "Giá theo khu vực",
                         IsRun = true,
@@ -527,7 +527,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Discount4VipCard>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Discount4VipCard>()
                     {
                         ItemName = "Thẻ giảm giá VIP",
                         IsRun = true,
@@ -547,7 +547,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                 );
                     // The stock block starts with checks, inventory and warnings, then IOType.
                     // IOType comes before the IOStock documents that come after it.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.CheckStock>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.CheckStock>()
                     {
                         ItemName = "Kiểm kho",
                         IsRun = true,
@@ -556,7 +556,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Inventory>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Inventory>()
                     {
                         ItemName = "Tồn kho",
                         IsRun = true,
@@ -565,7 +565,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.InventoryWarning>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.InventoryWarning>()
                     {
                         ItemName = "Cảnh báo tồn kho",
                         IsRun = true,
@@ -574,7 +574,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.IOType>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.IOType>()
                     {
                         ItemName = "Loại nhập xuất",
                         IsRun = true,
@@ -586,7 +586,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     // Stock documents follow the same header-then-detail order: RequireChangeStock
                     // then RequireChangeDetail, OrderStock then OrderDetail, ChangeStock then
                     // ChangeDetail, IOStock then IODetail.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.RequireChangeStock>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.RequireChangeStock>()
                     {
                         ItemName = "Yêu cầu chuyển kho",
                         IsRun = true,
@@ -595,7 +595,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.RequireChangeDetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.RequireChangeDetail>()
                     {
                         ItemName = "Chi tiết Yêu cầu chuyển kho",
                         IsRun = true,
@@ -604,7 +604,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.OrderStock>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.OrderStock>()
                     {
                         ItemName = "Phiếu đặt hàng",
                         IsRun = true,
@@ -613,7 +613,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.OrderDetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.OrderDetail>()
                     {
                         ItemName = "Chi tiết Phiếu đặt hàng",
                         IsRun = true,
@@ -622,7 +622,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.ChangeStock>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.ChangeStock>()
                     {
                         ItemName = "Phiếu chuyển kho",
                         IsRun = true,
@@ -631,7 +631,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.ChangeDetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.ChangeDetail>()
                     {
                         ItemName = "Chi tiết Phiếu chuyển kho",
                         IsRun = true,
@@ -640,7 +640,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.IOStock>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.IOStock>()
                     {
                         ItemName = "Phiếu nhập xuất",
                         IsRun = true,
@@ -649,7 +649,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.IODetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.IODetail>()
                     {
                         ItemName = "Chi tiết Phiếu nhập xuất",
                         IsRun = true,
@@ -669,7 +669,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.InputStockDate4Payment>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.InputStockDate4Payment>()
                     {
                         ItemName = "Thanh toán Phiếu nhập xuất - Theo dõi",
                         IsRun = true,
@@ -679,7 +679,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     }
                 );
                     // SupplierDebt is listed after all stock documents and before the sales bills.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.SupplierDebt>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.SupplierDebt>()
                     {
                         ItemName = "Thu chi",
                         IsRun = true,
@@ -691,7 +691,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     // Build is the sales bill header. BuildDetail, CustomerPayment and the
                     // card-to-bill link tables all follow it, so the bill entry is reached before
                     // anything that hangs off a bill.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Build>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Build>()
                     {
                         ItemName = "Phiếu bán lẻ",
                         IsRun = true,
@@ -700,7 +700,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.BuildDetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.BuildDetail>()
                     {
                         ItemName = "Chi tiết phiếu bán lẻ",
                         IsRun = true,
