@@ -262,6 +262,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public IEntity2 ContainingEntity { get { return _containingEntity; } }
 
+		/// <summary>When set, the entities removed from this collection are added to it.</summary>
+		public IEntityCollection2 RemovedEntitiesTracker { get; set; }
+
 		public string ContainingEntityPropertyName { get { return _containingEntityPropertyName; } }
 
 		public void SetContainingEntityInfo(IEntity2 containingEntity, string containingEntityPropertyName)
@@ -302,6 +305,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		protected override void OnItemRemoved(TEntity item)
 		{
+			TrackRemoval(item);
 			if(_containingEntity != null)
 			{
 				item.UnsetRelatedEntity(_containingEntity, _containingEntityPropertyName, false);
@@ -311,9 +315,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		void IContainedEntityCollection.RemoveWithoutSignal(IEntity2 entity)
 		{
 			TEntity typed = entity as TEntity;
-			if(typed != null)
+			if((typed != null) && RemoveSilently(typed))
 			{
-				RemoveSilently(typed);
+				TrackRemoval(typed);
+			}
+		}
+
+		private void TrackRemoval(TEntity item)
+		{
+			if((RemovedEntitiesTracker != null) && !RemovedEntitiesTracker.Contains(item))
+			{
+				RemovedEntitiesTracker.Add(item);
 			}
 		}
 

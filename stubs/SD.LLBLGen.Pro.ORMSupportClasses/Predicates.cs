@@ -154,6 +154,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 		}
 
+		public RelationPredicateBucket(IPredicate filter)
+		{
+			_predicateExpression.Add(filter);
+		}
+
 		public IPredicateExpression PredicateExpression { get { return _predicateExpression; } }
 		public IRelationCollection Relations { get { return _relations; } }
 	}

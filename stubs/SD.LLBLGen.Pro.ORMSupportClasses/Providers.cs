@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
@@ -111,6 +110,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		}
 	}
 
+	/// <summary>The relations class of an entity in an inheritance hierarchy.</summary>
+	public interface IRelationFactory
+	{
+		/// <summary>Relation to the subtype given, null when it is no direct subtype.</summary>
+		IEntityRelation GetSubTypeRelation(string subTypeEntityName);
+		/// <summary>Relation to the supertype, null for a root.</summary>
+		IEntityRelation GetSuperTypeRelation();
+	}
+
 	/// <summary>Place of an entity in an inheritance hierarchy.</summary>
 	public interface IInheritanceInfo
 	{
@@ -136,6 +144,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntityFactory2 GetEntityFactory(string entityName, object[] fieldValues, Dictionary<string, int> entityFieldStartIndexesPerEntity);
 		/// <summary>Filter which keeps the rows of the entity's type (or, negated, the others); null when the entity is in no hierarchy.</summary>
 		IPredicateExpression GetEntityTypeFilter(string entityName, string objectAlias, bool negate);
+		IPredicateExpression GetEntityTypeFilter(string entityName, bool negate);
 		IEntityFieldCore[] GetEntityFields(string entityName);
 	}
 
@@ -149,7 +158,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			public string RootEntityName { get; set; }
 			public InheritanceHierarchyType HierarchyType { get; set; }
 			public IEntityFactory2 EntityFactory { get; set; }
-			public object RelationFactory { get; set; }
+			public IRelationFactory RelationFactory { get; set; }
 			public int[] PkFieldIndexes { get; set; }
 			public List<string> SubTypeEntityNames { get; } = new List<string>();
 		}
@@ -158,7 +167,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		/// <summary>Registers an entity with its supertype (empty for a root), its relations factory, its entity factory and the
 		/// indexes, within its own fields, of its primary key fields.</summary>
-		protected void AddEntityInfo(string entityName, string superTypeEntityName, object relationFactory, IEntityFactory2 entityFactory, int[] pkFieldIndexes)
+		protected void AddEntityInfo(string entityName, string superTypeEntityName, IRelationFactory relationFactory, IEntityFactory2 entityFactory, int[] pkFieldIndexes)
 		{
 			_entityInfos[entityName] = new EntityInfo
 			{
@@ -240,8 +249,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			string current = entityName;
 			while(_entityInfos.TryGetValue(current, out info) && (info.SuperTypeEntityName != null))
 			{
-				MethodInfo getSuperTypeRelation = (info.RelationFactory == null) ? null : info.RelationFactory.GetType().GetMethod("GetSuperTypeRelation", Type.EmptyTypes);
-				IEntityRelation relation = (getSuperTypeRelation == null) ? null : (IEntityRelation)getSuperTypeRelation.Invoke(info.RelationFactory, null);
+				IEntityRelation relation = (info.RelationFactory == null) ? null : info.RelationFactory.GetSuperTypeRelation();
 				if(relation != null)
 				{
 					upwards.Add(relation);
@@ -296,6 +304,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				toReturn.Add(new FieldCompareValuePredicate((IEntityField2)pk, null, negate ? ComparisonOperator.Equal : ComparisonOperator.NotEqual, null));
 			}
 			return toReturn;
+		}
+
+		public IPredicateExpression GetEntityTypeFilter(string entityName, bool negate)
+		{
+			return GetEntityTypeFilter(entityName, null, negate);
 		}
 
 		private IEnumerable<string> GetAllSubTypes(string entityName)

@@ -25,6 +25,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		string AliasEndEntity { get; set; }
 		int AmountFields { get; }
 		void AddEntityFieldPair(IEntityFieldCore primaryKeyField, IEntityFieldCore foreignKeyField);
+		void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityFieldCore;
+		/// <summary>Sets the aliases under which the start and end entity stand in the query.</summary>
+		void SetAliases(string aliasStartEntity, string aliasEndEntity);
 		IEntityFieldCore GetPKEntityFieldCore(int index);
 		IEntityFieldCore GetFKEntityFieldCore(int index);
 	}
@@ -67,6 +70,17 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 			_pkFields.Add(primaryKeyField);
 			_fkFields.Add(foreignKeyField);
+		}
+
+		public void AddEntityFieldPair<TField>(TField primaryKeyField, TField foreignKeyField) where TField : IEntityFieldCore
+		{
+			AddEntityFieldPair((IEntityFieldCore)primaryKeyField, (IEntityFieldCore)foreignKeyField);
+		}
+
+		public void SetAliases(string aliasStartEntity, string aliasEndEntity)
+		{
+			AliasStartEntity = aliasStartEntity;
+			AliasEndEntity = aliasEndEntity;
 		}
 
 		public IEntityFieldCore GetPKEntityFieldCore(int index)
@@ -117,8 +131,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				throw new ArgumentNullException("relationToAdd");
 			}
-			relationToAdd.AliasStartEntity = aliasStartEntity;
-			relationToAdd.AliasEndEntity = aliasEndEntity;
+			relationToAdd.SetAliases(aliasStartEntity, aliasEndEntity);
 			relationToAdd.HintForJoins = hint;
 			return Add((IRelation)relationToAdd);
 		}
@@ -133,7 +146,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public int Count { get { return _relations.Count; } }
 
-		public IRelation this[int index] { get { return _relations[index]; } }
+		/// <summary>The relation at the index; the relations of an entity are entity relations.</summary>
+		public IEntityRelation this[int index] { get { return (IEntityRelation)_relations[index]; } }
+
+		IRelation IRelationCollection.this[int index] { get { return _relations[index]; } }
 
 		public IEnumerator GetEnumerator()
 		{

@@ -7,7 +7,6 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 	using System.Runtime.Serialization;
 
 	using SD.LLBLGen.Pro.ORMSupportClasses;
-	using SD.LLBLGen.Pro.ORMSupportClasses.FactoryClasses;
 	using ALROREX.Infrastructure.DAL.RelationClasses;
 	using ALROREX.Infrastructure.DAL.HelperClasses;
 	using ALROREX.Infrastructure.DAL.FactoryClasses;

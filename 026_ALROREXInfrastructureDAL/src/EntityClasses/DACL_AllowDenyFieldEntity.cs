@@ -1,6 +1,7 @@
 using ALROREX.Infrastructure.DAL.EntityClasses;
 using ALROREX.Infrastructure.DAL.HelperClasses;
 using ALROREX.Infrastructure.DAL.FactoryClasses;
+using ALROREX.Infrastructure.DAL.RelationClasses;
 using System.Collections;
 using System.Xml.Serialization;
 using System.Collections.Generic;

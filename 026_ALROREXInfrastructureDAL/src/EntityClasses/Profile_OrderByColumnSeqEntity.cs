@@ -104,12 +104,12 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			// When an FK field changes, the referenced entity is detached with resetFKFields
 			// false, because the field is about to receive its new value and must not be cleared
 			// first.
-			switch((Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex)fieldIndex)
+			switch((Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex)fieldIndex)
 			{
-				case Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.ProfileID:
+				case Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.ProfileID:
 					DesetupSyncProfileID_To_Profile_Profile(true, false);
 					break;
-				case Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.ViewColumnID:
+				case Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.ViewColumnID:
 					DesetupSyncViewColumnID_To_View_WR_Column(true, false);
 					break;
 				default:
@@ -289,7 +289,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// <summary> Tests if a field has a null value. If the field object doesn't exist, it will return false.</summary>
 		/// <param name="fieldIndex">Index of the field to test if that field has a null value</param>
 		/// <returns>true if the field has a null value, false otherwise, and false if the field doesn't exist.</returns>
-		public bool TestOriginalFieldValueForNull(Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex fieldIndex)
+		public bool TestOriginalFieldValueForNull(Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex fieldIndex)
 		{
 			// Reads the IsNull flag of the stored field object directly.
 			return base.Fields[(int)fieldIndex].IsNull;
@@ -298,7 +298,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// <summary> Tests if a field has a null value. If the field object doesn't exist, it will return false.</summary>
 		/// <param name="fieldIndex">Index of the field to test if that field has a null value</param>
 		/// <returns>true if the field has a null value, false otherwise, and false if the field doesn't exist.</returns>
-		public bool TestCurrentFieldValueForNull(Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex fieldIndex)
+		public bool TestCurrentFieldValueForNull(Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex fieldIndex)
 		{
 			// Delegates to the base class check on the current value.
 			return base.CheckIfCurrentFieldValueIsNull((int)fieldIndex);
@@ -425,7 +425,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		{
 			// After desetup the member is always cleared, whatever the base class did with the old
 			// instance.
-			base.PerformDesetupSyncRelatedEntity( _profileID_To_Profile_Profile, new System.ComponentModel.PropertyChangedEventHandler( OnProfileID_To_Profile_ProfilePropertyChanged ), "ProfileID_To_Profile_Profile", Relations.Profile_ProfileEntityUsingProfileID, true, signalRelatedEntity, "Profile_OrderByColumnSeq_CollectionVia_ProfileID", resetFKFields, new int[] { (int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.ProfileID } );		
+			base.PerformDesetupSyncRelatedEntity( _profileID_To_Profile_Profile, new System.ComponentModel.PropertyChangedEventHandler( OnProfileID_To_Profile_ProfilePropertyChanged ), "ProfileID_To_Profile_Profile", Relations.Profile_ProfileEntityUsingProfileID, true, signalRelatedEntity, "Profile_OrderByColumnSeq_CollectionVia_ProfileID", resetFKFields, new int[] { (int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.ProfileID } );		
 			_profileID_To_Profile_Profile = null;
 		}
 		
@@ -464,7 +464,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		private void DesetupSyncViewColumnID_To_View_WR_Column(bool signalRelatedEntity, bool resetFKFields)
 		{
 			// The column member is always cleared after desetup.
-			base.PerformDesetupSyncRelatedEntity( _viewColumnID_To_View_WR_Column, new System.ComponentModel.PropertyChangedEventHandler( OnViewColumnID_To_View_WR_ColumnPropertyChanged ), "ViewColumnID_To_View_WR_Column", Relations.View_WR_ColumnEntityUsingViewColumnID, true, signalRelatedEntity, "Profile_OrderByColumnSeq_CollectionVia_ViewColumnID", resetFKFields, new int[] { (int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.ViewColumnID } );		
+			base.PerformDesetupSyncRelatedEntity( _viewColumnID_To_View_WR_Column, new System.ComponentModel.PropertyChangedEventHandler( OnViewColumnID_To_View_WR_ColumnPropertyChanged ), "ViewColumnID_To_View_WR_Column", Relations.View_WR_ColumnEntityUsingViewColumnID, true, signalRelatedEntity, "Profile_OrderByColumnSeq_CollectionVia_ViewColumnID", resetFKFields, new int[] { (int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.ViewColumnID } );		
 			_viewColumnID_To_View_WR_Column = null;
 		}
 		
@@ -607,36 +607,36 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// <summary> The ID property of the Entity Profile_OrderByColumnSeq</summary>
 		public virtual System.Int32 ID
 		{
-			get { return (System.Int32)GetValue((int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.ID, true); }
-			set	{ SetValue((int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.ID, value); }
+			get { return (System.Int32)GetValue((int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.ID, true); }
+			set	{ SetValue((int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.ID, value); }
 		}
 
 		/// <summary> The ProfileID property of the Entity Profile_OrderByColumnSeq</summary>
 		public virtual System.Int32 ProfileID
 		{
-			get { return (System.Int32)GetValue((int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.ProfileID, true); }
-			set	{ SetValue((int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.ProfileID, value); }
+			get { return (System.Int32)GetValue((int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.ProfileID, true); }
+			set	{ SetValue((int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.ProfileID, value); }
 		}
 
 		/// <summary> The ViewColumnID property of the Entity Profile_OrderByColumnSeq</summary>
 		public virtual System.Int32 ViewColumnID
 		{
-			get { return (System.Int32)GetValue((int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.ViewColumnID, true); }
-			set	{ SetValue((int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.ViewColumnID, value); }
+			get { return (System.Int32)GetValue((int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.ViewColumnID, true); }
+			set	{ SetValue((int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.ViewColumnID, value); }
 		}
 
 		/// <summary> The IsDescending property of the Entity Profile_OrderByColumnSeq</summary>
 		public virtual System.Boolean IsDescending
 		{
-			get { return (System.Boolean)GetValue((int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.IsDescending, true); }
-			set	{ SetValue((int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.IsDescending, value); }
+			get { return (System.Boolean)GetValue((int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.IsDescending, true); }
+			set	{ SetValue((int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.IsDescending, value); }
 		}
 
 		/// <summary> The Sequence property of the Entity Profile_OrderByColumnSeq</summary>
 		public virtual System.Int32 Sequence
 		{
-			get { return (System.Int32)GetValue((int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.Sequence, true); }
-			set	{ SetValue((int)Infrastructure.DAL.HelperClasses.Profile_OrderByColumnSeqFieldIndex.Sequence, value); }
+			get { return (System.Int32)GetValue((int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.Sequence, true); }
+			set	{ SetValue((int)Infrastructure.DAL.Profile_OrderByColumnSeqFieldIndex.Sequence, value); }
 		}
 
 		/// <summary> Gets / sets related entity of type 'Profile_ProfileEntity' which has to be set using a fetch action earlier.</summary>

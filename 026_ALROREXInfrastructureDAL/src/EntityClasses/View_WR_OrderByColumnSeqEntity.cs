@@ -81,7 +81,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses {
         /// <summary> Performs the desync setup when a FK field changed. Is used to desync the relation objects which are connected through this field, so they will be refetched</summary>
         /// <param name="fieldIndex">Index of the field.</param>
         protected override void PerformDesyncSetupFKFieldChange(int fieldIndex) {
-            ALROREX.Infrastructure.DAL.EntityClasses.View_WR_OrderByColumnSeqFieldIndex fieldIndexEnumInstance = ((ALROREX.Infrastructure.DAL.EntityClasses.View_WR_OrderByColumnSeqFieldIndex)(fieldIndex));
+            ALROREX.Infrastructure.DAL.View_WR_OrderByColumnSeqFieldIndex fieldIndexEnumInstance = ((ALROREX.Infrastructure.DAL.View_WR_OrderByColumnSeqFieldIndex)(fieldIndex));
             // A change to ViewID makes the held view stale; it is detached with a signal to the
             // view but without resetting ViewID, which would undo the new value.
             if ((fieldIndexEnumInstance == View_WR_OrderByColumnSeqFieldIndex.ViewID)) {

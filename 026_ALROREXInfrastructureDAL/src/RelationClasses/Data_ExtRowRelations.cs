@@ -76,4 +76,10 @@ namespace ALROREX.Infrastructure.DAL.RelationClasses
 		}
 		#endregion
 }
+
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticData_ExtRowRelations
+	{
+		internal static readonly SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation Schema_ExtTableEntityUsingTableIDStatic = new Data_ExtRowRelations().Schema_ExtTableEntityUsingTableID;
+	}
 }

@@ -204,4 +204,10 @@ namespace ALROREX.Infrastructure.DAL.RelationClasses {
 		}
 
 	}
+
+	/// <summary>Static class which is used for providing relationship instances which are re-used internally for syncing</summary>
+	internal static class StaticSchema_DEColumnRelations
+	{
+		internal static readonly SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation Schema_TableBaseEntityUsingForeignTableIDStatic = new Schema_DEColumnRelations().Schema_TableBaseEntityUsingForeignTableID;
+	}
 }
