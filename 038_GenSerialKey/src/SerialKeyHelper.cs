@@ -17,36 +17,45 @@ namespace GenSerialKey
 
         public static bool IsValid()
         {
-            var Key = FileBinaryHelper.ReadFile_Bytes(PathSerial);
+            string sRefusal = GetRefusal(FileBinaryHelper.ReadFile_Bytes(PathSerial), HDDInfo.HDDNumID, CPUInfo.CPUNumID, DateTime.Now.Date);
+            if (sRefusal != null)
+            {
+                MessageBox.Show(sRefusal);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Why the key file's content does not let the program run on the machine with these disk
+        /// and processor keys on that day, or null when it does.
+        /// </summary>
+        public static string GetRefusal(byte[] Key, string hddKey, string cpuKey, DateTime today)
+        {
             Serial instance;
             if (Key == null || Key.Length == 0)
             {
-                MessageBox.Show("Chương trình chưa đăng ký hoạc file đăng ký đã bị xóa \n Xin liên hệ với chúng tôi để nhận mã chương trình mới (Xem menu giới thiệu chương trình)");
-                return false;
+                return "Chương trình chưa đăng ký hoạc file đăng ký đã bị xóa \n Xin liên hệ với chúng tôi để nhận mã chương trình mới (Xem menu giới thiệu chương trình)";
             }
             instance = SerializerHelper.Deserialize<Serial>(Key);
             if (instance == null)
             {
-                MessageBox.Show("Chương trình chưa đăng ký hoạc file đăng ký đã bị xóa \n Xin liên hệ với chúng tôi để nhận mã chương trình mới (Xem menu giới thiệu chương trình)");
-                return false;
+                return "Chương trình chưa đăng ký hoạc file đăng ký đã bị xóa \n Xin liên hệ với chúng tôi để nhận mã chương trình mới (Xem menu giới thiệu chương trình)";
             }
-            if (instance.HDDKey != HDDInfo.HDDNumID)
+            if (instance.HDDKey != hddKey)
             {
-                MessageBox.Show("Chúng tôi thành thật xin lỗi vì hiện tượng này \n Có lẽ bạn vừa thay ổ cứng mới.Xin liên hệ với chúng tôi để nhận mã chương trình mới (Xem menu giới thiệu chương trình)");
-                return false;
+                return "Chúng tôi thành thật xin lỗi vì hiện tượng này \n Có lẽ bạn vừa thay ổ cứng mới.Xin liên hệ với chúng tôi để nhận mã chương trình mới (Xem menu giới thiệu chương trình)";
             }
-            if (instance.CPUKey != CPUInfo.CPUNumID)
+            if (instance.CPUKey != cpuKey)
             {
-                MessageBox.Show("Chúng tôi thành thật xin lỗi vì hiện tượng này \n Có lẽ bạn vừa thay bộ xử lí mới.Xin liên hệ với chúng tôi để nhận mã chương trình mới (Xem menu giới thiệu chương trình)");
-                return false;
+                return "Chúng tôi thành thật xin lỗi vì hiện tượng này \n Có lẽ bạn vừa thay bộ xử lí mới.Xin liên hệ với chúng tôi để nhận mã chương trình mới (Xem menu giới thiệu chương trình)";
             }
 
-            if (instance.FromDate > DateTime.Now.Date || instance.ToDate < DateTime.Now.Date)
+            if (instance.FromDate > today || instance.ToDate < today)
             {
-                MessageBox.Show("Chương trình có vấn đề \n .Xin liên hệ với chúng tôi (Xem menu giới thiệu chương trình)");
-                return false;
+                return "Chương trình có vấn đề \n .Xin liên hệ với chúng tôi (Xem menu giới thiệu chương trình)";
             }
-            return true;
+            return null;
         }
 
         public static Serial GetSerial()
