@@ -38,12 +38,12 @@ namespace Utilities.CommandBinding
 
         /// <summary>
         /// A hidden button is also never executable. A visible one is enabled only when
-        /// bRequiredToEnabled is true.
+        /// isEnable is true.
         /// </summary>
-        public static void OnCanExecute_SyncButtonVisibility(this CanExecuteRoutedEventArgs e, bool bVisible, bool bRequiredToEnabled)
+        public static void OnCanExecute_SyncButtonVisibility(this CanExecuteRoutedEventArgs e, bool isVisible = true, bool isEnable = true)
         {
-            e.CanExecute = bVisible ? bRequiredToEnabled : false;
-            ((FrameworkElement)e.OriginalSource).Visibility = bVisible ? Visibility.Visible : Visibility.Collapsed;
+            e.CanExecute = isVisible ? isEnable : false;
+            ((FrameworkElement)e.OriginalSource).Visibility = isVisible ? Visibility.Visible : Visibility.Collapsed;
         }
 
         /// <summary>
