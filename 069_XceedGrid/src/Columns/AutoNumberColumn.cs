@@ -32,7 +32,6 @@ namespace XceedGrid.Columns
         }
 
 
-        PropertyChangeNotifier sourceNotifier;
        
         bool SourceIsDirty = false;
         object oldSource = null;
