@@ -535,8 +535,11 @@ namespace WelviNix {
 
 		private decimal _TotalMoney;
 		/// <summary>
-		/// Price times Quantity of the line, worked out by the stock-taking screen; not a column.
+		/// Price times Quantity of the line, worked out by the stock-taking screen before the line is
+		/// saved.
 		/// </summary>
+		[Column(Storage="_TotalMoney", DbType="Money NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		[DataMember(Order = 21)]
 		public decimal TotalMoney
 		{
 			get
@@ -547,6 +550,7 @@ namespace WelviNix {
 			{
 				if ((this._TotalMoney != value))
 				{
+					this.SendPropertyChanging();
 					this._TotalMoney = value;
 					this.SendPropertyChanged("TotalMoney");
 				}
