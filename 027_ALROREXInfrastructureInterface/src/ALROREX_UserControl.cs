@@ -10,7 +10,6 @@ using ALROREX.Infrastructure.Interface.Log;
 using ALROREX.Infrastructure.Interface.Services;
 using SCSFContrib.CompositeUI.WPF;
 using Microsoft.Practices.CompositeUI.Collections;
-using ALROREX.Infrastructure.Interface.Extensions;
 using SCSFContrib.CompositeUI.WPF.Workspaces;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using System.Diagnostics;

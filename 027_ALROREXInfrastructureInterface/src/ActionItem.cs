@@ -182,8 +182,8 @@ namespace ALROREX.Infrastructure.Interface
                         Parent.UILock(bLock, (string)o);
                     else if (o is ActionItem)
                         ((ActionItem)o).UILock(bLock);
-                    else if (o is Controls.IControlLocker)
-                        ((Controls.IControlLocker)o).Locked = bLock;
+                    else if (o is Shared.ControlLocker.IControlLocker)
+                        ((Shared.ControlLocker.IControlLocker)o).Locked = bLock;
                     else
                     {
                         // Null entries are skipped, other unexpected types abort the loop.
@@ -204,7 +204,7 @@ namespace ALROREX.Infrastructure.Interface
             {
                 // Entries of any other type, including null, are dropped silently.
                 foreach (object o in _uilock)
-                    if (o is string || o is ActionItem || o is Controls.IControlLocker)
+                    if (o is string || o is ActionItem || o is Shared.ControlLocker.IControlLocker)
                         UILocks.Add(o);
             }
         }

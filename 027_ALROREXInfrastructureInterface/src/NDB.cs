@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UManagement;
 using System.CodeDom;
 using Microsoft.Practices.CompositeUI;
 using System.Windows.Controls;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using SCSFContrib.CompositeUI.WPF.Dynamic;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using SCSFContrib.CompositeUI.Utility;
 using ALROREX.Infrastructure.Interface.LogicalState;
 
 namespace ALROREX.Infrastructure.Interface

@@ -26,7 +26,7 @@ namespace ALROREX.Infrastructure.Interface
             get { return _DebugEnabled; }
             set { _DebugEnabled = value; }
         }
-        public Object Owner;
+        public Object Owner { get; set; }
 
         /// <summary>
         /// Key used by the overloads that take no key. State data is stored per state and then per

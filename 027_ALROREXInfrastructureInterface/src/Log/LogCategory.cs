@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Windows;
 using System.Windows.Threading;
-using ALROREX.Infrastructure.Interface.Log.Providers;
 using ALROREX.Infrastructure.Interface.Log.Storages;
 using ALROREX.Infrastructure.Interface.Log.Viewers;
 using ALROREX.Infrastructure.Interface;

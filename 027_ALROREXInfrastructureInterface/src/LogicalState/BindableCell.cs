@@ -5,10 +5,8 @@ using System.ComponentModel;
 using System.Windows;
 using System.Diagnostics;
 using System.Reflection;
-using ALROREX.Utilities;
 using System.Linq.Expressions;
 using ALROREX.Infrastructure.Interface;
-using Infrastructure.Interface;
 
 namespace ALROREX.Infrastructure.Interface.LogicalState
 {
