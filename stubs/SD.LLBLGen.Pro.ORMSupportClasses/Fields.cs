@@ -93,7 +93,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	}
 
 	/// <summary>A field of an adapter entity.</summary>
-	public interface IEntityField2 : IEntityFieldCore
+	public interface IEntityField2 : IEntityFieldCore, ICloneable
 	{
 	}
 
@@ -161,6 +161,14 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			_dbValue = _currentValue;
 			_isChanged = false;
+		}
+
+		/// <summary>Copy of the field with its values.</summary>
+		public object Clone()
+		{
+			EntityField2 copy = new EntityField2(_info);
+			copy.ForceValues(_currentValue, _dbValue, _isChanged);
+			return copy;
 		}
 
 		/// <summary>field == value: a compare predicate on this field.</summary>
