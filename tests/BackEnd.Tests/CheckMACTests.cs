@@ -8,7 +8,8 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    public class CheckMACTests : IClassFixture<CheckMacSite>
+    [Collection("CheckMacSite")]
+    public class CheckMACTests
     {
         readonly CheckMacSite site;
         public CheckMACTests(CheckMacSite site) { this.site = site; }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using AspNetHost;
 using CheckMacAddress;
@@ -18,9 +19,7 @@ namespace BackEnd.Tests
 
         public CheckMacSite()
         {
-            string src = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(src, "BackEnd.sln"))) src = Path.GetDirectoryName(src.TrimEnd(Path.DirectorySeparatorChar));
-            src = Path.Combine(src, "004_CheckMacAddress", "src");
+            string src = Path.Combine(Path.GetDirectoryName(ThisFile()), "..", "..", "004_CheckMacAddress", "src");
             Directory.CreateDirectory(Path.Combine(Dir, "bin"));
             foreach (string file in new[] { "CheckValid.aspx", "web.config" })
                 File.Copy(Path.Combine(src, file), Path.Combine(Dir, file));
@@ -28,6 +27,8 @@ namespace BackEnd.Tests
             File.Copy(dll, Path.Combine(Dir, "bin", Path.GetFileName(dll)));
             Host = PageHost.Create("/CheckMac", Dir);
         }
+
+        static string ThisFile([CallerFilePath] string path = null) { return path; }
 
         public string Answer(string query)
         {
@@ -46,7 +47,11 @@ namespace BackEnd.Tests
         }
     }
 
-    public class CheckMacAddressTests : IClassFixture<CheckMacSite>
+    [CollectionDefinition("CheckMacSite")]
+    public class CheckMacSiteCollection : ICollectionFixture<CheckMacSite> { }
+
+    [Collection("CheckMacSite")]
+    public class CheckMacAddressTests
     {
         readonly CheckMacSite site;
         public CheckMacAddressTests(CheckMacSite site) { this.site = site; }
