@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Linq;
 using ALROREX.Infrastructure.Interface.LogicalState;
 
 namespace ALROREX.Infrastructure.Interface
@@ -46,6 +47,14 @@ namespace ALROREX.Infrastructure.Interface
             _CellsList.Add(ExceptionThrown);
 
             new CellsExclusiveConstraint(this, true, false).AddCells(Preparing, Running, Finished, Standby);
+        }
+
+        /// <summary>
+        /// The step the run is at (Preparing, Running, Finished or Standby), or null.
+        /// </summary>
+        public ICell ActiveCell
+        {
+            get { return new[] { Preparing, Running, Finished, Standby }.FirstOrDefault(c => c.State); }
         }
 
         public override string NameSeed

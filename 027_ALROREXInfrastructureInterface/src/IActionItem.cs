@@ -30,6 +30,7 @@ namespace ALROREX.Infrastructure.Interface
     /// </summary>
     public interface IActionItem
     {
+        string Name { get; set; }
         ALROREX_UserControl Parent { get; }
         bool AlwaysRunByCurrentThread { get; set; }
         InvokingMode ActionInvokingMode { get; set; }
@@ -44,7 +45,7 @@ namespace ALROREX.Infrastructure.Interface
         void UILock(bool bLock);
         void AddUILock(params object[] UILocks);
         int Wait();
-        int WaitRevision(int Revision);
+        int WaitRevision(int Revision = 0);
         int Run(params object[] Params);
         int RunWithFinally(DSubActionNoParam ActionFinally, params object[] Params);
         int RunWithUIThreadedFinally(DSubActionNoParam ActionFinally, params object[] Params);
@@ -120,6 +121,7 @@ namespace ALROREX.Infrastructure.Interface
                 }
             }
 
+            public string Name { get { return inner.Name; } set { inner.Name = value; } }
             public ALROREX_UserControl Parent { get { return inner.Parent; } }
             public bool AlwaysRunByCurrentThread { get { return inner.AlwaysRunByCurrentThread; } set { inner.AlwaysRunByCurrentThread = value; } }
             public InvokingMode ActionInvokingMode { get { return inner.ActionInvokingMode; } set { inner.ActionInvokingMode = value; } }

@@ -117,7 +117,7 @@ namespace ALROREX.Infrastructure.Interface
             get { return System.Threading.Interlocked.Increment(ref lastID); }
         }
 
-        public static void NoticeError(string Message)
+        public static void NoticeError(this string Message)
         {
             Debug.WriteLine(Message);
             II_LogCategories.Debugger.AddLog("Error noticed", Message, LogEntryPriority.Error);

@@ -96,12 +96,12 @@ namespace ALROREX.Infrastructure.Interface
         /// <summary>
         /// Both callbacks are optional. A null one is simply not registered.
         /// </summary>
-        public StateUnit(Object _owner, T _initState, Func<StateUnit<T>, T, bool> _canEnterState, Action<StateUnit<T>> _onStateChanged, StateEnum<T> _statesCollection)
-            : this(_owner, _initState, _statesCollection)
+        public StateUnit(Object parent, T initial, Func<StateUnit<T>, T, bool> onBefore, Action<StateUnit<T>> onAfter, StateEnum<T> OBJ_STATE_ENUM)
+            : this(parent, initial, OBJ_STATE_ENUM)
         {
 
-            if (_onStateChanged != null) StateChanged += _onStateChanged;
-            if (_canEnterState != null) CanEnterStateCheckers.Add(_canEnterState);
+            if (onAfter != null) StateChanged += onAfter;
+            if (onBefore != null) CanEnterStateCheckers.Add(onBefore);
         }
         #endregion
 

@@ -119,7 +119,7 @@ namespace ALROREX.Infrastructure.Interface
         public readonly object TargetState;
         public readonly StateUnitSyncMode SyncMode;
 
-        public StateUnitSynchronizer(IUntyped_StateUnit Source, object SourceState, IUntyped_StateUnit Target, object TargetState, StateUnitSyncMode SyncMode)
+        public StateUnitSynchronizer(IUntyped_StateUnit Source, object SourceState, IUntyped_StateUnit Target, object TargetState, StateUnitSyncMode SyncMode = StateUnitSyncMode.Normal)
         {
             this.Source = Source;
             this.SourceState = SourceState;
@@ -213,7 +213,7 @@ namespace ALROREX.Infrastructure.Interface
     public class StateUnitInvoker<T> : ICommand where T : IComparable
     {
         private readonly List<FrameworkElement> controls = new List<FrameworkElement>();
-        private readonly Visibility disabledDisplay;
+        private Visibility disabledDisplay;
         private T targetState;
 
         public StateUnitInvoker(object parent, StateUnit<T> stateController, T destinedState, object ownerTag, Visibility disabled_Display, FrameworkElement uiSource)
@@ -248,6 +248,20 @@ namespace ALROREX.Infrastructure.Interface
         public object OwnerTag { get; private set; }
         public string Name { get; set; }
         public StateUnit<T> StateController { get; private set; }
+
+        /// <summary>
+        /// The Visibility of the controls while the unit cannot enter TargetState.
+        /// </summary>
+        public Visibility DisabledDisplay
+        {
+            get { return disabledDisplay; }
+            set
+            {
+                disabledDisplay = value;
+                foreach (FrameworkElement control in controls)
+                    control.Visibility = control.IsEnabled ? Visibility.Visible : disabledDisplay;
+            }
+        }
 
         /// <summary>
         /// The state the controls move the unit to.

@@ -81,6 +81,7 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
         bool StateChangeRefusedExceptionHasBeenHandled { get; set; }
 
         bool SetState(bool NewState, CellPath SenderLog);
+        bool CanEnterState(bool DestinedState);
         bool CanEnterState(bool DestinedState, CellPath SenderLog);
         bool EnterIfNotInState(bool DestinedState, CellPath SenderLog);
 
@@ -102,6 +103,7 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
         object GetStateData(bool shareUp, string dataLayer);
         bool ContainStateData(string Key);
         void RemoveAllStatesData();
+        void RemoveAllSharedStatesData();
     }
 
     /// <summary>
@@ -281,6 +283,11 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
         #endregion
 
         #region State changes
+        public bool CanEnterState(bool DestinedState)
+        {
+            return CanEnterState(DestinedState, null);
+        }
+
         /// <summary>
         /// The cell's own condition and its handlers' CanEnterState for entering DestinedState;
         /// the state the cell is in does not count.
@@ -552,7 +559,36 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
             lock (stateData)
                 stateData.Clear();
         }
+
+        /// <summary>
+        /// Drops the data of both states, which the cell's handlers share.
+        /// </summary>
+        public void RemoveAllSharedStatesData()
+        {
+            RemoveAllStatesData();
+        }
         #endregion
+
+        private bool Disposed;
+
+        /// <summary>
+        /// Removes the cell's handlers (a handler that passes the cell's removing approval goes
+        /// with its last cell).
+        /// </summary>
+        public override void Dispose()
+        {
+            if (!Disposed)
+            {
+                Disposed = true;
+                foreach (WeakObjectHolder<ICellHandler> holder in _Handlers.ToArray())
+                {
+                    CellHandlerBlockSlim handler = holder.Data as CellHandlerBlockSlim;
+                    if (handler != null && RemoveHandler(handler))
+                        handler.Notify_CellDisposed();
+                }
+                base.Dispose();
+            }
+        }
 
         public override string ToString()
         {

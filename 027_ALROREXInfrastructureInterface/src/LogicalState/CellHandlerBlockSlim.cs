@@ -25,6 +25,7 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
         /// <param name="OnStateCannotBeChanged">called when a change is refused</param>
         /// <param name="TriggerState">the state whose changes the handler follows; null for both</param>
         /// <param name="AutoExecuteOnAdd">when added to a cell that is in TriggerState, run PostStateChanged at once</param>
+        /// <param name="passCellRemovingApproval">let the cells' disposal remove the handler: it disposes itself once the last of its cells is disposed</param>
         public CellHandlerBlockSlim(object Owner,
             Func<ICell, bool, CellPath, bool> CanRun = null,
             Func<ICell, CellPath, PostStateChanged> PostStateChanged = null,
@@ -32,7 +33,8 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
             Action<ICell, bool, CellPath> OnStateCannotBeChanged = null,
             bool AutoGarbageCollected = true,
             bool? TriggerState = true,
-            bool AutoExecuteOnAdd = false)
+            bool AutoExecuteOnAdd = false,
+            bool passCellRemovingApproval = false)
             : base(Owner)
         {
             CanEnterState = CanRun;
@@ -43,6 +45,7 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
             autoGarbageCollected = AutoGarbageCollected && Owner != null;
             this.AutoGarbageCollected = autoGarbageCollected;
             autoExecuteOnAdd = AutoExecuteOnAdd;
+            PassCellRemovingApproval = passCellRemovingApproval;
             if (autoGarbageCollected)
                 Lifetime.Tie(Owner, this);
         }
@@ -58,6 +61,7 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
         }
 
         public bool? TriggerState { get; private set; }
+        public bool PassCellRemovingApproval { get; private set; }
         public Func<ICell, bool, CellPath, bool> CanEnterState { get; private set; }
         public Func<ICell, bool, CellPath, bool> StateChangeLastVerification { get; private set; }
         public Func<ICell, CellPath, PostStateChanged> OnStateChanged { get; private set; }
@@ -78,16 +82,16 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
         /// <summary>
         /// Adds this handler to the cells; returns itself.
         /// </summary>
-        public CellHandlerBlockSlim AddOwnerCells(params ICell[] Cells)
+        public CellHandlerBlockSlim AddOwnerCells(params IHandledCell[] Cells)
         {
-            foreach (ICell cell in Cells)
+            foreach (IHandledCell cell in Cells)
                 cell.AddHandler(this);
             return this;
         }
 
-        public CellHandlerBlockSlim RemoveOwnerCells(params ICell[] Cells)
+        public CellHandlerBlockSlim RemoveOwnerCells(params IHandledCell[] Cells)
         {
-            foreach (ICell cell in Cells)
+            foreach (IHandledCell cell in Cells)
                 cell.RemoveHandler(this);
             return this;
         }
@@ -111,6 +115,18 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
         {
             lock (ownerCells)
                 ownerCells.Remove(Cell);
+        }
+
+        /// <summary>
+        /// Called by a cell being disposed, after it has removed the handler.
+        /// </summary>
+        internal void Notify_CellDisposed()
+        {
+            bool last;
+            lock (ownerCells)
+                last = ownerCells.Count == 0;
+            if (last && PassCellRemovingApproval)
+                Dispose();
         }
 
         private bool Disposed;

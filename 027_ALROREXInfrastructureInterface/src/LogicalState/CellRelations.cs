@@ -215,12 +215,18 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
             get { return cells.ToArray(); }
         }
 
+        /// <summary>
+        /// A cell may enter ExclusiveState only when the cells in it can leave it.
+        /// </summary>
+        public bool TiedTogether { get; set; }
+
         public CellsExclusiveConstraint AddCells(params ICell[] Cells)
         {
             foreach (ICell cell in Cells)
             {
                 ICell added = cell;
                 cells.Add(added);
+                AddHandler(added, ExclusiveState, (C, S, P) => !TiedTogether || cells.ToArray().All(o => o == added || o.State != ExclusiveState || o.CanEnterState(!ExclusiveState, P)), null);
                 AddHandler(added, null, null, (C, P) =>
                 {
                     if (C.State == ExclusiveState)

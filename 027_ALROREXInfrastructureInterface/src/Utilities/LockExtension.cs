@@ -22,7 +22,7 @@ namespace ALROREX.Infrastructure.Interface
             return new Disposable(rwl.ExitWriteLock);
         }
 
-        public static IDisposable UpgradeableReadLock(this ReaderWriterLockSlim rwl)
+        public static IDisposable UpgradableReadLock(this ReaderWriterLockSlim rwl)
         {
             rwl.EnterUpgradeableReadLock();
             return new Disposable(rwl.ExitUpgradeableReadLock);
