@@ -18,8 +18,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		Context ActiveContext { get; set; }
 		IValidator Validator { get; set; }
 		event EventHandler AfterSave;
-		object GetCurrentFieldValue(int fieldIndex);
-		bool SetNewFieldValue(int fieldIndex, object value);
 		IEntityFactory2 GetEntityFactory();
 		void SetRelatedEntity(IEntity2 relatedEntity, string fieldName);
 		void UnsetRelatedEntity(IEntity2 relatedEntity, string fieldName);
@@ -98,7 +96,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		[NonSerialized]
 		private IConcurrencyPredicateFactory _concurrencyPredicateFactory;
 		[NonSerialized]
-		private object[][] _pendingFieldData;
+		private PendingFieldData _pendingFieldData;
 
 		[field: NonSerialized]
 		public event EventHandler AfterSave;
@@ -119,13 +117,18 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			_isDeserializing = true;
 			_syncedRelatedEntities = new Dictionary<string, SyncInfo>();
-			SerializationReader reader = new SerializationReader((object[])info.GetValue("__ownedData", typeof(object[])));
-			DeserializeOwnedData(reader, context);
 			if(SerializationHelper.Optimization == SerializationOptimization.Fast)
 			{
+				DeserializeOwnedData(new SerializationReader((object[])info.GetValue("__ownedData", typeof(object[]))), context);
 				IEntityFactory2 factory = CreateEntityFactory();
 				ApplyPendingFieldData((factory == null) ? null : factory.CreateFields());
 				_isDeserializing = false;
+			}
+			else
+			{
+				SetPendingData(info.GetString("__name"), info.GetBoolean("__isNew"), info.GetBoolean("__markedForDeletion"), info.GetBoolean("__isDirty"),
+					(object[])info.GetValue("__currentValues", typeof(object[])), (object[])info.GetValue("__dbValues", typeof(object[])),
+					(bool[])info.GetValue("__changed", typeof(bool[])));
 			}
 		}
 
@@ -240,16 +243,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 			OnPropertyChanged(field.Name);
 			return true;
-		}
-
-		public object GetCurrentFieldValue(int fieldIndex)
-		{
-			return _fields[fieldIndex].CurrentValue;
-		}
-
-		public bool SetNewFieldValue(int fieldIndex, object value)
-		{
-			return SetValue(fieldIndex, value);
 		}
 
 		protected bool CheckIfCurrentFieldValueIsNull(int fieldIndex)
@@ -606,32 +599,37 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
-			SerializationWriter writer = new SerializationWriter();
-			SerializeOwnedData(writer, context);
-			info.AddValue("__ownedData", writer.ToObjectArray(), typeof(object[]));
+			if(SerializationHelper.Optimization == SerializationOptimization.Fast)
+			{
+				SerializationWriter writer = new SerializationWriter();
+				SerializeOwnedData(writer, context);
+				info.AddValue("__ownedData", writer.ToObjectArray(), typeof(object[]));
+				return;
+			}
+			object[] currentValues;
+			object[] dbValues;
+			bool[] changed;
+			GetFieldData(out currentValues, out dbValues, out changed);
+			info.AddValue("__name", _name);
+			info.AddValue("__isNew", _isNew);
+			info.AddValue("__markedForDeletion", _markedForDeletion);
+			info.AddValue("__isDirty", IsDirty);
+			info.AddValue("__currentValues", currentValues, typeof(object[]));
+			info.AddValue("__dbValues", dbValues, typeof(object[]));
+			info.AddValue("__changed", changed, typeof(bool[]));
 		}
 
 		/// <summary>Writes the entity's own data: name, state and field values.</summary>
 		protected internal virtual void SerializeOwnedData(SerializationWriter writer, object context)
 		{
+			object[] currentValues;
+			object[] dbValues;
+			bool[] changed;
+			GetFieldData(out currentValues, out dbValues, out changed);
 			writer.WriteObject(_name);
 			writer.WriteObject(_isNew);
 			writer.WriteObject(_markedForDeletion);
 			writer.WriteObject(IsDirty);
-			int count = (_fields == null) ? 0 : _fields.Count;
-			object[] currentValues = new object[count];
-			object[] dbValues = new object[count];
-			object[] changed = new object[count];
-			for(int i = 0; i < count; i++)
-			{
-				IEntityField2 field = _fields[i];
-				if(field != null)
-				{
-					currentValues[i] = field.CurrentValue;
-					dbValues[i] = field.DbValue;
-					changed[i] = field.IsChanged;
-				}
-			}
 			writer.WriteObject(currentValues);
 			writer.WriteObject(dbValues);
 			writer.WriteObject(changed);
@@ -640,14 +638,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		/// <summary>Reads what <see cref="SerializeOwnedData"/> wrote. Field values are applied to the fields object the entity has or gets.</summary>
 		protected internal virtual void DeserializeOwnedData(SerializationReader reader, object context)
 		{
-			_name = (string)reader.ReadObject();
-			_isNew = (bool)reader.ReadObject();
-			_markedForDeletion = (bool)reader.ReadObject();
-			bool isDirty = (bool)reader.ReadObject();
-			_pendingFieldData = new object[][]
-				{
-					(object[])reader.ReadObject(), (object[])reader.ReadObject(), (object[])reader.ReadObject(), new object[] { isDirty }
-				};
+			SetPendingData((string)reader.ReadObject(), (bool)reader.ReadObject(), (bool)reader.ReadObject(), (bool)reader.ReadObject(),
+				(object[])reader.ReadObject(), (object[])reader.ReadObject(), (bool[])reader.ReadObject());
 			if(_fields != null)
 			{
 				ApplyPendingFieldData(_fields);
@@ -664,26 +656,58 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			_isDeserializing = false;
 		}
 
+		private void GetFieldData(out object[] currentValues, out object[] dbValues, out bool[] changed)
+		{
+			int count = (_fields == null) ? 0 : _fields.Count;
+			currentValues = new object[count];
+			dbValues = new object[count];
+			changed = new bool[count];
+			for(int i = 0; i < count; i++)
+			{
+				IEntityField2 field = _fields[i];
+				if(field != null)
+				{
+					currentValues[i] = field.CurrentValue;
+					dbValues[i] = field.DbValue;
+					changed[i] = field.IsChanged;
+				}
+			}
+		}
+
+		private void SetPendingData(string name, bool isNew, bool markedForDeletion, bool isDirty, object[] currentValues, object[] dbValues, bool[] changed)
+		{
+			_name = name;
+			_isNew = isNew;
+			_markedForDeletion = markedForDeletion;
+			_pendingFieldData = new PendingFieldData { CurrentValues = currentValues, DbValues = dbValues, Changed = changed, IsDirty = isDirty };
+		}
+
 		private void ApplyPendingFieldData(IEntityFields2 fields)
 		{
 			if((_pendingFieldData == null) || (fields == null))
 			{
 				return;
 			}
-			object[] currentValues = _pendingFieldData[0];
-			object[] dbValues = _pendingFieldData[1];
-			object[] changed = _pendingFieldData[2];
-			for(int i = 0; (i < currentValues.Length) && (i < fields.Count); i++)
+			PendingFieldData data = _pendingFieldData;
+			for(int i = 0; (i < data.CurrentValues.Length) && (i < fields.Count); i++)
 			{
 				EntityField2 field = fields[i] as EntityField2;
 				if(!ReferenceEquals(field, null))
 				{
-					field.ForceValues(currentValues[i], dbValues[i], (changed[i] != null) && (bool)changed[i]);
+					field.ForceValues(data.CurrentValues[i], data.DbValues[i], data.Changed[i]);
 				}
 			}
-			fields.IsDirty = (bool)_pendingFieldData[3][0];
+			fields.IsDirty = data.IsDirty;
 			_fields = fields;
 			_pendingFieldData = null;
+		}
+
+		private sealed class PendingFieldData
+		{
+			public object[] CurrentValues;
+			public object[] DbValues;
+			public bool[] Changed;
+			public bool IsDirty;
 		}
 		#endregion
 	}
