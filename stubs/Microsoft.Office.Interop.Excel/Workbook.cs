@@ -51,6 +51,11 @@ namespace Microsoft.Office.Interop.Excel
             Save();
         }
 
+        /// <summary>Sends the workbook to the printer; there is no printer here, so nothing is printed.</summary>
+        public void PrintOut(object From = null, object To = null, object Copies = null)
+        {
+        }
+
         /// <summary>Closes the workbook, saving it first when SaveChanges is true.</summary>
         public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
         {

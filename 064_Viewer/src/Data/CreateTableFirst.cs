@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using System.Data.Linq;
 
-using SQLConfigurations;
+using DBMLHelper;
 
 namespace Viewer.Data
 {
