@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
     public class CellInfoHelper
     {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
     /// <summary>
     /// MemberParameterDataReader.

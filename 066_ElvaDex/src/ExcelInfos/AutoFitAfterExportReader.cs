@@ -1,20 +1,21 @@
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
-    public class RowAutoFitAfterExportReader : AutoFitAfterExportReader
+    /// <summary>
+    /// read excel config, auto fit after exported
+    /// </summary>
+    public class AutoFitAfterExportReader : ActionReader, IChildActionReader
     {
-        public RowAutoFitAfterExportReader(IZoneInfo zone)
+        public AutoFitAfterExportReader(IZoneInfo zone)
             : base(zone)
         { }
-        /// <summary>
-        /// Same flow with a row-only cell; the exact keyword match keeps "RowAutoFit" apart from
-        /// "AutoFit".
-        /// </summary>
+
         public override IActionCellInfo CreateContainer(int row, int column, string keyText)
         {
             IActionCellInfo action = null;
             if (this.CheckKeyword(keyText))
-                action = new RowAutoFitAfterExportCellInfo(row, column);
+                action = new AutoFitAfterExportCellInfo(row, column);
 
+            // Children leave adding to the zone to the multi-action cell that contains them.
             if (!this.IsChild && action != null)
                 this.Zone.ActionPart.Cells.Add(action);
             return action;
@@ -24,8 +25,10 @@ namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
         {
             get
             {
-                return "RowAutoFit";
+                return "AutoFit";
             }
         }
+
+        public bool IsChild { get; set; }
     }
 }

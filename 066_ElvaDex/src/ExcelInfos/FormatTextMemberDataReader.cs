@@ -1,4 +1,4 @@
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
     public abstract class FormatTextMemberDataReader : SingleConfigDataReader
     {

@@ -3,9 +3,9 @@ using System.Collections;
 using System.Linq.Expressions;
 using ex = Microsoft.Office.Interop.Excel;
 using System.Windows.Controls;
-using ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos;
+using ElvaDex.ExcelInfos;
 
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities
+namespace ElvaDex
 {
     /// <summary>
     /// Base for exporters that write a list of entities to a worksheet. Each subclass supplies

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
 	/// <summary>
 	/// A group of cell information. These cell infos are same entity, so share the same columnIndex and paretn instance

@@ -1,4 +1,4 @@
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
     /// <summary>
     /// reader for column auto fit after export config.

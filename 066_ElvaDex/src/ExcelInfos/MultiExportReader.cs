@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
     /// <summary>
     /// wrapper helper that use for multile export factory.

@@ -1,21 +1,15 @@
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
-    public class FieldDataReader : SingleConfigDataReader
+    public class FieldDataReader<TEntity> : FieldDataReader
+        where TEntity : class
     {
         public FieldDataReader(IZoneInfo zone)
             : base(zone)
         { }
 
-        public override bool CheckKeyword(string keyText)
-        {
-            // Any marker starting with "#*#T" or "#*#F" is a field. This is why the readers with
-            // more specific keywords must be checked before this one.
-            return keyText.StartsWith("#*#T") || keyText.StartsWith("#*#F");
-        }
-
         public override IDataCellInfo CreateContainer(int row, int column, string keyText)
         {
-            IDataCellInfo cell = null; 
+            IDataCellInfo cell = null;
             if (this.CheckKeyword(keyText))
             {
                 string fieldName = PickValue(keyText);
@@ -27,14 +21,22 @@ namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
                     cell = multiReader.CreateContainer(row, column, formatText, filedElements);
                 }
                 else
-	            {
-                     cell = new FieldCellInfo(row, column)
+                {
+                    FieldCellInfo fieldCell = null;
+                    // Names with brackets use the untyped FieldCellInfo; all other names are bound
+                    // to TEntity.
+                    if (fieldName.Contains("[") || fieldName.Contains("]"))
                     {
-                        FieldName = fieldName
-                    };
-	            }
+                        fieldCell = new FieldCellInfo(row, column);
+                        fieldCell.FieldName = fieldName;
+                        cell = fieldCell;
+                    }
+                    else
+                        cell = new FieldCellInfo<TEntity>(row, column, fieldName);
+                }
+
                 // add into repeat zone.
-               this.Zone.RepeatPart.Cells.Add(cell);
+                this.Zone.RepeatPart.Cells.Add(cell);
             }
             return cell;
         }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
 using System.Linq;
 
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
     /// <summary>
     /// Groups several action cells found in one "||" marker so they run together as a single

@@ -1,5 +1,5 @@
 using System.Diagnostics;
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
     /// <summary>
     /// Read data with Constant config key.

@@ -1,5 +1,5 @@
 using System.Diagnostics;
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
     /// <summary>
     /// perform action after exported an row of data.

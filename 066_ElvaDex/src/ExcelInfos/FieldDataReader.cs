@@ -1,15 +1,21 @@
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
-    public class FieldDataReader<TEntity> : FieldDataReader
-        where TEntity : class
+    public class FieldDataReader : SingleConfigDataReader
     {
         public FieldDataReader(IZoneInfo zone)
             : base(zone)
         { }
 
+        public override bool CheckKeyword(string keyText)
+        {
+            // Any marker starting with "#*#T" or "#*#F" is a field. This is why the readers with
+            // more specific keywords must be checked before this one.
+            return keyText.StartsWith("#*#T") || keyText.StartsWith("#*#F");
+        }
+
         public override IDataCellInfo CreateContainer(int row, int column, string keyText)
         {
-            IDataCellInfo cell = null;
+            IDataCellInfo cell = null; 
             if (this.CheckKeyword(keyText))
             {
                 string fieldName = PickValue(keyText);
@@ -21,20 +27,14 @@ namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
                     cell = multiReader.CreateContainer(row, column, formatText, filedElements);
                 }
                 else
-                {
-                    FieldCellInfo fieldCell = null;
-                    // Names with brackets use the untyped FieldCellInfo; all other names are bound
-                    // to TEntity.
-                    if (fieldName.Contains("[") || fieldName.Contains("]"))
-                        fieldCell = new FieldCellInfo(row, column);
-                    else
-                        fieldCell = new FieldCellInfo<TEntity>(row, column);
-                    fieldCell.FieldName = fieldName;
-                    cell = fieldCell;
-                }
-
+	            {
+                     cell = new FieldCellInfo(row, column)
+                    {
+                        FieldName = fieldName
+                    };
+	            }
                 // add into repeat zone.
-                this.Zone.RepeatPart.Cells.Add(cell);
+               this.Zone.RepeatPart.Cells.Add(cell);
             }
             return cell;
         }

@@ -1,6 +1,6 @@
 using System.Linq;
 
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
     /// <summary>
     /// delete current row after exported.

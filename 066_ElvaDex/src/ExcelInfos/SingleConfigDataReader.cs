@@ -1,7 +1,7 @@
 using System.Diagnostics;
 using System.Linq;
 
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
+namespace ElvaDex.ExcelInfos
 {
     /// <summary>
     /// base on multiple keys.

@@ -7,14 +7,14 @@ using System.Diagnostics;
 using System.Windows;
 using System.ComponentModel;
 using System.IO;
-using ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos;
+using ElvaDex.ExcelInfos;
 using System.Threading;
 using System.Globalization;
-using ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid;
 using Microsoft.Office.Interop;
 using System.Linq;
+using ElvaDex.Utilities;
 
-namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities
+namespace ElvaDex
 {
     public class ExcelExporter : ExcelExporterBase, IAutoLoadConfigExcelExporter
     {
@@ -24,10 +24,24 @@ namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities
         {
         }
 
+        /// <summary>
+        /// Exports into the first sheet of fileName.
+        /// </summary>
+        public ExcelExporter(string fileName)
+            : base(fileName, 1)
+        {
+        }
+
         public ExcelExporter(string fileName, int sheetIndex)
             : base(fileName, sheetIndex)
         {
         }
+
+        /// <summary>
+        /// When true, the rows of the exported sheet get their height fitted to their text before
+        /// the workbook is saved or shown.
+        /// </summary>
+        public bool AutoFitHeight { get; set; }
 
         public ExcelExporter(string fileName, string sheetName)
             : base(fileName, sheetName)
@@ -367,6 +381,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities
             // Exported handlers can set Cancel to skip both the save and the showing of Excel.
             if (!eventArgs.Cancel)
             {
+                if (AutoFitHeight) ActiveWorksheet.UsedRange.Rows.AutoFit();
                 if (this.SaveFileAfterExporting)
                 {
                     ActiveWorkbook.Save();
