@@ -69,10 +69,8 @@ namespace SuperMartShared.DataReports
             {
                 user = string.Format("Nhân viên {0}", Current_User.UserName);
             }
-            // The counter piece is built but not included in this join, so a counter filter never
-            // shows up in the text. Pieces appear in this order whatever order the filters were
-            // set.
-            return StringHelper.ConcatString(sprt, true, branch, stock, tradegood, typegood, grpmaterial, material, user);
+            // Pieces appear in this order whatever order the filters were set.
+            return StringHelper.ConcatString(sprt, true, branch, counter, stock, tradegood, typegood, grpmaterial, material, user);
         }
         #endregion Some common method
     }
