@@ -36,12 +36,12 @@ namespace Viewer
         /// <summary>
         /// Closes the screen's tool window or popup.
         /// </summary>
-        public static void CloseFunction(IView view)
+        public static void CloseFunction(this IView view)
         {
             ViewManager.CloseView(view);
         }
 
-        public static void CloseReport(IView view)
+        public static void CloseReport(this IView view)
         {
             ViewManager.CloseView(view);
         }
