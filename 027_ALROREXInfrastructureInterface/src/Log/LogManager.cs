@@ -144,11 +144,16 @@ namespace ALROREX.Infrastructure.Interface.Log
         public static string QuerySession()
         {
             string inUIThreadCall = Instance.InUIThreadCall;
-            if (inUIThreadCall != null && (Application.Current == null || Application.Current.Dispatcher.CheckAccess()))
+            if (inUIThreadCall != null && InUIThread())
                 return inUIThreadCall;
             if (ThreadSession == null)
                 ThreadSession = sSessionPrefix + Guid.NewGuid();
             return ThreadSession;
+        }
+
+        private static bool InUIThread()
+        {
+            return Application.Current == null || Application.Current.Dispatcher.CheckAccess();
         }
 
         /// <summary>
