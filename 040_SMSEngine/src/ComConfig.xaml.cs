@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Input;
 using Viewer;
 using Utilities.Validation;
-using CommandBinding;
+using Utilities.CommandBinding;
 
 namespace SMSEngine
 {

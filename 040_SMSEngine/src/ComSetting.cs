@@ -6,8 +6,6 @@ using VietnameseHelper;
 using System.Windows.Threading;
 using XMLDataSerializer;
 using GsmComm.GsmCommunication;
-using GsmComm.Interfaces;
-using GsmComm.PduConverter.SmartMessaging;
 using GsmComm.PduConverter;
 using Utilities.Validation;
 
