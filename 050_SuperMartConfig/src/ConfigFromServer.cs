@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using DBMLHelper;
 using WelviNix;
-using BaseHelper;
 
 namespace SuperMartConfig
 {

@@ -55,7 +55,7 @@ namespace SuperMartConfig
             },
             (s2, e2) =>
             {
-                CommandBindingHelper.OnCanExecute_SyncButtonVisibility(e2, canOpenNew: true, canClose: true);
+                CommandBindingHelper.OnCanExecute_SyncButtonVisibility(e2, true, true);
             });
         }
         private void WriteConfigMark()

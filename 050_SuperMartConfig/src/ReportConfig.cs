@@ -7,7 +7,6 @@ using System.Runtime.Serialization.Json;
 using System.Windows;
 using System.Windows.Controls;
 using System.Xml.Serialization;
-using UtilityHelper;
 
 namespace SuperMartConfig
 {

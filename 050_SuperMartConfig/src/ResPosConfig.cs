@@ -3,7 +3,6 @@ using System.Runtime.Serialization.Json;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
-using BaseHelper;
 using DBMLHelper;
 using WelviNix;
 
