@@ -3,14 +3,10 @@ using ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud.Request;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Expressions;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Expressions.Helpers;
-using ALROREX.Infrastructure.DAL.InterfaceClasses;
 using ALROREX.Infrastructure.DAL.EntityClasses;
-using ALROREX.Infrastructure.DAL.DatabaseSpecific;
 using SD.LLBLGen.Pro.LinqSupportClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using ALROREX.Infrastructure.DAL.HelperClasses;
-using ErrorLevel = ALROREX.Infrastructure.ClientServer.ErrorLevel;
-using ErrorEventArgs = ALROREX.Infrastructure.ClientServer.ErrorEventArgs;
 
 namespace ALROREX.Infrastructure.ClientServerLib.InterLinq
 {

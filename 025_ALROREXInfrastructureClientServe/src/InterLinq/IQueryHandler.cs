@@ -3,7 +3,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Dynamic;
 using ALROREX.Infrastructure.DAL.EntityClasses;
-using ALROREX.Infrastructure.DAL.DatabaseSpecific;
 using SD.LLBLGen.Pro.LinqSupportClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 

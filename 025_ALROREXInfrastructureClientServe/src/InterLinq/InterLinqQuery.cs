@@ -48,7 +48,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq
         }
     }
 
-    public class InterLinqQueryPostProcessing
+    public static class InterLinqQueryPostProcessing
     {
         public static readonly System.Reflection.MethodInfo toArrayMethod = typeof (Enumerable).GetMethod("ToArray", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
         public static readonly System.Reflection.MethodInfo toListMethod = typeof (Enumerable).GetMethod("ToList", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
@@ -58,7 +58,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq
         internal static readonly System.Reflection.MethodInfo toEntityCollectionFromQueryableMethod = typeof (InterLinqQueryPostProcessing).GetMethod("ToEntityCollectionFromQueryable", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
         internal static readonly System.Reflection.MethodInfo toEntityCollectionFromListMethod = typeof (InterLinqQueryPostProcessing).GetMethod("ToEntityCollectionFromList", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
 
-        public static TResult PostClientReceiving<TResult>(object objReceive)
+        public static TResult PostClientReceiving<TResult>(this object objReceive)
         {
             object id = TypeConverter.ConvertFromSerializable(typeof (TResult), objReceive);
             Type tresult = typeof (TResult);

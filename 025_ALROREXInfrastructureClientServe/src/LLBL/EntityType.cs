@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Linq.Expressions;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using ALROREX.Infrastructure.Interface;
-using ALROREX.Infrastructure.Interface.Common.Expressions.Visitors;
 
 
 namespace ALROREX.Infrastructure.ClientServerLib.LLBL

@@ -1,4 +1,4 @@
-namespace ALROREX.Infrastructure.ClientServerLib.DACL.ServiceEntities
+namespace ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities
 {
   using System;
 using System.Runtime.Serialization;

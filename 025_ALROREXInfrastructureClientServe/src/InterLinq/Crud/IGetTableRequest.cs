@@ -1,7 +1,6 @@
 using System.Linq.Expressions;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud.Request;
-using ALROREX.Infrastructure.ClientServerLib.LLBL.Mapping;
 using ALROREX.Infrastructure.DAL.EntityClasses;
 using ALROREX.Infrastructure.DAL.HelperClasses;
 

@@ -1,9 +1,6 @@
 using ALROREX.Infrastructure.ClientServerLib.LLBL;
-using ALROREX.Infrastructure.ClientServerLib.LLBL.Mapping;
 using ALROREX.Infrastructure.DAL.EntityClasses;
 using ALROREX.Infrastructure.DAL.FactoryClasses;
-using ALROREX.Infrastructure.DAL.InterfaceClasses;
-using ALROREX.Infrastructure.DAL.DatabaseSpecific;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using ALROREX.Infrastructure.ClientServer;
 

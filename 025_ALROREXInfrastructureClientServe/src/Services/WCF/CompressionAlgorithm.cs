@@ -4,8 +4,6 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Net.Security;
 
-using ALROREX.Infrastructure.Extensions;
-using LZMA.Compression;
 
 namespace ALROREX.Infrastructure.ClientServerLib.Services.WCF
 {
