@@ -3,6 +3,7 @@ using System.Windows;
 using System.Linq.Expressions;
 using System.Windows.Controls;
 using System.Windows.Input;
+using CommandBinding = Utilities.CommandBinding;
 
 namespace SupermartBackup.Views
 {
