@@ -1,6 +1,7 @@
 using WelviNix;
 using SuperMartShared;
 using SuperMartShared.DatatCache;
+using SuperMartShared.SharedData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
