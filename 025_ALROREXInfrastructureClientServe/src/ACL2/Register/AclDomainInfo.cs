@@ -173,7 +173,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.ACL2.Register
 				var meta = EntityType<TEntity>.Instance;
 				foreach (var field in fieldSelections)
 				{
-					var sFieldname = meta.GetFieldName(field);
+					var sFieldname = meta.GetFieldNameU(field);
 					tableinfo.Fields.Add(new AutoRoleRegisterTable.AutoRoleRegisterField(GSSn, sFieldname));
 				}
 				return this;

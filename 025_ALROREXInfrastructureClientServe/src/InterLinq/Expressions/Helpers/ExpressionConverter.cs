@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Linq.Expressions;
@@ -14,6 +15,8 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq.Expressions.Helpers
     public class ExpressionConverter
     {
         private readonly Expression m_expression;
+        private readonly Dictionary<ParameterExpression, SerializableParameterExpression> hashParameters
+            = new Dictionary<ParameterExpression, SerializableParameterExpression>();
 
         public ExpressionConverter(Expression expression)
         {
@@ -82,9 +85,19 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq.Expressions.Helpers
             return new SerializableConstantExpression(expression, this);
         }
 
+        /// <summary>
+        /// Every use of one parameter becomes the same object, so a change to its HashCode (as
+        /// FilterRequest makes to join filters) holds for the whole tree.
+        /// </summary>
         protected virtual object VisitParameterExpression(ParameterExpression expression)
         {
-            return new SerializableParameterExpression(expression, this);
+            SerializableParameterExpression parameter;
+            if (!hashParameters.TryGetValue(expression, out parameter))
+            {
+                parameter = new SerializableParameterExpression(expression, this);
+                hashParameters.Add(expression, parameter);
+            }
+            return parameter;
         }
 
         /// <summary>
