@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using FileFolder;
 using SuperMartBarcode.Datas;
+using SuperMartLabel.Datas;
 
 namespace SuperMartBarcode.LabelMatrix
 {

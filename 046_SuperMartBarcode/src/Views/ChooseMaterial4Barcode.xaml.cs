@@ -9,12 +9,12 @@ using SuperMartBarcode.Datas;
 using Controls.ControlsHelper;
 using Viewer;
 using Controls;
-using CommandBinding;
+using Utilities.CommandBinding;
 using System.IO;
 using ThreadHelper;
-using SuperMartShared.Accessaries;
 using FileFolder;
 using SuperMartBarcode.LabelMatrix;
+using SuperMartLabel.Datas;
 
 namespace SuperMartBarcode.Views
 {
