@@ -3,16 +3,11 @@ using System.Windows;
 using Microsoft.Practices.CompositeUI.Commands;
 using ALROREX.Infrastructure.Interface;
 using ALROREX.Infrastructure.Interface.Log;
-using ALROREX.Infrastructure.Module.ModuleServices;
 using ALROREX.Infrastructure.Module.Utilities.DatabaseConfiguration.ConnectionConfigUIs;
-using ALROREX.Infrastructure.Module.Views;
-using ALROREX.Infrastructure.ClientServerLib.Log;
 using ALROREX.Infrastructure.Library;
 using System.Windows.Controls;
-using ALROREX.Infrastructure.Library.Services;
 using System.Linq;
 using ALROREX.Infrastructure.Library.ExtraControls;
-using ALROREX.Infrastructure.Library.ExtraControls.Windows;
 
 namespace ALROREX.Infrastructure.Module
 {

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Data;
 using System.Windows.Media.Imaging;
-using ALROREX.Infrastructure.Module.Utilities.Strings;
 using System.Drawing;
 
 namespace ALROREX.Infrastructure.Module.Utilities.Converters

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Linq.Expressions;
 using System.Diagnostics;
 using Expression = System.Linq.Expressions.Expression;
-using ALROREX.Infrastructure.Base;
 using ALROREX.Infrastructure.Interface;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.LLBL;
 using SD.LLBLGen.Pro.ORMSupportClasses;

@@ -299,6 +299,46 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter {
             return true;
         }
 
+        public bool IsTheSame(object objCompare)
+        {
+            return IsTheSame(objCompare, null);
+        }
+
+        /// <summary>
+        /// Tests one value in memory the way AddExpressionFilter filters the query: dates compare
+        /// by day; with no date entered every value passes. funcAlwayFalseWhen gives no match
+        /// when it holds for both dates.
+        /// </summary>
+        public bool IsTheSame(object objCompare, Func<object, bool> funcAlwayFalseWhen)
+        {
+            DateTime? dateCompare = (DateTime?)objCompare;
+            DateTime? dValueFrom = FromValue, dValueTo = ToValue;
+            if (funcAlwayFalseWhen != null && funcAlwayFalseWhen(dValueFrom) && funcAlwayFalseWhen(dValueTo)) return false;
+
+            switch (FilterType)
+            {
+                case DateFilterType.IsNull:
+                    return !dateCompare.HasValue;
+                case DateFilterType.IsNotNull:
+                    return dateCompare.HasValue;
+            }
+            if (!dValueFrom.HasValue && !dValueTo.HasValue) return true;
+            if (!dateCompare.HasValue) return false;
+
+            DateTime day = dateCompare.Value.Date;
+            switch (FilterType)
+            {
+                case DateFilterType.Equal:
+                    return !dValueFrom.HasValue || day == dValueFrom.Value;
+                case DateFilterType.NotEqual:
+                    return !dValueFrom.HasValue || day != dValueFrom.Value;
+                case DateFilterType.Range:
+                    return (!dValueFrom.HasValue || day > dValueFrom.Value || (IncludeFrom && day == dValueFrom.Value))
+                        && (!dValueTo.HasValue || day < dValueTo.Value || (IncludeTo && day == dValueTo.Value));
+            }
+            return false;
+        }
+
         public bool IsInputValid
         {
             get { return true; }

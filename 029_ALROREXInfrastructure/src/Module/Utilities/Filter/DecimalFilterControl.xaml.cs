@@ -330,6 +330,45 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
             requestInfo.Filter.Add(Expression.Lambda<Func<TEntity, bool>>(orExpression, pes));
             return true;
         }
+
+        public bool IsTheSame(object objCompare)
+        {
+            return IsTheSame(objCompare, null);
+        }
+
+        /// <summary>
+        /// Tests one value in memory the way AddExpressionFilter filters the query; with no bound
+        /// entered every value passes. funcAlwayFalseWhen gives no match when it holds for both
+        /// bounds.
+        /// </summary>
+        public bool IsTheSame(object objCompare, Func<object, bool> funcAlwayFalseWhen)
+        {
+            decimal? dCompare = objCompare == null ? (decimal?)null : Convert.ToDecimal(objCompare);
+            decimal? dFromValue = FromValue, dToValue = ToValue;
+            if (funcAlwayFalseWhen != null && funcAlwayFalseWhen(dFromValue) && funcAlwayFalseWhen(dToValue)) return false;
+
+            switch (FilterType)
+            {
+                case DecimalFilterType.IsNull:
+                    return dCompare == null;
+                case DecimalFilterType.IsNotNull:
+                    return dCompare != null;
+            }
+            if (dFromValue == null && dToValue == null) return true;
+            if (dCompare == null) return false;
+
+            switch (FilterType)
+            {
+                case DecimalFilterType.Equal:
+                    return dFromValue == null || dCompare.Value == dFromValue.Value;
+                case DecimalFilterType.NotEqual:
+                    return dFromValue == null || dCompare.Value != dFromValue.Value;
+                case DecimalFilterType.Range:
+                    return (dFromValue == null || dCompare > dFromValue || (IncludeFrom && dCompare == dFromValue))
+                        && (dToValue == null || dCompare < dToValue || (IncludeTo && dCompare == dToValue));
+            }
+            return false;
+        }
         #endregion
 
         #region Private

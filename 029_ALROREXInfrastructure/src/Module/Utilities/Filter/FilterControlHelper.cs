@@ -5,7 +5,6 @@ using System.Windows.Data;
 using Expression = System.Linq.Expressions.Expression;
 using System.Reflection;
 using System.Diagnostics;
-using ALROREX.Infrastructure.Base;
 using ALROREX.Infrastructure.Interface;
 
 namespace ALROREX.Infrastructure.Module.Utilities.Filter

@@ -12,7 +12,6 @@ using ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud;
 using ALROREX.Infrastructure.Client.Services;
 
 using ALROREX.Infrastructure.Interface;
-using ALROREX.Infrastructure.Library.UIGenerator.ModelProxy;
 using ALROREX.Infrastructure.Client;
 
 namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit

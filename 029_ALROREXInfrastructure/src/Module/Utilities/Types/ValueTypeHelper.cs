@@ -121,13 +121,13 @@ namespace ALROREX.Infrastructure.Module.Utilities.Types
         return false;
     }
 
-    public static bool IsNullableType(Type type)
+    public static bool IsNullableType(this Type type)
     {
       // True only for Nullable<T>, e.g. int?; string and byte[] give false.
       return type.IsGenericType && type.GetGenericTypeDefinition().Equals(typeof(Nullable<>));      
     }
 
-    public static Type GetNotNullType(Type type)
+    public static Type GetNotNullType(this Type type)
     {
       // A type that is not nullable comes back as it is, e.g. int gives int and int? gives int.
       if (!IsNullableType(type))

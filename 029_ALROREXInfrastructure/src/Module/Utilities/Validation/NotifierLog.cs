@@ -11,7 +11,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
         /// even a repeated one.
         /// </summary>
         private static int ActiveNotifier = 0;
-        private Module.Utilities.Dependency.PropertyChangeNotifier PC;
+        private PropertyChangeNotifier PC;
 
         /// <summary>
         /// Watches _DP on _UE and calls _EH when it changes; _Type is not used.
@@ -19,7 +19,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
         public NotifierLog(DependencyProperty _DP, Type _Type, DependencyObject _UE, EventHandler _EH)
         {
             ActiveNotifier++;
-            PC = new Module.Utilities.Dependency.PropertyChangeNotifier(_UE, _DP, _EH);
+            PC = new PropertyChangeNotifier(_UE, _DP, _EH);
         }
         public void RemoveNotifier()
         {

@@ -1,6 +1,5 @@
 using System.Windows;
 using SCSFContrib.CompositeUI.WPF.Workspaces;
-using ALROREX.Infrastructure.Library.ExtraControls.Windows;
 using Microsoft.Practices.CompositeUI.Collections;
 using ALROREX.Infrastructure.Interface;
 using System.Diagnostics;

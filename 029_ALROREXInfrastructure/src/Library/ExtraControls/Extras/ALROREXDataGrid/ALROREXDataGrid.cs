@@ -15,7 +15,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
-using ALROREX.Infrastructure.Client.CachedDictionaries;
 using ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid;
 using ALROREX.Infrastructure.Module.Utilities.Dependency;
 using Xceed.Wpf.DataGrid;

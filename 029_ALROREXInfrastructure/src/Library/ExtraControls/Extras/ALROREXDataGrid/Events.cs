@@ -42,3 +42,37 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
         public object Item { get; set; }
     }
 }
+
+namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
+{
+    /// <summary>
+    /// Raised by a column after its sort direction changed; carries the new direction.
+    /// </summary>
+    public class SortEventArgs : EventArgs
+    {
+        public SortEventArgs(Xceed.Wpf.DataGrid.SortDirection sortDirection)
+        {
+            SortDirection = sortDirection;
+        }
+        public Xceed.Wpf.DataGrid.SortDirection SortDirection { get; private set; }
+    }
+
+    /// <summary>
+    /// Raised by a column moved from one visible position to another: the moved column, the column
+    /// it now stands beside, and both positions.
+    /// </summary>
+    public class ReOrderEventArgs : EventArgs
+    {
+        public ReOrderEventArgs(Xceed.Wpf.DataGrid.ColumnBase currentColumn, Xceed.Wpf.DataGrid.ColumnBase targetColumn, int oldValue, int newValue)
+        {
+            CurrentColumn = currentColumn;
+            TargetColumn = targetColumn;
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+        public Xceed.Wpf.DataGrid.ColumnBase CurrentColumn { get; private set; }
+        public Xceed.Wpf.DataGrid.ColumnBase TargetColumn { get; private set; }
+        public int OldValue { get; private set; }
+        public int NewValue { get; private set; }
+    }
+}

@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using ALROREX.Infrastructure.Module.Controls.ALROREXDataGrid.FilterSection.EditorFilters;
-using ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid.Resources;
 using ALROREX.Infrastructure.Module.Utilities;
 using Xceed.Wpf.Controls;
 using Xceed.Wpf.DataGrid;

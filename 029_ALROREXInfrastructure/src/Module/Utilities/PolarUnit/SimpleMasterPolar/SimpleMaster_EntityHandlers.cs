@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Linq;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using ALROREX.Infrastructure.Client.InterLinq.LLBLGen;
-using ALROREX.Infrastructure.Client.Library.UI;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.LLBL;
 using ALROREX.Infrastructure.ClientServerLib.LLBL;
 using ALROREX.Infrastructure.DAL.EntityClasses;
