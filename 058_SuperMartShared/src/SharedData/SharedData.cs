@@ -29,6 +29,14 @@ namespace SuperMartShared.SharedData
         #endregion Current values
 
         /// <summary>
+        /// The page the touch menu of the till last showed.
+        /// </summary>
+        public static class PagingInfo
+        {
+            public static int CurrentPageIndex { get; set; }
+        }
+
+        /// <summary>
         /// Rights and stock checks the voucher screens make before a change.
         /// </summary>
         public static class CheckRegular
