@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Viewer;
+using CommandBinding = Utilities.CommandBinding;
 using DBMLHelper;
 using WelviNix;
 using SuperMartShared.Data4Controls;

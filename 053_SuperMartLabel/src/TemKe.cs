@@ -11,6 +11,7 @@ using SuperMartLabel.Datas;
 using SuperMartShared;
 using SuperMartShared.DatatCache;
 using Viewer;
+using CommandBinding = Utilities.CommandBinding;
 using Application = Microsoft.Office.Interop.Excel.Application;
 
 namespace SuperMartLabel

@@ -1,6 +1,5 @@
 using SuperMartLabel.Datas;
 using WelviNix;
-using SuperMartLabel.Coding;
 using SuperMartShared.DatatCache;
 using System;
 using System.Collections.Generic;
@@ -10,12 +9,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Viewer;
+using CommandBinding = Utilities.CommandBinding;
 using DBMLHelper;
 using DBMLHelper.Linq2SQL;
 using System.Windows.Controls.Primitives;
 using ThreadHelper;
 using SuperMartShared;
 using Controls;
+using ControlsHelper = Controls.ControlsHelper;
 using VietnameseHelper;
 
 namespace SuperMartLabel
