@@ -245,6 +245,18 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return true;
 		}
 
+		/// <summary>The value the field holds now.</summary>
+		public object GetCurrentFieldValue(int fieldIndex)
+		{
+			return _fields[fieldIndex].CurrentValue;
+		}
+
+		/// <summary>Sets the field's value as <see cref="SetValue"/> does.</summary>
+		public bool SetNewFieldValue(int fieldIndex, object value)
+		{
+			return SetValue(fieldIndex, value);
+		}
+
 		protected bool CheckIfCurrentFieldValueIsNull(int fieldIndex)
 		{
 			object value = _fields[fieldIndex].CurrentValue;

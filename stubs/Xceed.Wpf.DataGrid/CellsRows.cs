@@ -22,7 +22,14 @@ namespace Xceed.Wpf.DataGrid
         public static readonly RoutedEvent EditCanceledEvent =
             EventManager.RegisterRoutedEvent("EditCanceled", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Cell));
 
-        public string FieldName { get { return ParentColumn == null ? null : ParentColumn.FieldName; } }
+        private string _fieldName;
+
+        /// <summary>The set name, or the parent column's when none was set.</summary>
+        public string FieldName
+        {
+            get { return _fieldName ?? (ParentColumn == null ? null : ParentColumn.FieldName); }
+            set { _fieldName = value; }
+        }
 
         public ColumnBase ParentColumn { get; set; }
 

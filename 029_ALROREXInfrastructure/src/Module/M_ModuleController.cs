@@ -8,6 +8,8 @@ using ALROREX.Infrastructure.Library;
 using System.Windows.Controls;
 using System.Linq;
 using ALROREX.Infrastructure.Library.ExtraControls;
+using ALROREX.Infrastructure.Library.Services;
+using ALROREX.Infrastructure.Library.ExtraControls.Windows;
 
 namespace ALROREX.Infrastructure.Module
 {

@@ -137,7 +137,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Dependency
             }
         }
 
-        public static T FindChildControl<T>(DependencyObject outerDepObj) where T : DependencyObject
+        public static T FindChildControl<T>(this DependencyObject outerDepObj) where T : DependencyObject
         {
             return FindChildControl<T>(outerDepObj, null);
         }

@@ -26,7 +26,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.General
 
             ParameterExpression[] parameters = new ParameterExpression[] { paramExpr };
 
-            Expression enumFieldExpr = Module.Utilities.Filter.FilterControlHelper.GetExpressionMember(paramExpr, sFieldName);
+            Expression enumFieldExpr = ALROREX.Infrastructure.Module.Utilities.Filter.FilterControlHelper.GetExpressionMember(paramExpr, sFieldName);
 
             if (list != null)
             {

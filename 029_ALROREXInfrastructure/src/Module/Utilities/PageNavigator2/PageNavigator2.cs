@@ -109,7 +109,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PageNavigator2
 
 			_Cells_Holder = new Paging_Cells_Holder(this);
 
-			ActionItemCells_Holder = new Paging_ActionItemCells_Holder(UIControls_Holder.Parent, Cells_Holder, UIControls_Holder);
+			ActionItemCells_Holder = new Paging_ActionItemCells_Holder(UIControls_Holder.Parent, Cells_Holder, UIControls_Holder, null);
 
 			SetLogic();
 			Init();

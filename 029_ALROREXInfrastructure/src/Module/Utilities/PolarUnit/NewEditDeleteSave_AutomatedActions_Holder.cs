@@ -529,7 +529,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
 			if (!ParentPolarUnit.UIControls_Holder.ListViewLastSelectedIndex.HasValue)
 			{
 				ParentPolarUnit.Cells_Holder.LoadItem.Active(new ALROREX.Infrastructure.Interface.LogicalState.CellPath(Caller, "Reload after Edit-Cancel action"));
-				Caller.WaitOnFinish(ParentPolarUnit.ActionItemCells_Holder.LoadItem);
+				Caller.WaitOnFinish(ParentPolarUnit.ActionItemCells_Holder.LoadItem, 0);
 				Caller.WaitForChildActionItems();
 			}
 			else
@@ -573,7 +573,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
 
 
 				ParentPolarUnit.Cells_Holder.LoadItem.Active(new ALROREX.Infrastructure.Interface.LogicalState.CellPath(Caller, "Reload item after Refresh"));
-				Caller.WaitOnFinish(ParentPolarUnit.ActionItemCells_Holder.LoadItem);
+				Caller.WaitOnFinish(ParentPolarUnit.ActionItemCells_Holder.LoadItem, 0);
 			}
 		}
 

@@ -3,6 +3,7 @@ using SCSFContrib.CompositeUI.WPF.Workspaces;
 using Microsoft.Practices.CompositeUI.Collections;
 using ALROREX.Infrastructure.Interface;
 using System.Diagnostics;
+using ALROREX.Infrastructure.Library.ExtraControls.Windows;
 
 namespace ALROREX.Infrastructure.Module.Utilities.ViewHelper
 {
