@@ -8,21 +8,14 @@ using System.Windows.Documents;
 using DBMLHelper;
 using ExportVAT.DataBases;
 using DBMLHelper.Linq2SQL;
-using DBMLHelper.DependencyHelper;
-using ExportVAT.Securities;
 using Xceed.Wpf.DataGrid;
 using Shared;
 using ThreadHelper;
-using SuperMart.Securities;
 using Viewer;
-using DBMLHelper.SubData;
 using System.Windows.Documents.Serialization;
 using Assergs.Windows.Controls;
 using Assergs.Windows;
 using System.Linq.Expressions;
-using SuperMart.Securities.Model;
-using WelviNix.SubData;
-using WelviNix.Utilities;
 using WelviNix;
 namespace ExportVAT
 {
