@@ -47,9 +47,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.DatabaseConfiguration {
 			set {
 				if (catalog != value) {
 				    catalog = value;
-				    // The event name passed here is "Catelog", not "Catalog", so bindings
-				    // listening for "Catalog" are not notified.
-				    OnPropertyChanged("Catelog");
+				    OnPropertyChanged("Catalog");
 				}
 			}
 		}

@@ -3096,7 +3096,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 return;
             Binding binding = new Binding
                 {
-                    Path = new PropertyPath("State"),
+                    Path = new PropertyPath("CurrentState"),
                     RelativeSource = RelativeSource.Self,
                     Converter = new RequiredCheckedStateToException(),
                     Mode = BindingMode.OneWay
