@@ -11,6 +11,7 @@ using ALROREX.Infrastructure.ClientServerLib.InterLinq;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.LLBL;
 using ALROREX.Infrastructure.Client.InterLinq.LLBLGen;
+using ALROREX.Infrastructure.Client.InterLinq.LocalExpression;
 
 namespace ALROREX.Infrastructure.Client.Services
 {
@@ -93,6 +94,25 @@ namespace ALROREX.Infrastructure.Client.Services
             // Passes true as the third argument; use the three-argument overload to choose another
             // value.
             return SaveEntity<T>(Proxy, Entity, true);
+        }
+
+        /// <summary>
+        /// Deletes the row whose int primary key PrimaryKeyName equals ID; true when the server
+        /// reports the delete done.
+        /// </summary>
+        public static bool DeleteEntity<T>(ILLBLGenLinqService Proxy, int ID, string PrimaryKeyName) where T : EntityBase2, new()
+        {
+            Expression<Func<T, bool>> Exp = ExpressionOfEqualID<T>(PrimaryKeyName, ID);
+            return Proxy.Crud(crud => crud.DeleteList<T>(Exp.ToLocal()));
+        }
+
+        /// <summary>
+        /// Saves the entity (with its related entities when bRecursive) and fetches it back, so
+        /// the result holds the values the server stored.
+        /// </summary>
+        public static CrudEntityResult<T> SaveEntity<T>(ILLBLGenLinqService Proxy, T Entity, bool bRecursive) where T : EntityBase2, new()
+        {
+            return Proxy.Crud(crud => crud.Save<T>(Entity.ToLocal(), bRecursive, true));
         }
 
 

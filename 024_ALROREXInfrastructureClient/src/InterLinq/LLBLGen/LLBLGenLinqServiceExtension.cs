@@ -10,6 +10,8 @@ using ALROREX.Infrastructure.ClientServerLib.InterLinq.LLBL;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.LLBLGen;
 using ALROREX.Infrastructure.Client.InterLinq.LLBL;
 using SD.LLBLGen.Pro.ORMSupportClasses;
+using ALROREX.Infrastructure.Client.InterLinq.LocalExpression;
+using ALROREX.Infrastructure.DAL.HelperClasses;
 
 namespace ALROREX.Infrastructure.Client.InterLinq.LLBLGen
 {
@@ -126,6 +128,25 @@ namespace ALROREX.Infrastructure.Client.InterLinq.LLBLGen
         }
         
 
+
+        /// <summary>
+        /// Deletes the given entities in one call; true when the server reports them deleted.
+        /// </summary>
+        public static bool DeleteList<TEntity>(this ILLBLGenLinqService Proxy, TEntity[] entities)
+            where TEntity : EntityBase2
+        {
+            EntityCollection<TEntity> collection = new EntityCollection<TEntity>(entities);
+            return Proxy.Crud(crud => crud.DeleteList(collection.ToLocal()));
+        }
+
+        /// <summary>
+        /// Saves the collection and returns it as the server stored it.
+        /// </summary>
+        public static CrudEntityListResult<TEntity> SaveAndRefetchList<TEntity>(this ILLBLGenLinqService Proxy, EntityCollection<TEntity> entities)
+            where TEntity : EntityBase2, new()
+        {
+            return Proxy.Crud(crud => crud.SaveAndRefetchList(entities.ToLocal()));
+        }
 
         //-------------------------------------------------------
         // RunTransaction
