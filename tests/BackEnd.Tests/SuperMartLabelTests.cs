@@ -1,7 +1,6 @@
-extern alias SuperMartLabelApp;
 using System;
 using System.IO;
-using SuperMartLabelApp::SuperMartLabel.Datas;
+using SuperMartLabel.Datas;
 using XMLDataSerializer;
 using Xunit;
 
