@@ -109,7 +109,9 @@ namespace SuperMarkNetworkShared
     {
         EntityNotFound,
         HasALogDelete,
-        RefObjectNotFound
+        RefObjectNotFound,
+        KhongTimThayDuLieu,
+        LoiDataContextHelper
     }
 
     [ServiceContract]

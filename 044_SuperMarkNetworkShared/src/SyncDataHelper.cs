@@ -1,8 +1,7 @@
 using CloneHelper;
-using CloneHelper.CloneExtensions;
 using DBMLHelper;
 using MyDebug;
-using SuperMarkNetworkShared.SharedClient;
+using ALROREX.Infrastructure.Interface;
 using SuperMartConfig;
 using WelviNix;
 using SuperMartShared.SharedData;
@@ -10,7 +9,6 @@ using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Linq.Dynamic;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.ServiceModel;
@@ -178,7 +176,10 @@ namespace SuperMarkNetworkShared
             {
                 foreach (var t in data.TypeOfEntitiesExt)
                 {
-                    ListSyncDatas.Add(t, data);
+                    // The network copies of the category entities are the WelviNix classes
+                    // themselves, so an extra type may be the main one again.
+                    if (t != data.TypeOfEntity)
+                        ListSyncDatas.Add(t, data);
                 }
             }
         }
@@ -286,6 +287,7 @@ namespace SuperMarkNetworkShared
 
                 RegSyncData(new SyncEntities.SyncData_Shelf());
                 RegSyncData(new SyncEntities.SyncData_MaterialShelf());
+                RegSyncData(new SyncEntities.SyncData_Voucher());
 
                 RegSyncData(new SyncEntities.SyncData_Build());
                 RegSyncData(new SyncEntities.SyncData_BuildDetail());

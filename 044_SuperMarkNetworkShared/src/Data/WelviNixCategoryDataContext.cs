@@ -4,6 +4,8 @@ namespace SuperMarkNetworkShared.Data
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;
+	using WelviNix;
+	using SyncDataFromIdentity2NonIdentity.LinQDatas;
 	
 	
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="BanHang_SyvaFen")]

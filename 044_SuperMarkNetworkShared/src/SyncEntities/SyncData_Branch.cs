@@ -42,12 +42,12 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
 
         /// <summary>
-        /// Data.Branch is the type looked up by id; TypeOfEntitiesExt lists the
+        /// WelviNix.Branch is the type looked up by id; TypeOfEntitiesExt lists the
         /// WelviNix.Branch type that GetId, GetUnique and GetDisplay also accept.
         /// </summary>
         public Type TypeOfEntity
         {
-            get { return typeof(Data.Branch); }
+            get { return typeof(WelviNix.Branch); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -58,7 +58,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<Data.Branch>(c => c.BranchId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.Branch>(c => c.BranchId == Id);
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public long GetId(object entity)
         {
-            var e = entity as Data.Branch;
+            var e = entity as WelviNix.Branch;
             if (e != null)
             {
                 return e.BranchId;
@@ -124,7 +124,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            var e = entity as Data.Branch;
+            var e = entity as WelviNix.Branch;
             if (e != null)
             {
                 return e.BranchCode;
@@ -147,7 +147,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public string GetDisplay(object entity)
         {
-            var e = entity as Data.Branch;
+            var e = entity as WelviNix.Branch;
             if (e != null)
             {
                 return e.BranchCode;
@@ -181,7 +181,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.Branch = DataContextHelper.GetGenericEntity<Data.Branch>(t => t.BranchId == entity.Log.ObjectId);
+            entity.Branch = DataContextHelper.GetGenericEntity<WelviNix.Branch>(t => t.BranchId == entity.Log.ObjectId);
             return entity.Branch != null;
         }
 

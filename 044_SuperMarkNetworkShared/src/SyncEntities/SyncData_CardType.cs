@@ -18,7 +18,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Enum_EntityType Enum_Entity { get { return Enum_EntityType.CardType; } }
 
-        public Type TypeOfEntity { get { return typeof(Data.CardType); } }
+        public Type TypeOfEntity { get { return typeof(WelviNix.CardType); } }
 
         /// <summary>
         /// Both the Data and WelviNix CardType classes are handled here, which is why every
@@ -28,7 +28,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<Data.CardType>(c => c.CardTypeId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.CardType>(c => c.CardTypeId == Id);
         }
         /// <summary>
         /// Lookup by sync code is not supported. The method returns an empty string rather than an
@@ -60,7 +60,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public long GetId(object entity)
         {
-            Data.CardType obj = entity as Data.CardType;
+            WelviNix.CardType obj = entity as WelviNix.CardType;
             if (obj != null)
                 return obj.CardTypeId;
             WelviNix.CardType obj2 = entity as WelviNix.CardType;
@@ -77,7 +77,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// CardTypeName is the natural key used to match card types across stores.
         /// </summary>
         public string GetUnique(object entity) {
-            Data.CardType obj = entity as Data.CardType;
+            WelviNix.CardType obj = entity as WelviNix.CardType;
             if (obj != null)
                 return obj.CardTypeName;
             WelviNix.CardType obj2 = entity as WelviNix.CardType;
@@ -92,7 +92,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
         public string GetDisplay(object entity)
         {
-            Data.CardType obj = entity as Data.CardType;
+            WelviNix.CardType obj = entity as WelviNix.CardType;
             if (obj != null)
                 return obj.CardTypeName;
             WelviNix.CardType obj2 = entity as WelviNix.CardType;
@@ -119,7 +119,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.CardType = DataContextHelper.GetGenericEntity<Data.CardType>(t =>
+            entity.CardType = DataContextHelper.GetGenericEntity<WelviNix.CardType>(t =>
                   t.CardTypeId == entity.Log.ObjectId);
             if (entity.CardType == null)
                 return false;

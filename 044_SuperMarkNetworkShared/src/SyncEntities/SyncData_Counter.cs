@@ -1,7 +1,7 @@
 using System;
 
 using MyConfig = SuperMartConfig;
-using MyEntity = SuperMarkNetworkShared.Data.Counter;
+using MyEntity = WelviNix.Counter;
 using DBMLHelper;
 using WelviNix;
 using SuperMarkNetworkShared.Data;

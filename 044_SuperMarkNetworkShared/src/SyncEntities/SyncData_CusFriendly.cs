@@ -30,7 +30,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(SuperMarkNetworkShared.Data.CusFriendly); }
+            get { return typeof(WelviNix.CusFriendly); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -43,7 +43,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.CusFriendly>(c => c.CusFriendlyId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.CusFriendly>(c => c.CusFriendlyId == Id);
         }
 
         public object GetGenericEntity(string syncCode)
@@ -79,8 +79,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public long GetId(object entity)
         {
-            if (entity is Data.CusFriendly)
-                return ((Data.CusFriendly)entity).CusFriendlyId;
+            if (entity is WelviNix.CusFriendly)
+                return ((WelviNix.CusFriendly)entity).CusFriendlyId;
 
             if (entity is WelviNix.CusFriendly)
                 return ((WelviNix.CusFriendly)entity).CusFriendlyId;
@@ -99,8 +99,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            if (entity is Data.CusFriendly)
-                return ((Data.CusFriendly)entity).CusFriendlyName;
+            if (entity is WelviNix.CusFriendly)
+                return ((WelviNix.CusFriendly)entity).CusFriendlyName;
 
             if (entity is WelviNix.CusFriendly)
                 return ((WelviNix.CusFriendly)entity).CusFriendlyName;
@@ -118,8 +118,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetDisplay(object entity)
         {
-            if (entity is Data.CusFriendly)
-                return ((Data.CusFriendly)entity).CusFriendlyName;
+            if (entity is WelviNix.CusFriendly)
+                return ((WelviNix.CusFriendly)entity).CusFriendlyName;
 
             if (entity is WelviNix.CusFriendly)
                 return ((WelviNix.CusFriendly)entity).CusFriendlyName;
@@ -147,7 +147,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.CusFriendly = DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.CusFriendly>(t => t.CusFriendlyId == entity.Log.ObjectId);
+            entity.CusFriendly = DataContextHelper.GetGenericEntity<WelviNix.CusFriendly>(t => t.CusFriendlyId == entity.Log.ObjectId);
             return entity.CusFriendly != null;
         }
 

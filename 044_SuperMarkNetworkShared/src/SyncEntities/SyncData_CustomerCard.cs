@@ -30,7 +30,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(SuperMarkNetworkShared.Data.CustomerCard); }
+            get { return typeof(WelviNix.CustomerCard); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -43,7 +43,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.CustomerCard>(c => c.CustomerCardId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.CustomerCard>(c => c.CustomerCardId == Id);
         }
 
         public object GetGenericEntity(string syncCode)
@@ -79,8 +79,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public long GetId(object entity)
         {
-            if (entity is Data.CustomerCard)
-                return ((Data.CustomerCard)entity).CustomerCardId;
+            if (entity is WelviNix.CustomerCard)
+                return ((WelviNix.CustomerCard)entity).CustomerCardId;
 
             if (entity is WelviNix.CustomerCard)
                 return ((WelviNix.CustomerCard)entity).CustomerCardId;
@@ -99,8 +99,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            if (entity is Data.CustomerCard)
-                return ((Data.CustomerCard)entity).CustomerCardId.ToString();
+            if (entity is WelviNix.CustomerCard)
+                return ((WelviNix.CustomerCard)entity).CustomerCardId.ToString();
 
             if (entity is WelviNix.CustomerCard)
                 return ((WelviNix.CustomerCard)entity).CustomerCardId.ToString();
@@ -118,8 +118,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetDisplay(object entity)
         {
-            if (entity is Data.CustomerCard)
-                return ((Data.CustomerCard)entity).CustomerCardId.ToString();
+            if (entity is WelviNix.CustomerCard)
+                return ((WelviNix.CustomerCard)entity).CustomerCardId.ToString();
 
             if (entity is WelviNix.CustomerCard)
                 return ((WelviNix.CustomerCard)entity).CustomerCardId.ToString();
@@ -147,7 +147,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.CustomerCard = DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.CustomerCard>(t => t.CustomerCardId == entity.Log.ObjectId);
+            entity.CustomerCard = DataContextHelper.GetGenericEntity<WelviNix.CustomerCard>(t => t.CustomerCardId == entity.Log.ObjectId);
             return entity.CustomerCard != null;
         }
 

@@ -28,7 +28,7 @@ namespace SuperMarkNetworkShared.SyncEntities
             {
                 // The type this definition syncs is the one in the shared Data namespace, not the
                 // DisCountOnItem type visible through the using directives.
-                return typeof(global::SuperMarkNetworkShared.Data.DisCountOnItem);
+                return typeof(global::WelviNix.DisCountOnItem);
             }
         }
 
@@ -44,7 +44,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<global::SuperMarkNetworkShared.Data.DisCountOnItem>(c => c.DisCountOnItemId == Id);
+            return DataContextHelper.GetGenericEntity<global::WelviNix.DisCountOnItem>(c => c.DisCountOnItemId == Id);
         }
 
         public object GetGenericEntity(string syncCode)
@@ -78,7 +78,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public long GetId(object entity)
         {
-            global::SuperMarkNetworkShared.Data.DisCountOnItem _entity = entity as global::SuperMarkNetworkShared.Data.DisCountOnItem;
+            global::WelviNix.DisCountOnItem _entity = entity as global::WelviNix.DisCountOnItem;
             if (_entity != null)
                 return _entity.DisCountOnItemId;
 
@@ -131,7 +131,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         {
             // Reloads the record by the log's object id. Null means the row is not there yet, and
             // the false return asks for the record to be downloaded again.
-            entity.DisCountOnItem = DataContextHelper.GetGenericEntity<global::SuperMarkNetworkShared.Data.DisCountOnItem>(t => t.DisCountOnItemId == entity.Log.ObjectId);
+            entity.DisCountOnItem = DataContextHelper.GetGenericEntity<global::WelviNix.DisCountOnItem>(t => t.DisCountOnItemId == entity.Log.ObjectId);
 
             return entity.DisCountOnItem != null;
         }

@@ -5,7 +5,7 @@ using SuperMartShared;
 using SuperMartConfig;
 using SuperMarkNetworkShared.SyncEntities;
 using SuperMarkNetworkShared.Data;
-using LoginUserList = SuperMarkNetworkShared.Data.LoginUserList;
+using LoginUserList = WelviNix.LoginUserList;
 
 namespace SuperMarkNetworkShared.SyncEntities
 {
@@ -21,7 +21,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 		public bool IsSyncServer2Client { get { return true; } }
 
 
-		public SuperMartShared.Enum_EntityType Enum_Entity { get { return SuperMartShared.Enum_EntityType.LoginUserList; } }
+		public Enum_EntityType Enum_Entity { get { return Enum_EntityType.LoginUserList; } }
 
 		public Type TypeOfEntity { get { return typeof(LoginUserList); } }
 

@@ -1,7 +1,7 @@
 using System;
 
 using MyConfig = SuperMartConfig;
-using MyEntity = SuperMarkNetworkShared.Data.Material;
+using MyEntity = WelviNix.Material;
 using DBMLHelper;
 using WelviNix;
 using SuperMarkNetworkShared.Data;

@@ -1,7 +1,7 @@
 using System;
 
 using MyConfig = SuperMartConfig;
-using MyEntity = SuperMarkNetworkShared.Data.MaterialCodeEquivalent;
+using MyEntity = WelviNix.MaterialCodeEquivalent;
 using DBMLHelper;
 using WelviNix;
 using SuperMarkNetworkShared.Data;

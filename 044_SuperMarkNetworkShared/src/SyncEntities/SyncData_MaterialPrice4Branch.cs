@@ -38,12 +38,12 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
 
         /// <summary>
-        /// Data.MaterialPrice4Branch is the type looked up by ID;
+        /// WelviNix.MaterialPrice4Branch is the type looked up by ID;
         /// WelviNix.MaterialPrice4Branch is also accepted by GetId, GetUnique and GetDisplay.
         /// </summary>
         public Type TypeOfEntity
         {
-            get { return typeof(Data.MaterialPrice4Branch); }
+            get { return typeof(WelviNix.MaterialPrice4Branch); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -54,7 +54,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<Data.MaterialPrice4Branch>(c => c.ID == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.MaterialPrice4Branch>(c => c.ID == Id);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public long GetId(object entity)
         {
-            var e = entity as Data.MaterialPrice4Branch;
+            var e = entity as WelviNix.MaterialPrice4Branch;
             if (e != null)
             {
                 return e.ID;
@@ -119,7 +119,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            var e = entity as Data.MaterialPrice4Branch;
+            var e = entity as WelviNix.MaterialPrice4Branch;
             if (e != null)
             {
                 return e.BranchId+"-"+e.MaterialCode;
@@ -145,7 +145,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetDisplay(object entity)
         {
-            var e = entity as Data.MaterialPrice4Branch;
+            var e = entity as WelviNix.MaterialPrice4Branch;
             if (e != null)
             {
                 return e.BranchId + "-" + e.MaterialCode;
@@ -178,7 +178,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.MaterialPrice4Branch = DataContextHelper.GetGenericEntity<Data.MaterialPrice4Branch>(t => t.ID == entity.Log.ObjectId);
+            entity.MaterialPrice4Branch = DataContextHelper.GetGenericEntity<WelviNix.MaterialPrice4Branch>(t => t.ID == entity.Log.ObjectId);
             return entity.MaterialPrice4Branch != null;
         }
 

@@ -40,7 +40,7 @@ namespace SuperMarkNetworkShared.SyncEntities
             {
                 // The synced type is the shelf type in the shared Data namespace. The
                 // MaterialShelf type from the using directives is listed as an extra type.
-                return typeof(global::SuperMarkNetworkShared.Data.MaterialShelf);
+                return typeof(global::WelviNix.MaterialShelf);
             }
         }
 
@@ -54,7 +54,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<global::SuperMarkNetworkShared.Data.MaterialShelf>(c => c.MaterialShelfId == Id);
+            return DataContextHelper.GetGenericEntity<global::WelviNix.MaterialShelf>(c => c.MaterialShelfId == Id);
         }
 
         public object GetGenericEntity(string syncCode)
@@ -87,7 +87,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public long GetId(object entity)
         {
-            global::SuperMarkNetworkShared.Data.MaterialShelf _entity = entity as global::SuperMarkNetworkShared.Data.MaterialShelf;
+            global::WelviNix.MaterialShelf _entity = entity as global::WelviNix.MaterialShelf;
             if (_entity != null)
                 return _entity.MaterialShelfId;
 
@@ -140,7 +140,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         {
             // The false return when no row is found for the log's object id means the shelf should
             // be downloaded again.
-            entity.MaterialShelf = DataContextHelper.GetGenericEntity<global::SuperMarkNetworkShared.Data.MaterialShelf>(t => t.MaterialShelfId == entity.Log.ObjectId);
+            entity.MaterialShelf = DataContextHelper.GetGenericEntity<global::WelviNix.MaterialShelf>(t => t.MaterialShelfId == entity.Log.ObjectId);
 
             return entity.MaterialShelf != null;
         }

@@ -42,7 +42,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(Data.MaterialSupplier); }
+            get { return typeof(WelviNix.MaterialSupplier); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -53,7 +53,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<Data.MaterialSupplier>(c => c.MaterialSupId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.MaterialSupplier>(c => c.MaterialSupId == Id);
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public long GetId(object entity)
         {
-            var e = entity as Data.MaterialSupplier;
+            var e = entity as WelviNix.MaterialSupplier;
             if (e != null)
             {
                 return e.MaterialSupId;
@@ -150,7 +150,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.MaterialSupplier = DataContextHelper.GetGenericEntity<Data.MaterialSupplier>(t => t.MaterialSupId == entity.Log.ObjectId);
+            entity.MaterialSupplier = DataContextHelper.GetGenericEntity<WelviNix.MaterialSupplier>(t => t.MaterialSupId == entity.Log.ObjectId);
             return entity.MaterialSupplier != null;
         }
 

@@ -31,7 +31,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(SuperMarkNetworkShared.Data.Promotion); }
+            get { return typeof(WelviNix.Promotion); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -44,7 +44,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.Promotion>(c => c.PromotionId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.Promotion>(c => c.PromotionId == Id);
         }
 
         public object GetGenericEntity(string syncCode)
@@ -81,8 +81,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public long GetId(object entity)
         {
-            if (entity is Data.Promotion)
-                return ((Data.Promotion)entity).PromotionId;
+            if (entity is WelviNix.Promotion)
+                return ((WelviNix.Promotion)entity).PromotionId;
 
             if (entity is WelviNix.Promotion)
                 return ((WelviNix.Promotion)entity).PromotionId;
@@ -136,7 +136,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.Promotion = DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.Promotion>(t => t.PromotionId == entity.Log.ObjectId);
+            entity.Promotion = DataContextHelper.GetGenericEntity<WelviNix.Promotion>(t => t.PromotionId == entity.Log.ObjectId);
             return entity.Promotion != null;
         }
 

@@ -1,7 +1,7 @@
 using System;
 
 using MyConfig = SuperMartConfig;
-using MyEntity = SuperMarkNetworkShared.Data.PromotionDetail;
+using MyEntity = WelviNix.PromotionDetail;
 using DBMLHelper;
 using WelviNix;
 using SuperMarkNetworkShared.Data;

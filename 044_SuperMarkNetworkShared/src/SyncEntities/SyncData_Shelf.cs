@@ -35,7 +35,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(SuperMarkNetworkShared.Data.Shelf); }
+            get { return typeof(WelviNix.Shelf); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -48,7 +48,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.Shelf>(c => c.ShelfId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.Shelf>(c => c.ShelfId == Id);
         }
 
         public object GetGenericEntity(string syncCode)
@@ -81,13 +81,13 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
 
         /// <summary>
-        /// Accepts both the networked Data.Shelf and the local WelviNix.Shelf, since the same
+        /// Accepts both the networked WelviNix.Shelf and the local WelviNix.Shelf, since the same
         /// record exists on both sides; any other type throws.
         /// </summary>
         public long GetId(object entity)
         {
-            if (entity is Data.Shelf)
-                return ((Data.Shelf)entity).ShelfId;
+            if (entity is WelviNix.Shelf)
+                return ((WelviNix.Shelf)entity).ShelfId;
 
             if (entity is WelviNix.Shelf)
                 return ((WelviNix.Shelf)entity).ShelfId;
@@ -106,8 +106,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            if (entity is Data.Shelf)
-                return ((Data.Shelf)entity).ShelfCode;
+            if (entity is WelviNix.Shelf)
+                return ((WelviNix.Shelf)entity).ShelfCode;
 
             if (entity is WelviNix.Shelf)
                 return ((WelviNix.Shelf)entity).ShelfCode;
@@ -122,8 +122,8 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public string GetDisplay(object entity)
         {
-            if (entity is Data.Shelf)
-                return ((Data.Shelf)entity).ShelfCode;
+            if (entity is WelviNix.Shelf)
+                return ((WelviNix.Shelf)entity).ShelfCode;
 
             if (entity is WelviNix.Shelf)
                 return ((WelviNix.Shelf)entity).ShelfCode;
@@ -152,7 +152,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.Shelf = DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.Shelf>(t => t.ShelfId == entity.Log.ObjectId);
+            entity.Shelf = DataContextHelper.GetGenericEntity<WelviNix.Shelf>(t => t.ShelfId == entity.Log.ObjectId);
             return entity.Shelf != null;
         }
 

@@ -30,7 +30,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(SuperMarkNetworkShared.Data.Stock); }
+            get { return typeof(WelviNix.Stock); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -43,7 +43,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.Stock>(c => c.StockId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.Stock>(c => c.StockId == Id);
         }
 
         public object GetGenericEntity(string syncCode)
@@ -79,8 +79,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public long GetId(object entity)
         {
-            if (entity is Data.Stock)
-                return ((Data.Stock)entity).StockId;
+            if (entity is WelviNix.Stock)
+                return ((WelviNix.Stock)entity).StockId;
 
             if (entity is WelviNix.Stock)
                 return ((WelviNix.Stock)entity).StockId;
@@ -98,8 +98,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            if (entity is Data.Stock)
-                return ((Data.Stock)entity).StockCode;
+            if (entity is WelviNix.Stock)
+                return ((WelviNix.Stock)entity).StockCode;
 
             if (entity is WelviNix.Stock)
                 return ((WelviNix.Stock)entity).StockCode;
@@ -117,8 +117,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetDisplay(object entity)
         {
-            if (entity is Data.Stock)
-                return ((Data.Stock)entity).StockCode;
+            if (entity is WelviNix.Stock)
+                return ((WelviNix.Stock)entity).StockCode;
 
             if (entity is WelviNix.Stock)
                 return ((WelviNix.Stock)entity).StockCode;
@@ -146,7 +146,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.Stock = DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.Stock>(t => t.StockId == entity.Log.ObjectId);
+            entity.Stock = DataContextHelper.GetGenericEntity<WelviNix.Stock>(t => t.StockId == entity.Log.ObjectId);
             return entity.Stock != null;
         }
 

@@ -38,12 +38,12 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
 
         /// <summary>
-        /// Data.Supplier is the type looked up by id; WelviNix.Supplier is also accepted by
+        /// WelviNix.Supplier is the type looked up by id; WelviNix.Supplier is also accepted by
         /// GetId, GetUnique and GetDisplay.
         /// </summary>
         public Type TypeOfEntity
         {
-            get { return typeof(Data.Supplier); }
+            get { return typeof(WelviNix.Supplier); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -54,7 +54,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<Data.Supplier>(c => c.SupplierId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.Supplier>(c => c.SupplierId == Id);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public long GetId(object entity)
         {
-            var e = entity as Data.Supplier;
+            var e = entity as WelviNix.Supplier;
             if (e != null)
             {
                 return e.SupplierId;
@@ -118,7 +118,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            var e = entity as Data.Supplier;
+            var e = entity as WelviNix.Supplier;
             if (e != null)
             {
                 return e.SupplierCode;
@@ -141,7 +141,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public string GetDisplay(object entity)
         {
-            var e = entity as Data.Supplier;
+            var e = entity as WelviNix.Supplier;
             if (e != null)
             {
                 return e.SupplierCode;
@@ -174,7 +174,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.Supplier = DataContextHelper.GetGenericEntity<Data.Supplier>(t => t.SupplierId == entity.Log.ObjectId);
+            entity.Supplier = DataContextHelper.GetGenericEntity<WelviNix.Supplier>(t => t.SupplierId == entity.Log.ObjectId);
             return entity.Supplier != null;
         }
 

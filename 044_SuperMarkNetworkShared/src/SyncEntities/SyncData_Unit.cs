@@ -30,7 +30,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(SuperMarkNetworkShared.Data.Unit); }
+            get { return typeof(WelviNix.Unit); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -43,7 +43,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.Unit>(c => c.UnitId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.Unit>(c => c.UnitId == Id);
         }
 
         public object GetGenericEntity(string syncCode)
@@ -79,8 +79,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public long GetId(object entity)
         {
-            if (entity is Data.Unit)
-                return ((Data.Unit)entity).UnitId;
+            if (entity is WelviNix.Unit)
+                return ((WelviNix.Unit)entity).UnitId;
 
             if (entity is WelviNix.Unit)
                 return ((WelviNix.Unit)entity).UnitId;
@@ -98,8 +98,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            if (entity is Data.Unit)
-                return ((Data.Unit)entity).UnitName;
+            if (entity is WelviNix.Unit)
+                return ((WelviNix.Unit)entity).UnitName;
 
             if (entity is WelviNix.Unit)
                 return ((WelviNix.Unit)entity).UnitName;
@@ -117,8 +117,8 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetDisplay(object entity)
         {
-            if (entity is Data.Unit)
-                return ((Data.Unit)entity).UnitName;
+            if (entity is WelviNix.Unit)
+                return ((WelviNix.Unit)entity).UnitName;
 
             if (entity is WelviNix.Unit)
                 return ((WelviNix.Unit)entity).UnitName;
@@ -146,7 +146,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.Unit = DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.Unit>(t => t.UnitId == entity.Log.ObjectId);
+            entity.Unit = DataContextHelper.GetGenericEntity<WelviNix.Unit>(t => t.UnitId == entity.Log.ObjectId);
             return entity.Unit != null;
         }
 

@@ -19,7 +19,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Enum_EntityType Enum_Entity { get { return Enum_EntityType.Voucher; } }
 
-        public Type TypeOfEntity { get { return typeof(Data.Voucher); } }
+        public Type TypeOfEntity { get { return typeof(WelviNix.Voucher); } }
 
         /// <summary>
         /// Both the Data and WelviNix Voucher classes are handled here, so the accessors try
@@ -29,7 +29,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<Data.Voucher>(c => c.VoucherId == Id);
+            return DataContextHelper.GetGenericEntity<WelviNix.Voucher>(c => c.VoucherId == Id);
         }
         /// <summary>
         /// Lookup by sync code is not supported. The method returns an empty string, not an entity.
@@ -64,7 +64,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public long GetId(object entity)
         {
-            Data.Voucher obj = entity as Data.Voucher;
+            WelviNix.Voucher obj = entity as WelviNix.Voucher;
             if (obj != null)
                 return obj.VoucherId;
             WelviNix.Voucher obj2 = entity as WelviNix.Voucher;
@@ -81,7 +81,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            Data.Voucher obj = entity as Data.Voucher;
+            WelviNix.Voucher obj = entity as WelviNix.Voucher;
             if (obj != null)
                 return obj.VoucherNumber;
             WelviNix.Voucher obj2 = entity as WelviNix.Voucher;
@@ -96,7 +96,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
         public string GetDisplay(object entity)
         {
-            Data.Voucher obj = entity as Data.Voucher;
+            WelviNix.Voucher obj = entity as WelviNix.Voucher;
             if (obj != null)
                 return obj.VoucherNumber;
             WelviNix.Voucher obj2 = entity as WelviNix.Voucher;
@@ -123,7 +123,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
-            entity.Voucher = DataContextHelper.GetGenericEntity<Data.Voucher>(t =>
+            entity.Voucher = DataContextHelper.GetGenericEntity<WelviNix.Voucher>(t =>
                   t.VoucherId == entity.Log.ObjectId);
             if (entity.Voucher == null)
                 return false;

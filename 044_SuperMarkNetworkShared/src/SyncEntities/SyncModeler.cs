@@ -189,7 +189,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(SuperMarkNetworkShared.Data.DisCountOnBuildByTotalMoney); }
+            get { return typeof(WelviNix.DisCountOnBuildByTotalMoney); }
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.DisCountOnBuildByTotalMoney>
+            return DataContextHelper.GetGenericEntity<WelviNix.DisCountOnBuildByTotalMoney>
                                         (c => c.DisCountOnBuildByTotalMoneyId == Id);
         }
 
@@ -244,9 +244,9 @@ namespace SuperMarkNetworkShared.SyncEntities
         {
             // Both the network-side and WelviNix classes expose the same id field, so either
             // form of a record maps to one id.
-            if (entity is SuperMarkNetworkShared.Data.DisCountOnBuildByTotalMoney)
+            if (entity is WelviNix.DisCountOnBuildByTotalMoney)
             {
-                SuperMarkNetworkShared.Data.DisCountOnBuildByTotalMoney o = entity as SuperMarkNetworkShared.Data.DisCountOnBuildByTotalMoney;
+                WelviNix.DisCountOnBuildByTotalMoney o = entity as WelviNix.DisCountOnBuildByTotalMoney;
                 return o.DisCountOnBuildByTotalMoneyId;
             }
             else if (entity is WelviNix.DisCountOnBuildByTotalMoney)
@@ -302,7 +302,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
             // Server-to-client fails when the logged id has no matching row.
-            entity.DisCountOnBuildByTotalMoney = DBMLHelper.DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.DisCountOnBuildByTotalMoney>
+            entity.DisCountOnBuildByTotalMoney = DBMLHelper.DataContextHelper.GetGenericEntity<WelviNix.DisCountOnBuildByTotalMoney>
                         (t => t.DisCountOnBuildByTotalMoneyId == entity.Log.ObjectId);
 
             if (entity.DisCountOnBuildByTotalMoney == null)
@@ -341,7 +341,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(SuperMarkNetworkShared.Data.TradeGood); }
+            get { return typeof(WelviNix.TradeGood); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -351,7 +351,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.TradeGood>
+            return DataContextHelper.GetGenericEntity<WelviNix.TradeGood>
                                         (c => c.TradeGoodsId == Id);
         }
 
@@ -389,9 +389,9 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public long GetId(object entity)
         {
-            if (entity is SuperMarkNetworkShared.Data.TradeGood)
+            if (entity is WelviNix.TradeGood)
             {
-                SuperMarkNetworkShared.Data.TradeGood o = entity as SuperMarkNetworkShared.Data.TradeGood;
+                WelviNix.TradeGood o = entity as WelviNix.TradeGood;
                 return o.TradeGoodsId;
             }
             else if (entity is WelviNix.TradeGood)
@@ -413,9 +413,9 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            if (entity is SuperMarkNetworkShared.Data.TradeGood)
+            if (entity is WelviNix.TradeGood)
             {
-                SuperMarkNetworkShared.Data.TradeGood o = entity as SuperMarkNetworkShared.Data.TradeGood;
+                WelviNix.TradeGood o = entity as WelviNix.TradeGood;
                 return o.TradeGoodsCode;
             }
             else if (entity is WelviNix.TradeGood)
@@ -433,9 +433,9 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public string GetDisplay(object entity)
         {
-            if (entity is SuperMarkNetworkShared.Data.TradeGood)
+            if (entity is WelviNix.TradeGood)
             {
-                SuperMarkNetworkShared.Data.TradeGood o = entity as SuperMarkNetworkShared.Data.TradeGood;
+                WelviNix.TradeGood o = entity as WelviNix.TradeGood;
                 return o.TradeGoodsCode;
             }
             else if (entity is WelviNix.TradeGood)
@@ -464,7 +464,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
             // Fails when the logged goods type is missing from the source table.
-            entity.TradeGood = DBMLHelper.DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.TradeGood>
+            entity.TradeGood = DBMLHelper.DataContextHelper.GetGenericEntity<WelviNix.TradeGood>
                         (t => t.TradeGoodsId == entity.Log.ObjectId);
 
             if (entity.TradeGood == null)
@@ -502,7 +502,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(SuperMarkNetworkShared.Data.GrpMaterial); }
+            get { return typeof(WelviNix.GrpMaterial); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -512,7 +512,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.GrpMaterial>
+            return DataContextHelper.GetGenericEntity<WelviNix.GrpMaterial>
                                         (c => c.GrpMaterialId == Id);
         }
 
@@ -550,9 +550,9 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public long GetId(object entity)
         {
-            if (entity is SuperMarkNetworkShared.Data.GrpMaterial)
+            if (entity is WelviNix.GrpMaterial)
             {
-                SuperMarkNetworkShared.Data.GrpMaterial o = entity as SuperMarkNetworkShared.Data.GrpMaterial;
+                WelviNix.GrpMaterial o = entity as WelviNix.GrpMaterial;
                 return o.GrpMaterialId;
             }
             else if (entity is WelviNix.GrpMaterial)
@@ -573,9 +573,9 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            if (entity is SuperMarkNetworkShared.Data.GrpMaterial)
+            if (entity is WelviNix.GrpMaterial)
             {
-                SuperMarkNetworkShared.Data.GrpMaterial o = entity as SuperMarkNetworkShared.Data.GrpMaterial;
+                WelviNix.GrpMaterial o = entity as WelviNix.GrpMaterial;
                 return o.GrpMaterialCode;
             }
             else if (entity is WelviNix.GrpMaterial)
@@ -593,9 +593,9 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public string GetDisplay(object entity)
         {
-            if (entity is SuperMarkNetworkShared.Data.GrpMaterial)
+            if (entity is WelviNix.GrpMaterial)
             {
-                SuperMarkNetworkShared.Data.GrpMaterial o = entity as SuperMarkNetworkShared.Data.GrpMaterial;
+                WelviNix.GrpMaterial o = entity as WelviNix.GrpMaterial;
                 return o.GrpMaterialCode;
             }
             else if (entity is WelviNix.GrpMaterial)
@@ -624,7 +624,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
             // Fails when the logged material group no longer exists.
-            entity.GrpMaterial = DBMLHelper.DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.GrpMaterial>
+            entity.GrpMaterial = DBMLHelper.DataContextHelper.GetGenericEntity<WelviNix.GrpMaterial>
                         (t => t.GrpMaterialId == entity.Log.ObjectId);
 
             if (entity.GrpMaterial == null)
@@ -663,7 +663,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public Type TypeOfEntity
         {
-            get { return typeof(SuperMarkNetworkShared.Data.Company); }
+            get { return typeof(WelviNix.Company); }
         }
 
         public Type[] TypeOfEntitiesExt
@@ -673,7 +673,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public object GetGenericEntity(long Id)
         {
-            return DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.Company>
+            return DataContextHelper.GetGenericEntity<WelviNix.Company>
                                         (c => c.CompanyId == Id);
         }
 
@@ -711,9 +711,9 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public long GetId(object entity)
         {
-            if (entity is SuperMarkNetworkShared.Data.Company)
+            if (entity is WelviNix.Company)
             {
-                SuperMarkNetworkShared.Data.Company o = entity as SuperMarkNetworkShared.Data.Company;
+                WelviNix.Company o = entity as WelviNix.Company;
                 return o.CompanyId;
             }
             else if (entity is WelviNix.Company)
@@ -734,9 +734,9 @@ namespace SuperMarkNetworkShared.SyncEntities
         /// </summary>
         public string GetUnique(object entity)
         {
-            if (entity is SuperMarkNetworkShared.Data.Company)
+            if (entity is WelviNix.Company)
             {
-                SuperMarkNetworkShared.Data.Company o = entity as SuperMarkNetworkShared.Data.Company;
+                WelviNix.Company o = entity as WelviNix.Company;
                 return o.CompanyCode;
             }
             else if (entity is WelviNix.Company)
@@ -754,9 +754,9 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public string GetDisplay(object entity)
         {
-            if (entity is SuperMarkNetworkShared.Data.Company)
+            if (entity is WelviNix.Company)
             {
-                SuperMarkNetworkShared.Data.Company o = entity as SuperMarkNetworkShared.Data.Company;
+                WelviNix.Company o = entity as WelviNix.Company;
                 return o.CompanyCode;
             }
             else if (entity is WelviNix.Company)
@@ -786,7 +786,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         public bool Set4EnityServer2Client(EnityServer2Client entity)
         {
             // Fails when the logged company cannot be found by id.
-            entity.Company = DBMLHelper.DataContextHelper.GetGenericEntity<SuperMarkNetworkShared.Data.Company>
+            entity.Company = DBMLHelper.DataContextHelper.GetGenericEntity<WelviNix.Company>
                         (t => t.CompanyId == entity.Log.ObjectId);
 
             if (entity.Company == null)
