@@ -103,7 +103,7 @@ namespace SuperMartSecurity
 
             TextBox_User.Focus();
 
-            if (VMConfig.SecurityConfigInstane.CheckUserRoleType == eCheckUserRoleType.StockName)
+            if (VMConfig.SecurityConfigInstane.CheckUserRoleType == eCheckUserRoleType.Menu4User)
             {
                 ColumnDefinition_2.Width = new GridLength(1, GridUnitType.Star);
                 LoadMenu();

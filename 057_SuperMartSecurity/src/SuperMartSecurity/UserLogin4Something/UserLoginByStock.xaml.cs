@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
 using System.Linq;
-using Assergs.Win.DataGridPrint;
 using System.Data.Linq.SqlClient;
 using System;
 using System.Data;
