@@ -57,7 +57,7 @@ namespace SupermartCheckStock
 			var fromdate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 			this.Filter_Date.FromValue = fromdate;
 			this.Filter_Date.ToValue = DateTime.Now;
-			this.Filter_Date.FilterType = DateFilterType.OverridePeriod;
+			this.Filter_Date.FilterType = DateFilterType.Range;
 			this.LoadData4Combo();
 			this.SetupEvent();
 		}
@@ -101,7 +101,7 @@ namespace SupermartCheckStock
 				var fromdate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 				this.Filter_Date.FromValue = fromdate;
 				this.Filter_Date.ToValue = DateTime.Now;
-				this.Filter_Date.FilterType = DateFilterType.OverridePeriod;
+				this.Filter_Date.FilterType = DateFilterType.Range;
 				// Selections are cleared before the combos are rebuilt, so the branch and trade
 				// good filters see null and list every item.
 				this.ComboxBox_GrpMaterial.SelectedItem = null;
