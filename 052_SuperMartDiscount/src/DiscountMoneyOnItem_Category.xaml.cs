@@ -15,7 +15,6 @@ using Shared.ControlLocker;
 using Viewer;
 using Utilities.Validation;
 using System.ComponentModel;
-using Shared.DataExtractor;
 using WelviNix.Data;
 using Controls;
 using ThreadHelper;

@@ -13,7 +13,6 @@ using Utilities.CommandBinding;
 using VMUserControls;
 using Viewer;
 using ThreadHelper;
-using Utilities.GlobalData;
 
 namespace SuperMartDiscount
 {

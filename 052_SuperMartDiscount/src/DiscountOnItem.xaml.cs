@@ -5,8 +5,6 @@ using System.Windows.Input;
 using WelviNix;
 using System.Collections.ObjectModel;
 using Assergs.Windows;
-using SuperMartDiscount.Properties;
-using SuperMartShared.Shared;
 using Viewer;
 using Utilities.CommandBinding;
 using System.Text;
@@ -18,15 +16,12 @@ using System.Data.Linq.Mapping;
 using Controls.ControlsHelper;
 using ExpressionHelper;
 using Controls.ListViewHelper;
-using SuperMartShared.Enums;
 using System.Media;
 using System.Windows.Controls;
 using System.Windows;
 using ThreadHelper;
-using ThreadHelper.Threads;
 using CloneHelper;
 using SuperMartShared.DatatCache;
-using SuperMartConfig.Cast;
 using Shared.ControlLocker;
 
 namespace SuperMartDiscount
