@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using SuperMartShared.DatatCache;
@@ -54,6 +55,16 @@ namespace SuperMartShared.Data4Controls
         public void ResetItemSource()
         {
             pair.Items = PickFilter.Suppliers(DatatCaches.Shared_SupplierInfos, supplierTypes, _FilterCondition4ItemSource);
+        }
+
+        /// <summary>
+        /// Picks the partner when just one is on offer; <paramref name="isReadOnly"/> then also locks the choice.
+        /// </summary>
+        public void SelectFirstItemIfJust1Item(bool isReadOnly)
+        {
+            if (pair.Items.Count() != 1) return;
+            pair.SelectedItem = pair.Items.First();
+            if (isReadOnly) pair.IsReadOnly = true;
         }
 
         public SupplierInfo Current_SupplierInfo
