@@ -2,7 +2,6 @@ using Microsoft.Win32;
 using Xceed.Wpf.Controls;
 
 using Shared;
-using BindingCommand;
 using Utilities;
 
 using WelviNix;

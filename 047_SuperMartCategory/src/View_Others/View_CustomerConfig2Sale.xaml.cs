@@ -1,5 +1,3 @@
-using Shared.AutoViews;
-using Shared.BasedFramework.Viewer;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -9,7 +7,7 @@ using System.Windows.Input;
 using WelviNix;
 using DBMLHelper;
 using ExpressionHelper;
-using CommandBinding;
+using Utilities.CommandBinding;
 using Viewer;
 
 namespace SuperMartCategory.View_Others

@@ -106,7 +106,7 @@ namespace SuperMartCategory.Views_1
 
             // The check runs only on insert; an edit that changes the code to an existing one is
             // not refused here.
-            if (DataContextHelper.ExecExpression((dc)=> dc.BranchInfos.Any(b=>b.BranchCode == sBranchCode)))
+            if (DataContextHelper.ExecExpression<WelviNixDataContext, bool>((dc)=> dc.BranchInfos.Any(b=>b.BranchCode == sBranchCode)))
             {
                 MessageBoxHelper.ShowMessageBox("Code is existed");
                 return null;

@@ -124,7 +124,7 @@ namespace SuperMartCategory.Views_1
             string sCompanyCode = TextBox_CompanyCode.Text;
             // An exact match on any existing CompanyCode blocks the insert before anything is
             // written.
-            var bExistCode = DataContextHelper.ExecExpression(dc => dc.CompanyInfos.Any(b => b.CompanyCode == sCompanyCode));
+            var bExistCode = DataContextHelper.ExecExpression<WelviNixDataContext, bool>(dc => dc.CompanyInfos.Any(b => b.CompanyCode == sCompanyCode));
             if (bExistCode)
             {
                 MessageBoxHelper.ShowMessageBox("Code is existed");
@@ -232,7 +232,7 @@ namespace SuperMartCategory.Views_1
                 }
                 catch (Exception Ex)
                 {
-                    MessageBox.Show(Ex.Message);
+                    System.Windows.MessageBox.Show(Ex.Message);
                 }
             }
         }

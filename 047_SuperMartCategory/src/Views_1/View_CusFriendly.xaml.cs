@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
-using Assergs.Windows.Input;
 
 using Utilities.Validation;
 
@@ -11,7 +10,6 @@ using DBMLHelper;
 using WelviNix;
 using Viewer;
 using Utilities;
-using Utilities.Siquimy64;
 using SuperMartShared.Utilities;
 using XceedGrid;
 using BarCodeHelper;

@@ -13,8 +13,10 @@ using DBMLHelper;
 using Utilities.Validation;
 using Viewer.UserControls;
 using SuperMartShared;
+using DatatCache = SuperMartShared.DatatCache;
 using StringAuto;
-using CommandBinding;
+using Utilities.CommandBinding;
+using CommandBinding = Utilities.CommandBinding;
 using SuperMartConfig;
 
 namespace SuperMartCategory.Views_1

@@ -69,7 +69,7 @@ namespace SuperMartCategory.Views_1
                     SuperMartShared.Constants.Supplier_Type.Customer.TypeId});
 
 
-                SupplierControl_IO.ResetItemSourcee();
+                SupplierControl_IO.ResetItemSource();
             });
         }
 

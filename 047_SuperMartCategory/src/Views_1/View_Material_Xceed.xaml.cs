@@ -21,7 +21,7 @@ using DBMLHelper;
 using DBMLHelper.Linq2SQL;
 using Utilities.Validation;
 using BarCodeHelper;
-using CommandBinding;
+using Utilities.CommandBinding;
 using Utilities;
 using SuperMartConfig;
 using VMUserControls;

@@ -1,12 +1,7 @@
 using BarCodeHelper;
-using BindingCommandControls;
 using DBMLHelper;
 using Microsoft.Win32;
-using Pagination;
-using SuperMartCategory.Dialogs;
-using SuperMartCategory.PageNumbers;
 using SuperMartCategory.Views_Others;
-using SuperMartCategory.Views_UserControl;
 using SuperMartConfig;
 using WelviNix;
 using SuperMartShared;
@@ -16,27 +11,16 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Controls;
-using Utilities.Convert;
-using Utilities.Helper.UI;
-using Utilities.Printing;
-using Utilities.UI;
 using VMUserControls;
 using Viewer;
-using Viewer.Search;
 using Viewer.UserControls;
-using Viewer.Views_Others;
 using XceedGrid;
 using ExpressionHelper;
 using Utilities.Validation;
-using Utilities.Validation.Validators;
 using Controls.DateTimeControls;
 using ThreadHelper;
-using Shared.FastReport_Helper;
-using BindingCommand.SimpleCommandBase;
 using Xceed.Wpf.DataGrid;
 using StringAuto;
-using XceedGrid.Workspace;
-using Utilities.Helper;
 
 namespace SuperMartCategory.Views_1
 {

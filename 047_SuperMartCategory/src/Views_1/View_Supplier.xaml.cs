@@ -20,8 +20,6 @@ using Utilities;
 using Utilities.Validation;
 
 using Viewer;
-using Viewer.ViewWPF;
-using Viewer.Controls;
 
 using VMUserControls;
 

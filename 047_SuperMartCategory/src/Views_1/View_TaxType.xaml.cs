@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Assergs.Windows.Input;
 
 using Utilities.Validation;
 using System.Diagnostics;
@@ -11,7 +10,6 @@ using DBMLHelper;
 using WelviNix;
 using Viewer;
 using Utilities;
-using Utilities.Siquimy64;
 using SuperMartShared.Utilities;
 using XceedGrid;
 using BarCodeHelper;
@@ -92,8 +90,8 @@ namespace SuperMartCategory.Views_1
 		{
 			// The tax rate must be present and must parse as an int, so a value like 7.5 is
 			// refused before Condition_Apply allows a save.
-			validator.AddRequiredValidator(this.TextBox_TaxType)
-				.AddTypeValidator<int>(this.TextBox_TaxType);
+			validator.AddRequiredValidator(this.TextBox_TaxType);
+			validator.AddTypeValidator<int>(this.TextBox_TaxType);
 		}
 
 		#region IViewCategory_1<TaxType,TaxTypeInfo> Members
@@ -123,13 +121,13 @@ namespace SuperMartCategory.Views_1
 		{
 			// TaxTypeId is read only after a successful insert, so it can hold the id assigned by
 			// the database; on failure null is returned.
-			int? id = ( DataContextHelper.InsertGenericEntity<TaxType>(data) ? data.TaxTypeId : (int?)null );
+			int? id = ( DataContextHelper.InsertGenericEntity<TaxType>(data) ? (int?)data.TaxTypeId : (int?)null );
 
 			return id;
 		}
 		public long? FuntionData_UpdateData(TaxType data)
 		{
-			int? id = ( DataContextHelper.UpdateGenericEntity<TaxType>(data) ? data.TaxTypeId : (int?)null );
+			int? id = ( DataContextHelper.UpdateGenericEntity<TaxType>(data) ? (int?)data.TaxTypeId : (int?)null );
 
 
 			return id;

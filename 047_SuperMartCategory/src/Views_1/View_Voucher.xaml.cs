@@ -100,7 +100,7 @@ namespace SuperMartCategory.Views_1
             // an existing number.
             string sVoucherNumber = TextBox_VoucherNumber.Text;
 
-            if (DataContextHelper.ExecExpression((dc) => dc.VoucherInfos.Any(b => b.VoucherNumber == sVoucherNumber)))
+            if (DataContextHelper.ExecExpression<WelviNixDataContext, bool>((dc) => dc.VoucherInfos.Any(b => b.VoucherNumber == sVoucherNumber)))
             {
                 MessageBoxHelper.ShowMessageBox("Code is existed");
                 return null;

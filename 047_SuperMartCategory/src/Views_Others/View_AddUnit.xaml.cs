@@ -7,13 +7,10 @@ using Assergs.Windows;
 using Viewer;
 using WelviNix;
 using VMUserControls;
-using VMUserControls.VMCommands;
 using SuperMartConfig;
 using Utilities.Validation;
-using Utilities.Export;
 using Utilities;
 using Utilities.Converters;
-using Utilities.StringUtilities;
 using SuperMartShared;
 
 namespace SuperMartCategory.Views_Others
@@ -78,7 +75,7 @@ namespace SuperMartCategory.Views_Others
                 MessageBoxHelper.ShowMessageBox("Bạn phải nhập đơn vị tính");
                 TextBox_Unit.Focus();
             }
-            else if (DataContextHelper.ExecExpression(dc => dc.UnitInfos.Any(b => b.UnitName == sUnitName)))
+            else if (DataContextHelper.ExecExpression<WelviNixDataContext, bool>(dc => dc.UnitInfos.Any(b => b.UnitName == sUnitName)))
             {
                 MessageBoxHelper.ShowMessageBox("Đơn vị tính đã tồn tại");
                 TextBox_Unit.Focus();
