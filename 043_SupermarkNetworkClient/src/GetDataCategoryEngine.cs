@@ -132,7 +132,7 @@ namespace SupermarkNetworkClient
                                     case Enum_EntityType.Unit:
                                         success = SyncDataHelper.SyncData_Category(enity.Unit, enumSaveType, t => t.UnitId == Id);
                                         break;
-                                    case Enum_EntityType.Grp_Material:
+                                    case Enum_EntityType.GrpMaterial:
                                         success = SyncDataHelper.SyncData_Category(enity.GrpMaterial, enumSaveType, t => t.GrpMaterialId == Id);
                                         break;
                                     case Enum_EntityType.Material:
@@ -248,7 +248,7 @@ namespace SupermarkNetworkClient
                     // This is reached only after the batch loop ends without an exception.
                     objSupermarkEntity.Status = "Lấy dữ liệu thành công";
                     // Caches are refreshed once per category that completes, not once per entry.
-                    DatatCache.DatatCaches.UpdateAll();
+                    SuperMartShared.DatatCache.DatatCaches.UpdateAll();
                 }
                 catch (Exception ex)
                 {

@@ -79,6 +79,14 @@ namespace SupermarkNetworkClient
 
         #region Methods
         /// <summary>
+        /// Starts the pull of data from the server (GetDataCategoryEngine), which then runs every
+        /// Time2GetDataFromServer seconds unless the config turns the engine off.
+        /// </summary>
+        public static void Start()
+        {
+            GetDataCategoryEngine.StartEngine();
+        }
+        /// <summary>
         /// The started thread is a background thread, which is what lets RuntoServer accept calls
         /// made inside the action.
         /// </summary>

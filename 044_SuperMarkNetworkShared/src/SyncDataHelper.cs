@@ -32,7 +32,7 @@ namespace SuperMarkNetworkShared
         /// 一种是此表中的基础数据
         /// 另一种是,本机(分店/总公司)上的库存数据
         /// </summary>
-        public static bool SyncData_Stock<TEntity>(TEntity entity, Enum_SaveType action, Expression<Func<TEntity, bool>> condition_EqualSyncCode, Func<TEntity, bool> condition_BeforeSave, params string[] RefIDs) where TEntity : class, INotifyPropertyChanging, INotifyPropertyChanged, new()
+        public static bool SyncData_Stock<TEntity>(TEntity entity, Enum_SaveType action, Expression<Func<TEntity, bool>> condition_EqualSyncCode, Func<TEntity, bool> condition_BeforeSave = null, params string[] RefIDs) where TEntity : class, INotifyPropertyChanging, INotifyPropertyChanged, new()
         {
 
             // The existing row is looked up by sync code, not by local ID, because IDs differ
