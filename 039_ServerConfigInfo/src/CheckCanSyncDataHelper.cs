@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 
 namespace ServerConfigInfo
 {
@@ -63,7 +64,7 @@ namespace ServerConfigInfo
                     }
                     catch { }
 
-                    SuperMarkNetworkShared.Data.Client c = datacontext.Clients.FirstOrDefault(i => i.ClientCode == SuperMartConfig.Config.Instance.ClientCode);
+                    Client c = datacontext.Clients.FirstOrDefault(i => i.ClientCode == SuperMartConfig.Config.Instance.ClientCode);
                     // A registered but inactive till has its blank identity fields filled in once
                     // and is still refused.
                     if (c != null && c.IsActive == false)

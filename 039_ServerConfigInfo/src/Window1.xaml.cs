@@ -9,7 +9,6 @@ using FileFolder;
 using DBMLHelper;
 using SuperMarkNetworkShared.Data;
 using System.Linq.Expressions;
-using SuperMarkNetworkShared.Config;
 
 namespace ServerConfigInfo
 {
