@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 using ALROREX.Infrastructure.Interface;
 using ALROREX.Infrastructure.ClientServerLib;
-using ALROREX.Infrastructure.ClientServerLib.ServiceContracts;
 using ALROREX.Infrastructure.ClientServerLib.ACL2;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities;
 

@@ -17,10 +17,10 @@ namespace ALROREX.Infrastructure.Client
     using Interface;
     using Microsoft.Practices.CompositeUI.SmartParts;
     using Microsoft.Practices.ObjectBuilder;
-    using Module.Utilities;
-    using Module.Utilities.CommandBinding;
-    using Module.Utilities.Dependency;
-    using Module.Utilities.LogicUnits;
+    using ALROREX.Infrastructure.Module.Utilities;
+    using ALROREX.Infrastructure.Module.Utilities.CommandBinding;
+    using ALROREX.Infrastructure.Module.Utilities.Dependency;
+    using ALROREX.Infrastructure.Module.Utilities.LogicUnits;
     using Utilities;
     using Utilities.Converters;
     using Utilities.MessageBoxHelper;
@@ -359,7 +359,7 @@ namespace ALROREX.Infrastructure.Client
             foreach (string sme in Error_Remove) { sb.AppendFormat(!string.IsNullOrEmpty(sme)?sme.Trim():string.Empty); }
             string se = sb.ToString();
 
-            MessageBoxHelper.ACLMessage.ShowAssign("ACL granting",se);
+            Utilities.MessageBoxHelper.ACLMessage.ShowAssign("ACL granting",se);
             
             // After the results are shown, roles and the current domain tree are fetched again.
             ReloadData();
@@ -453,7 +453,7 @@ namespace ALROREX.Infrastructure.Client
                     ACLStateUnit.ChangeToEditStatus(this._presenter.SaveCancel_ACLPermission);
                 },
 
-                canexecute: (o, exe) =>
+                canExecuted: (o, exe) =>
                 {
                     var current_checkbox = (CheckBox) o;
 

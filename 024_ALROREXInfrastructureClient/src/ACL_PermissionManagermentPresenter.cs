@@ -4,9 +4,6 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 
-using ALROREX.Infrastructure.Module.Utilities.RddLocker;
-using ALROREX.Infrastructure.Client.Globals;
-using ALROREX.Infrastructure.Client.Retrieving;
 using ALROREX.Infrastructure.ClientServerLib;
 using ALROREX.Infrastructure.Interface;
 using ALROREX.Infrastructure.Library;
@@ -18,7 +15,6 @@ using ALROREX.Infrastructure.ClientServerLib.ACL2.AdminRequestHandler;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities;
 using ALROREX.Infrastructure.Client.Utilities;
 
-using ALROREX.Infrastructure.Module.Models;
 using ALROREX.Infrastructure.Client.Utilities.Converters;
 using ALROREX.Infrastructure.Module.Utilities.LogicUnits;
 
@@ -76,11 +72,10 @@ namespace ALROREX.Infrastructure.Client
         /// <returns></returns>
         public override bool CloseView_LastVerification(ActionItemCell Caller)
         {
-            // The save/cancel unit is asked whether closing may go on; the method passes itself as
-            // the callback so the check can run again after the user answers the unsaved-changes
-            // prompt.
+            // The save/cancel unit is asked whether closing may go on; once the user has answered the
+            // unsaved-changes prompt (or nothing is unsaved) the base check decides.
             return Utilities.ACLStateUnit.CloseView(
-                () => CloseView_LastVerification(Caller),
+                () => base.CloseView_LastVerification(Caller),
                 () => false, null, null, 
                 new LogicUnit_SaveCancel[] { SaveCancel_ACLPermission }
              , new string[] { "AllowDeny on Node" }

@@ -14,10 +14,8 @@ using System.Text;
 using System.Windows.Data;
 using ALROREX.Infrastructure.Module.Utilities.Validation;
 using System.Windows;
-using ALROREX.Infrastructure.Client.Utilities.ControlTemplateHelper;
 using ALROREX.Infrastructure.Module.Utilities.Controls;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud.Request;
-using ALROREX.Infrastructure.Interface.Utilities.Converters;
 using ALROREX.Infrastructure.Module.Utilities.ViewHelper;
 
 namespace ALROREX.Infrastructure.Client

@@ -40,11 +40,10 @@ namespace ALROREX.Infrastructure.Client
         #region Interface Methods
         public override bool CloseView_LastVerification(ActionItemCell Caller)
         {
-            // The delegate calls this same method again and so recurses, presumably so
-            // ACLStateUnit can recheck after saving or discarding pending changes. The labels line
+            // Once pending changes are saved or discarded, the base check decides. The labels line
             // up by position with the unit arrays.
             return ACLStateUnit.CloseView(
-                () => CloseView_LastVerification(Caller),
+                () => base.CloseView_LastVerification(Caller),
                 () => false,
                 new LogicUnit_NewEditDeleteSave[] { NewEditDelete_Users },
                 new string[] { "Role" },
@@ -253,7 +252,7 @@ namespace ALROREX.Infrastructure.Client
 	                                a => a.GetUserIndex(null, idTemp));
 	
 	                    if (index != null)
-	                        newPageIndex = Module.Utilities.Paging.PagingNavigator2.ComputePageIndex(
+	                        newPageIndex = ALROREX.Infrastructure.Module.Utilities.Paging.PagingNavigator2.ComputePageIndex(
 	                                       View.request.nPageSize, index.Result.Value);
                     }
                     ActionItem.UIThreadCall(

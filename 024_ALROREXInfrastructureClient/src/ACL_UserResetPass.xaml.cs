@@ -5,7 +5,6 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities;
 using ALROREX.Infrastructure.Interface;
-using ALROREX.Infrastructure.Library.PagingControlLibrary;
 using ALROREX.Infrastructure.Client.Utilities.MessageHelper;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud.Request;
 using System.Windows.Controls.Primitives;

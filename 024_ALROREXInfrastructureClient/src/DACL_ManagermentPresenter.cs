@@ -52,12 +52,12 @@ namespace ALROREX.Infrastructure.Client {
         }
         /// <summary>
         /// The close check is passed to ACLStateUnit.CloseView together with both save/cancel units
-        /// and their display names. The first delegate calls this same method again, and the second
-        /// one answers false to block the close.
+        /// and their display names. The first delegate lets the base check decide once no unit holds
+        /// unsaved edits, and the second one answers false to block the close.
         /// </summary>
         public override bool CloseView_LastVerification(ActionItemCell Caller) {
             return ACLStateUnit.CloseView(() => {
-                return this.CloseView_LastVerification(Caller);
+                return base.CloseView_LastVerification(Caller);
             }, () => {
                 return false;
             }, null, null, new[] {

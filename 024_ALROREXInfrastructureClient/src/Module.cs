@@ -1,11 +1,8 @@
 using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.Configuration;
-using Microsoft.Practices.CompositeUI.Utility;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.ObjectBuilder;
-using Microsoft.Practices.CompositeUI.UIElements;
 using ALROREX.Infrastructure.Interface;
 
 namespace ALROREX.Infrastructure.Client

@@ -95,7 +95,7 @@ namespace ALROREX.Infrastructure.Client
         public void Show_UpdateUser(int nUserId, bool bResult, string sError)
         {
             // The result is reported before the view closes, on success and on failure alike.
-            MessageBoxHelper.ACLMessage.ShowUpdate("User's Password", sError);
+            Utilities.MessageBoxHelper.ACLMessage.ShowUpdate("User's Password", sError);
             if (bResult)
                 this.CloseView(this, new EventArgs());
             else

@@ -1,7 +1,6 @@
 using Microsoft.Practices.CompositeUI;
 
 
-using SCSFContrib.CompositeUI.WPF.Navigation;
 using System.Windows.Controls;
 using System.Windows;
 using ALROREX.Infrastructure.Client.ACL2;
@@ -11,7 +10,6 @@ using ALROREX.Infrastructure.ClientServerLib;
 using ALROREX.Infrastructure.Client.Utilities.Converters;
 using ALROREX.Infrastructure.Client.Services;
 using ALROREX.Infrastructure.Interface.Log;
-using ALROREX.Infrastructure.Client.ACL2.Resource;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.AdminRequestHandler;
 using ALROREX.Infrastructure.ClientServerLib.ACL2;
 namespace ALROREX.Infrastructure.Client

@@ -4,12 +4,8 @@ using System.ServiceModel.Description;
 using System.Threading;
 
 using ALROREX.Infrastructure.Client.Services;
-using ALROREX.Infrastructure.ClientServerLib.MyServices;
-using SCSFContrib.CompositeUI.WPF.Navigation;
 using Microsoft.Practices.CompositeUI;
-using ALROREX.Infrastructure.ClientServerLib.MyAnonymousServices;
 using ALROREX.Infrastructure.ClientServerLib.ACL2;
-using ALROREX.Infrastructure.ClientServerLib.MyServices.Statistic;
 using ALROREX.Infrastructure.Interface.Log;
 using ALROREX.Infrastructure.ClientServerLib;
 using ALROREX.Infrastructure.Client.ACL2;

@@ -3,7 +3,6 @@ using System.Threading;
 using System.ServiceModel;
 using ALROREX.Infrastructure.Interface;
 using ALROREX.Infrastructure.ClientServer;
-using ALROREX.Infrastructure.ClientServer.Login;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.ServiceModel.Security;
 

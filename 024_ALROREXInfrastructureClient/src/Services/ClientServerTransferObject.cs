@@ -76,7 +76,7 @@ namespace ALROREX.Infrastructure.Client.Services
         {
             get 
             {
-                Module TableModule = LLBL_Central_DataSyncClient.Instance.Index_Module_Dictionary[ModuleIndex];
+                System.Reflection.Module TableModule = LLBL_Central_DataSyncClient.Instance.Index_Module_Dictionary[ModuleIndex];
                 return LLBL_Central_DataSyncClient.Instance.Module_TableTypesList_Dictionary[TableModule][TableTypeIndex];
             }
         }

@@ -20,7 +20,6 @@ namespace ALROREX.Infrastructure.Client.Services
     {
         Updated,NotUpdated,AlreadyUpdated
     }
-    public delegate void DActionDataSyncNotifier(object sender, Type TableType, int ID);
     public delegate void DActionOnDataUpdated(object sender, EntityBase2 UpdatedEntity);
     public interface ILLBL_DataSyncHandler
     {

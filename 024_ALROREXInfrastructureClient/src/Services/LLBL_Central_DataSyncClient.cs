@@ -265,7 +265,7 @@ namespace ALROREX.Infrastructure.Client.Services
 
             // The request is keyed by module index, table-type index and this integer key, so two
             // entity objects with the same key share one server registration.
-            int ID = (int)LLBLHelper.GetIntPrimaryKeyName(_TableRow);
+            int ID = LLBLHelper.GetIntPrimaryKeyValue(_TableRow);
 
             LLBL_DataSyncRequest_ClientSide newReq = null, toBeRemoved = null;
 

@@ -5,15 +5,12 @@ using System.Reflection;
 using ALROREX.Infrastructure;
 using ALROREX.Infrastructure.ClientServer;
 using ALROREX.Infrastructure.ClientServerLib.LLBL;
-using ALROREX.Infrastructure.Interface.Connection;
 using ALROREX.Infrastructure.Interface.Log;
 using ALROREX.Infrastructure.Interface;
 using ALROREX.Infrastructure.Interface.Constants;
-using ALROREX.Infrastructure.Interface.CompositeWorkItem;
 using ALROREX.Infrastructure.Interface.LogicalState;
 using ALROREX.Infrastructure.Interface.Services;
 using ALROREX.Infrastructure.Module.Utilities;
-using ALROREX.Infrastructure.ClientServerLib.ModuleDataSync;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
 namespace ALROREX.Infrastructure.Client.Services

@@ -6,12 +6,8 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using ALROREX.Infrastructure.Interface.Client;
-using ALROREX.Infrastructure.Client.UIBaseWpf;
 using ALROREX.Infrastructure.ClientServerLib;
-using ALROREX.Infrastructure.ClientServerLib.ACL2.Services;
 
-using ALROREX.Infrastructure.Native.Client.Services;
 
 namespace ALROREX.Infrastructure.Client.Services
 {

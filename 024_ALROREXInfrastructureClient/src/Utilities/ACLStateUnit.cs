@@ -270,7 +270,7 @@ namespace ALROREX.Infrastructure.Client.Utilities
         /// <param name="stateSaveCancels">LogicUnit_SaveCancel</param>
         /// <param name="objNameSaveCancels">objNameSaveCancels Name</param>
         /// <returns>bool</returns>
-        internal static bool CloseView(Func<bool> fCloseView, Func<bool> fDontCloseView, LogicUnit_NewEditDeleteSave[] stateNewEditDeleteSave, string[] objNameNewEditDeleteSaves, LogicUnit_SaveCancel[] stateSaveCancels, string[] objNameSaveCancels)
+        internal static bool CloseView(Func<bool> fCloseView, Func<bool> fDontCloseView, LogicUnit_NewEditDeleteSave[] stateNewEditDeleteSave, string[] objNameNewEditDeleteSaves, LogicUnit_SaveCancel[] stateSaveCancels, params string[] objNameSaveCancels)
         {
             // The main units are asked about first. Only the first unit with unsaved edits is
             // prompted, and its answer decides the close for the whole view.

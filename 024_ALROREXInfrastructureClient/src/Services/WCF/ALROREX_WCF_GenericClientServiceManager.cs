@@ -1,4 +1,3 @@
-using ALROREX.Infrastructure.Client.InfraLib;
 using System;
 using System.ServiceModel;
 

@@ -162,16 +162,16 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
             int nodeId = (int)value;
             var allowRoles = new System.Text.StringBuilder();
             var denyRoles = new System.Text.StringBuilder();
-            var allowDenies = ACLRoleIdToName.GetAllowDenyEntities(nodeId, nVerbId);
+            var allowDenies = ACLRoleIdToName_2.GetAllowDenyEntities(nodeId, nVerbId);
             foreach(var d in allowDenies)
             {
                 // Each entry gets a ", +" or ", -" prefix. Allowed and denied roles go into
                 // separate builders, so every allow is listed before any deny, whatever the source
                 // order.
                 if(!d.Denied)
-                    allowRoles.AppendFormat(", +{0}", ACLRoleIdToName.RoleIdToName(nDomainId, d.RoleId));
+                    allowRoles.AppendFormat(", +{0}", ACLRoleIdToName_2.RoleIdToName(nDomainId, d.RoleId));
                 else
-                    denyRoles.AppendFormat(", -{0}", ACLRoleIdToName.RoleIdToName(nDomainId, d.RoleId));
+                    denyRoles.AppendFormat(", -{0}", ACLRoleIdToName_2.RoleIdToName(nDomainId, d.RoleId));
             }
             var allow = allowRoles.ToString();
             // This drops the leading ", " of the first entry. For example, ", +Admin, +Leader"
@@ -291,7 +291,7 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
             nVerbId = verbId;
             // The grants for this node and verb are copied into a private list. Later edits
             // through SetNewGranting change only this copy, which AllowDenies then exposes.
-            ListAllowDenies = ACLRoleIdToName.GetAllowDenyEntities(nNodeId, nVerbId).ToList();
+            ListAllowDenies = ACLRoleIdToName_2.GetAllowDenyEntities(nNodeId, nVerbId).ToList();
         }
         internal void Clear()
         {

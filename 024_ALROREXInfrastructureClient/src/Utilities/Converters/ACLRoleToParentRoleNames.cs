@@ -2,11 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Data;
-using ALROREX.Infrastructure.Client.ControlsBase.DomainRoleTreeView;
-using ALROREX.Infrastructure.Client.InfraLib;
-using ALROREX.Infrastructure.Client.Service;
 using ALROREX.Infrastructure.ClientServerLib;
-using ALROREX.Infrastructure.Client.Utilities.Adapters;
 using ALROREX.Infrastructure.ClientServerLib.ACL2;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities;
 
@@ -35,10 +31,10 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
 
          StringBuilder sb = new StringBuilder();
          // The first name goes in without a separator, so three ids give "a, b, c".
-         sb.Append(ACLRoleIdToName.RoleIdToName(role.DomainId, roleIds[0]));
+         sb.Append(ACLRoleIdToName_2.RoleIdToName(role.DomainId, roleIds[0]));
          for (int i = 1; i < roleIds.Length; i++)
          {
-            sb.AppendFormat(", {0}", ACLRoleIdToName.RoleIdToName(role.DomainId, roleIds[i]));
+            sb.AppendFormat(", {0}", ACLRoleIdToName_2.RoleIdToName(role.DomainId, roleIds[i]));
          }
          return sb.ToString();
       }

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Data;
-using ALROREX.Infrastructure.Client.ControlsBase.DomainRoleTreeView;
-using ALROREX.Infrastructure.Client.InfraLib;
-using ALROREX.Infrastructure.Client.Service;
 using ALROREX.Infrastructure.ClientServerLib;
-using ALROREX.Infrastructure.Client.Utilities.Adapters;
 using ALROREX.Infrastructure.ClientServerLib.ACL2;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities;
 

@@ -7,7 +7,6 @@ using System.Windows.Data;
 using System.Windows.Controls;
 
 using ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities;
-using ALROREX.Infrastructure.ClientServerLib.ACL2.Services;
 
 namespace ALROREX.Infrastructure.Client.Utilities.Converters
 {
@@ -60,7 +59,7 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
 
         }
 
-        public static bool? GetAllowDenyOfFieldAction(AllowDenyFieldEntity allow, string action)
+        public static bool? GetAllowDenyOfFieldAction(this AllowDenyFieldEntity allow, string action)
         {
             switch (action)
             {
@@ -76,7 +75,7 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
             }
 
         }
-        public static void SetAllowDenyOfFieldAction(AllowDenyFieldEntity allow,
+        public static void SetAllowDenyOfFieldAction(this AllowDenyFieldEntity allow,
                     string action, bool? bAllow)
         {
             switch (action)
@@ -130,7 +129,7 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
 
         }
 
-        public static AllowDenyFieldEntity[] GetNewUpdate(IEnumerable<AllowDenyFieldEntity> allowDenies_Changed,
+        public static AllowDenyFieldEntity[] GetNewUpdate(this IEnumerable<AllowDenyFieldEntity> allowDenies_Changed,
                                                           IEnumerable<AllowDenyFieldEntity> allowDenies_Original)
         {
 
@@ -146,7 +145,7 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
             return NewUpdate.ToArray();
         }
 
-        public static AllowDenyFieldEntity[] GetDelete(IEnumerable<AllowDenyFieldEntity> allowDenies_Changed,
+        public static AllowDenyFieldEntity[] GetDelete(this IEnumerable<AllowDenyFieldEntity> allowDenies_Changed,
                                                  IEnumerable<AllowDenyFieldEntity> allowDenies_Original)
         {
 

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using ALROREX.Infrastructure.ClientServerLib.DACL.ServiceEntities;
 using AllowDenyTableEntity = ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities.AllowDenyTableEntity;
 using AllowDenyFieldEntity = ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities.AllowDenyFieldEntity;
+using TableEntity = ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities.TableEntity;
 
 namespace ALROREX.Infrastructure.Client.Utilities.Converters
 {
@@ -211,8 +212,8 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
                 }
                 // A null flag means the role neither allows nor denies and is listed in neither
                 // part; continue keeps a granted role out of the deny list.
-                if (granted == true) { sbAllow.AppendFormat(", +{0}", ACLRoleIdToName.RoleIdToName(allowDeny.RoleId)); continue; }
-                if (granted == false) { sbDeny.AppendFormat(", -{0}", ACLRoleIdToName.RoleIdToName(allowDeny.RoleId)); }
+                if (granted == true) { sbAllow.AppendFormat(", +{0}", ACLRoleIdToName_2.RoleIdToName(allowDeny.RoleId)); continue; }
+                if (granted == false) { sbDeny.AppendFormat(", -{0}", ACLRoleIdToName_2.RoleIdToName(allowDeny.RoleId)); }
             }
             // Strips the leading ", " left by the first AppendFormat; e.g. ", +A, +B" becomes "+A,
             // +B". An empty builder gives an empty string.
@@ -263,8 +264,8 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
                     case "SetNew": granted = allowDeny.CanSetNew; break;
                     default: break;
                 }
-                if (granted == true) { sbAllow.AppendFormat(", +{0}", ACLRoleIdToName.RoleIdToName(allowDeny.RoleId)); continue; }
-                if (granted == false) { sbDeny.AppendFormat(", -{0}", ACLRoleIdToName.RoleIdToName(allowDeny.RoleId)); }
+                if (granted == true) { sbAllow.AppendFormat(", +{0}", ACLRoleIdToName_2.RoleIdToName(allowDeny.RoleId)); continue; }
+                if (granted == false) { sbDeny.AppendFormat(", -{0}", ACLRoleIdToName_2.RoleIdToName(allowDeny.RoleId)); }
             }
             // Same rules as the table converter: strip the leading ", ", turn a literal
             // backslash-n into a newline, and join with the separator only when both parts have
