@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
 using Xceed.Wpf.DataGrid.Settings;
 using ViewBase = Xceed.Wpf.DataGrid.Views.ViewBase;
@@ -46,17 +47,13 @@ namespace Xceed.Wpf.DataGrid
     }
 
     /// <summary>
-    /// Grid control: an ItemsControl that keeps its columns, current item and selection.
+    /// Grid control: a Selector (the project hands it where a Selector is asked) that keeps its columns, current item and selection.
     /// No cell rendering of its own.
     /// </summary>
-    public class DataGridControl : ItemsControl
+    public class DataGridControl : Selector
     {
         public static readonly DependencyProperty ReadOnlyProperty =
             DependencyProperty.Register("ReadOnly", typeof(bool), typeof(DataGridControl), new UIPropertyMetadata(false));
-
-        public static readonly DependencyProperty SelectedItemProperty =
-            DependencyProperty.Register("SelectedItem", typeof(object), typeof(DataGridControl),
-                new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnSelectedItemChanged));
 
         public static readonly DependencyProperty ViewProperty =
             DependencyProperty.Register("View", typeof(ViewBase), typeof(DataGridControl), new UIPropertyMetadata(null));
@@ -142,12 +139,6 @@ namespace Xceed.Wpf.DataGrid
             set { SetValue(ReadOnlyProperty, value); }
         }
 
-        public object SelectedItem
-        {
-            get { return GetValue(SelectedItemProperty); }
-            set { SetValue(SelectedItemProperty, value); }
-        }
-
         public ViewBase View
         {
             get { return (ViewBase)GetValue(ViewProperty); }
@@ -190,15 +181,15 @@ namespace Xceed.Wpf.DataGrid
             set { SetValue(UpdateSourceTriggerProperty, value); }
         }
 
-        public event DataGridSelectionChangedEventHandler SelectionChanged;
+        public new event DataGridSelectionChangedEventHandler SelectionChanged;
 
-        private static void OnSelectedItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
         {
-            var grid = (DataGridControl)d;
-            grid._selectedItems.Clear();
-            if (e.NewValue != null)
-                grid._selectedItems.Add(e.NewValue);
-            grid.OnSelectionChanged(new DataGridSelectionChangedEventArgs());
+            base.OnSelectionChanged(e);
+            _selectedItems.Clear();
+            if (SelectedItem != null)
+                _selectedItems.Add(SelectedItem);
+            OnSelectionChanged(new DataGridSelectionChangedEventArgs());
         }
 
         protected virtual void OnSelectionChanged(DataGridSelectionChangedEventArgs e)
