@@ -9,7 +9,7 @@ namespace ALROREX.Infrastructure.Client.WorkItems
     /// Keeps a CAB command of a WorkItem enabled or disabled by a cell: the command is enabled while
     /// Cells.Enabled is active. Constraints and handlers added to Cells.Enabled decide whether it
     /// may be active; ReEvaluate asks them again. IsEnabled false keeps the command off whatever
-    /// the cell's conditions say, and leaves its status to the caller.
+    /// the cell's conditions say.
     /// </summary>
     public class BipolarManagedCabCommand : NamedObject
     {
@@ -64,8 +64,10 @@ namespace ALROREX.Infrastructure.Client.WorkItems
 
         private void UpdateCommandStatus()
         {
-            if (_IsEnabled)
-                command.Status = Cells.Enabled.IsActive ? CommandStatus.Enabled : CommandStatus.Disabled;
+            // A command switched off and made unavailable by its owner stays unavailable.
+            if (!_IsEnabled && command.Status == CommandStatus.Unavailable)
+                return;
+            command.Status = Cells.Enabled.IsActive ? CommandStatus.Enabled : CommandStatus.Disabled;
         }
     }
 
