@@ -7,6 +7,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using SuperMartManager.PhieuNX;
+using Data_Header = SuperMartManager.PhieuDat.Data_Header;
+using Data_Footer = SuperMartManager.PhieuDat.Data_Footer;
 using DBMLHelper;
 using System.Linq.Expressions;
 using SuperMartShared.SharedData;
@@ -304,7 +306,7 @@ namespace SuperMartManager
                             BillMoney = ioStock.TotalMoney,
                             Discount = ioStock.DiscountMoney == null ? 0 : ioStock.DiscountMoney.Value,
                             Tax = ioStock.TaxMoney == null ? 0 : ioStock.TaxMoney.Value,
-                            MoneyByChar = ioStock.TotalMoney.IntTextToText(0),
+                            MoneyByChar = VietnameseHelper.Converter.IntTextToText(ioStock.TotalMoney, 0),
                             DiscoutPercent = "Chiết khấu " + (ioStock.DiscountPercent == null ? "0" : ioStock.DiscountPercent.ToString()) + "%",
                             TaxPercent = "Thuế GTGT " + (ioStock.TaxType == null ? "" : ioStock.TaxType.ToString()) + "%",
                             TitleCus = loaiNX == "N" ? "Người giao hàng" : "Người nhận hàng"
@@ -326,7 +328,7 @@ namespace SuperMartManager
                             Action_After_LoadReport_Finished();
                         }
                         return true;
-                    }, printToPrinter:true);
+                    }, true);
                 });
             });
         }

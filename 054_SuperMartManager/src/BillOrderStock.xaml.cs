@@ -1,5 +1,4 @@
 using WelviNix;
-using SuperMartManager.PhieuNhap;
 using SuperMartShared.Converters;
 using SuperMartShared.SharedData;
 using System;
@@ -8,10 +7,8 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ThreadHelper;
-using WelviNix.Helpers;
 using System.Data.Linq.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
-using ReportShared.Libraries;
 using ReportShared.UserControls;
 using Viewer;
 using System.Linq.Expressions;
@@ -169,7 +166,7 @@ namespace SuperMartManager
                         PhieuDat.Data_Footer dataFooter = new PhieuDat.Data_Footer
                         {
                             BillMoney = orderStock.TotalMoney,
-                            MoneyByChar = VietnameseHelper.Converter.IntTextToText(orderStock.TotalMoney),
+                            MoneyByChar = VietnameseHelper.Converter.IntTextToText(orderStock.TotalMoney, 0),
                             TitleCus = loaiNX == "N" ? "Người giao hàng" : "Người nhận hàng"
                         };
 

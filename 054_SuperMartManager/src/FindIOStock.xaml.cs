@@ -108,11 +108,11 @@ namespace SuperMartManager
                                                                 case SuperMartConfig.Enum_SearchString.StartWith:
                                                                     enumFilterType = Enum_ComboBoxFilterType.StartWith;
                                                                     break;
-                                                                case SuperMartConfig.Enum_SearchString.Contains:
+                                                                case SuperMartConfig.Enum_SearchString.Contain:
                                                                     enumFilterType = Enum_ComboBoxFilterType.Contains;
                                                                     break;
-                                                                case SuperMartConfig.Enum_SearchString.TextSearch:
-                                                                    enumFilterType = Enum_ComboBoxFilterType.TextSearch;
+                                                                case SuperMartConfig.Enum_SearchString.EndWith:
+                                                                    enumFilterType = Enum_ComboBoxFilterType.EndWith;
                                                                     break;
                                                             }
 

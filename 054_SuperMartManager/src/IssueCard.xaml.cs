@@ -10,7 +10,7 @@ using Xceed.Wpf.DataGrid;
 using CloneHelper;
 using Viewer;
 using System.Windows.Input;
-using SuperMartManager.DataIssuaCard;
+using SuperMartLabel.Datas;
 using BarCodeHelper;
 using Utilities.Validation;
 using PagingFilter.Filter;
@@ -48,7 +48,7 @@ namespace SuperMartManager
                 if (_listCustomerCard == null)
                 {
                     _listCustomerCard = new ObservableCollection<CustomerCard>();
-                    ViewPagingFilterHelper.SetupXceedFilter<CustomerCard>(ListView_CustomerCard, () => _listCustomerCard);
+                    ViewPagingFilterHelper.SetupXceedFilter(ListView_CustomerCard, () => _listCustomerCard);
                 }
                 return _listCustomerCard;
             }
@@ -57,7 +57,7 @@ namespace SuperMartManager
                 _listCustomerCard = value;
                 // The Xceed filter is set up again each time because it captures the collection
                 // through the getter lambda, and the grid has to be rebound to the new list.
-                ViewPagingFilterHelper.SetupXceedFilter<CustomerCard>(ListView_CustomerCard, () => _listCustomerCard);
+                ViewPagingFilterHelper.SetupXceedFilter(ListView_CustomerCard, () => _listCustomerCard);
             }
         }
 

@@ -7,7 +7,7 @@ namespace SuperMartManager
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
-    using CommandBinding;
+    using Utilities.CommandBinding;
     using Controls.DateTimeControls;
     using DBMLHelper;
     using DBMLHelper.Linq2SQL;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using WelviNix;
 using FileFolder;
-using FileTypeAndIcon;
 
 using ExcelClipboard;
 namespace SuperMartManager

@@ -26,7 +26,6 @@ using SuperMartShared.Constants;
 using Controls.ControlsHelper;
 using SuperMartShared.Utilities;
 using WelviNix.Data;
-using Controls.ThreadHelper;
 using XMLDataSerializer;
 using FileFolder;
 using System.Collections.ObjectModel;
@@ -641,7 +640,7 @@ namespace SuperMartManager
                 _current_OrderStock.TypeId = _LoaiNX.IOTypeId;
                 _current_OrderStock.Type = _LoaiNX.Type;
                 _current_OrderStock.StockId = _current_StockInfo.StockId;
-                if (!_current_OrderStock.InsertGenericEntity<OrderStock>())
+                if (!DataContextHelper.InsertGenericEntity<OrderStock>(_current_OrderStock))
                 {
                     MessageBoxHelper.ShowMessageBox_InsertFail(this, string.Format("Phiếu yêu cầu {0} kho", sCurrent_LoaiNX));
                     return;
@@ -687,7 +686,7 @@ namespace SuperMartManager
             #endregion
 
             //Insert OrderDetail
-            if (!_current_OrderDetail.InsertGenericEntity<OrderDetail>())
+            if (!DataContextHelper.InsertGenericEntity<OrderDetail>(_current_OrderDetail))
             {
                 MessageBoxHelper.ShowMessageBox_InsertFail(this, string.Format("Chi tiết Phiếu yêu cầu {0} kho", sCurrent_LoaiNX));
                 return;
@@ -742,7 +741,7 @@ namespace SuperMartManager
             // An empty note leaves the stored note untouched, so a note cannot be cleared from
             // this form.
             if (this.TextBox_Note.Text != string.Empty) u.Note = TextBox_Note.Text;
-            if (!u.UpdateGenericEntity<OrderStock>())
+            if (!DataContextHelper.UpdateGenericEntity<OrderStock>(u))
                 MessageBoxHelper.ShowMessageBox_UpdateFail(this, string.Format("Phiếu yêu cầu {0} kho", sCurrent_LoaiNX));
             else MessageBoxHelper.ShowMessageBox("Cập nhật thành công");
         }        
@@ -1014,10 +1013,10 @@ namespace SuperMartManager
             {
                 switch (VMConfig.OrderBillConfigInstane.WayToGetPrice4OrderBill4Output)
                 {
-                    case eOrderBillConfig_WayToGetPrice4OrderBill4Output.ByPriceBuy:
+                    case eOrderBillConfig_WayToGetPrice4OrderBill4Output.SellPriceAfterVATOfMaterial:
                         Current_OrderDetail.Price = Current_MaterialInfo.SellPrice;
                         break;
-                    case eOrderBillConfig_WayToGetPrice4OrderBill4Output.ByPriceSell:
+                    case eOrderBillConfig_WayToGetPrice4OrderBill4Output.WholePriceAfterVATOfMaterial:
                         Current_OrderDetail.Price = Current_MaterialInfo.WholePrice;
                         break;
                     default:

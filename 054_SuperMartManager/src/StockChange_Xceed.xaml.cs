@@ -16,7 +16,6 @@ using DBMLHelper.Linq2SQL;
 using WelviNix;
 using WelviNix.Data;
 using SuperMartShared.DatatCache;
-using SuperMartShared.Functions;
 using SuperMartShared.SharedData;
 using SuperMartShared.Converters;
 using SuperMartShared.Utilities;
@@ -152,7 +151,7 @@ namespace SuperMartManager
                                 this.ConfirmChangeStock();
                                 this.NewBill();
                             },
-                            delegate(CanExecuteRoutedEventArgs e)
+                            delegate(object s, CanExecuteRoutedEventArgs e)
                             {
                                 // Confirm is only available for a slip with at least one line.
                                 CommandBindingHelper.OnCanExecute_SyncButtonVisibility(
@@ -167,7 +166,7 @@ namespace SuperMartManager
                                 this.DeleteBill();
                                 this.NewBill();
                             },
-                            delegate(CanExecuteRoutedEventArgs e)
+                            delegate(object s, CanExecuteRoutedEventArgs e)
                             {
                                 // Delete is only available for a slip already stored (id above 0).
                                 CommandBindingHelper.OnCanExecute_SyncButtonVisibility(

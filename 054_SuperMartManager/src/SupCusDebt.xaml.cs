@@ -12,7 +12,6 @@ using SuperMartShared;
 using System.Windows.Controls.Primitives;
 using System.Windows;
 using Controls.ControlsHelper;
-using Controls.WindowCommandHelper;
 using Controls.DatePickerHelper;
 using System.Collections.ObjectModel;
 using Utilities.CommandBinding;
@@ -27,7 +26,7 @@ using Utilities.Validation;
 
 namespace SuperMartManager
 {
-    public partial class SupCusDebt : VMUserControls.VMUserControl
+    public partial class SupCusDebt : VMUserControls.VMUserControl, IView
     {
         public SupCusDebt(int TypeId)
             : base()
@@ -257,7 +256,7 @@ namespace SuperMartManager
             // partner's id, if one is configured.
             if (supDebt.SupplierId == 0 && SuperMartShared.Constants.ConfigSupplierSystem.SupplierSystem != null)
                 supDebt.SupplierId = SuperMartShared.Constants.ConfigSupplierSystem.SupplierSystem.SupplierId;
-            supDebt.InsertGenericEntity();
+            DataContextHelper.InsertGenericEntity(supDebt);
             // A clone goes into the list, so the list row and the form object stay separate
             // instances.
             var newSupDebt = CloneHelper.CloneHelper<SupplierDebt>.Clone(supDebt);
@@ -330,7 +329,7 @@ namespace SuperMartManager
             if (supdebt == null) return;
             // The update is keyed by SupplierDebtId. The saved values are then copied into the
             // selected list row, so the grid shows them without reloading.
-            Current_SupplierDebt.UpdateGenericEntity<SupplierDebt>(true, s => s.SupplierDebtId == supdebt.SupplierDebtId);
+            DataContextHelper.UpdateGenericEntity<SupplierDebt>(Current_SupplierDebt, true, s => s.SupplierDebtId == supdebt.SupplierDebtId);
             supdebt.CopyDBMLEntityFields<SupplierDebt>(Current_SupCusDebtOnList);
             // NewBill replaces the form object before the selection is cleared. Clearing the
             // selection does not copy anything back, because the SelectionChanged handler returns

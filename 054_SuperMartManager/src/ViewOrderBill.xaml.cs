@@ -9,7 +9,7 @@ namespace SuperMartManager
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
-    using CommandBinding;
+    using Utilities.CommandBinding;
     using DBMLHelper;
     using DBMLHelper.Linq2SQL;
     using WelviNix;

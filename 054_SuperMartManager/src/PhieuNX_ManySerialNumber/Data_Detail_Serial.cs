@@ -3,7 +3,7 @@ namespace SuperMartManager.PhieuNX_ManySerialNumber
     using System.Linq.Expressions;
     using System.Windows;
     using System.Windows.Controls;
-    using CommandBinding;
+    using Utilities.CommandBinding;
     using WelviNix;
     using WelviNix.Data;
     using VMUserControls;
