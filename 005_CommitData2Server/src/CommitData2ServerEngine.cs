@@ -7,12 +7,14 @@ using System.Threading;
 using System.Data.SqlClient;
 using ServerConfigInfo;
 using CommitData2Server.Data;
+using WelviNix;
 using DBMLHelper;
 using Shared;
 using ThreadHelper;
 using FileFolder;
 using System.Linq.Expressions;
 using CommitData2Server.CommitDatas;
+using ObjectTypes = SuperMarkNetworkShared.Enum_EntityType;
 
 namespace CommitData2Server
 {
@@ -212,7 +214,7 @@ namespace CommitData2Server
                                 // A delete or ignored update is marked sent without being sent if
                                 // an InsertBeforeUpdate log exists for it. That log is matched by
                                 // SyncCode, or by ObjectId and ObjectType when SyncCode is empty.
-                                if (log.ActionType == (int)LogTypes.Delete ||
+                                if (log.ActionType == (int)Enum_SaveType.Delete ||
                                     log.ActionType == (int)LogTypes.UpdateIgnore)
                                 {
                                     if (

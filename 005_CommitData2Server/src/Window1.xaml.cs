@@ -11,6 +11,8 @@ namespace CommitData2Server
         {
             // Builds the window from Window1.xaml, which holds only an empty grid.
             InitializeComponent();
+            // The program's work: the background pass that sends this shop's pending records.
+            CommitData2ServerEngine.StartEngine();
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using CommitData2Server.Data;
+using WelviNix;
 using System.Data;
 using DBMLHelper;
 using CloneHelper;
@@ -67,7 +68,7 @@ namespace CommitData2Server.CommitDatas
 
         public static Build CommitData(POS2ServerDataContext dc, Log4SyncServer log)
         {
-            if (log.ActionType == SuperMartBusiness.EntityChangeActionTypes.Delete)
+            if (log.ActionType == (int)Enum_SaveType.Delete)
                 return CommitDataDelete(dc, log);
             return CommitData(dc, log.SyncCode);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using CommitData2Server.Data;
+using WelviNix;
 
 namespace CommitData2Server.CommitDatas
 {

@@ -3,6 +3,7 @@ namespace CommitData2Server.Data {
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;
+	using WelviNix;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="SyvaFenStock")]
 	public partial class POS2ServerDataContext : System.Data.Linq.DataContext
