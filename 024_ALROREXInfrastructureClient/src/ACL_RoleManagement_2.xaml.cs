@@ -1367,7 +1367,7 @@ namespace ALROREX.Infrastructure.Client
                 Converter = this.ACLCheckBoxIsEnable_FieldGranting
             });
 
-            ACLCheckBoxIsEnable_RoleOfRole.Condition4true = () =>
+            ACLCheckBoxIsEnable_FieldGranting.Condition4true = () =>
             {
                 bool b = this._presenter.roleEditing != null && !this._presenter.roleEditing.IsAutoGrantPermission && this.ListView_Roles.SelectedItem != null &&
                         ACLStateUnit.CanEnterStateAndNotInSate(
