@@ -1,5 +1,6 @@
 using System;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using SuperMarkNetworkShared;
 using System.Threading;
 using System.Linq;
@@ -7,6 +8,8 @@ using System.Collections.Generic;
 using ThreadHelper;
 using Shared;
 using SuperMartConfig;
+using DBMLHelper;
+using ObjectType = SuperMarkNetworkShared.Enum_EntityType;
 
 namespace GetDataFromServer
 {
@@ -17,7 +20,7 @@ namespace GetDataFromServer
     /// </summary>
     public class GetDataFromServerEngine
     {
-        private const int MaterialShelfObjectType = 104;
+        private const int MaterialShelfObjectType = (int)ObjectType.MaterialShelf;
         private static bool bProcessEngine = true;
         private static AutoResetEvent are = new AutoResetEvent(false);
         private static Thread thread;
@@ -94,9 +97,9 @@ namespace GetDataFromServer
                     }
 
                     // Other kinds are fetched first, at most 44 per pass; material-shelf entries
-                    // (type 104) are fetched only when none are pending, at most 100 per pass.
-                    // This ordering holds back the shelf links until all other pending kinds are
-                    // drained.
+                    // (ObjectType.MaterialShelf) are fetched only when none are pending, at most
+                    // 100 per pass. This ordering holds back the shelf links until all other
+                    // pending kinds are drained.
                     Log4SyncClient[] logs = db.Log4SyncClients.Where(l=>
                         l.Status == false 
                         && l.ClientCode == Config.Instance.ClientCode 
@@ -144,7 +147,7 @@ namespace GetDataFromServer
                                     // non-empty, otherwise by ObjectId plus ObjectType. The
                                     // skipped entry is marked done, and the reason is appended so
                                     // earlier reasons are kept.
-                                    if (db.Log4SyncClients.Any(l => l.ActionType==(int)ActionType.Insert &&
+                                    if (db.Log4SyncClients.Any(l => l.ActionType==(int)Enum_SaveType.Insert &&
                                         ((l.SyncCode != string.Empty && l.SyncCode == log.SyncCode) ||
                                         (l.SyncCode == string.Empty && l.ObjectId == log.ObjectId && l.ObjectType == log.ObjectType))))
                                     {
@@ -160,7 +163,7 @@ namespace GetDataFromServer
                                 {
                                     switch ((ObjectType)log.ObjectType)
                                     {
-                                        case ObjectType.ProductCounter:
+                                        case ObjectType.Counter:
                                             get = GetDataFromServer.GetDatas.CounterGet.GetData(db, log) != null;
                                             break;
                                         case ObjectType.CardType:
@@ -169,7 +172,7 @@ namespace GetDataFromServer
                                         case ObjectType.CustomerCard:
                                             get = GetDataFromServer.GetDatas.CustomerCardGet.GetData(db,log) != null;
                                             break;
-                                            case ObjectType.CustomerType:
+                                            case ObjectType.CusFriendly:
                                             get = GetDataFromServer.GetDatas.CusFriendlyGet.GetData(db,log) != null;
                                             break;
                                         case ObjectType.MaterialCodeEquivalent:
@@ -180,13 +183,13 @@ namespace GetDataFromServer
                                             break;
 
 
-                                        case ObjectType.ProductTrade:
+                                        case ObjectType.TradeGood:
                                             get = GetDataFromServer.GetDatas.TradeGoodsGet.GetData(db, log) != null;
                                             break;
-                                        case ObjectType.ProductType:
+                                        case ObjectType.TypeGood:
                                             get = GetDataFromServer.GetDatas.TypeGoodsGet.GetData(db, log) != null;
                                             break;
-                                        case ObjectType.Grp_Material:
+                                        case ObjectType.GrpMaterial:
                                             get = GetDataFromServer.GetDatas.GrpMaterialGet.GetData(db, log) != null;
                                             break;
                                         case ObjectType.Unit:
@@ -204,7 +207,7 @@ namespace GetDataFromServer
                                         case ObjectType.Stock:
                                             get = GetDataFromServer.GetDatas.StockGet.GetData(db, log) != null;
                                             break;
-                                        case ObjectType.LoginUser:
+                                        case ObjectType.LoginUserList:
                                             get = GetDataFromServer.GetDatas.LoginUserListGet.GetData(db, log) != null;
                                             break;
                                         case ObjectType.Supplier:

@@ -1,6 +1,7 @@
 using DBMLHelper;
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using System.Linq;
 using System.Xml.Serialization;
 using CloneHelper;
@@ -37,7 +38,7 @@ namespace GetDataFromServer.GetDatas
 	          var oldEntity = DataContextHelper.GetGenericEntity<Branch>(i => i.BranchId == log.ObjectId);
             switch (log.ActionType)
             {
-                case Log4Sync.ActionType.DELETE:
+                case (int)Enum_SaveType.Delete:
                     if (oldEntity != null)
                     {
                         if (DataContextHelper.DeleteGenericEntity<Branch>(i => i.BranchId == oldEntity.BranchId))
@@ -49,8 +50,8 @@ namespace GetDataFromServer.GetDatas
                     {
                         BranchId = log.ObjectId
                     };
-                case Log4Sync.ActionType.INSERT:
-                case Log4Sync.ActionType.UPDATE:
+                case (int)Enum_SaveType.Insert:
+                case (int)Enum_SaveType.Update:
                     // Insert and update both stop with null when the server no longer has the row.
                     if (CheckEntityNotFound(newEntity, log)) return null;
                     if (!PrepairData(dc, newEntity)) return null;

@@ -1,6 +1,7 @@
 using DBMLHelper;
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using System.Linq;
 using System.Xml.Serialization;
 using CloneHelper;
@@ -35,7 +36,7 @@ namespace GetDataFromServer.GetDatas
 	          var oldEntity = DataContextHelper.GetGenericEntity<Company>(i => i.CompanyId == log.ObjectId);
             switch (log.ActionType)
             {
-                case Log4Sync.ActionType.DELETE:
+                case (int)Enum_SaveType.Delete:
                     if (oldEntity != null)
                     {
                         if (DataContextHelper.DeleteGenericEntity<Company>(i => i.CompanyId == oldEntity.CompanyId))
@@ -46,8 +47,8 @@ namespace GetDataFromServer.GetDatas
                     {
                         CompanyId = log.ObjectId
                     };
-                case Log4Sync.ActionType.INSERT:
-                case Log4Sync.ActionType.UPDATE:
+                case (int)Enum_SaveType.Insert:
+                case (int)Enum_SaveType.Update:
                     // Insert and update stop with null if the server no longer holds the company.
                     if (CheckEntityNotFound(newEntity, log)) return null;
                     if (!PrepairData(dc, newEntity)) return null;

@@ -55,13 +55,13 @@ namespace GetDataFromServer.GetDatas
 			// removed. Unknown action types return null.
 			switch (log.ActionType)
 			{			
-				case ActionType.Delete:
+				case (int)Enum_SaveType.Delete:
 					if (oldEntity != null)
 						if (DataContextHelper.DeleteGenericEntity<Counter>(i => i.CounterId == oldEntity.CounterId ))
 							return oldEntity;
 					return new Counter(){ CounterId = log.ObjectId };
-				case ActionType.Add:
-				case ActionType.Modify:
+				case (int)Enum_SaveType.Insert:
+				case (int)Enum_SaveType.Update:
 					if (CheckEntityNotFound<Counter>(newEntity, log))
 						return null;					
 					if (!PrepairData(dc, newEntity))

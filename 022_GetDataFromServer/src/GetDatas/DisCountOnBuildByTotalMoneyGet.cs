@@ -59,13 +59,13 @@ namespace GetDataFromServer.GetDatas
 			// missing.
 			switch (log.ActionType)
 			{			
-				case ActionType.Delete:
+				case (int)Enum_SaveType.Delete:
 					if (oldEntity != null)
 						if (DataContextHelper.DeleteGenericEntity<DisCountOnBuildByTotalMoney>(i => i.DisCountOnBuildByTotalMoneyId == oldEntity.DisCountOnBuildByTotalMoneyId ))
 							return oldEntity;
 					return new DisCountOnBuildByTotalMoney(){ DisCountOnBuildByTotalMoneyId = log.ObjectId };
-				case ActionType.Add:
-				case ActionType.Modify:
+				case (int)Enum_SaveType.Insert:
+				case (int)Enum_SaveType.Update:
 					if (CheckEntityNotFound<DisCountOnBuildByTotalMoney>(newEntity, log))
 						return null;					
 					if (!PrepairData(dc, newEntity, log))

@@ -1,6 +1,7 @@
 using DBMLHelper;
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using System.Linq;
 using System.Xml.Serialization;
 using CloneHelper;
@@ -35,7 +36,7 @@ namespace GetDataFromServer.GetDatas
             var oldEntity = DataContextHelper.GetGenericEntity<DisCountOnBuild>(i => i.DisCountOnBuildId == log.ObjectId);
 	          switch (log.ActionType)
             {
-                case Log4Sync.ActionType.DELETE:
+                case (int)Enum_SaveType.Delete:
                     if (oldEntity != null)
                     {
                         if (DataContextHelper.DeleteGenericEntity<DisCountOnBuild>(i => i.DisCountOnBuildId == oldEntity.DisCountOnBuildId))
@@ -47,8 +48,8 @@ namespace GetDataFromServer.GetDatas
                     {
                         DisCountOnBuildId = log.ObjectId
                     };
-                case Log4Sync.ActionType.INSERT:
-                case Log4Sync.ActionType.UPDATE:
+                case (int)Enum_SaveType.Insert:
+                case (int)Enum_SaveType.Update:
                     // Insert and update give null when the server row is gone.
                     if (CheckEntityNotFound(newEntity, log)) return null;
                     if (!PrepairData(dc, newEntity)) return null;

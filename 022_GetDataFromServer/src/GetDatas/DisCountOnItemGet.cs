@@ -2,6 +2,7 @@ using CloneHelper;
 using DBMLHelper;
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using System.Linq;
 using System.Windows;
 

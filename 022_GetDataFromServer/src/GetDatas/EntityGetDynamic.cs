@@ -1,6 +1,7 @@
 using DBMLHelper;
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using System;
 using System.Linq.Expressions;
 
@@ -27,7 +28,7 @@ namespace GetDataFromServer.GetDatas
         }
 
         /// <summary>
-        /// Returns true for a missing entity and appends SyncCodeNotFound to ReasonFail, so
+        /// Returns true for a missing entity and appends EntityNotFound to ReasonFail, so
         /// repeated failures concatenate with no separator.
         /// </summary>
         public static bool CheckEntityNotFound<TEntity>(TEntity entity, Log4SyncClient log)
@@ -36,9 +37,9 @@ namespace GetDataFromServer.GetDatas
             if (entity == null)
             {
                 if (string.IsNullOrEmpty(log.ReasonFail))
-                    log.ReasonFail = Enum_Log4SyncClientFail.SyncCodeNotFound.ToString();
+                    log.ReasonFail = Enum_Log4SyncClientFail.EntityNotFound.ToString();
                 else
-                    log.ReasonFail += Enum_Log4SyncClientFail.SyncCodeNotFound.ToString();
+                    log.ReasonFail += Enum_Log4SyncClientFail.EntityNotFound.ToString();
 
 
                 return true;
@@ -50,7 +51,7 @@ namespace GetDataFromServer.GetDatas
         }
 
         /// <summary>
-        /// Same as CheckEntityNotFound but records RefEntityNotFound for a missing referenced row.
+        /// Same as CheckEntityNotFound but records RefObjectNotFound for a missing referenced row.
         /// </summary>
         public static bool CheckRefEntityNotFound<TRefEntity>(TRefEntity refentity, Log4SyncClient log)
         {
@@ -58,9 +59,9 @@ namespace GetDataFromServer.GetDatas
             if (refentity == null)
             {
                 if (string.IsNullOrEmpty(log.ReasonFail))
-                    log.ReasonFail = Enum_Log4SyncClientFail.RefEntityNotFound.ToString();
+                    log.ReasonFail = Enum_Log4SyncClientFail.RefObjectNotFound.ToString();
                 else
-                    log.ReasonFail += Enum_Log4SyncClientFail.RefEntityNotFound.ToString();
+                    log.ReasonFail += Enum_Log4SyncClientFail.RefObjectNotFound.ToString();
 
 
                 return true;

@@ -1,4 +1,5 @@
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using System;
 using System.Data.Linq;
 using System.ComponentModel;

@@ -64,13 +64,13 @@ namespace GetDataFromServer.GetDatas
 			// id. Add and Modify return null on failure, and any other action type returns null.
 			switch (log.ActionType)
 			{			
-				case ActionType.Delete:
+				case (int)Enum_SaveType.Delete:
 					if (oldEntity != null)
 						if (DataContextHelper.DeleteGenericEntity<GrpMaterial>(i => i.GrpMaterialId == oldEntity.GrpMaterialId ))
 							return oldEntity;
 					return new GrpMaterial(){ GrpMaterialId = log.ObjectId };
-				case ActionType.Add:
-				case ActionType.Modify:
+				case (int)Enum_SaveType.Insert:
+				case (int)Enum_SaveType.Update:
 					if (CheckEntityNotFound<GrpMaterial>(newEntity, log))
 						return null;					
 					if (!PrepairData(dc, newEntity, log))

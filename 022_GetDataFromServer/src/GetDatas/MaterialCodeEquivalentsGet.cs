@@ -1,4 +1,5 @@
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using System;
 using System.Linq;
 using System.Data.Linq;
@@ -78,7 +79,7 @@ namespace GetDataFromServer.GetDatas
             {
                 // Delete always returns a non-null entity: the deleted one, or a stub holding only
                 // log.ObjectId when nothing local was found or the delete failed.
-                case (Int32)Enum_ActionType4Log.Delete:
+                case (Int32)Enum_SaveType.Delete:
                     if (oldEntity != null)
                         if (DataContextHelper.DeleteGenericEntity<MaterialCodeEquivalent>(i => i.MaterialCodeEquivalentId == oldEntity.MaterialCodeEquivalentId))
                             return oldEntity;
@@ -87,8 +88,8 @@ namespace GetDataFromServer.GetDatas
                     else
                         return new MaterialCodeEquivalent() { MaterialCodeEquivalentId = log.ObjectId };
 
-                case (Int32)Enum_ActionType4Log.Create:
-                case (Int32)Enum_ActionType4Log.Modify:
+                case (Int32)Enum_SaveType.Insert:
+                case (Int32)Enum_SaveType.Update:
                     // kiểm tra dữ liệu mới có tồn tại không
                     if (CheckEntityNotFound<MaterialCodeEquivalent>(newEntity, log))
                         return null;

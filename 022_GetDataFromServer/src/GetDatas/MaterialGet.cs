@@ -1,4 +1,5 @@
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using System;
 using System.Linq;
 using System.Data.Linq;
@@ -85,7 +86,7 @@ namespace GetDataFromServer.GetDatas
             var newEntity = dc.Materials.FirstOrDefault(i => i.MaterialId == log.ObjectId);
             // When the server row is not found by id on Create or Modify, it is looked up by the
             // new code in log.ObjectUniqueNew.
-            if (newEntity == null && (log.ActionType == (Int32)Enum_ActionType4Log.Create || log.ActionType == (Int32)Enum_ActionType4Log.Modify))
+            if (newEntity == null && (log.ActionType == (Int32)Enum_SaveType.Insert || log.ActionType == (Int32)Enum_SaveType.Update))
             {
                 newEntity = dc.Materials.FirstOrDefault(i => i.MaterialCode == log.ObjectUniqueNew);
             }
@@ -107,7 +108,7 @@ namespace GetDataFromServer.GetDatas
             {
                 // As with the product codes, Delete returns the removed entity or a stub with only
                 // MaterialId.
-                case (Int32)Enum_ActionType4Log.Delete:
+                case (Int32)Enum_SaveType.Delete:
                     if (oldEntity != null)
                         if (DataContextHelper.DeleteGenericEntity<Material>(i => i.MaterialId == oldEntity.MaterialId))
                         {
@@ -118,8 +119,8 @@ namespace GetDataFromServer.GetDatas
                     else
                         return new Material() { MaterialId = log.ObjectId };
 
-                case (Int32)Enum_ActionType4Log.Create:
-                case (Int32)Enum_ActionType4Log.Modify:
+                case (Int32)Enum_SaveType.Insert:
+                case (Int32)Enum_SaveType.Update:
                     // kiểm tra dữ liệu mới có tồn tại không
                     if (CheckEntityNotFound<Material>(newEntity, log))
                         return null;

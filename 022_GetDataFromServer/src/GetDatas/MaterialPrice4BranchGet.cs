@@ -1,5 +1,6 @@
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using DBMLHelper;
 using CloneHelper;
 using System.Linq;
@@ -49,7 +50,7 @@ namespace GetDataFromServer.GetDatas
             var oldEntity = DataContextHelper.GetGenericEntity<MaterialPrice4Branch>(i => i.ID == log.ObjectId);
             switch (log.ActionType)
             {
-                case (int)Enum_Log4SyncClientWork.DeleteEntity:
+                case (int)Enum_SaveType.Delete:
                     if (oldEntity != null)
                         if (DataContextHelper.DeleteGenericEntity<MaterialPrice4Branch>(i => i.ID == oldEntity.ID))
                             return oldEntity;
@@ -57,8 +58,8 @@ namespace GetDataFromServer.GetDatas
                     // The key-only stub is returned whether or not a local row was removed.
                     return new MaterialPrice4Branch { ID = log.ObjectId, };
 
-                case (int)Enum_Log4SyncClientWork.AddEntity:
-                case (int)Enum_Log4SyncClientWork.UpdateEntity:
+                case (int)Enum_SaveType.Insert:
+                case (int)Enum_SaveType.Update:
                     // A missing central row on add or update records SyncCodeNotFound and aborts.
                     if (CheckEntityNotFound(newEntity, log)) { return null; }
                     if (!PrepairData(dc, newEntity)) { return null; }

@@ -1,5 +1,6 @@
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using DBMLHelper;
 using CloneHelper;
 using System.Linq;
@@ -73,7 +74,7 @@ namespace GetDataFromServer.GetDatas
             var oldEntity = DataContextHelper.GetGenericEntity<MaterialShelf>(i => i.MaterialShelfId == log.ObjectId);
             switch (log.ActionType)
             {
-                case (int)Enum_Log4SyncClientWork.DeleteEntity:
+                case (int)Enum_SaveType.Delete:
                     if (oldEntity != null)
                         if (DataContextHelper.DeleteGenericEntity<MaterialShelf>(i => i.MaterialShelfId == oldEntity.MaterialShelfId))
                             return oldEntity;
@@ -81,8 +82,8 @@ namespace GetDataFromServer.GetDatas
                     // A delete with nothing to remove still returns a stub carrying only the key.
                     return new MaterialShelf { MaterialShelfId = log.ObjectId, };
 
-                case (int)Enum_Log4SyncClientWork.AddEntity:
-                case (int)Enum_Log4SyncClientWork.UpdateEntity:
+                case (int)Enum_SaveType.Insert:
+                case (int)Enum_SaveType.Update:
                     if (CheckEntityNotFound(newEntity, log)) { return null; }
                     // References are resolved before saving, so a placement is never stored with a
                     // failed reference.

@@ -1,6 +1,7 @@
 using DBMLHelper;
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using System.Linq;
 using System.Xml.Serialization;
 using CloneHelper;
@@ -57,7 +58,7 @@ namespace GetDataFromServer.GetDatas
             var oldEntity = DataContextHelper.GetGenericEntity<MaterialSupplier>(i => i.MaterialSupId == log.ObjectId);
 	          switch (log.ActionType)
             {
-                case Log4Sync.ActionType.DELETE:
+                case (int)Enum_SaveType.Delete:
                     if (oldEntity != null)
                     {
                         if (DataContextHelper.DeleteGenericEntity<MaterialSupplier>(i => i.MaterialSupId == oldEntity.MaterialSupId))
@@ -69,8 +70,8 @@ namespace GetDataFromServer.GetDatas
                     {
                         MaterialSupId = log.ObjectId
                     };
-                case Log4Sync.ActionType.INSERT:
-                case Log4Sync.ActionType.UPDATE:
+                case (int)Enum_SaveType.Insert:
+                case (int)Enum_SaveType.Update:
                     if (CheckEntityNotFound(newEntity, log)) return null;
                     if (!PrepairData(dc, newEntity,log)) return null;
                     return SaveData(newEntity, oldEntity, i => i.MaterialSupId == log.ObjectId);

@@ -63,13 +63,13 @@ namespace GetDataFromServer.GetDatas
 			// Add and Modify return null when the server row or its promotion is missing.
 			switch (log.ActionType)
 			{			
-				case ActionType.Delete:
+				case (int)Enum_SaveType.Delete:
 					if (oldEntity != null)
 						if (DataContextHelper.DeleteGenericEntity<PromotionDetail>(i => i.PromotionDetailId == oldEntity.PromotionDetailId ))
 							return oldEntity;
 					return new PromotionDetail(){ PromotionDetailId = log.ObjectId };
-				case ActionType.Add:
-				case ActionType.Modify:
+				case (int)Enum_SaveType.Insert:
+				case (int)Enum_SaveType.Update:
 					if (CheckEntityNotFound<PromotionDetail>(newEntity, log))
 						return null;					
 					if (!PrepairData(dc, newEntity, log))

@@ -1,5 +1,6 @@
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using DBMLHelper;
 using CloneHelper;
 using System.Linq;
@@ -47,7 +48,7 @@ namespace GetDataFromServer.GetDatas
             var oldEntity = DataContextHelper.GetGenericEntity<RuleUser>(i => i.RuleId == log.ObjectId);
             switch (log.ActionType)
             {
-                case (int)Enum_Log4SyncClientWork.DeleteEntity:
+                case (int)Enum_SaveType.Delete:
                     if (oldEntity != null)
                         if (DataContextHelper.DeleteGenericEntity<RuleUser>(i => i.RuleId == oldEntity.RuleId))
                             return oldEntity;
@@ -55,8 +56,8 @@ namespace GetDataFromServer.GetDatas
                     // RuleId is narrowed to int here, so an ObjectId above int range would wrap.
                     return new RuleUser { RuleId = (int)log.ObjectId, };
 
-                case (int)Enum_Log4SyncClientWork.AddEntity:
-                case (int)Enum_Log4SyncClientWork.UpdateEntity:
+                case (int)Enum_SaveType.Insert:
+                case (int)Enum_SaveType.Update:
                     if (CheckEntityNotFound(newEntity, log)) { return null; }
                     if (!PrepairData(dc, newEntity)) { return null; }
 

@@ -1,6 +1,7 @@
 using DBMLHelper;
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using System.Linq;
 using System.Xml.Serialization;
 using CloneHelper;
@@ -45,7 +46,7 @@ namespace GetDataFromServer.GetDatas
             var oldEntity = DataContextHelper.GetGenericEntity<Shelf>(i => i.ShelfId == log.ObjectId);
 	          switch (log.ActionType)
             {
-                case Log4Sync.ActionType.DELETE:
+                case (int)Enum_SaveType.Delete:
                     if (oldEntity != null)
                     {
                         if (DataContextHelper.DeleteGenericEntity<Shelf>(i => i.ShelfId == oldEntity.ShelfId))
@@ -56,8 +57,8 @@ namespace GetDataFromServer.GetDatas
                     {
                         ShelfId = log.ObjectId
                     };
-                case Log4Sync.ActionType.INSERT:
-                case Log4Sync.ActionType.UPDATE:
+                case (int)Enum_SaveType.Insert:
+                case (int)Enum_SaveType.Update:
                     // A missing server row is reported before references are checked, so update
                     // and insert never save an empty shelf.
                     if (CheckEntityNotFound(newEntity, log)) return null;

@@ -1,5 +1,6 @@
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using DBMLHelper;
 using CloneHelper;
 using System.Linq;
@@ -67,7 +68,7 @@ namespace GetDataFromServer.GetDatas
             var oldEntity = DataContextHelper.GetGenericEntity<Stock>(i => i.StockId == log.ObjectId);
             switch (log.ActionType)
             {
-                case (int)Enum_Log4SyncClientWork.DeleteEntity:
+                case (int)Enum_SaveType.Delete:
                     if (oldEntity != null)
                         if (DataContextHelper.DeleteGenericEntity<Stock>(i => i.StockId == oldEntity.StockId))
                             return oldEntity;
@@ -76,8 +77,8 @@ namespace GetDataFromServer.GetDatas
                     // only the key.
                     return new Stock { StockId = log.ObjectId, };
 
-                case (int)Enum_Log4SyncClientWork.AddEntity:
-                case (int)Enum_Log4SyncClientWork.UpdateEntity:
+                case (int)Enum_SaveType.Insert:
+                case (int)Enum_SaveType.Update:
                     if (CheckEntityNotFound(newEntity, log)) { return null; }
                     if (!PrepairData(dc, newEntity, log)) { return null; }
 

@@ -1,5 +1,6 @@
 using SuperMarkNetworkShared;
 using SuperMarkNetworkShared.Data;
+using WelviNix;
 using DBMLHelper;
 using CloneHelper;
 using System.Linq;
@@ -48,7 +49,7 @@ namespace GetDataFromServer.GetDatas
             var oldEntity = DataContextHelper.GetGenericEntity<Supplier>(i => i.SupplierId == log.ObjectId);
             switch (log.ActionType)
             {
-                case (int)Enum_Log4SyncClientWork.DeleteEntity:
+                case (int)Enum_SaveType.Delete:
                     if (oldEntity != null)
                         if (DataContextHelper.DeleteGenericEntity<Supplier>(i => i.SupplierId == oldEntity.SupplierId))
                             return oldEntity;
@@ -57,8 +58,8 @@ namespace GetDataFromServer.GetDatas
                     // successful.
                     return new Supplier { SupplierId = log.ObjectId, };
 
-                case (int)Enum_Log4SyncClientWork.AddEntity:
-                case (int)Enum_Log4SyncClientWork.UpdateEntity:
+                case (int)Enum_SaveType.Insert:
+                case (int)Enum_SaveType.Update:
                     if (CheckEntityNotFound(newEntity, log)) { return null; }
                     if (!PrepairData(dc, newEntity)) { return null; }
 

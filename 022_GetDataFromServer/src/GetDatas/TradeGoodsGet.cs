@@ -55,13 +55,13 @@ namespace GetDataFromServer.GetDatas
 			// null.
 			switch (log.ActionType)
 			{			
-				case ActionType.Delete:
+				case (int)Enum_SaveType.Delete:
 					if (oldEntity != null)
 						if (DataContextHelper.DeleteGenericEntity<TradeGood>(i => i.TradeGoodsId == oldEntity.TradeGoodsId ))
 							return oldEntity;
 					return new TradeGood(){ TradeGoodsId = log.ObjectId };
-				case ActionType.Add:
-				case ActionType.Modify:
+				case (int)Enum_SaveType.Insert:
+				case (int)Enum_SaveType.Update:
 					if (CheckEntityNotFound<TradeGood>(newEntity, log))
 						return null;					
 					if (!PrepairData(dc, newEntity, log))
