@@ -2,7 +2,6 @@ using ExceptionHelper;
 using SuperMarkNetworkServer;
 using SuperMarkNetworkShared;
 using SuperMartConfig;
-using WelviNix.Utilities;
 using SuperMartShared.CreateNewNumber;
 using SuperMartShared.Data4Controls;
 using SuperMartShared.DatatCache;
@@ -124,6 +123,7 @@ namespace ValteRo
                         }
                         catch { }
                     };
+                    t.Start();
                 }
             }
             catch { }

@@ -265,18 +265,18 @@ namespace ValteRo
                 }
                 else RibbonTabItem_Testing.Visibility = Visibility.Collapsed;
 
-                // The configured mode chooses how menus are limited. Default uses the fixed role
-                // rules below, and Permution lets RegisterUser refresh the ribbon for this user
+                // The configured mode chooses how menus are limited. Menu4RoleBasic uses the fixed role
+                // rules below, and Menu4User lets RegisterUser refresh the ribbon for this user
                 // name.
                 switch (SuperMartConfig.VMConfig.SecurityConfigInstane.CheckUserRoleType)
                 {
-                    case SuperMartConfig.eCheckUserRoleType.Default:
+                    case SuperMartConfig.eCheckUserRoleType.Menu4RoleBasic:
                         CheckPowerUser_Basic();
                         break;
-                    case SuperMartConfig.eCheckUserRoleType.Permution:
+                    case SuperMartConfig.eCheckUserRoleType.Menu4User:
                         SuperMartSecurity.RegisterUser.RefreshMenu(Ribbon_Main, SharedData.CurrentUser.UserName);
                         break;
-                    case SuperMartConfig.eCheckUserRoleType.Action:
+                    case SuperMartConfig.eCheckUserRoleType.Menu4Role:
                         throw new NotImplementedException("Chưa code chổ này");
                 }
 
@@ -563,10 +563,14 @@ namespace ValteRo
 
 		private void BillVAT_Click(object sender, RoutedEventArgs e)
 		{
+            var report = new ExportVAT.ReportVAT4Bill();
+            ViewerHelper.ShowReport(report, "Hóa đơn VAT", "Bill VAT", "BillVAT_Click");
 		}
 
 		private void ExportVAT_Click(object sender, RoutedEventArgs e)
 		{
+            var report = new ExportVAT.ReportVAT4Bill();
+            ViewerHelper.ShowReport(report, "Xuất hóa đơn VAT", "Export VAT", "ExportVAT_Click");
 		}
 #endregion
 
