@@ -15,7 +15,7 @@ using SuperMartShared.DataReports;
 using SuperMartShared;
 using SuperMartShared.Utilities;
 using ElvaDex;
-using ALROREX.Infrastructure.Module.Utilities.Bindings;
+using Utilities.Converters;
 using WelviNix;
 using SuperMartShared.DatatCache;
 using PagingFilter.Filter;
@@ -111,7 +111,7 @@ namespace SuperMartReport
             Filter_Date.ToValue = DateTime.Now;
             // The date values are set before FilterType; the range must still equal this month's
             // first day to now after the type is applied.
-            Filter_Date.FilterType = DateFilterType.ThisMonth; 
+            Filter_Date.FilterType = DateFilterType.Range; 
         }
 
         private void ExportExcel()
@@ -246,7 +246,7 @@ namespace SuperMartReport
 
                     ThreadHelper.Runner.RunInMainThread(() =>
                         {
-                            ViewPagingFilterHelper.SetupXceedFilter(ListView_IOStock, () => listDataDetail, FilterPanel_Main);
+                            ViewPagingFilterHelper.SetupXceedFilter<DatasFromDB.sp_NhatKyNhapXuatTongHopResult>(ListView_IOStock, () => listDataDetail, FilterPanel_Main);
                             ListView_IOStock.Items.Refresh();
 
                             TextBox_TotalMoney.Text = listDataDetail.Sum(s => s.TotalMoney).ToString("C", NumberConverter.nfiGarsaRex);

@@ -13,7 +13,6 @@ using WelviNix.Data;
 using SuperMartPos;
 using SuperMartReport.DatasFromDB;
 using SuperMartReport.IOStockDetail;
-using SuperMartReport.Ultilities;
 using SuperMartShared;
 using SuperMartShared.Constants;
 using SuperMartShared.Converters;
@@ -25,8 +24,6 @@ using ValueTypeShared;
 using VMUserControls;
 using Viewer;
 using ReportShared.Ultilities;
-using Viewer.ViewMessage;
-using SuperMartShared.Ultilities;
 using SuperMartSharedData = SuperMartShared.SharedData.SharedData;
 
 namespace SuperMartReport
@@ -118,7 +115,7 @@ namespace SuperMartReport
             Filter_Date.FromValue = date1;
             Filter_Date.ToValue = DateTime.Today;
 
-            Filter_Date.FilterType = DateFilterType.THISMONTH;
+            Filter_Date.FilterType = DateFilterType.Range;
         }
 
         private void SetupFilter()

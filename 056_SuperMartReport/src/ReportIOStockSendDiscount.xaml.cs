@@ -1,6 +1,6 @@
 namespace SuperMartReport
 {
-    using ALROREX.Infrastructure.Module.Utilities.Bindings;
+    using Utilities.Converters;
     using WelviNix;
     using SuperMartManager;
     using SuperMartReport.DatasFromDB;
@@ -129,7 +129,7 @@ namespace SuperMartReport
             this.Filter_Date.ToValue = new DateTime?(DateTime.Now);
             // The date filter is forced to a range, so ReLoadData always has both From and To
             // values.
-            this.Filter_Date.FilterType = DateFilterType.DateRange;
+            this.Filter_Date.FilterType = DateFilterType.Range;
         }
 
         private void ExportExcel()

@@ -60,11 +60,11 @@ namespace SuperMartReport
             isload = true;
 
             // This limits the supplier picker to entries of the Supplier type.
-            SupplierControl_Inventory.SetSupplierTypes(new long[] { Constants.Supplier_Type.Supplier.TypeId });
+            SupplierControl_Inventory.SetSupplierTypes(new long[] { SuperMartShared.Constants.Supplier_Type.Supplier.TypeId });
 
             Filter_Date.FromValue = date;
             Filter_Date.ToValue = DateTime.Now;
-            Filter_Date.FilterType = DateFilterType.day;
+            Filter_Date.FilterType = DateFilterType.Range;
 
             SetupEvent();
         }
@@ -93,7 +93,7 @@ namespace SuperMartReport
             SupplierControl_Inventory.Clear();
             Filter_Date.FromValue = date;
             Filter_Date.ToValue = DateTime.Now;
-            Filter_Date.FilterType = DateFilterType.day;
+            Filter_Date.FilterType = DateFilterType.Range;
         }
 
         private void ExportExcel()

@@ -20,10 +20,8 @@ using ElvaDex;
 using SuperMartShared.Utilities;
 using SuperMartShared;
 using System.Windows.Controls.Primitives;
-using System.Windows.Interactivity;
 using XceedGrid;
 using Xceed.Wpf.DataGrid;
-using Association;
 using ThreadHelper;
 using DBMLHelper;
 using DataReports = SuperMartShared.DataReports;
@@ -73,7 +71,7 @@ namespace SuperMartReport
             isViewLoaded = true;
             Filter_Date.FromValue = date;
             Filter_Date.ToValue = DateTime.Now;
-            Filter_Date.FilterType = DateFilterType.Custom;
+            Filter_Date.FilterType = DateFilterType.Range;
 
             Helper.DateTime_TinhGiaVon_Helper.SetDefault4Control_Date_GiaVon(Filter_Date2CalPrice);
 
@@ -87,7 +85,7 @@ namespace SuperMartReport
                 {
                     Filter_Date.FromValue = date;
                     Filter_Date.ToValue = DateTime.Now;
-                    Filter_Date.FilterType = DateFilterType.Custom;
+                    Filter_Date.FilterType = DateFilterType.Range;
 
                     Helper.DateTime_TinhGiaVon_Helper.SetDefault4Control_Date_GiaVon(Filter_Date2CalPrice);
 
@@ -271,14 +269,14 @@ namespace SuperMartReport
                         {
                             XceedDataGrid g = ListView_Payment4SupplierDetail;
                             ViewPagingFilterHelper.SetupXceedFilter<sp_LaiLoHangHoaResult>(g,
-                                () => sp_LaiLoHangHoaResults.Where(s => s.SupplierCode == lailo.Code)
+                                () => sp_LaiLoHangHoaResults.Where(s => s.SupplierCode == lailo.Code), null
                                     );
                         }
                         else
                         {
                             XceedDataGrid g = ListView_Payment4SupplierDetail;
                             ViewPagingFilterHelper.SetupXceedFilter<sp_LaiLoHangHoa_BanSiResult>(g,
-                                () => sp_LaiLoHangHoa_BanSiResults.Where(s => s.SupplierCode == lailo.Code)
+                                () => sp_LaiLoHangHoa_BanSiResults.Where(s => s.SupplierCode == lailo.Code), null
                                     );
                         }
                     }
@@ -363,7 +361,7 @@ namespace SuperMartReport
                 c => Current_TypeGoodInfo == null || Current_TypeGoodInfo.TypeGoodsId == c.TypeGoodsId, "GrpMaterialName");
 
             // Only entries whose type is the supplier type are offered in the supplier picker.
-            SupplierControl_LaiLoHangHoa.FilterCondition4ItemSource = sup => sup.TypeId == Constants.Supplier_Type.Supplier.TypeId;
+            SupplierControl_LaiLoHangHoa.FilterCondition4ItemSource = sup => sup.TypeId == SuperMartShared.Constants.Supplier_Type.Supplier.TypeId;
         }
 
         string GetFilterDescription()
@@ -479,7 +477,7 @@ namespace SuperMartReport
                             TextBox_Lai.Text = LaiLoTungNCCs.Sum(s => s.TongTienLai).ToString("C", NumberConverter.nfiMortgageEzy);
                             TextBox_TongThue.Text = LaiLoTungNCCs.Sum(s => s.TongVAT).ToString("C", NumberConverter.nfiMortgageEzy);
 
-                            ViewPagingFilterHelper.SetupXceedFilter<DataReports.CLaiLoHangHoa>(ListView_LaiLoHHSumary, () => LaiLoTungNCCs);
+                            ViewPagingFilterHelper.SetupXceedFilter<DataReports.CLaiLoHangHoa>(ListView_LaiLoHHSumary, () => LaiLoTungNCCs, null);
                         }
                             );
 

@@ -10,7 +10,6 @@ using PagingFilter.Filter;
 using Shared.ControlLocker;
 using SuperMartConfig;
 using WelviNix;
-using WelviNix.Mortgage.Model;
 using SuperMartManager;
 using SuperMartReport.DatasFromDB;
 using SuperMartReport.Helper;
@@ -47,6 +46,62 @@ namespace SuperMartReport
             // runs more than once.
             Loaded -= ReportLailLoTungNgay_Loaded;
             Loaded += ReportLailLoTungNgay_Loaded;
+        }
+
+        /// <summary>
+        /// Loaded fires each time the control is re-added to the visual tree, so the flag keeps the
+        /// filters, combo sources and commands from being set up more than once.
+        /// </summary>
+        private void ReportLailLoTungNgay_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (isViewLoaded)
+                return;
+
+            isViewLoaded = true;
+            Filter_Date.FromValue = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            Filter_Date.ToValue = DateTime.Now;
+            Filter_Date.FilterType = DateFilterType.Range;
+
+            DateTime_TinhGiaVon_Helper.SetDefault4Control_Date_GiaVon(Filter_Date2CalPrice);
+
+            LoadData4Combo();
+
+            // Reset filters, reload, close, the day grid, then the day export and the detail
+            // export of the selected day; the null slots are actions this screen does not offer.
+            ReportCommand_View.InitCommand(
+                () =>
+                {
+                    Filter_Date.FromValue = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+                    Filter_Date.ToValue = DateTime.Now;
+                    Filter_Date.FilterType = DateFilterType.Range;
+
+                    DateTime_TinhGiaVon_Helper.SetDefault4Control_Date_GiaVon(Filter_Date2CalPrice);
+
+                    ComboxBox_GrpMaterial.SelectedItem = null;
+                    ComboxBox_TradeGood.SelectedItem = null;
+                    ComboxBox_TypeGood.SelectedItem = null;
+                    ComboxBox_Branch.SelectedItem = null;
+                    ComboxBox_Counter.SelectedItem = null;
+                    ComboxBox_Stock.SelectedItem = null;
+
+                    MaterialControl_LaiLoHangHoa.Clear();
+                },
+                () => LoadData(),
+                () => ViewerHelper.CloseReport(this),
+                () => ListView_Payment4Supplier,
+                () => ExportExcel2Print(),
+                null,
+                null,
+                null,
+                () => ExportExcel2PrintDetail(),
+                null,
+                null,
+                null,
+                () => string.Empty);
+
+            SetupEvent();
+
+            SetupSiLe();
         }
 
         private void SetupSiLe()
@@ -161,7 +216,8 @@ namespace SuperMartReport
                                     ListView_Payment4SupplierDetail,
                                     () => lailo == null
                                         ? null
-                                        : lailo.sp_LaiLoTungNgayResultsLocal
+                                        : lailo.sp_LaiLoTungNgayResultsLocal,
+                                    null
                                 );
                         }
                         else
@@ -492,7 +548,8 @@ namespace SuperMartReport
                             delegate
                             {
                                 return this.LaiLoTungNgays;
-                            }
+                            },
+                            null
                             );
                     }
                         );

@@ -19,8 +19,6 @@ using SuperMartShared.DatatCache;
 using SuperMartShared.SharedData;
 using Utilities.Converters;
 using ElvaDex;
-using VMUserControls.ExportData;
-using VMUserControls.Print;
 using Viewer;
 using SuperMartShared.Utilities;
 using Xceed.Wpf.DataGrid;

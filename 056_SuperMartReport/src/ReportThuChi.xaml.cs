@@ -52,11 +52,10 @@ namespace SuperMartReport
 
             isload = true;
 
-            // The default range runs from the first of the current month to now, matching the
-            // This_Month filter type.
+            // The default range runs from the first of the current month to now.
             Filter_Date.FromValue = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             Filter_Date.ToValue = DateTime.Now;
-            Filter_Date.FilterType = DateFilterType.This_Month;
+            Filter_Date.FilterType = DateFilterType.Range;
 
 
             LoadData();

@@ -10,16 +10,13 @@ using SuperMartConfig;
 using WelviNix;
 using WelviNix.Data;
 using SuperMartPos;
-using SuperMartReport.Ultilities;
 using SuperMartShared.Constants;
 using SuperMartShared.Data4Controls;
-using SuperMartShared.Ultilities;
 using SuperMartShared.Utilities;
 using ThreadHelper;
 using ValueTypeShared;
 using Viewer;
 using ReportShared.Ultilities;
-using Viewer.ViewMessage;
 using SuperMartShared;
 using SuperMartSharedData = SuperMartShared.SharedData.SharedData;
 
@@ -129,7 +126,7 @@ namespace SuperMartReport
             Filter_Date.FromValue = DateTime.Today;
             Filter_Date.ToValue = DateTime.Today;
 
-            Filter_Date.FilterType = PagingFilter.Filter.DateFilterType.TODAY;
+            Filter_Date.FilterType = PagingFilter.Filter.DateFilterType.Range;
         }
 
         /// <summary>

@@ -91,7 +91,7 @@ namespace SuperMartReport
             date = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             Filter_Date.FromValue = date;
             Filter_Date.ToValue = DateTime.Now;
-            Filter_Date.FilterType = PagingFilter.Filter.DateFilterType.Daily;
+            Filter_Date.FilterType = PagingFilter.Filter.DateFilterType.Range;
         }
         private bool FilterCondition(IODetailInfo info)
         {

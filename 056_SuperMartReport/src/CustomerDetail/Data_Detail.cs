@@ -1,5 +1,3 @@
-using SuperMartShared.Data;
-using SuperMartShared.Functions;
 using SuperMartShared.SharedData;
 using System;
 using ElvaDex;

@@ -12,7 +12,6 @@ using WelviNix.Data;
 using SuperMartPos;
 using SuperMartReport.DatasFromDB;
 using SuperMartReport.IOStockDetail;
-using SuperMartReport.Ultilities;
 using SuperMartShared;
 using SuperMartShared.Constants;
 using SuperMartShared.Data4Controls;
@@ -21,8 +20,6 @@ using ThreadHelper;
 using ValueTypeShared;
 using Viewer;
 using ReportShared.Ultilities;
-using Viewer.ViewMessage;
-using SuperMartShared.Ultilities;
 
 namespace SuperMartReport.StockCard4SerialNumberReport
 {
