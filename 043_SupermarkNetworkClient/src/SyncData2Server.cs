@@ -46,7 +46,7 @@ namespace SupermarkNetworkClient
         static void DataContextHelper_EntitySaved(object sender, EntitySavedEventArgs e)
         {
             if (Config.Instance.NoAddLog4Sync) return;
-            Log4SyncServer log = CreateLog4SyncServer(SyncDataHelper.GetSyncData(e.Entity), e);
+            Log4SyncServer log = CreateLog4SyncServer(SyncDataHelper.GetSyncData(e.Entity), e, Config.Instance.ClientCode);
             if (log == null) return;
             DataContextHelper.InsertGenericEntity<Log4SyncServer>(log);
             // Send2ServerOnline sends at once instead of at the next pass.
@@ -55,14 +55,15 @@ namespace SupermarkNetworkClient
 
         /// <summary>
         /// The pending log for one save, or null when the record does not go to the server: its
-        /// kind stays on the shop, or it came from the server or another shop. An update is logged
-        /// from the stored row (NewEntity), whose id is the local one.
+        /// kind stays on the shop, or it came from the server or another shop (its ClientCode is
+        /// not myClientCode). An update is logged from the stored row (NewEntity), whose id is the
+        /// local one.
         /// </summary>
-        public static Log4SyncServer CreateLog4SyncServer(ISyncData syncData, EntitySavedEventArgs e)
+        public static Log4SyncServer CreateLog4SyncServer(ISyncData syncData, EntitySavedEventArgs e, string myClientCode)
         {
             if (syncData == null || !syncData.IsSyncClient2Server) return null;
             object entity = e.SaveType == Enum_SaveType.Delete ? e.OldEntity : e.NewEntity;
-            if (syncData.IsNotMyClientCode(entity)) return null;
+            if (syncData.IsNotMyClientCode(entity, myClientCode)) return null;
 
             Log4SyncServer log = new Log4SyncServer()
             {

@@ -111,7 +111,8 @@ namespace SuperMarkNetworkShared
         HasALogDelete,
         RefObjectNotFound,
         KhongTimThayDuLieu,
-        LoiDataContextHelper
+        LoiDataContextHelper,
+        RecordNotSave
     }
 
     [ServiceContract]

@@ -30,7 +30,7 @@ namespace SuperMarkNetworkServer
             DataContextHelper.EntitySaved += DataContextHelper_EntitySaved;
             try
             {
-                host = OpenHost(new SuperMartNetworkData());
+                host = OpenHost(new SuperMartNetworkData(), Config.Instance.ServerAddress, Config.Instance.ServerPort);
             }
             catch (Exception ex)
             {
@@ -40,15 +40,15 @@ namespace SuperMarkNetworkServer
         }
 
         /// <summary>
-        /// Hosts the service at the configured address with the binding the shops use
-        /// (BasicHttpBinding, messages up to 1 MB).
+        /// Hosts the service at http://{serverAddress}:{serverPort}/SuperMart with the binding the
+        /// shops use (BasicHttpBinding, messages up to 1 MB).
         /// </summary>
-        public static ServiceHost OpenHost(ISuperMartNetworkData service)
+        public static ServiceHost OpenHost(ISuperMartNetworkData service, string serverAddress, int serverPort)
         {
             ServiceHost serviceHost = new ServiceHost(service, new Uri(string.Format(
                 "http://{0}:{1}/SuperMart",
-                Config.Instance.ServerAddress,
-                Config.Instance.ServerPort)));
+                serverAddress,
+                serverPort)));
             BasicHttpBinding binding = new BasicHttpBinding();
             binding.MaxReceivedMessageSize = (Int64)Math.Pow(2, 20);
             serviceHost.AddServiceEndpoint(typeof(ISuperMartNetworkData), binding, string.Empty);
