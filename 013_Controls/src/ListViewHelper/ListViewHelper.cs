@@ -65,10 +65,18 @@ namespace Controls.ListViewHelper
         /// <summary>
         /// Scrolls the first item that meets the condition into view.
         /// </summary>
-        public static void EnsureDisplayItem<T>(ListView listView, Func<T, bool> condition)
+        public static void EnsureDisplayItem<T>(ItemsControl listView, Func<T, bool> condition)
         {
             T item = listView.Items.OfType<T>().FirstOrDefault(condition);
-            if (item != null) listView.ScrollIntoView(item);
+            if (item == null) return;
+            var listBox = listView as ListBox;
+            if (listBox != null) listBox.ScrollIntoView(item);
+            else
+            {
+                // A grid scrolls the row into view through the row's own container.
+                var container = listView.ItemContainerGenerator.ContainerFromItem(item) as FrameworkElement;
+                if (container != null) container.BringIntoView();
+            }
         }
 
         private class RowNumberConverter : IValueConverter
