@@ -8,7 +8,7 @@ namespace SuperMartShared.DataReports
         public string Code { get; set; }
         public string Name { get; set; }
         public decimal TongTienThu { get; set; }
-        public decimal TongTienVon { get; set; }
+        public double TongTienVon { get; set; }
         public decimal TongTienLai { get; set; }
         public decimal TongVAT { get; set; }
     }
