@@ -1,5 +1,6 @@
 using System;
 using SuperMartManager;
+using SuperMartManager.ExportPosToStocks;
 using SuperMartManager.ForeigenExchange;
 using SuperMartManager.StockInputs;
 using WelviNix;
@@ -122,6 +123,53 @@ namespace BackEnd.Tests
             Assert.Equal(new[] { "0893001\tSữa tươi\t12500", "0893001\tSữa tươi\t12500" }, label.Line4Prints);
             label.Quanlity = 0;
             Assert.Empty(label.Line4Prints);
+        }
+
+        // Till sales moved to stock: goods summed per code, combo codes left to the combo transfer.
+        [Fact]
+        public void SalesMovedToStockSumPerCodeWithoutCombos()
+        {
+            var rows = Pos2StockRules.SumByItem(new[]
+            {
+                new BuildDetailInfo { ItemCode = "B2", ItemName = "Bánh", Quantity = 1, TotalPrice = 5000m },
+                new BuildDetailInfo { ItemCode = "A1", ItemName = "Sữa", Quantity = 2, TotalPrice = 22000m },
+                new BuildDetailInfo { ItemCode = "A1", ItemName = "Sữa", Quantity = 1.5, TotalPrice = 16500m },
+                new BuildDetailInfo { ItemCode = "C9", ItemName = "Combo", Quantity = 1, TotalPrice = 50000m, ItemType = (int)Enum_MaterialType.MaGop },
+            });
+
+            Assert.Equal(new[] { "A1", "B2" }, Array.ConvertAll(rows, r => r.ItemCode));
+            Assert.Equal(3.5, rows[0].Quantity);
+            Assert.Equal(38500m, rows[0].TotalPrice);
+        }
+
+        // Combos sold leave the stock as their recipe: Quantity / Converts of each material per combo.
+        [Fact]
+        public void CombosSoldGiveTheirRecipeMaterials()
+        {
+            var lines = new[]
+            {
+                new BuildDetailInfo { ItemCode = "C9", Quantity = 2, ItemType = (int)Enum_MaterialType.MaGop },
+                new BuildDetailInfo { ItemCode = "C8", Quantity = 1, ItemType = (int)Enum_MaterialType.MaGop | (int)Enum_MaterialType.HangHoa },
+                new BuildDetailInfo { ItemCode = "A1", Quantity = 5 },
+            };
+            var recipes = new[]
+            {
+                new QuantumInfo { ServiceCode = "C9", MaterialId = 1, Quantity = 3, Converts = 1, TotalPrice = 30000m },
+                new QuantumInfo { ServiceCode = "C8", MaterialId = 1, Quantity = 1, Converts = 2, TotalPrice = 5000m },
+                new QuantumInfo { ServiceCode = "C8", MaterialId = 2, Quantity = 1, Converts = 0, TotalPrice = 0m },
+            };
+            var materials = new[]
+            {
+                new MaterialInfo { MaterialId = 1, MaterialCode = "LON", MaterialName = "Bia lon" },
+                new MaterialInfo { MaterialId = 2, MaterialCode = "LY", MaterialName = "Ly" },
+            };
+
+            var rows = Pos2StockRules.SumComponents(lines, recipes, materials);
+
+            Assert.Equal(new[] { "LON", "LY" }, Array.ConvertAll(rows, r => r.ItemCode));
+            Assert.Equal(6.5, rows[0].Quantity);
+            Assert.Equal(65000m, rows[0].TotalPrice);
+            Assert.Equal(0d, rows[1].Quantity);
         }
     }
 }
