@@ -22,5 +22,19 @@ namespace SuperMartReport
                 return db.sp_GetNhapXuatTon_NCC(fromDate, toDate, supplierId, grpMaterialId, typeMaterialId, tradeMaterialId, materialCode, materialType).ToArray();
             }
         }
+
+        /// <summary>
+        /// Opening stock, receipts, issues and closing stock of each item over the range. Zero
+        /// ids, an empty code and type 0 mean no filter on stock, group, type, trade group, item
+        /// or goods type.
+        /// </summary>
+        public static sp_GetNhapXuatTonResult[] LoadData_GetNhapXuatTon(DateTime? fromDate, DateTime? toDate, long stockId,
+            long grpMaterialId, long typeMaterialId, long tradeMaterialId, string materialCode, int materialType)
+        {
+            using (var db = new SuperMartProcDataContext(DataConfigurations.SQLServerAddress))
+            {
+                return db.sp_GetNhapXuatTon(fromDate, toDate, stockId, grpMaterialId, typeMaterialId, tradeMaterialId, materialCode, materialType).ToArray();
+            }
+        }
     }
 }
