@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using WelviNix;
 using DBMLHelper;
 using WelviNix.Data;
 
@@ -36,5 +38,37 @@ namespace SuperMartReport
                 return db.sp_GetNhapXuatTon(fromDate, toDate, stockId, grpMaterialId, typeMaterialId, tradeMaterialId, materialCode, materialType).ToArray();
             }
         }
+
+        /// <summary>
+        /// Items with a minimum stock whose closing stock (summed over the rows of their code)
+        /// is below that minimum; an item with no rows has none in stock.
+        /// </summary>
+        public static MaterialNeedImport[] GetMaterialNeedImport(IEnumerable<MaterialInfo> materials, IEnumerable<sp_GetNhapXuatTonResult> inventories)
+        {
+            var inventoryByCode = inventories.GroupBy(i => i.ItemCode).ToDictionary(g => g.Key, g => g.Sum(i => i.EndInventory ?? 0));
+            return materials.Where(m => m.InventoryMin > 0)
+                .Select(m => new MaterialNeedImport
+                {
+                    MaterialCode = m.MaterialCode,
+                    MaterialName = m.MaterialName,
+                    InventoryMin = m.InventoryMin,
+                    InventoryMax = m.InventoryMax,
+                    Inventory = inventoryByCode.ContainsKey(m.MaterialCode) ? inventoryByCode[m.MaterialCode] : 0
+                })
+                .Where(m => m.Inventory < m.InventoryMin)
+                .ToArray();
+        }
+    }
+
+    /// <summary>
+    /// One item of the need-import report: its stock limits and its closing stock.
+    /// </summary>
+    public class MaterialNeedImport
+    {
+        public string MaterialCode { get; set; }
+        public string MaterialName { get; set; }
+        public double InventoryMin { get; set; }
+        public double InventoryMax { get; set; }
+        public double Inventory { get; set; }
     }
 }
