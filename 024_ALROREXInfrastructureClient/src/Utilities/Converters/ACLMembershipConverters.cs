@@ -7,17 +7,16 @@ using ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities;
 namespace ALROREX.Infrastructure.Client.Utilities.Converters
 {
     /// <summary>
-    /// Checks a user checkbox (bound to UserId) when the user is in ChildUsersOfRole, the editable
-    /// member list of the role being shown.
+    /// Checks a checkbox bound to an id when the id is in the list the subclass names.
     /// </summary>
-    public class IsChildUsersOfRole : IValueConverter
+    public abstract class IsIdInList : IValueConverter
     {
-        public List<int> ChildUsersOfRole { get; set; }
+        protected abstract List<int> Ids { get; }
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            if (value == null || ChildUsersOfRole == null) return false;
-            return ChildUsersOfRole.Contains((int)value);
+            if (value == null || Ids == null) return false;
+            return Ids.Contains((int)value);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
@@ -27,42 +26,35 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
     }
 
     /// <summary>
+    /// Checks a user checkbox (bound to UserId) when the user is in ChildUsersOfRole, the editable
+    /// member list of the role being shown.
+    /// </summary>
+    public class IsChildUsersOfRole : IsIdInList
+    {
+        public List<int> ChildUsersOfRole { get; set; }
+
+        protected override List<int> Ids { get { return ChildUsersOfRole; } }
+    }
+
+    /// <summary>
     /// Checks a role checkbox (bound to RoleId) when the role is in ChildRolesOfRole.
     /// </summary>
-    public class IsChildRolesOfRole : IValueConverter
+    public class IsChildRolesOfRole : IsIdInList
     {
         public List<int> ChildRolesOfRole { get; set; }
 
-        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
-        {
-            if (value == null || ChildRolesOfRole == null) return false;
-            return ChildRolesOfRole.Contains((int)value);
-        }
-
-        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
-        {
-            throw new NotSupportedException();
-        }
+        protected override List<int> Ids { get { return ChildRolesOfRole; } }
     }
 
     /// <summary>
     /// Checks a role checkbox (bound to RoleId) when the role is in RoleOfUser, the editable role
     /// list of the user being shown.
     /// </summary>
-    public class IsRoleOfUser : IValueConverter
+    public class IsRoleOfUser : IsIdInList
     {
         public List<int> RoleOfUser { get; set; }
 
-        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
-        {
-            if (value == null || RoleOfUser == null) return false;
-            return RoleOfUser.Contains((int)value);
-        }
-
-        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
-        {
-            throw new NotSupportedException();
-        }
+        protected override List<int> Ids { get { return RoleOfUser; } }
     }
 
     /// <summary>
