@@ -7,7 +7,8 @@ namespace ALROREX.Infrastructure.Client
     /// WorkItem builds the Module (which takes it as its root WorkItem) and Load adds the
     /// IC_ModuleController work item and runs it. The root WorkItem must hold the shell's
     /// IUserInterfaceService and IStatusBarService, which the controller uses for its menus, tool
-    /// strip and status texts.
+    /// strip and status texts, and the workspaces its handlers show screens in
+    /// (alrorex_MainWorkspace, alrorex_ModalWindows).
     /// </summary>
     public static class ClientModuleLoader
     {
