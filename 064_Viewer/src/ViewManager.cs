@@ -23,12 +23,24 @@ namespace Viewer
         private static ToolWindowDockPanel Container;
 
         /// <summary>
-        /// Must run before any screen is opened: every menu shows its screen through here.
+        /// Screens shown before Register (the main window may open one in its constructor, before
+        /// it is loaded): view, Vietnamese and English titles, key. Register shows them.
+        /// </summary>
+        private static readonly List<Tuple<IView, string, string, string>> PendingViews = new List<Tuple<IView, string, string, string>>();
+
+        /// <summary>
+        /// Every menu shows its screen through here; screens shown before this runs are held and
+        /// shown now, in the order they were asked for.
         /// </summary>
         public static void Register(Window mainWindow, ToolWindowDockPanel container)
         {
             MainWindow = mainWindow;
             Container = container;
+
+            var pending = PendingViews.ToList();
+            PendingViews.Clear();
+            foreach (var p in pending)
+                ShowView(p.Item1, p.Item2, p.Item3, p.Item4);
         }
 
         #endregion
@@ -59,7 +71,11 @@ namespace Viewer
         public static void ShowView(IView view, string sTitle_vi, string sTitle_en, string sKey)
         {
             if (Container == null)
-                throw new InvalidOperationException("ViewManager chưa được đăng ký màn hình chính (Register).");
+            {
+                // Not registered yet: Register shows it.
+                PendingViews.Add(Tuple.Create(view, sTitle_vi, sTitle_en, sKey));
+                return;
+            }
 
             ToolWindow window = FindToolWindow(view as DependencyObject) ?? FindToolWindow(sKey);
             if (window == null)
