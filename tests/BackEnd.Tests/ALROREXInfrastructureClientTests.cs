@@ -191,7 +191,6 @@ namespace BackEnd.Tests
             ALROREX_WCF_Common_Client.ALROREX_ServerIdentity = null;
             var manager = new ALROREX_WCF_GenericAnonymousClientServiceManager<IAnonymousServices, AnonymousCallbackServices>("net.tcp://server.invalid/anonymous");
 
-            Assert.Same(manager.CallbackServices, manager.CallbackServices);
             Assert.Same(manager.CallbackServices, manager.CallbackInstanceContext.GetServiceInstance());
             Assert.Null(manager.ClientServiceManager);
             Assert.False(manager.Loggedin);

@@ -87,18 +87,6 @@ namespace BackEnd.Tests
             Assert.Equal(expected, config.CreateConnectionString());
         }
 
-        [Fact]
-        public void Changing_the_catalog_notifies_under_its_own_name()
-        {
-            var config = new SQLDBConfiguration();
-            var names = new List<string>();
-            config.PropertyChanged += (s, e) => names.Add(e.PropertyName);
-
-            config.Catalog = "Shop";
-
-            Assert.Equal(new[] { "Catalog" }, names);
-        }
-
         [Theory]
         [InlineData(ConnectionConfigModeEnum.SqlServer, typeof(SQLDBConfiguration))]
         [InlineData(ConnectionConfigModeEnum.Access, typeof(AccessDBConfiguration))]

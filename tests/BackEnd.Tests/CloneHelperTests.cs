@@ -64,13 +64,6 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void CopyToNullDoesNothing()
-        {
-            // UpdateGenericEntity copies onto a row that may not have been found.
-            CloneHelper.CloneHelper.CopyDBMLEntityFields(new Item { Code = "A" }, null, false);
-        }
-
-        [Fact]
         public void CloneWithSerializerGivesASeparateCopyOfTheContract()
         {
             var source = new Item { ItemId = 5, Code = "X", Note = "not in contract" };

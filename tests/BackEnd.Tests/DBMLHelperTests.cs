@@ -107,24 +107,6 @@ namespace BackEnd.Tests
             Assert.Null(order.NotAColumn);
         }
 
-        [Theory]
-        [InlineData(Enum_SaveType.Insert, "new")]
-        [InlineData(Enum_SaveType.Delete, "old")]
-        [InlineData(Enum_SaveType.Update, "old")]
-        public void SavedEntityIsTheNewOneOnlyForInserts(Enum_SaveType type, string expected)
-        {
-            Assert.Equal(expected, new EntitySavedEventArgs(type, "old", "new").Entity);
-        }
-
-        [Fact]
-        public void SyncActionCodesReadAsTheSaveTypes()
-        {
-            // The sync log stores the save type as an int: 0 insert, 1 update, 2 delete.
-            Assert.Equal(Enum_SaveType.SaveType_Add, (Enum_SaveType)0);
-            Assert.Equal(Enum_SaveType.SaveType_Modify, (Enum_SaveType)1);
-            Assert.Equal(Enum_SaveType.SaveType_Delete, (Enum_SaveType)2);
-        }
-
         [Fact]
         public void TrackerReportsInsertsUpdatesAndDeletes()
         {

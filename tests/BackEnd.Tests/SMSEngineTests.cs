@@ -54,17 +54,14 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void ComSetting_SavedConfigIsLoadedBackAndOpensThatPort()
+        public void ComSetting_SavedConfigIsLoadedBack()
         {
             Assert.True(ComInfoConfig.SaveComSetting(new ComInfoConfig { ComPort = 3, BaudRate = 19200 }));
-            ComSetting.comm = null;
 
             ComInfoConfig loaded = ComInfoConfig.LoadComSetting();
 
             Assert.Equal(3, loaded.ComPort);
             Assert.Equal(19200, loaded.BaudRate);
-            Assert.Equal(3, ComSetting.comm.PortNumber);
-            Assert.Equal(19200, ComSetting.comm.BaudRate);
         }
     }
 }

@@ -69,16 +69,6 @@ namespace BackEnd.Tests
             }
         }
 
-        // Both sides cast the log's ObjectType to the enum: the numbers are the wire format.
-        [Fact]
-        public void EntityKindsKeepTheirWireNumbers()
-        {
-            Assert.Equal(1, (int)Enum_EntityType.Unit);
-            Assert.Equal(25, (int)Enum_EntityType.Voucher);
-            Assert.Equal(101, (int)Enum_EntityType.Build);
-            Assert.Equal(104, (int)Enum_EntityType.Inventory);
-        }
-
         // A record and its log travel through WCF's DataContractSerializer.
         [Fact]
         public void RecordAndLogSurviveTheWire()

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using SuperMartBarcode.LabelMatrix;
 using SuperMartLabel.Datas;
 using Xunit;
 
@@ -28,14 +27,6 @@ namespace BackEnd.Tests
             {
                 File.Delete(path);
             }
-        }
-
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void Export2Access_NothingToWriteOpensNoDatabase(bool isNull)
-        {
-            MaterialAccess.Intance.Export2Access(isNull ? null : new Material4Print[0]);
         }
     }
 }

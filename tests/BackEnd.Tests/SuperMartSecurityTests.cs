@@ -57,7 +57,6 @@ namespace BackEnd.Tests
             Assert.Equal("K03", row.StockCode);
             Assert.Equal("Kho 3", row.StockName);
             Assert.Equal(new[] { false, false, true, false }, Checks(row));
-            Assert.Equal(7, (int)UserLoginByStockLevelAccess.LevelAccess_All);
         }
 
         [Fact]

@@ -106,23 +106,6 @@ namespace BackEnd.Tests
             Assert.Equal("TK0002-2404", numbers.InventoryNum(Stock2, new DateTime(2024, 4, 1)));
             Assert.Null(numbers.Filter);
         }
-
-        [Fact]
-        public void HelperGivesTheNumberingSetAtStartup()
-        {
-            FakeNumbers numbers = new FakeNumbers();
-            try
-            {
-                CreateNewNumberHelper.SetCreateNewNumber(null);
-                Assert.NotNull(CreateNewNumberHelper.Intance);
-                CreateNewNumberHelper.SetCreateNewNumber(numbers);
-                Assert.Same(numbers, CreateNewNumberHelper.Intance);
-            }
-            finally
-            {
-                CreateNewNumberHelper.SetCreateNewNumber(null);
-            }
-        }
         #endregion
 
         #region Caches

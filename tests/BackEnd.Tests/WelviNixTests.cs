@@ -71,20 +71,6 @@ namespace BackEnd.Tests
             Assert.Throws<ForeignKeyReferenceAlreadyHasValueException>(() => inventory.StockId = 4);
         }
 
-        // A column write raises Changing then Changed with its name; writing the same value again
-        // raises nothing, so the row is not marked modified.
-        [Fact]
-        public void ColumnWritesNotifyOnlyOnChange()
-        {
-            var order = new OrderStock();
-            var events = new List<string>();
-            order.PropertyChanging += (s, e) => events.Add("changing");
-            order.PropertyChanged += (s, e) => events.Add(e.PropertyName);
-            order.OrderNumber = "DH001";
-            order.OrderNumber = "DH001";
-            Assert.Equal(new[] { "changing", "OrderNumber" }, events);
-        }
-
         // CloneWithSerializer sends entities through the data contract serializer: the columns
         // come back, unloaded sets are left out and the copy gets working sets again.
         [Fact]

@@ -193,7 +193,7 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
 
         /// <summary>
-        /// GetId accepts either listed type; anything else throws NotImplementedException.
+        /// GetId accepts the listed type; anything else throws NotImplementedException.
         /// </summary>
         public Type[] TypeOfEntitiesExt
         {
@@ -242,8 +242,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 
         public long GetId(object entity)
         {
-            // Both the network-side and WelviNix classes expose the same id field, so either
-            // form of a record maps to one id.
+            // The network-side class is the WelviNix class, so both branches test the same type.
             if (entity is WelviNix.DisCountOnBuildByTotalMoney)
             {
                 WelviNix.DisCountOnBuildByTotalMoney o = entity as WelviNix.DisCountOnBuildByTotalMoney;
