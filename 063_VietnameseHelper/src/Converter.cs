@@ -24,6 +24,12 @@ namespace VietnameseHelper
             unsign = unsign.Replace("Ả", "A");
             unsign = unsign.Replace("Ã", "A");
             unsign = unsign.Replace("Ạ", "A");
+            unsign = unsign.Replace("Ă", "A");
+            unsign = unsign.Replace("Ằ", "A");
+            unsign = unsign.Replace("Ắ", "A");
+            unsign = unsign.Replace("Ẳ", "A");
+            unsign = unsign.Replace("Ẵ", "A");
+            unsign = unsign.Replace("Ặ", "A");
             unsign = unsign.Replace("Â", "A");
             unsign = unsign.Replace("Ấ", "A");
             unsign = unsign.Replace("Ầ", "A");
@@ -86,6 +92,12 @@ namespace VietnameseHelper
             unsign = unsign.Replace("ả", "a");
             unsign = unsign.Replace("ã", "a");
             unsign = unsign.Replace("ạ", "a");
+            unsign = unsign.Replace("ă", "a");
+            unsign = unsign.Replace("ằ", "a");
+            unsign = unsign.Replace("ắ", "a");
+            unsign = unsign.Replace("ẳ", "a");
+            unsign = unsign.Replace("ẵ", "a");
+            unsign = unsign.Replace("ặ", "a");
             unsign = unsign.Replace("â", "a");
             unsign = unsign.Replace("ấ", "a");
             unsign = unsign.Replace("ầ", "a");

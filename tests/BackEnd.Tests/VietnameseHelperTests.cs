@@ -12,6 +12,7 @@ namespace BackEnd.Tests
         public void ToUnsignDropsTheMarksOfBothCases()
         {
             Assert.Equal("Duong Tran Hung Dao, TP Ho Chi Minh", Converter.ToUnsign("Đường Trần Hưng Đạo, TP Hồ Chí Minh"));
+            Assert.Equal("Nuoc mam: aaaaaa AAAAAA", Converter.ToUnsign("Nước mắm: ăằắẳẵặ ĂẰẮẲẴẶ"));
             Assert.Equal(string.Empty, Converter.ToUnsign(null));
         }
 
