@@ -33,7 +33,7 @@ namespace SuperMarkNetworkServer
 
         public bool LoginServer(string sUserName, string sPassword)
         {
-            return Data.CheckUser(sUserName, sPassword);
+            return Data.CheckUser(sUserName, sPassword) || Data.CheckUser(sUserName, SuperMartSecurity.MD5Hash.getMd5Hash(sPassword));
         }
 
         public bool CheckClient(string ClientCode)

@@ -15,15 +15,16 @@ namespace BackEnd.Tests
 {
     public class SuperMarkNetworkServerTests
     {
-        // The server's rows in memory: logs, registered shops, and the units the logs name.
+        // The server's rows in memory: logs, registered shops, the units the logs name, and users' stored passwords.
         class MemoryData : ISuperMartServerData
         {
             public List<Log4SyncClient> Logs = new List<Log4SyncClient>();
             public List<string> Clients = new List<string>();
             public Dictionary<long, Unit> Units = new Dictionary<long, Unit>();
             public List<EnityClient2Server> Applied = new List<EnityClient2Server>();
+            public Dictionary<string, string> Users = new Dictionary<string, string> { { "admin", "pw" } };
 
-            public bool CheckUser(string userName, string password) { return userName == "admin" && password == "pw"; }
+            public bool CheckUser(string userName, string password) { string stored; return Users.TryGetValue(userName, out stored) && stored == password; }
             public bool CheckClient(string clientCode) { return Clients.Contains(clientCode); }
             public Log4SyncClient GetLog4SyncClient(long id) { return Logs.FirstOrDefault(l => l.Id == id); }
             public Log4SyncClient[] GetLog4SyncClients(string clientCode, int objectType)
@@ -151,6 +152,17 @@ namespace BackEnd.Tests
             Assert.Empty(data.Applied);
             Assert.True(service.SendEnityClient2Server("C01", record));
             Assert.Same(record, data.Applied.Single());
+        }
+
+        // 057 keeps the MD5 hex of a password; the server's login takes the password as typed.
+        [Fact]
+        public void LoginServerMatchesTheStoredHashOfThePassword()
+        {
+            var data = new MemoryData();
+            data.Users["thungan"] = "900150983cd24fb0d6963f7d28e17f72";
+            var service = new SuperMartNetworkData(data);
+            Assert.True(service.LoginServer("thungan", "abc"));
+            Assert.False(service.LoginServer("thungan", "abd"));
         }
 
         static int FreePort()
