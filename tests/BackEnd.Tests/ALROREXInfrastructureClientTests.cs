@@ -83,6 +83,19 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Entity_query_of_the_client_table_enumerates_the_server_entities()
+        {
+            var service = new FakeLLBLService();
+            service.Nodes.Add(Node(5, "Root"));
+            service.Nodes.Add(Node(7, "Sales"));
+            service.Nodes.Add(Node(9, "Stock"));
+
+            List<ACL_NodeEntity> nodes = service.GetTable<ACL_NodeEntity>().Where(n => n.NodeId > 5).ToList();
+
+            Assert.Equal(new[] { "Sales", "Stock" }, nodes.Select(n => n.NodeName));
+        }
+
+        [Fact]
         public void Delete_by_key_sends_the_crud_call_with_a_filter_the_server_can_run()
         {
             var service = new FakeLLBLService();

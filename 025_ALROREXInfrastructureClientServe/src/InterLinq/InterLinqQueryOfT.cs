@@ -60,7 +60,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq
 
         public IEnumerator<T> GetEnumerator()
         {
-            return m_provider.Execute<IEnumerable<T>>(m_expression).GetEnumerator();
+            return m_provider.Execute<IQueryable<T>>(m_expression).GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()
