@@ -738,7 +738,7 @@ namespace ElvaDex
                 // The fitted area starts two rows above the repeat rows when there is room for
                 // them, to take in their header rows as well.
                 minRowIndex = minRowIndex > 2 ? minRowIndex - 2 : minRowIndex;
-                var tmpRow = excelRange[minRowIndex, 0];
+                var tmpRow = excelRange[minRowIndex, 1];
                 int rows = excelRange.Rows.Count;
                 int columns = excelRange.Columns.Count;
                 var tmpColumn = excelRange[rows, columns];

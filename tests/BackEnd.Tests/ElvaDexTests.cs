@@ -99,6 +99,38 @@ namespace BackEnd.Tests
             finally { File.Delete(path); }
         }
 
+        // Export itself names WPF's MessageBox, which Mono cannot load; the config's font fitting
+        // after it runs here through FitFontSizeToBreakPages on the zone LoadConfig reads.
+        [Fact]
+        public void FontFittingSetsOneSizeFromTwoRowsAboveTheRepeatRowsDown()
+        {
+            string path = SaveTemplate(sheet =>
+            {
+                sheet.Cells[1, 1] = "Báo cáo";
+                ((Excel.Range)sheet.Cells[1, 1]).Font.Size = 16;
+                sheet.Cells[2, 1] = "Tên";
+                sheet.Cells[4, 1] = "#*#F(Name)";
+                sheet.Cells[4, 2] = "#*#F(Price)";
+                ((Excel.Range)sheet.Cells[4, 2]).Font.Size = 14;
+            });
+            try
+            {
+                var exporter = new ExcelExporter(path);
+                exporter.OpenWorkbook();
+                exporter.LoadConfig();
+                exporter.CloseWorkbook();
+
+                exporter.FitFontSizeToBreakPages(1, 9);
+
+                var sheet = ExcelReaderWriterHelper.GetWorksheet(ExcelReaderWriterHelper.GetWorkbook(ExcelReaderWriterHelper.GetApplication(), path), "Data");
+                Func<int, int, object> size = (row, column) => ((Excel.Range)sheet.Cells[row, column]).Font.Size;
+                Assert.Equal(16.0, size(1, 1));
+                Assert.Equal(12.0, size(2, 1));
+                Assert.Equal(12.0, size(4, 2));
+            }
+            finally { File.Delete(path); }
+        }
+
         [Theory]
         [InlineData(false, 3)]
         [InlineData(true, 5)]
