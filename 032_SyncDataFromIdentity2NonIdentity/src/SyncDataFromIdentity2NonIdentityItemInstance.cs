@@ -38,7 +38,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     // come cards, stock places, shifts, tables and counters, then suppliers and
                     // goods hierarchies, materials and their links. Promotions and cards follow,
                     // then stock documents, debts, and finally sales bills and their payments.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Company>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Company>()
                     {
                         ItemName = "Công ty",
                         IsRun = true,
@@ -79,7 +79,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.TaxType>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.TaxType>()
                     {
                         ItemName = "VAT",
                         IsRun = true,
@@ -106,7 +106,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.AccountSystem>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.AccountSystem>()
                     {
                         ItemName = "Trạng thái Bill",
                         IsRun = true,
@@ -207,7 +207,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.SupplierType>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.SupplierType>()
                     {
                         ItemName = "Loại KH - NCC",
                         IsRun = true,
@@ -276,7 +276,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialUnequal>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialUnequal>()
                     {
                         ItemName = "Hàng hóa MaterialUnequal",
                         IsRun = true,
@@ -285,7 +285,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialCodeEquivalent>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialCodeEquivalent>()
                     {
                         ItemName = "Hàng hóa MaterialCodeEquivalent",
                         IsRun = true,
@@ -303,7 +303,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialShelf>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialShelf>()
                     {
                         ItemName = "Hàng hóa - Kệ",
                         IsRun = true,
@@ -312,7 +312,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialSupplier>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialSupplier>()
                     {
                         ItemName = "Hàng hóa - NCC",
                         IsRun = true,
@@ -324,7 +324,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     // The entity type here is the same one used a few entries above, so the list
                     // holds two items over one type with different display names. A lookup by
                     // entity type alone would find the first of them.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialUnequal>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialUnequal>()
                     {
                         ItemName = "Hàng đại diện",
                         IsRun = true,
@@ -480,7 +480,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.DisCountOnBuildByTotalMoney>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.DisCountOnBuildByTotalMoney>()
                     {
                         ItemName = "KM trên tổng tiền",
                         IsRun = true,
@@ -500,7 +500,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                 );
                     // Per-branch material prices are listed after both Branch and Material entries
                     // exist earlier in the list.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.MaterialPrice4Branch>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialPrice4Branch>()
                     {
                         ItemName = "Giá theo khu vực",
                         IsRun = true,
@@ -527,7 +527,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Discount4VipCard>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Discount4VipCard>()
                     {
                         ItemName = "Thẻ giảm giá VIP",
                         IsRun = true,
@@ -547,7 +547,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                 );
                     // The stock block starts with checks, inventory and warnings, then IOType.
                     // IOType comes before the IOStock documents that come after it.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.CheckStock>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.CheckStock>()
                     {
                         ItemName = "Kiểm kho",
                         IsRun = true,
@@ -556,7 +556,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Inventory>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Inventory>()
                     {
                         ItemName = "Tồn kho",
                         IsRun = true,
@@ -565,7 +565,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.InventoryWarning>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.InventoryWarning>()
                     {
                         ItemName = "Cảnh báo tồn kho",
                         IsRun = true,
@@ -574,7 +574,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.IOType>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.IOType>()
                     {
                         ItemName = "Loại nhập xuất",
                         IsRun = true,
@@ -586,7 +586,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     // Stock documents follow the same header-then-detail order: RequireChangeStock
                     // then RequireChangeDetail, OrderStock then OrderDetail, ChangeStock then
                     // ChangeDetail, IOStock then IODetail.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.RequireChangeStock>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.RequireChangeStock>()
                     {
                         ItemName = "Yêu cầu chuyển kho",
                         IsRun = true,
@@ -595,7 +595,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.RequireChangeDetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.RequireChangeDetail>()
                     {
                         ItemName = "Chi tiết Yêu cầu chuyển kho",
                         IsRun = true,
@@ -613,7 +613,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.OrderDetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.OrderDetail>()
                     {
                         ItemName = "Chi tiết Phiếu đặt hàng",
                         IsRun = true,
@@ -622,7 +622,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.ChangeStock>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.ChangeStock>()
                     {
                         ItemName = "Phiếu chuyển kho",
                         IsRun = true,
@@ -631,7 +631,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.ChangeDetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.ChangeDetail>()
                     {
                         ItemName = "Chi tiết Phiếu chuyển kho",
                         IsRun = true,
@@ -640,7 +640,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.IOStock>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.IOStock>()
                     {
                         ItemName = "Phiếu nhập xuất",
                         IsRun = true,
@@ -649,7 +649,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.IODetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.IODetail>()
                     {
                         ItemName = "Chi tiết Phiếu nhập xuất",
                         IsRun = true,
@@ -669,7 +669,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.InputStockDate4Payment>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.InputStockDate4Payment>()
                     {
                         ItemName = "Thanh toán Phiếu nhập xuất - Theo dõi",
                         IsRun = true,
@@ -679,7 +679,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     }
                 );
                     // SupplierDebt is listed after all stock documents and before the sales bills.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.SupplierDebt>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.SupplierDebt>()
                     {
                         ItemName = "Thu chi",
                         IsRun = true,
@@ -691,7 +691,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                     // Build is the sales bill header. BuildDetail, CustomerPayment and the
                     // card-to-bill link tables all follow it, so the bill entry is reached before
                     // anything that hangs off a bill.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.Build>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Build>()
                     {
                         ItemName = "Phiếu bán lẻ",
                         IsRun = true,
@@ -700,7 +700,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<WelviNix.BuildDetail>()
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.BuildDetail>()
                     {
                         ItemName = "Chi tiết phiếu bán lẻ",
                         IsRun = true,

@@ -47,8 +47,8 @@ namespace BackEnd.Tests
             Assert.Equal("Xong - timeout", lines[2]);
         }
 
-        // The copy context maps its own key-carrying rows together with the WelviNix rows it
-        // shares; every table and association of that mix must resolve.
+        // The copy context maps its own key-carrying rows together with the WelviNix rows of the
+        // tables 032 holds no class for; every table and association of that mix must resolve.
         [Fact]
         public void CopyContextMapsItsRowsAndTheSharedWelviNixRows()
         {
@@ -62,7 +62,8 @@ namespace BackEnd.Tests
                     Assert.Equal(a.ThisKey.Count, a.OtherKey.Count);
                 }
             }
-            Assert.Contains(tables, t => t.RowType.Type == typeof(WelviNix.Build));
+            Assert.Contains(tables, t => t.RowType.Type == typeof(Build));
+            Assert.Contains(tables, t => t.RowType.Type == typeof(WelviNix.Unit));
             MetaType counter = model.GetMetaType(typeof(Counter));
             Assert.False(counter.IdentityMembers.Single().IsDbGenerated);
         }
