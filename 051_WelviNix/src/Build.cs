@@ -110,7 +110,7 @@ namespace WelviNix
 		/// Primary key backed by an identity column. AutoSync.OnInsert reloads the key from the
 		/// database after an insert, so the key read before submit may differ from the one stored.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BuildId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BuildId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
 		[DataMember(Order = 1)]
 		public long BuildId
 		{

@@ -72,11 +72,11 @@ namespace WelviNix
 		}
 		
 		/// <summary>
-		/// This is the key column and it is not database-generated, so the caller must assign a
-		/// unique value before insert. UpdateCheck.Never is on every column, so the version column
-		/// is the only concurrency check.
+		/// The database identity generates this key: a new row holds 0 until the insert is
+		/// submitted, and AutoSync.OnInsert then reads the stored value back into it.
+		/// UpdateCheck.Never is on every column, so the version column is the only concurrency check.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChangeDetailId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChangeDetailId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
 		[DataMember(Order = 1)]
 		public long ChangeDetailId
 		{

@@ -42,7 +42,7 @@ namespace WelviNix
         {
         }
 
-        [Column(Storage="_ChangeDetailId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+        [Column(Storage="_ChangeDetailId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
         [DataMember(Order = 1)]
         public long ChangeDetailId
         {

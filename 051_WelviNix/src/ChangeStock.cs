@@ -58,10 +58,11 @@ namespace WelviNix
 		}
 		
 		/// <summary>
-		/// This key is not database-generated, so the caller supplies a unique value. Every other
+		/// The database identity generates this key: a new row holds 0 until the insert is
+		/// submitted, and AutoSync.OnInsert then reads the stored value back into it. Every other
 		/// column has UpdateCheck.Never, so only TimeStamp is used to detect concurrent edits.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChangeStockId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChangeStockId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
 		[DataMember(Order = 1)]
 		public long ChangeStockId
 		{

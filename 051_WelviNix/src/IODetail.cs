@@ -116,11 +116,10 @@ namespace WelviNix
 		}
 		
 		/// <summary>
-		/// The key is not marked IsDbGenerated, so the value set here is the one inserted. It must
-		/// be assigned, and unique in the target table, before submit. LINQ to SQL rejects a change
-		/// to it once the entity is attached and tracked.
+		/// The database identity generates this key: a new row holds 0 until the insert is
+		/// submitted, and AutoSync.OnInsert then reads the stored value back into it.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IODetailId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IODetailId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
 		[DataMember(Order = 1)]
 		public long IODetailId
 		{

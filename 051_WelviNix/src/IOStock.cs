@@ -161,11 +161,10 @@ namespace WelviNix
     #endregion
 		
 		/// <summary>
-		/// The key is a plain BigInt with no IsDbGenerated flag, so the caller must assign
-		/// IOStockId before insert. This lets rows keep the key they had in a source table with
-		/// generated keys.
+		/// The database identity generates this key: a new row holds 0 until the insert is
+		/// submitted, and AutoSync.OnInsert then reads the stored value back into it.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IOStockId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck = UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IOStockId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck = UpdateCheck.Never)]
 		[DataMember(Order = 1)]
 		public long IOStockId
 		{

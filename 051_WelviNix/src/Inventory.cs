@@ -73,7 +73,7 @@ namespace WelviNix {
 		/// AutoSync.OnInsert. A value set before insert is not sent, so a copied row gets a new id
 		/// in the target database, and its old id will not match.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InventoryId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InventoryId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
 		[DataMember(Order = 1)]
 		public long InventoryId
 		{

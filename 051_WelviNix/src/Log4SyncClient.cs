@@ -106,11 +106,10 @@ namespace WelviNix
 		}
 		
 		/// <summary>
-		/// Id is IDENTITY in the database without IsDbGenerated, so the Id held here is what an
-		/// insert sends. The table must therefore accept explicit key values, or the insert fails.
-		/// The stored value is read back after the insert.
+		/// The database identity generates this key: a new row holds 0 until the insert is
+		/// submitted, and AutoSync.OnInsert then reads the stored value back into it.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
 		public long Id
 		{
 			get

@@ -69,11 +69,10 @@ namespace WelviNix
 
 
 		/// <summary>
-		/// The primary key is a plain BigInt, not IDENTITY, so the caller must supply a unique
-		/// value before insert. A duplicate key fails on submit, and the default 0 is inserted as
-		/// it stands if never set.
+		/// The database identity generates this key: a new row holds 0 until the insert is
+		/// submitted, and AutoSync.OnInsert then reads the stored value back into it.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierDebtId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierDebtId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=global::System.Data.Linq.Mapping.UpdateCheck.Never)]
 		[DataMember(Order = 1)]
 		public long SupplierDebtId
 		{

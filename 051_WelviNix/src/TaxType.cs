@@ -66,11 +66,10 @@ namespace WelviNix {
 		}
 		
 		/// <summary>
-		/// The key is not marked IsDbGenerated, so LINQ to SQL sends whatever value is set here in
-		/// the INSERT. The caller must assign a unique id before submitting, because a default of 0
-		/// is inserted as 0.
+		/// The database identity generates this key: a new row holds 0 until the insert is
+		/// submitted, and AutoSync.OnInsert then reads the stored value back into it.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaxTypeId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaxTypeId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
 		public long TaxTypeId
 		{
 			get

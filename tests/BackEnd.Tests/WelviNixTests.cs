@@ -119,5 +119,30 @@ namespace BackEnd.Tests
             var material = new MaterialInfo { MaterialName = "Sữa tươi" };
             Assert.Equal("Sua tuoi", material.MaterialNameUnsign);
         }
+
+        // Bills, stock slips, transfers, debts and the rest are inserted without a key and the
+        // key is read back, so WelviNix leaves it to the database. 032 copies the same tables
+        // into the non-identity database with their keys, so its own classes send the key.
+        [Fact]
+        public void InsertedRowsTakeTheDatabaseKeyWhileTheCopyKeepsItsOwn()
+        {
+            MetaModel welviNix = new AttributeMappingSource().GetModel(typeof(WelviNixDataContext));
+            Type copyContext = typeof(SyncDataFromIdentity2NonIdentity.LinQDatas.DataNonIdentityDataContext);
+            MetaModel copy = new AttributeMappingSource().GetModel(copyContext);
+            string[] shared = { "Build", "IOStock", "IODetail", "Order_IOStock", "ChangeStock", "ChangeDetail",
+                "RequireChangeStock", "RequireChangeDetail", "OrderDetail", "SupplierDebt", "Inventory",
+                "AccountSystem", "TaxType", "Client", "Log4SyncClient" };
+            foreach (string name in shared.Concat(new[] { "BuildDetail", "ChangeDetailG", "Log4SyncServer" }))
+            {
+                Type t = typeof(Build).Assembly.GetType("WelviNix." + name, true);
+                Assert.True(welviNix.GetMetaType(t).IdentityMembers.Single().IsDbGenerated, name);
+            }
+            foreach (string name in shared)
+            {
+                Type t = copyContext.Assembly.GetType("SyncDataFromIdentity2NonIdentity.LinQDatas." + name, true);
+                MetaTable table = copy.GetTables().Single(x => x.RowType.Type == t);
+                Assert.False(table.RowType.IdentityMembers.Single().IsDbGenerated, name);
+            }
+        }
     }
 }
