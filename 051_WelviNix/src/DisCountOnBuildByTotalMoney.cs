@@ -86,11 +86,10 @@ namespace WelviNix
 		}
 		
 		/// <summary>
-		/// This key is not database-generated, so the caller must supply it before insert. Two new
-		/// rows with the same value conflict in the DataContext or fail as a duplicate key at
-		/// submit.
+		/// The database identity generates this key: a new row holds 0 until the insert is
+		/// submitted, and AutoSync.OnInsert then reads the stored value back into it.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DisCountOnBuildByTotalMoneyId", DbType="BigInt NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DisCountOnBuildByTotalMoneyId", AutoSync=AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
 		public long DisCountOnBuildByTotalMoneyId
 		{
 			get

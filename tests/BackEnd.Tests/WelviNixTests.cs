@@ -131,7 +131,8 @@ namespace BackEnd.Tests
             MetaModel copy = new AttributeMappingSource().GetModel(copyContext);
             string[] shared = { "Build", "IOStock", "IODetail", "Order_IOStock", "ChangeStock", "ChangeDetail",
                 "RequireChangeStock", "RequireChangeDetail", "OrderDetail", "SupplierDebt", "Inventory",
-                "AccountSystem", "TaxType", "Client", "Log4SyncClient" };
+                "AccountSystem", "TaxType", "Client", "Log4SyncClient", "Company", "MaterialSupplier",
+                "MaterialPrice4Branch", "DisCountOnBuildByTotalMoney" };
             foreach (string name in shared.Concat(new[] { "BuildDetail", "ChangeDetailG", "Log4SyncServer" }))
             {
                 Type t = typeof(Build).Assembly.GetType("WelviNix." + name, true);
