@@ -87,11 +87,9 @@ namespace AutoBackupDatabase
             FileStream inFile = File.OpenRead(path);
 
             FileStream outFile = File.Create(path + ".gz");
-            // The whole backup file is read into one array, so the file must fit in memory and
-            // must be shorter than the largest array length.
-            byte[] buffer = new byte[inFile.Length];
-            // Read the file to ensure it is readable.
-            inFile.Read(buffer, 0, buffer.Length);
+            // The backup file is copied in small blocks, so it does not have to fit in memory.
+            byte[] buffer = new byte[4096];
+            int read;
 
             // Disposing the GZip stream writes the final block and closes outFile, so the Close
             // call after it has nothing left to do.
@@ -102,7 +100,10 @@ namespace AutoBackupDatabase
                 Console.WriteLine("Compressing {0} to {1}.",
                    inFile.Name, outFile.Name, false);
 
-                compressionStream.Write(buffer, 0, buffer.Length);
+                while ((read = inFile.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    compressionStream.Write(buffer, 0, read);
+                }
 
             }
 
