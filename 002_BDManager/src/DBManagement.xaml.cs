@@ -75,14 +75,14 @@ namespace BDManager
 
         void RefreshCmdExecuted(object target, ExecutedRoutedEventArgs e)
         {
-            InitAllControl();
-            ShowText_Status("Đang dò tìm máy chủ...");
             //get network info flag
             bool bLocalOnly = true;
             if (CheckBox_Network.IsChecked != null)
             {
                 bLocalOnly = !(bool)CheckBox_Network.IsChecked;
             }
+            InitAllControl();
+            ShowText_Status("Đang dò tìm máy chủ...");
 
             ShowText_Status("Xin chờ đợi. Hệ thống Đang làm việc ...");
             GetListServerHelper getListServerHelper = new GetListServerHelper(bLocalOnly);
@@ -211,8 +211,8 @@ namespace BDManager
                     File.Delete(destinationPath);
                 }
 
-                // sDBName is set by Browse on the backup panel and overwritten by each restore.
-                // The backup uses that value, not the current ComboBox_DBs_Backup selection.
+                // The backup uses the current ComboBox_DBs_Backup selection.
+                sDBName = ComboBox_DBs_Backup.SelectedItem.ToString();
                 ShowText_Status(string.Format("Đang lưu dự phòng cơ sở dữ liệu '{0}' ...", sDBName));
 
                 //backup
