@@ -142,10 +142,11 @@ namespace CommitData2Server.CommitDatas
                     {
                         // A serialized clone is inserted, so the client entity is not attached to
                         // this context.
-                        dc.Builds.InsertOnSubmit(CloneHelper.CloneHelper.CloneWithSerializer<Build>(buildClient));
+                        build = CloneHelper.CloneHelper.CloneWithSerializer<Build>(buildClient);
+                        dc.Builds.InsertOnSubmit(build);
                     }
                     dc.SubmitChanges();
-                    // On insert this returns the client entity, not the inserted clone.
+                    // On insert this returns the inserted clone.
                     return build ?? buildClient;
                 }
             }
@@ -179,7 +180,7 @@ namespace CommitData2Server.CommitDatas
                         dc.Builds.InsertOnSubmit(buildClient);
                     }
                     dc.SubmitChanges();
-                    // Unlike the sync-code overload, an insert returns the clone that was
+                    // As in the sync-code overload, an insert returns the clone that was
                     // inserted.
                     return build == null ? buildClient : build;
                 }
