@@ -183,7 +183,7 @@ namespace CommitData2Server.CommitDatas
             {
                 // This must run before the clone so that an inserted copy carries the server's
                 // BuildId.
-                RepairData(localEntity, dc, log);
+                if (!RepairData(localEntity, dc, log)) return null;
                 //Get entity on Server database
                 BuildDetail serverEntity = dc.BuildDetails.FirstOrDefault(
                     b => b.SyncCode == log.SyncCode);
