@@ -82,13 +82,14 @@ namespace DBMLHelper
         #endregion Delete By PK
 
         /// <summary>
-        /// Reads the LINQ to SQL mapping attributes once per type. Checks before and after taking
-        /// the lock, so concurrent first calls do not both add the same key.
+        /// Reads the LINQ to SQL mapping attributes once per type. Every read and add of the cache
+        /// happens under the lock, so concurrent first calls do not both add the same key.
         /// </summary>
         public static TableDef GetTableDef<TEntity>()
             where TEntity : class
         {
             Type tEntity = typeof(TEntity);
+            lock (_TableDefCache)
             if (!_TableDefCache.ContainsKey(tEntity))
             {
                 lock (_TableDefCache)
