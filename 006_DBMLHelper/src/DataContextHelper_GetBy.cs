@@ -32,8 +32,8 @@ namespace DBMLHelper
             return _iTable.ToArray();
         }
         /// <summary>
-        /// Each OrderBy replaces the previous one instead of adding a secondary key, so only the
-        /// last field decides the order. The Func selectors also make the sort run in memory.
+        /// The first field is the primary sort key and each later field is added as a secondary
+        /// key. The Func selectors also make the sort run in memory.
         /// </summary>
         public static TEntity[] DoGetGenericEntities<TEntity, TResult>(IQueryable<TEntity> table,
             Expression<Func<TEntity, bool>> condition,
@@ -41,9 +41,11 @@ namespace DBMLHelper
             where TEntity : class, INotifyPropertyChanged, INotifyPropertyChanging
         {
             IQueryable<TEntity> _iTable = condition == null ? table : table.Where(condition);
+            IOrderedEnumerable<TEntity> _ordered = null;
             foreach (Func<TEntity, TResult> field in fieldOderby)
             {
-                _iTable = _iTable.OrderBy<TEntity, TResult>(field).AsQueryable<TEntity>();
+                _ordered = _ordered == null ? _iTable.OrderBy<TEntity, TResult>(field) : _ordered.ThenBy<TEntity, TResult>(field);
+                _iTable = _ordered.AsQueryable<TEntity>();
             }
             return _iTable.ToArray();
         }
@@ -52,9 +54,11 @@ namespace DBMLHelper
             where TEntity : class, INotifyPropertyChanged, INotifyPropertyChanging
         {
             IQueryable<TEntity> _iTable = table;
+            IOrderedEnumerable<TEntity> _ordered = null;
             foreach (Func<TEntity, TResult> field in fieldOderby)
             {
-                _iTable = _iTable.OrderBy<TEntity, TResult>(field).AsQueryable<TEntity>();
+                _ordered = _ordered == null ? _iTable.OrderBy<TEntity, TResult>(field) : _ordered.ThenBy<TEntity, TResult>(field);
+                _iTable = _ordered.AsQueryable<TEntity>();
             }
             return _iTable.ToArray();
         }

@@ -97,6 +97,21 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void SeveralOrderFieldsSortByTheFirstThenTheNext()
+        {
+            var orders = new[]
+            {
+                new Order { OrderId = 1, Code = "B", Total = 20m },
+                new Order { OrderId = 2, Code = "A", Total = 30m },
+                new Order { OrderId = 3, Code = "B", Total = 10m },
+            }.AsQueryable();
+
+            Order[] sorted = DataContextHelper.DoGetGenericEntities<Order, object>(orders, o => o.Code, o => o.Total);
+
+            Assert.Equal(new long[] { 2, 3, 1 }, sorted.Select(o => o.OrderId).ToArray());
+        }
+
+        [Fact]
         public void EnsureNotInvalidNullEmptiesOnlyNullStringColumns()
         {
             var order = new Order();
