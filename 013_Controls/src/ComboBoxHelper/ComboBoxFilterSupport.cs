@@ -36,7 +36,7 @@ namespace Controls.ComboBoxHelper
                             {
                                 foreach (ComboBoxFilterSupport<T> c in combos)
                                 {
-                                    if ((object)c != s1)
+                                    if (c != null && c.combobox != null && (object)c != s1)
                                     {
                                         c.combobox.SelectedItem = e1.AddedItems[0];
                                         // If the item is not in this combo's list, the list
@@ -636,6 +636,7 @@ namespace Controls.ComboBoxHelper
                 comboBox.Dispatcher.Invoke(DispatcherPriority.Send,
                                            new DispatcherOperationCallback((c) =>
                                            {
+                                               if (text != Text4Searching) return null;
                                                comboBox.ItemsSource = listTEntity;
                                                actionUI();
                                                return null;
