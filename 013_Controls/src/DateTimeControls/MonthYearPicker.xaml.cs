@@ -31,6 +31,7 @@ namespace Controls.DateTimeControls
                                                                                               null, true,
                                                                                               System.Windows.Data.UpdateSourceTrigger.PropertyChanged));
         private bool _IsRequried = true;
+        private bool _isParsingText = false;
 
         public bool IsRequried
         {
@@ -54,10 +55,18 @@ namespace Controls.DateTimeControls
             DateTime? dt = null;
             // A part that fails to parse leaves that property unchanged; a part that parses to 0
             // (all blanks) clears it to null.
-            if (spliter.Length > 0 && int.TryParse(spliter[0].Replace("_", ""), out iDay))
-                Month = iDay == 0 ? null : (int?)iDay;
-            if (spliter.Length > 1 && int.TryParse(spliter[1].Replace("_", ""), out iMonth))
-                Year = iMonth == 0 ? null : (int?)iMonth;
+            _isParsingText = true;
+            try
+            {
+                if (spliter.Length > 0 && int.TryParse(spliter[0].Replace("_", ""), out iDay))
+                    Month = iDay == 0 ? null : (int?)iDay;
+                if (spliter.Length > 1 && int.TryParse(spliter[1].Replace("_", ""), out iMonth))
+                    Year = iMonth == 0 ? null : (int?)iMonth;
+            }
+            finally
+            {
+                _isParsingText = false;
+            }
             // Month 13 or year 0 passes parsing but throws here, so an out-of-range pair counts as
             // missing rather than valid.
             if (Month != null && Year != null)
@@ -142,6 +151,8 @@ namespace Controls.DateTimeControls
         }
         internal void UpdateControl()
         {
+            if (_isParsingText)
+                return;
             // With either part null the text is left as is, so clearing one part never blanks what
             // the user typed.
             if (this.Month == null || this.Year == null)
