@@ -197,7 +197,9 @@ namespace Controls.TextBoxHelper
                 double sn;
                 if (double.TryParse(TextBox_Test.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                 {
-                    SetText(sn.ToString("N", nfiGarsaRex));
+                    int iDec = TextBox_Test.Text.IndexOf(nfiGarsaRex.NumberDecimalSeparator);
+                    int iDigits = iDec < 0 ? 0 : TextBox_Test.Text.Length - iDec - nfiGarsaRex.NumberDecimalSeparator.Length;
+                    SetText(sn.ToString("N" + Math.Max(nfiGarsaRex.NumberDecimalDigits, iDigits), nfiGarsaRex));
                 }
             }
             else if (typeof(decimal).IsAssignableFrom(TypeOfNum))
@@ -205,7 +207,9 @@ namespace Controls.TextBoxHelper
                 decimal sn;
                 if (decimal.TryParse(TextBox_Test.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                 {
-                    SetText(sn.ToString("N", nfiGarsaRex));
+                    int iDec = TextBox_Test.Text.IndexOf(nfiGarsaRex.NumberDecimalSeparator);
+                    int iDigits = iDec < 0 ? 0 : TextBox_Test.Text.Length - iDec - nfiGarsaRex.NumberDecimalSeparator.Length;
+                    SetText(sn.ToString("N" + Math.Max(nfiGarsaRex.NumberDecimalDigits, iDigits), nfiGarsaRex));
                 }
             }
         }
@@ -255,8 +259,9 @@ namespace Controls.TextBoxHelper
 
                 if (typeof(int).IsAssignableFrom(TypeOfNum))
                 {
-                    // Parse here uses the cloned format with NumberStyles.Number; the other
-                    // branches use the thread culture's default style.
+                    // Parse here, as for short and long, uses the cloned format with
+                    // NumberStyles.Number; the double and decimal branches use the thread
+                    // culture's default style.
                     nfiGarsaRex.NumberDecimalDigits = 0;
                     int sn;
                     if (!int.TryParse(RemoveAllSign4Number(sNew), System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
@@ -265,7 +270,7 @@ namespace Controls.TextBoxHelper
                 else if (typeof(short).IsAssignableFrom(TypeOfNum))
                 {
                     short sn;
-                    if (!short.TryParse(RemoveAllSign4Number(sNew), out sn))
+                    if (!short.TryParse(RemoveAllSign4Number(sNew), System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                         e.Handled = true;
                 }
                 else if (typeof(int).IsAssignableFrom(TypeOfNum))
@@ -277,7 +282,7 @@ namespace Controls.TextBoxHelper
                 else if (typeof(long).IsAssignableFrom(TypeOfNum))
                 {
                     long sn;
-                    if (!long.TryParse(RemoveAllSign4Number(sNew), out sn))
+                    if (!long.TryParse(RemoveAllSign4Number(sNew), System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                         e.Handled = true;
                 }
                 else if (typeof(double).IsAssignableFrom(TypeOfNum))
