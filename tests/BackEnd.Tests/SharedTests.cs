@@ -25,6 +25,17 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void FilterRequestJoinsSeparatelyWrittenLambdas()
+        {
+            var request = new FilterRequest<Product>();
+            request.Add(p => p.Stock > 0, x => x.Name == "Bia");
+
+            var filter = request.GetClientExpression().Compile();
+            Assert.True(filter(new Product { Name = "Bia", Stock = 3 }));
+            Assert.False(filter(new Product { Name = "Sữa", Stock = 3 }));
+        }
+
+        [Fact]
         public void FilterRequestWithOneOrNoFilter()
         {
             Expression<Func<Product, bool>> only = x => x.Stock > 1;

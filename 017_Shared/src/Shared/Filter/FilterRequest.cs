@@ -87,9 +87,25 @@ namespace Shared.Filter
             var param= sfilters[0].Parameters[0];
             for (int i = 1; i < countFilter; i++)
             {
-                Body = Expression.MakeBinary((AndAlsoMode ? ExpressionType.AndAlso : ExpressionType.OrElse), Body, sfilters[i].Body);
+                var nextBody = new ParamReplacer(sfilters[i].Parameters[0], param).Visit(sfilters[i].Body);
+                Body = Expression.MakeBinary((AndAlsoMode ? ExpressionType.AndAlso : ExpressionType.OrElse), Body, nextBody);
             }
             return Expression.Lambda<Func<TEntity, bool>>(Body, param);
+        }
+
+        private sealed class ParamReplacer : ExpressionVisitor
+        {
+            readonly ParameterExpression _from;
+            readonly ParameterExpression _to;
+            public ParamReplacer(ParameterExpression from, ParameterExpression to)
+            {
+                _from = from;
+                _to = to;
+            }
+            protected override Expression VisitParameter(ParameterExpression node)
+            {
+                return node == _from ? _to : base.VisitParameter(node);
+            }
         }
 
         #endregion
