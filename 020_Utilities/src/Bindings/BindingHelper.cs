@@ -115,11 +115,13 @@ namespace Utilities.Bindings
             foreach (TextBox textbox in textboxes)
             {
                 Binding beforeBinding = BindingOperations.GetBinding(textbox, TextBox.TextProperty);
-                Debug.Assert(beforeBinding.Converter == null);
+                Debug.Assert(beforeBinding.Converter is NumberConverter);
 
                 BindingOperations.SetBinding(textbox, TextBox.TextProperty, new Binding(beforeBinding.Path.Path)
                 {
                     Converter = new NumberConverter(beforeBinding.Path.Path, "C", NumberStyles.Currency),
+                    Mode = beforeBinding.Mode,
+                    ElementName = beforeBinding.ElementName,
                 });
 
                 textbox.TextAlignment = TextAlignment.Right;
