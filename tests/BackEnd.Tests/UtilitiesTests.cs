@@ -4,6 +4,8 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
+using System.Text;
+using Utilities.ConverterUtility;
 using Utilities.Enumerable;
 using Utilities.FileFolder;
 using Utilities.Filter;
@@ -68,6 +70,12 @@ namespace BackEnd.Tests
 
             request.PageSize = 0;
             Assert.Equal(new[] { "a", "b", "c", "d", "e" }, EnumerableHelper.GetData(request, source, s => s));
+        }
+
+        [Fact]
+        public void StringToBytesKeepsBothBytesOfVietnameseLetters()
+        {
+            Assert.Equal(Encoding.Unicode.GetBytes("Hóa đơn"), "Hóa đơn".StringToBytes());
         }
 
         [Fact]

@@ -8,7 +8,7 @@ namespace Utilities.ConverterUtility
         public static byte[] CharToBytes(char c)
         {
             byte[] bytes = new byte[2];
-            bytes[1] = (byte)c;
+            bytes[1] = (byte)(c / 256);
             bytes[0] = (byte)(c % 256);
             return bytes;
         }
