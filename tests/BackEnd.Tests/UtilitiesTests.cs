@@ -73,6 +73,12 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void GetDataWithoutARequestGivesTheWholeOrderedList()
+        {
+            Assert.Equal(new[] { "a", "b", "c" }, EnumerableHelper.GetData(null, new[] { "c", "a", "b" }, s => s));
+        }
+
+        [Fact]
         public void StringToBytesKeepsBothBytesOfVietnameseLetters()
         {
             Assert.Equal(Encoding.Unicode.GetBytes("Hóa đơn"), "Hóa đơn".StringToBytes());

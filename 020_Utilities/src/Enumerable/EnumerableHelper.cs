@@ -19,8 +19,8 @@ namespace Utilities.Enumerable
             IEnumerable<T> listT = source;
             if (order != null) listT = source == null ? null : source.OrderBy(order);
 
-            int nPageSize = requestInfo.PageSize;
-            int nPageIndex = requestInfo.PageIndex;
+            int nPageSize = requestInfo == null ? 0 : requestInfo.PageSize;
+            int nPageIndex = requestInfo == null ? 0 : requestInfo.PageIndex;
 
             if (nPageSize > 0 && nPageIndex >= 0)
                 listT = requestInfo == null ? listT : listT == null ? null :
