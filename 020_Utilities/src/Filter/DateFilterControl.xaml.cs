@@ -70,12 +70,12 @@ namespace Utilities.Filter
         }
 
         /// <summary>
-        /// The To date and both include boxes are shown only for Exactly, and To is copied from
-        /// From then.
+        /// The To date and both include boxes are shown only for Range; for Exactly, To is copied
+        /// from From.
         /// </summary>
         private void ComboBox_Type_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var visible = FilterType == DateFilterType.Exactly ? Visibility.Visible : Visibility.Collapsed;
+            var visible = FilterType == DateFilterType.Range ? Visibility.Visible : Visibility.Collapsed;
             this.CheckBox_Include_From.Visibility = this.CheckBox_Include_To.Visibility = this.DatePicker_Value_To.Visibility = visible;
 
             if (this.FilterType == DateFilterType.Exactly)
