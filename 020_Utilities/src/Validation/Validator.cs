@@ -199,9 +199,8 @@ namespace Utilities.Validation
 
         public static bool? GetIsValidDecimalLen(DependencyObject obj)
         {
-            // The property is registered as bool?, but the value is unboxed as a non-nullable
-            // bool, so a cleared (null) value would throw here rather than return null.
-            return (bool)obj.GetValue(IsValidDecimalLenProperty);
+            // The property is registered as bool?, so a cleared (null) value is returned as null.
+            return (bool?)obj.GetValue(IsValidDecimalLenProperty);
         }
 
         public static void SetIsValidDecimalLen(DependencyObject obj, bool? value)
@@ -297,9 +296,8 @@ namespace Utilities.Validation
                         int intDigits = integerPartAbs.ToString().Length;
                         // The integer digits allowed are the total length minus the fraction
                         // digits. With (10,2), at most 8 digits may come before the point. If the
-                        // fraction limit is null the subtraction is null, the comparison is false,
-                        // and every non-empty value fails this check.
-                        bIsValidValueMaxLen = intDigits <= (aMaxLen - aMaxLenAfterDecimalPoint);
+                        // fraction limit is null, the whole length is allowed before the point.
+                        bIsValidValueMaxLen = intDigits <= (aMaxLen - (aMaxLenAfterDecimalPoint ?? 0));
                     }
                     else
                     {
@@ -528,8 +526,9 @@ namespace Utilities.Validation
         private static void AddTextBoxStyle_DecimalLen(TextBox txt, int? aMaxLen, int? aMaxLenAfterDecimalPoint)
         {
             Style style = new Style(txt.GetType());
-            // This style has only the length trigger, and it replaces any earlier validation
-            // triggers on the box.
+            // This style keeps the required and type triggers alongside the length trigger.
+            AddTrigger(style, GetTrigger_ValidationRequired_TextBox("Bạn cần nhập giá trị"));
+            AddTrigger(style, GetTrigger_ValidationType("Bạn cần nhập giá trị số thập phân (decimal)"));
             AddTrigger(style, GetTrigger_ValidationDecimalLen(string.Format("Numer must be format ({0},{1})", aMaxLen.HasValue ? aMaxLen.ToString() : "", aMaxLenAfterDecimalPoint.HasValue ? aMaxLenAfterDecimalPoint.ToString() : "")));
             MergeTextBoxStyle(txt, style);
         }
