@@ -71,9 +71,9 @@ namespace FileFolder
                     {
                         try
                         {
-                            // OpenOrCreate does not truncate, so writing fewer bytes than the old
-                            // length leaves the old tail bytes in place.
-                            writer = new BinaryWriter(File.Open(sPath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite));
+                            // Create truncates an existing file, so no old tail bytes remain
+                            // after the new data.
+                            writer = new BinaryWriter(File.Open(sPath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite));
                             break;
                         }
                         catch
@@ -119,7 +119,7 @@ namespace FileFolder
                 List<Char> chars = new List<Char>();
                 // OpenOrCreate creates an empty file when it is missing, which yields an empty
                 // array rather than null.
-                using (BinaryReader reader = new BinaryReader(File.Open(sPath, FileMode.OpenOrCreate)))
+                using (BinaryReader reader = new BinaryReader(File.Open(sPath, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite)))
                 {
                     reader.BaseStream.Position = 0;
                     while (reader.BaseStream.Position < reader.BaseStream.Length)
@@ -141,7 +141,7 @@ namespace FileFolder
         {
             try
             {
-                // FileMode.Create truncates an existing file, unlike the byte-array overload.
+                // FileMode.Create truncates an existing file, as in the byte-array overload.
                 BinaryWriter writer = new BinaryWriter(File.Open(sPath, FileMode.Create));
                 // Chars are written as UTF-8 bytes with no length prefix.
                 writer.Write(infos);

@@ -27,6 +27,20 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void BinaryWriteReplacesTheOldContentAndReadSharesAnOpenFile()
+        {
+            string bytesPath = Path.Combine(dir, "data.bin");
+            Assert.True(FileBinaryHelper.WriteFile(bytesPath, new byte[] { 1, 2, 3, 4 }));
+            Assert.True(FileBinaryHelper.WriteFile(bytesPath, new byte[] { 9 }));
+            Assert.Equal(new byte[] { 9 }, FileBinaryHelper.ReadFile_Bytes(bytesPath));
+
+            string charsPath = Path.Combine(dir, "data.txt");
+            Assert.True(FileBinaryHelper.WriteFile(charsPath, "Hà Nội".ToCharArray()));
+            using (new FileStream(charsPath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal("Hà Nội", new string(FileBinaryHelper.ReadFile_Chars(charsPath)));
+        }
+
+        [Fact]
         public void TextFilesKeepTheirLines()
         {
             string path = Path.Combine(dir, "lines.txt");

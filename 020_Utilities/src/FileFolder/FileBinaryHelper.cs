@@ -40,7 +40,7 @@ namespace Utilities.FileFolder
             try
             {
                 List<char> chars = new List<char>();
-                using (BinaryReader reader = new BinaryReader(File.Open(sPath, FileMode.OpenOrCreate)))
+                using (BinaryReader reader = new BinaryReader(File.Open(sPath, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite)))
                 {
                     reader.BaseStream.Position = 0;
                     while (reader.BaseStream.Position < reader.BaseStream.Length)
