@@ -18,7 +18,8 @@ namespace FileFolder
                 // Splits on both separator kinds, so mixed paths such as "C:/data\\a.txt" still
                 // give each folder name.
                 String[] sFolders = sPath.Split('\\', '/');
-                String currentPath = String.Empty;
+                bool isUnc = sPath.Length > 1 && (sPath[0] == '\\' || sPath[0] == '/') && (sPath[1] == '\\' || sPath[1] == '/');
+                String currentPath = isUnc ? "\\" : String.Empty;
                 // Stops before the last element, which is the file name, so only parent folders
                 // are created.
                 for(int i = 0; i < sFolders.Length - 1; i++)
@@ -28,7 +29,7 @@ namespace FileFolder
                     if(!String.IsNullOrEmpty(sFolders[i]))
                     {
                         currentPath += (i == 0 ? String.Empty : "\\") + sFolders[i];
-                        if (!Directory.Exists(currentPath))
+                        if (!(isUnc && i == 2) && !Directory.Exists(currentPath))
                             Directory.CreateDirectory(currentPath);
                     }
                 }
