@@ -39,7 +39,7 @@ namespace GetDataFromServer.GetDatas
 			var newEntity = dc.CardTypes.FirstOrDefault((i) => i.CardTypeId == id);
       if (newEntity != null)        
         newEntity = newEntity.CloneWithSerializer();       
-      if (!PrepairData(dc, newEntity))
+      if (newEntity == null || !PrepairData(dc, newEntity))
         return null;
 			return SaveData(newEntity, oldEntity, (i) => i.CardTypeId == id);
 		}

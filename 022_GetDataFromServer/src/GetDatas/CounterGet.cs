@@ -39,7 +39,7 @@ namespace GetDataFromServer.GetDatas
 			var newEntity = dc.Counters.FirstOrDefault((i) => i.CounterId == id);
       if (newEntity != null)        
         newEntity = newEntity.CloneWithSerializer();       
-      if (!PrepairData(dc, newEntity))
+      if (newEntity == null || !PrepairData(dc, newEntity))
         return null;
 			return SaveData(newEntity, oldEntity, (i) => i.CounterId == id);
 		}

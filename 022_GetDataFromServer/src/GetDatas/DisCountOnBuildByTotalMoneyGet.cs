@@ -39,7 +39,7 @@ namespace GetDataFromServer.GetDatas
 			var newEntity = dc.DisCountOnBuildByTotalMoneys.FirstOrDefault((i) => i.DisCountOnBuildByTotalMoneyId == id);
       if (newEntity != null)        
         newEntity = newEntity.CloneWithSerializer();       
-      if (!PrepairData(dc, newEntity, log))
+      if (newEntity == null || !PrepairData(dc, newEntity, log))
         return null;
 			return SaveData(newEntity, oldEntity, (i) => i.DisCountOnBuildByTotalMoneyId == id);
 		}

@@ -38,7 +38,7 @@ namespace GetDataFromServer.GetDatas
 			var newEntity = dc.TradeGoods.FirstOrDefault((i) => i.TradeGoodsId == id);
       if (newEntity != null)        
         newEntity = newEntity.CloneWithSerializer();       
-      if (!PrepairData(dc, newEntity, log))
+      if (newEntity == null || !PrepairData(dc, newEntity, log))
         return null;
 			return SaveData(newEntity, oldEntity, (i) => i.TradeGoodsId == id);
 		}
