@@ -24,6 +24,7 @@ namespace GetDataFromServer.GetDatas
             if (entity != null) return entity;
             Company newEntity = dc.Companies.FirstOrDefault(i => i.CompanyId == id);
             if (newEntity != null) newEntity = newEntity.CloneWithSerializer();
+            if (newEntity == null) return null;
             if (!PrepairData(dc, newEntity)) return null;
             return SaveData(newEntity, entity, i => i.CompanyId == id);
         }

@@ -24,6 +24,7 @@ namespace GetDataFromServer.GetDatas
             if (entity != null) return entity;
             DisCountOnBuild newEntity = dc.DisCountOnBuilds.FirstOrDefault(i => i.DisCountOnBuildId == id);
             if (newEntity != null) newEntity = newEntity.CloneWithSerializer();
+            if (newEntity == null) return null;
             if (!PrepairData(dc, newEntity)) return null;
             return SaveData(newEntity, entity, i => i.DisCountOnBuildId == id);
         }
