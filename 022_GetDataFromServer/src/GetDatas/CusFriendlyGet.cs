@@ -23,8 +23,8 @@ namespace GetDataFromServer.GetDatas
         }
 
         /// <summary>
-        /// Returns the existing local record first. Unlike the classes with references, there is no
-        /// null check on the server row before saving.
+        /// Returns the existing local record first. Otherwise the server copy is saved, or null is
+        /// returned when the server has none.
         /// </summary>
         public static CusFriendly GetDataIfNotExist(WelviNixCategoryDataContext dc, long id, Log4SyncClient log)
         {
@@ -34,7 +34,7 @@ namespace GetDataFromServer.GetDatas
             var newEntity = dc.CusFriendlies.FirstOrDefault(i => i.CusFriendlyId == id);
             if (newEntity != null)
                 newEntity = newEntity.CloneWithSerializer();
-            if (PrepairData(dc, newEntity, log) == false)
+            if (newEntity == null || PrepairData(dc, newEntity, log) == false)
                 return null;
             return SaveData(newEntity, oldEntity, i => i.CusFriendlyId == id);
         }

@@ -22,8 +22,8 @@ namespace GetDataFromServer.GetDatas
         }
 
         /// <summary>
-        /// The local record is returned untouched when present. Otherwise the server copy is saved
-        /// without a null check first.
+        /// The local record is returned untouched when present. Otherwise the server copy is saved,
+        /// or null is returned when the server has none.
         /// </summary>
         public static DisCountOnItem GetDataIfNotExist(WelviNixCategoryDataContext dc, long id)
         {
@@ -33,7 +33,7 @@ namespace GetDataFromServer.GetDatas
             var newEntity = dc.DisCountOnItems.FirstOrDefault(i => i.DisCountOnItemId == id);
             if (newEntity != null)
                 newEntity = newEntity.CloneWithSerializer();
-            if (PrepairData(dc, newEntity) == false)
+            if (newEntity == null || PrepairData(dc, newEntity) == false)
                 return null;
             return SaveData(newEntity, oldEntity, i => i.DisCountOnItemId == id);
         }

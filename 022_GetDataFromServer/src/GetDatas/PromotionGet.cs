@@ -23,8 +23,8 @@ namespace GetDataFromServer.GetDatas
         }
 
         /// <summary>
-        /// Returns the local promotion when present. Otherwise the server row is passed straight to
-        /// SaveData with no null check.
+        /// Returns the local promotion when present. Otherwise the server copy is saved, or null is
+        /// returned when the server has none.
         /// </summary>
         public static Promotion GetDataIfNotExist(WelviNixCategoryDataContext dc, long id)
         {
@@ -34,7 +34,7 @@ namespace GetDataFromServer.GetDatas
             var newEntity = dc.Promotions.FirstOrDefault(i => i.PromotionId == id);
             if (newEntity != null)
                 newEntity = newEntity.CloneWithSerializer();
-            if (PrepairData(dc, newEntity) == false)
+            if (newEntity == null || PrepairData(dc, newEntity) == false)
                 return null;
             return SaveData(newEntity, oldEntity, i => i.PromotionId == id);
         }
