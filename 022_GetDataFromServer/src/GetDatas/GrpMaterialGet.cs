@@ -48,7 +48,7 @@ namespace GetDataFromServer.GetDatas
 			var newEntity = dc.GrpMaterials.FirstOrDefault((i) => i.GrpMaterialId == id);
       if (newEntity != null)        
         newEntity = newEntity.CloneWithSerializer();       
-      if (!PrepairData(dc, newEntity, log))
+      if (newEntity == null || !PrepairData(dc, newEntity, log))
         return null;
 			return SaveData(newEntity, oldEntity, (i) => i.GrpMaterialId == id);
 		}
