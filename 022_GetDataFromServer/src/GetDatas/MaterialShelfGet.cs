@@ -55,7 +55,8 @@ namespace GetDataFromServer.GetDatas
             if (newEntity != null)
                 newEntity = newEntity.CloneWithSerializer();
 
-            // Called even when the central row is missing, in which case newEntity is null.
+            // A missing central row yields null before the references are resolved.
+            if (newEntity == null) { return null; }
             if (!PrepairData(dc, newEntity,log)) { return null; }
             return SaveData(newEntity, oldEntity, i => i.MaterialShelfId == id);
         }
