@@ -44,7 +44,8 @@ namespace GetDataFromServer.GetDatas
             MaterialSupplier entity = DataContextHelper.GetGenericEntity<MaterialSupplier>(i => i.MaterialSupId == id);
             if (entity != null) return entity;
             MaterialSupplier newEntity = dc.MaterialSuppliers.FirstOrDefault(i => i.MaterialSupId == id);  
-            if (newEntity != null) newEntity = newEntity.CloneWithSerializer();
+            if (newEntity == null) return null;
+            newEntity = newEntity.CloneWithSerializer();
             if (!PrepairData(dc, newEntity,log)) return null;
             return SaveData(newEntity, entity, i => i.MaterialSupId == id);
         }
