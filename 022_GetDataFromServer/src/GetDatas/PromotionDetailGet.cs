@@ -47,7 +47,7 @@ namespace GetDataFromServer.GetDatas
 			var newEntity = dc.PromotionDetails.FirstOrDefault((i) => i.PromotionDetailId == id);
       if (newEntity != null)        
         newEntity = newEntity.CloneWithSerializer();       
-      if (!PrepairData(dc, newEntity, log))
+      if (newEntity == null || !PrepairData(dc, newEntity, log))
         return null;
 			return SaveData(newEntity, oldEntity, (i) => i.PromotionDetailId == id);
 		}
