@@ -33,7 +33,8 @@ namespace GetDataFromServer.GetDatas
             Shelf entity = DataContextHelper.GetGenericEntity<Shelf>(i => i.ShelfId == id);
             if (entity != null) return entity;
             Shelf newEntity = dc.Shelfs.FirstOrDefault(i => i.ShelfId == id);
-            if (newEntity != null) newEntity = newEntity.CloneWithSerializer();
+            if (newEntity == null) return null;
+            newEntity = newEntity.CloneWithSerializer();
             if (!PrepairData(dc, newEntity, log)) return null;
             return SaveData(newEntity, entity, i => i.ShelfId == id);
         }
