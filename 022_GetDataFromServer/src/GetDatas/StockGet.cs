@@ -48,8 +48,8 @@ namespace GetDataFromServer.GetDatas
             if (newEntity != null)
                 newEntity = newEntity.CloneWithSerializer();
 
-            // If the central row is missing, newEntity is null and PrepairData reads its BranchId
-            // anyway.
+            // If the central row is missing, newEntity is null and nothing is saved.
+            if (newEntity == null) { return null; }
             if (!PrepairData(dc, newEntity,log)) { return null; }
             return SaveData(newEntity, oldEntity, i => i.StockId == id);
         }

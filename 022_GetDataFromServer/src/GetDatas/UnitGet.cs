@@ -32,6 +32,7 @@ namespace GetDataFromServer.GetDatas
             if (newEntity != null)
                 newEntity = newEntity.CloneWithSerializer();
 
+            if (newEntity == null) { return null; }
             if (!PrepairData(dc, newEntity)) { return null; }
             return SaveData(newEntity, oldEntity, i => i.UnitId == id);
         }
