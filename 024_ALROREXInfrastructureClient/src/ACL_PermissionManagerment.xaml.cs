@@ -154,6 +154,7 @@ namespace ALROREX.Infrastructure.Client
             ACLRoleIdToName_2.AddRoleEntities(roleEntities, true);
             // The allow/deny state is kept as a clone taken at load time.
             this.AllowDenyEntities_Original = ACLRoleIdToName_2.CloneAllowDenyEntities(roleEntities);
+            Filer_Fill_Roles();
         }
 
         public void Show_Domains(DomainEntity[] DomainEntities)
@@ -213,7 +214,7 @@ namespace ALROREX.Infrastructure.Client
 
             // The previously focused node is looked up by id in the new tree. If it no longer
             // exists, the path is empty and nothing is selected.
-            if (tmp.HasValue)
+            if (tmp.HasValue && nodeEntity != null)
             {
                 var allchilds = this.GetAllChildNode(nodeEntity);
                 var nodes = this.GetNodePath(allchilds, tmp.Value);
@@ -334,9 +335,11 @@ namespace ALROREX.Infrastructure.Client
         private int[] GetRecursiveNodes(NodeEntity NodeRoot)
         {
             var ListNodeAndItsVerbs = new List<int>();
+            if (NodeRoot == null) return ListNodeAndItsVerbs.ToArray();
 
             ListNodeAndItsVerbs.AddRange(NodeRoot.SupportVerbIds);
 
+            if (NodeRoot.ChildNodes != null)
             foreach (var node in NodeRoot.ChildNodes)
             {
                 ListNodeAndItsVerbs.AddRange(GetRecursiveNodes(node));
@@ -355,8 +358,8 @@ namespace ALROREX.Infrastructure.Client
         {
             StringBuilder sb = new StringBuilder();
             // All update and remove error texts are joined, trimmed, into one message.
-            foreach (string sme in Error_Update) { sb.AppendFormat(!string.IsNullOrEmpty(sme)?sme.Trim():string.Empty); }
-            foreach (string sme in Error_Remove) { sb.AppendFormat(!string.IsNullOrEmpty(sme)?sme.Trim():string.Empty); }
+            foreach (string sme in Error_Update) { sb.Append(!string.IsNullOrEmpty(sme)?sme.Trim():string.Empty); }
+            foreach (string sme in Error_Remove) { sb.Append(!string.IsNullOrEmpty(sme)?sme.Trim():string.Empty); }
             string se = sb.ToString();
 
             Utilities.MessageBoxHelper.ACLMessage.ShowAssign("ACL granting",se);

@@ -289,8 +289,8 @@ namespace ALROREX.Infrastructure.Client
 
             // Only non-blank, trimmed error texts are kept and joined. An empty result is passed
             // on to ShowAssign.
-            foreach (string s in Error_Update) sb.AppendFormat(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
-            foreach (string s in Error_Remove) sb.AppendFormat(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
+            foreach (string s in Error_Update) sb.Append(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
+            foreach (string s in Error_Remove) sb.Append(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
 
             string sErrors = sb.ToString();
             if (sErrors.Length >= 2) sErrors.Substring(1).Trim();
@@ -303,8 +303,8 @@ namespace ALROREX.Infrastructure.Client
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
-            foreach (string s in Error_Update) sb.AppendFormat(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
-            foreach (string s in Error_Remove) sb.AppendFormat(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
+            foreach (string s in Error_Update) sb.Append(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
+            foreach (string s in Error_Remove) sb.Append(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
 
             string sErrors = sb.ToString();
             if (sErrors.Length >= 2) sErrors.Substring(1).Trim();
@@ -322,8 +322,8 @@ namespace ALROREX.Infrastructure.Client
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
-            foreach (string s in Error_Update) sb.AppendFormat(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
-            foreach (string s in Error_Remove) sb.AppendFormat(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
+            foreach (string s in Error_Update) sb.Append(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
+            foreach (string s in Error_Remove) sb.Append(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
 
             string sErrors = sb.ToString();
             if (sErrors.Length >= 2) sErrors.Substring(1).Trim();
@@ -344,7 +344,7 @@ namespace ALROREX.Infrastructure.Client
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
-            foreach (string s in arrError) sb.AppendFormat(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
+            foreach (string s in arrError) sb.Append(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
 
             string sErrors = sb.ToString();
             if (sErrors.Length >= 2) sErrors.Substring(1).Trim();
@@ -358,7 +358,7 @@ namespace ALROREX.Infrastructure.Client
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
-            foreach (string s in arrError) sb.AppendFormat(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
+            foreach (string s in arrError) sb.Append(string.IsNullOrEmpty(s.Trim()) ? string.Empty : s.Trim());
 
             string sErrors = sb.ToString();
             if (sErrors.Length >= 2) sErrors.Substring(1).Trim();
@@ -892,7 +892,7 @@ namespace ALROREX.Infrastructure.Client
             this.ListView_NodeOfDomain.ItemsSource = new NodeEntity[] { nodeEntity };
             this.ListView_NodeOfDomain.ExpandAll();
 
-            if (nFocusNode != null)
+            if (nFocusNode != null && nodeEntity != null)
             {
                 // The whole tree is flattened first so the focused node can be found at any depth.
                 // Its chain of ancestors is then rebuilt from ParentNodeId links.
