@@ -530,7 +530,7 @@ namespace ALROREX.Infrastructure.Client
 					// Setting a password is allowed only with a user loaded, the form in Standby
 					// and nothing running.
 					return (_presenter.userEditing != null)
-						&& _presenter.NewEditDelete_Users.StateController.IsInState(StateEnum_SaveCancel.Standby)
+						&& _presenter.NewEditDelete_Users.StateController.IsInState(StateEnum_NewEditDeleteSave.Standby)
 						&& !HasActionItemsRunning;
 				},
 				() =>
