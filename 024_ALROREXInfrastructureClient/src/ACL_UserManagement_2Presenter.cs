@@ -88,9 +88,9 @@ namespace ALROREX.Infrastructure.Client
                     ActionItem.UIThreadCall(
                         delegate()
                         {
-                            // A failed request that returns a null response throws here on the UI
-                            // thread, because Result is read without a null check.
-                            View.Show_Domains(domainEntities.Result);
+                            // A failed request that returns a null response shows no domains,
+                            // because Result is read only after a null check.
+                            View.Show_Domains(domainEntities == null ? null : domainEntities.Result);
                         });
                 },
                 new string[] { 
@@ -251,7 +251,7 @@ namespace ALROREX.Infrastructure.Client
 	                            AclClient.Instance.ALROREX_ACL_AdminsRequest<AdminResult<int?>>(
 	                                a => a.GetUserIndex(null, idTemp));
 	
-	                    if (index != null)
+	                    if (index != null && index.Result != null)
 	                        newPageIndex = ALROREX.Infrastructure.Module.Utilities.Paging.PagingNavigator2.ComputePageIndex(
 	                                       View.request.nPageSize, index.Result.Value);
                     }
@@ -294,9 +294,9 @@ namespace ALROREX.Infrastructure.Client
                 delegate(object[] _params)
                 {
                     // A role is added only when the list being saved has it and the user's current
-                    // ParentRoleIds lacks it. No adds are sent when either list is null, so a user
-                    // with no current roles gets none added here.
-                    var toAdds = rolesOfUser == null ? null : user.ParentRoleIds == null ? null : rolesOfUser.Except(user.ParentRoleIds).ToArray();
+                    // ParentRoleIds lacks it. No adds are sent when the saved list is null, and a
+                    // user with no current roles gets every saved role added here.
+                    var toAdds = rolesOfUser == null ? null : user.ParentRoleIds == null ? rolesOfUser : rolesOfUser.Except(user.ParentRoleIds).ToArray();
                     // A role is removed when the user has it and the list being saved lacks it. A
                     // null list being saved removes every current role, while null ParentRoleIds
                     // removes nothing. For example, current {1,2} and saved {2,3} add 3 and remove
