@@ -513,7 +513,8 @@ namespace ALROREX.Infrastructure.Client
 
         public void Filer_Fill_Roles_TableGranting()
         {
-            // A domain must be selected in the Table granting combo before this runs.
+            // With no domain selected in the Table granting combo, the list keeps what it last displayed.
+            if (CurrentDomain_TableGranting == null) return;
             RoleFilter_TableGranting.DomainId = CurrentDomain_TableGranting.DomainId;
 
             ItemsControlHelper.Display<RoleEntity>(ListView_RoleOfDomain_TableGranting,
@@ -870,7 +871,8 @@ namespace ALROREX.Infrastructure.Client
 
         public void Filer_Fill_Roles_FieldGranting()
         {
-            // A domain must be selected in the Field granting combo before this runs.
+            // With no domain selected in the Field granting combo, the list keeps what it last displayed.
+            if (CurrentDomain_FieldGranting == null) return;
             RoleFilter_FieldGranting.DomainId = CurrentDomain_FieldGranting.DomainId;
 
             ItemsControlHelper.Display<RoleEntity>(ListView_RoleOfDomain_FieldGranting,
