@@ -157,6 +157,7 @@ namespace ALROREX.Infrastructure.Client.Services
 
         public bool Login()
         {
+            bool _bool_AlreadyLoggedIn = Logged_in;
             try
             {
                 // This throw lands in the outer catch, so a second Login returns false instead of
@@ -208,6 +209,8 @@ namespace ALROREX.Infrastructure.Client.Services
                                     "\r\n\r\nError code: " + _obj_FaultException.Message,
                                     _obj_FaultException.Code, _obj_FaultException.Action);
                         }
+                        WrongPassword = true;
+                        throw _obj_Exception;
                     }
                     else
                         if (_obj_Exception is MessageSecurityException)
@@ -256,10 +259,14 @@ namespace ALROREX.Infrastructure.Client.Services
                 }
                 else
                     ALROREXDebugger.Show("Exception when Login-CreateChannel :" + _obj_Exception.Message);
-                // All failures end here, clearing the session and holder so Logged_in reads false.
+                // All failures end here; unless a login was already active, the session and holder
+                // are cleared so Logged_in reads false.
                 TryingProxyLogin = false;
-                this._SessionID = null;
-                this.Service = null;
+                if (!_bool_AlreadyLoggedIn)
+                {
+                    this._SessionID = null;
+                    this.Service = null;
+                }
                 return false;
             }
         }
