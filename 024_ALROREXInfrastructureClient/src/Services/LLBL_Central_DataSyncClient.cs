@@ -499,12 +499,17 @@ namespace ALROREX.Infrastructure.Client.Services
                 {
                     if (SyncID_DSRC_Dictionary.TryGetValue(SyncID, out req))
                     {
+                        // A SyncID whose module was unregistered since it was registered is logged
+                        // and skipped before req.TableType looks it up; the rest of the batch still runs.
+                        System.Reflection.Module module;
+                        List<Type> listTableTypes;
+                        if (!Index_Module_Dictionary.TryGetValue((UInt16)req.ModuleIndex, out module) || !Module_TableTypesList_Dictionary.TryGetValue(module, out listTableTypes))
+                        {
+                            IC_LogCategories.DataSync.AddLog("Error: module of SyncID " + SyncID + " is not registered", LogEntryPriority.Low);
+                            continue;
+                        }
                         using (IC_LogCategories.DataSync.AddLogBlock("Processing SyncID " + (SyncID) + " - " + LLBLHelper.StringPresentation(req.TableType, req.ID), LogEntryPriority.Normal))
                         {
-                            // A SyncID whose module was unregistered since it was registered
-                            // throws KeyNotFoundException here and stops the rest of the batch.
-                            System.Reflection.Module module = Index_Module_Dictionary[(UInt16)req.ModuleIndex];
-                            List<Type> listTableTypes = Module_TableTypesList_Dictionary[module];
                             Type TableType = listTableTypes[req.TableTypeIndex];
                             #region Mimic the INotifyCollectionChanged Scheme
                             //dictionary outer loop identifies the connection level 
