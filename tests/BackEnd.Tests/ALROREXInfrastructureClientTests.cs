@@ -122,6 +122,18 @@ namespace BackEnd.Tests
             Assert.Equal(expected, service.RunTransaction((crud, store) => true));
         }
 
+        [Fact]
+        public void Warehouse_registers_a_row_whose_parent_holds_its_child_collection()
+        {
+            var parent = Node(5, "Root");
+            var child = Node(7, "Sales");
+            child.ParentNodeId_To_ACL_Node = parent;
+            object row = child;
+
+            Assert.False(new ModuleDataWarehouse(null).RegisterTableRow(ref row, true));
+            Assert.Same(child, row);
+        }
+
         static AllowDenyTableEntity TableGrant(int table, bool? read, bool? delete)
         {
             return new AllowDenyTableEntity { RoleId = 1, TableId = table, CanRead = read, CanDelete = delete };

@@ -174,7 +174,7 @@ namespace ALROREX.Infrastructure.Client.Services
                 {
                     var v = kv.Value;
 
-                    if (v != null)
+                    if (v is EntityBase2)
                         RegisterTableRow(ref v, RecursiveScan);
                 }
             }
