@@ -500,6 +500,7 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
             System.Globalization.CultureInfo culture)
         {
             if (values == null) return null;
+            if (values[0] == DependencyProperty.UnsetValue || values[1] == DependencyProperty.UnsetValue) return null;
 
             // values[0] must be the table id as an int, and values[1] must be that table's
             // AllowDenyTableEntity array.

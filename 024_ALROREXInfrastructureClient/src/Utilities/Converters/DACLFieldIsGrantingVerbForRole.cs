@@ -129,6 +129,8 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
       {
          if (values == null)
             return null;
+         if (values[0] == System.Windows.DependencyProperty.UnsetValue || values[1] == System.Windows.DependencyProperty.UnsetValue)
+            return null;
 
          int nFieldId = (int)values[0];
          AllowDenyFieldEntity[] allowDenies = (AllowDenyFieldEntity[])values[1];
