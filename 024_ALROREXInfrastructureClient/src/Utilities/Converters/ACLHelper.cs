@@ -511,9 +511,9 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
             if (allow_Deny_Tables == null)
                 return null;
 
-            // Only the first entry for the current role is used. Binding a table seeds both lists
+            // Only the first entry for the current role and this table is used. Binding a table seeds both lists
             // lazily, which makes the snapshot hold the state as first displayed.
-            var aa = allow_Deny_Tables.FirstOrDefault(a => a.RoleId == RoleId);
+            var aa = allow_Deny_Tables.FirstOrDefault(a => a.RoleId == RoleId && a.TableId == nTableId);
 
             if (aa != null)
             {

@@ -137,9 +137,9 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
          if (allowDenies == null)
             return null;
 
-         // Only the first entity for RoleId is used. The working list gets that same instance, so
+         // Only the first entity for RoleId and this field is used. The working list gets that same instance, so
          // edits change it, while the snapshot gets a clone holding the pre-edit values.
-         var allowDenies_original = allowDenies.FirstOrDefault(a => a.RoleId == RoleId);
+         var allowDenies_original = allowDenies.FirstOrDefault(a => a.RoleId == RoleId && a.FieldId == nFieldId);
          if (allowDenies_original != null)
          {
             // Keyed on RoleId and FieldId, so repeated Convert calls neither duplicate entries nor
