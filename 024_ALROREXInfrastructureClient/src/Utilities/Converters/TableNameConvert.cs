@@ -324,12 +324,12 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
         }
 
         /// <summary>
-        /// The table's DomainId is stored as nTableId and is written into the TableId of any new
+        /// The table's TableId is stored as nTableId and is written into the TableId of any new
         /// entry.
         /// </summary>
         public DACL_RoleToTableAction(ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities.TableEntity table ) 
         {
-            nTableId = table.DomainId;
+            nTableId = table.TableId;
             AllowDenies_Original = table.AllowDenyTables;
         }
 
