@@ -135,7 +135,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq.ALROREX.Expressions.H
                 if(nEndIndex<0)
                     break;
                 var nStartLastDot = s.LastIndexOf(".", nEndIndex);
-                if(nStartLastDot<0)
+                if(nStartLastDot<n+sExpressionStartSource.Length)
                     nStartLastDot = n+sExpressionStartSource.Length;
                 else
                     ++nStartLastDot;
