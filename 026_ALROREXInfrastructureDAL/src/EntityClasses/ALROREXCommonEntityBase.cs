@@ -67,6 +67,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
             // overwrites an existing row.
             System.Diagnostics.Debug.Assert(this.Ext == null);
             this.Ext = (Data_ExtRowEntity)reader.ReadObject();
+            if (this.Ext != null) this.Ext.AfterSave += new EventHandler(OnEntityAfterSave);
         }
 
         /// <summary>
