@@ -567,7 +567,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		{
 			// The [0] index relies on GetRelationsForField returning exactly one relation for this
 			// name. A renamed key here would give an empty collection and an index error.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ACL_RoleEntityFactory))), (IEntityRelation)GetRelationsForField("RoleId_To_ACL_Role")[0], (int)ALROREX.Infrastructure.DAL.EntityType.ACL_UserInRoleEntity, (int)ALROREX.Infrastructure.DAL.EntityType.ACL_RoleEntity, 0, null, null, null, null, "RoleId_To_ACL_Role", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ACL_RoleEntityFactory))), (IEntityRelation)GetRelationsForField("RoleId_To_ACL_Role")[0], (int)ALROREX.Infrastructure.DAL.EntityType.ACL_UserInRoleEntity, (int)ALROREX.Infrastructure.DAL.EntityType.ACL_RoleEntity, 0, null, null, null, null, "RoleId_To_ACL_Role", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Gets an instance of the PrefetchPathElement2 object to use in a prefetch path for retrieving related entities through property ACL_UserInRoleEntity.UserId_To_ACL_User</summary>
@@ -575,7 +575,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		{
 			// Same single-relation rule as above, for the user side. Both path names must match
 			// the cases in SetRelatedEntityProperty.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ACL_UserEntityFactory))), (IEntityRelation)GetRelationsForField("UserId_To_ACL_User")[0], (int)ALROREX.Infrastructure.DAL.EntityType.ACL_UserInRoleEntity, (int)ALROREX.Infrastructure.DAL.EntityType.ACL_UserEntity, 0, null, null, null, null, "UserId_To_ACL_User", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ACL_UserEntityFactory))), (IEntityRelation)GetRelationsForField("UserId_To_ACL_User")[0], (int)ALROREX.Infrastructure.DAL.EntityType.ACL_UserInRoleEntity, (int)ALROREX.Infrastructure.DAL.EntityType.ACL_UserEntity, 0, null, null, null, null, "UserId_To_ACL_User", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		#endregion

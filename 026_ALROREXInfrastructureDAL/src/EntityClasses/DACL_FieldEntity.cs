@@ -655,8 +655,8 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathTableId_To_DACL_Table
 		{
 			// The table path is a plain EntityCollection, not a typed one, and is declared
-			// OneToOne even though each table can have many fields.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DACL_TableEntityFactory))), (IEntityRelation)GetRelationsForField("TableId_To_DACL_Table")[0], (int)ALROREX.Infrastructure.DAL.EntityType.DACL_FieldEntity, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableEntity, 0, null, null, null, null, "TableId_To_DACL_Table", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			// ManyToOne because each table can have many fields.
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DACL_TableEntityFactory))), (IEntityRelation)GetRelationsForField("TableId_To_DACL_Table")[0], (int)ALROREX.Infrastructure.DAL.EntityType.DACL_FieldEntity, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableEntity, 0, null, null, null, null, "TableId_To_DACL_Table", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		[System.Xml.Serialization.XmlIgnore]
 		[System.ComponentModel.Browsable(false)]

@@ -796,7 +796,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses {
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathTableID_To_Schema_TableBase
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(Schema_TableBaseEntityFactory))), (IEntityRelation)GetRelationsForField("TableID_To_Schema_TableBase")[0], (int)ALROREX.Infrastructure.DAL.EntityType.View_ViewEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_TableBaseEntity, 0, null, null, null, null, "TableID_To_Schema_TableBase", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(Schema_TableBaseEntityFactory))), (IEntityRelation)GetRelationsForField("TableID_To_Schema_TableBase")[0], (int)ALROREX.Infrastructure.DAL.EntityType.View_ViewEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_TableBaseEntity, 0, null, null, null, null, "TableID_To_Schema_TableBase", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 #if !CF
