@@ -770,7 +770,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			{
 				// The related table is fetched into an untyped collection created by the
 				// table-base factory, so table subtypes can be materialized.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(Schema_TableBaseEntityFactory))), GetRelationsForField("ForeignTableID_To_Schema_TableBase")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_TableBaseEntity, 0, null, null, null, null, "ForeignTableID_To_Schema_TableBase", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(Schema_TableBaseEntityFactory))), GetRelationsForField("ForeignTableID_To_Schema_TableBase")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_TableBaseEntity, 0, null, null, null, null, "ForeignTableID_To_Schema_TableBase", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
