@@ -121,6 +121,18 @@ namespace BackEnd.Tests
             Assert.Equal(2, path.FilterRelations.Count);
         }
 
+        [Fact]
+        public void Predefined_value_comes_back_with_its_column_from_default_serialization()
+        {
+            var value = new Schema_PredefinedDataEntity { Nvarchar = "Hộp" };
+            value.ColumnID_To_Schema_DEColumn = new Schema_DEColumnEntity { ColumnName = "Unit" };
+
+            var copy = RoundTrip(value);
+
+            Assert.Equal("Hộp", copy.Nvarchar);
+            Assert.Equal("Unit", copy.ColumnID_To_Schema_DEColumn.ColumnName);
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

@@ -89,10 +89,10 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		protected Schema_PredefinedDataEntity(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
 			: base(info, context)
 		{
-			// Related entities are written into and read from the stream only when LLBLGen
-			// serialization optimization is on; with it off the navigator is not restored here and
+			// Related entities are written into and read from the stream unless LLBLGen fast
+			// serialization is on; with it on the navigator is not restored here and
 			// stays null.
-			if(SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization != SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.None)
+			if(SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization != SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast)
 			{
 				// The key must match the one written in GetObjectData, or the related column
 				// entity is lost on round trip.
@@ -274,7 +274,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 		public override void GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
 		{
-			if(SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization != SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.None)
+			if(SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization != SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast)
 			{
 				// An entity marked for deletion is serialized without its related column entity,
 				// so deleting this row does not drag the column along in the stream.
