@@ -808,7 +808,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses {
 		{
 			// Reported as a target-per-entity hierarchy, so type filters from GetEntityTypeFilter
 			// are built for that layout.
-			get { return SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.TargetPerEntityHierarchy;}
+			get { return SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.TargetPerEntity;}
 		}
 
 		/// <summary>Gets whether this entity instance is a subtype of another entity in an inheritance structure, if it is in one. </summary>

@@ -982,9 +982,9 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// <summary>Returns the kind of inheritance hierarchy this entity is a part of.</summary>
 		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			// This entity belongs to a single-table inheritance hierarchy, with
+			// This entity belongs to a target-per-entity inheritance hierarchy, with
 			// Schema_ColumnBaseEntity as its supertype.
-			get { return InheritanceHierarchyType.TargetPerEntityHierarchy; }
+			get { return InheritanceHierarchyType.TargetPerEntity; }
 		}
 
 

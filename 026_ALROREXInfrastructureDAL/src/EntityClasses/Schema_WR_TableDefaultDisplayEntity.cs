@@ -388,9 +388,9 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// inheritance</summary>
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			// This entity is a subtype in a target-per-entity-hierarchy inheritance, so fetches
-			// for it are narrowed by the entity type filter rather than by a separate table.
-			get { return SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.TargetPerEntityHierarchy; }
+			// This entity is a subtype in a target-per-entity inheritance, so fetches for it
+			// join its own table to the supertype table.
+			get { return SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.TargetPerEntity; }
 		}
 		
 		/// <summary> Returns true if this entity is a subtype in the inheritance hierarchy this type is in, false otherwise. </summary>

@@ -386,7 +386,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// <returns>A predicate filter which filters on this entity type</returns>
 		public static IPredicateExpression GetEntityTypeFilter()
 		{
-			// Because this type is in a TargetPerEntityHierarchy, queries on the shared table need
+			// Because this type is in a TargetPerEntity hierarchy, queries on the joined tables need
 			// this type filter to skip rows of sibling types.
 			return InheritanceInfoProviderSingleton.GetInstance().GetEntityTypeFilter("View_WR_ColumnEntity", false);
 		}
@@ -1292,8 +1292,8 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		}
 
 		/// <summary>Returns the inheritance hierarchy type of this entity.</summary>
-		/// <remarks>This entity is part of a TargetPerEntityHierarchy hierarchy.</remarks>
-		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.TargetPerEntityHierarchy; } }
+		/// <remarks>This entity is part of a TargetPerEntity hierarchy.</remarks>
+		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.TargetPerEntity; } }
 		/// <summary>Returns true, as this entity is a subtype in an inheritance hierarchy.</summary>
 		protected override bool LLBLGenProIsSubType { get { return true; } }
 

@@ -579,7 +579,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		}
 
 		/// <summary>returns the InheritanceHierarchyType value of the inheritance hierarchy this entity instance is in.</summary>
-		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.TargetPerEntityHierarchy; } }
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.TargetPerEntity; } }
 
 		/// <summary>Gets whether this entity is a subtype.</summary>
 		protected override bool LLBLGenProIsSubType { get { return true; } }

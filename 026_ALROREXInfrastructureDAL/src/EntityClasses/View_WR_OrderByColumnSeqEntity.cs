@@ -529,7 +529,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses {
         /// <summary>Returns the hierarchytype this instance is in.</summary>
         /// <remarks>This property should be re-implemented in subclasses to return the proper value</remarks>
         protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType {
-            get { return SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.TargetPerEntityHierarchy;}
+            get { return SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.TargetPerEntity;}
         }
 
         /// <summary>Returns whether or not this entity is a subtype</summary>
