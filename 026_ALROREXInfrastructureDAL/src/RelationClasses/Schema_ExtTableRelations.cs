@@ -84,7 +84,7 @@ namespace ALROREX.Infrastructure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between Schema_ExtTableEntity and Schema_TableBaseEntity over the m:1 (hierarchy) relation they have, using the relation between the fields: Schema_ExtTable.ID - Schema_TableBase.ID</summary>
+		/// <summary>Returns a new IEntityRelation object, between Schema_ExtTableEntity and Schema_TableBaseEntity over the 1:1 (hierarchy) relation they have, using the relation between the fields: Schema_ExtTable.ID - Schema_TableBase.ID</summary>
 		internal IEntityRelation RelationToSuperTypeSchema_TableBaseEntity
 		{
 			get
@@ -92,7 +92,7 @@ namespace ALROREX.Infrastructure.DAL.RelationClasses
 				// The supertype side is the primary-key side here, so the field pair below is
 				// given as Schema_TableBase.ID first and Schema_ExtTable.ID second, the reverse
 				// order of the other relations in this class.
-				IEntityRelation relation = new EntityRelation(global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, false);
+				IEntityRelation relation = new EntityRelation(global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, false);
 				relation.AddEntityFieldPair(Schema_TableBaseFields.ID, Schema_ExtTableFields.ID);
 				// Marks this as the inheritance link between the subtype's and supertype's rows
 				// that share the same ID, not as a navigable relation with a field name, which is
