@@ -239,7 +239,6 @@ namespace ALROREX.Infrastructure.Interface
                     Childrens.Add(Itm);
                     Childrens.AddRange(ChildrenOfEachChild.ToArray());
                 }
-                Childrens.AddRange(_Children_ALROREX_UserControls.ToArray());
                 return Childrens.AsReadOnly();
             }
         }
@@ -589,6 +588,10 @@ namespace ALROREX.Infrastructure.Interface
                         {
                             ALROREXDebugger.NoticeError("Presenter Error : Sender did not indicate WindowWorkspace caller, Window closed twice ! \n Message is (" + ex.Message + ")");
                                 // Sender did not indicate WindowWorkspace caller, Window closed twice
+                        }
+                        finally
+                        {
+                            WindowWorkspace.CloseFunctionIsBeingCalledByALROREX_Usercontrol = false;
                         }
                     }
                 }
