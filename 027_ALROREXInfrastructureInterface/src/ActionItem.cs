@@ -617,6 +617,9 @@ namespace ALROREX.Infrastructure.Interface
         {
             using (PreparationLock.WriteLock())
             {
+                // A call made while a run is active is ignored, like a second Run.
+                if (ActionIsRunning)
+                    return -1;
                 this.ActionFinally = ActionFinally;
                 return Run(Params == null ? null : Params.ToArray());
             }
