@@ -46,6 +46,7 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
     /// </summary>
     private PostStateChanged ipOnStateChanged(ICell C, CellPath Sender)
     {
+      LastActiveCell = _ActiveCell;
       _ActiveCell = C;
       CellsLocked = false;
       return null;
