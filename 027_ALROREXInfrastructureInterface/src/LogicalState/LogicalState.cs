@@ -51,7 +51,9 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
         public CellPath(CellPath CellPathToCopy)
         {
             Debug.Assert(CellPathToCopy != null);
-            Path = new Stack<NodeInfo>(CellPathToCopy.Path.ToArray());
+            NodeInfo[] Nodes = CellPathToCopy.Path.ToArray();
+            Array.Reverse(Nodes);
+            Path = new Stack<NodeInfo>(Nodes);
             PruneDestroyedObject();
             NodeTraversed = CellPathToCopy.NodeTraversed;
         }
