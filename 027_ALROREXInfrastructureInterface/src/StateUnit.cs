@@ -48,6 +48,7 @@ namespace ALROREX.Infrastructure.Interface
         /// FIFO of follow-up transitions. Entries are consumed by ExecuteQueue from the front.
         /// </summary>
         private ThreadSafeList<NextStateInfo<T>> _NextStatesQueue = new ThreadSafeList<NextStateInfo<T>>();
+        private readonly object _NextStatesQueueTakeLock = new object();
         /// <summary>
         /// When true, ExecuteQueue silently skips queued states that fail CanEnterState. When
         /// false, it uses the State setter, which calls StateCannotChangedErrorHandler or throws.
@@ -738,8 +739,14 @@ namespace ALROREX.Infrastructure.Interface
                 while (_NextStatesQueue.Count() > 0)
                 {
 
-                    NextStateInfo<T> NextState = _NextStatesQueue.First();
-                    _NextStatesQueue.RemoveAt(0);
+                    NextStateInfo<T> NextState;
+                    lock (_NextStatesQueueTakeLock)
+                    {
+                        if (_NextStatesQueue.Count() == 0)
+                            break;
+                        NextState = _NextStatesQueue.First();
+                        _NextStatesQueue.RemoveAt(0);
+                    }
 
                     Debugger.Output(this, " ExecuteQueue trying to enter State '" + NextState.State.ToString() + "', with " + _NextStatesQueue.Count() + " states left (" + StatesInQueue2String() + ")\n");
 
