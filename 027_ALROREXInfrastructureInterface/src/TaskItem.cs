@@ -478,6 +478,7 @@ namespace ALROREX.Infrastructure.Interface
                     // the new loop immediately.
                     this.bForce = false;
                     this.waitForStop = false;
+                    this.bProcessEngine = true;
                     ActionIsRunning = true;
                     ActionException = null;
                     ExceptionHandlerActionException = null;
