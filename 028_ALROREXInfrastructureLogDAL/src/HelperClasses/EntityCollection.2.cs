@@ -24,7 +24,7 @@ namespace ALROREX.Infrastructure.LogDAL.HelperClasses
 		where TEntity : EntityBase2, IEntity2
 	{
 		/// <summary>CTor</summary>
-		public EntityCollection() : base(null) 
+		public EntityCollection() : base((IEntityFactory2)null) 
 		{
 		}
 		
