@@ -295,7 +295,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
             // brought level again.
             IsSelectionChangedWhenItemsSourceChanged = !(ItemSourceChangedMarkOld == ItemSourceChangedMarkCurrent);
             ItemSourceChangedMarkOld = ItemSourceChangedMarkCurrent;
-            SelectionChangedArgs = e;
+            SelectionChangedArgs = DelayFireSelectionChanged ? e : null;
             // While Up or Down is held, the base notification is held back and the args are kept.
             // OnKeyUp raises it once with the last args, so holding a key does not fire one event
             // per row.
@@ -321,7 +321,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
             if (DelayFireSelectionChanged)
             {
                 DelayFireSelectionChanged = false;
-                OnSelectionChanged(SelectionChangedArgs);
+                if (SelectionChangedArgs != null) OnSelectionChanged(SelectionChangedArgs);
             }
             base.OnKeyUp(e);
 
@@ -1033,7 +1033,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
         {
             get
             {
-                return this.GetVisualOfType<ALROREXStatRow>().Where(sr => sr.Name.Equals("StatRow")).FirstOrDefault();
+                return this.GetVisualOfType<ALROREXStatRow>().Where(sr => sr.Name.Equals(string.Format("{0}_{1}", Name, "ALROREXStatRow"))).FirstOrDefault();
             }
         }
 
@@ -1983,14 +1983,14 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
 
         #region private void OnAutoFittedWidth(ColumnBase column, IList<ColumnBase> orderedColumns)
         /// <summary>
-        /// The column's index in Columns selects an entry in the list ordered by visible position.
+        /// The column's own index in the list ordered by visible position selects its entry.
         /// The fitted width of that entry is applied to the column. A width is applied only when it
         /// is positive. Non-BColumn entries are always fitted, and BColumns only when their own
         /// IsAutoFittedWidth is set.
         /// </summary>
         private void OnAutoFittedWidth(ColumnBase column, IList<ColumnBase> orderedColumns)
         {
-            int columnIndex = Columns.IndexOf(column);
+            int columnIndex = orderedColumns == null ? -1 : orderedColumns.IndexOf(column);
             double fittedWidth;
             if (orderedColumns != null && 0 <= columnIndex && columnIndex < orderedColumns.Count)
             {
