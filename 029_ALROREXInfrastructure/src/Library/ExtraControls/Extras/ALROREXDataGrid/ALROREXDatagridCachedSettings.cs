@@ -517,7 +517,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
 
         public static void Serialize(string pathFile, T data)
         {
-            using (FileStream fileStream = new FileStream(pathFile, FileMode.OpenOrCreate, FileAccess.ReadWrite))
+            using (FileStream fileStream = new FileStream(pathFile, FileMode.Create, FileAccess.ReadWrite))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(T));
 
