@@ -167,7 +167,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
             FrameworkElementFactory statCellFactory = CreateStatistic(sourcePropertyName, statRowFactory);
             StatFunction statFunction = CreateStatistic(sourcePropertyName, statFunctions);
 
-            return new StatisticCreatorResult(sourcePropertyName, statRowFactory, statFunctions);
+            return new StatisticCreatorResult(sourcePropertyName, statCellFactory, statFunctions);
         }
 
         /// <summary>
