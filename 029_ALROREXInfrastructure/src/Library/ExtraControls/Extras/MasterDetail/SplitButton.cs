@@ -56,6 +56,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.MasterDetail
             // is in place before any click.
             this.Click += new RoutedEventHandler(SplitButton_Click);
             this.Unloaded += new RoutedEventHandler(SplitButton_Unloaded);
+            this.Loaded += new RoutedEventHandler(SplitButton_Loaded);
             // The static event keeps a reference to every loaded button; the Unloaded handler
             // detaches it again.
             SplitButton.NeedTextUpdated += new EventHandler(SplitButton_NeedTextUpdated);
@@ -83,6 +84,13 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.MasterDetail
             // Removal works with a new delegate because delegates to the same method on the same
             // instance compare equal.
             SplitButton.NeedTextUpdated -= new EventHandler(SplitButton_NeedTextUpdated);
+        }
+
+        private void SplitButton_Loaded(object sender, RoutedEventArgs e)
+        {
+            // Detach first so a button that is already subscribed is not subscribed twice.
+            SplitButton.NeedTextUpdated -= new EventHandler(SplitButton_NeedTextUpdated);
+            SplitButton.NeedTextUpdated += new EventHandler(SplitButton_NeedTextUpdated);
         }
 
         public static event EventHandler NeedTextUpdated;
