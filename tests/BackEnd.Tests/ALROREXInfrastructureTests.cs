@@ -131,6 +131,16 @@ namespace BackEnd.Tests
         }
 
         [Theory]
+        [InlineData(NumericFilterType.IsNotNull, 5, true)]
+        [InlineData(NumericFilterType.IsNotNull, null, false)]
+        public void Grid_null_filters_test_the_row_value(NumericFilterType mode, object cell, bool match)
+        {
+            var criterion = new NumericFilterCriterion(null, null) { FilterMode = mode };
+
+            Assert.Equal(match, criterion.IsMatch(cell));
+        }
+
+        [Theory]
         [InlineData("Hello", "ELL", StringCompareType.Contain, true)]
         [InlineData("Hello", "he", StringCompareType.StartWith, true)]
         [InlineData("Hello", "hell", StringCompareType.Equal, false)]
