@@ -133,6 +133,8 @@ namespace BackEnd.Tests
         [Theory]
         [InlineData(NumericFilterType.IsNotNull, 5, true)]
         [InlineData(NumericFilterType.IsNotNull, null, false)]
+        [InlineData(NumericFilterType.IsNull, 5, false)]
+        [InlineData(NumericFilterType.IsNull, null, true)]
         public void Grid_null_filters_test_the_row_value(NumericFilterType mode, object cell, bool match)
         {
             var criterion = new NumericFilterCriterion(null, null) { FilterMode = mode };

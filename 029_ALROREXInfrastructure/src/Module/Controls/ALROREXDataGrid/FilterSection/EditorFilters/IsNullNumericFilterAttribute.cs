@@ -12,9 +12,9 @@ namespace ALROREX.Infrastructure.Module.Controls.ALROREXDataGrid.FilterSection.E
         private static Func<IComparable, IComparable, IComparable, bool> compare = new Func<IComparable, IComparable, IComparable, bool>(
             (number1, Number2, numberCompare) =>
             {
-                // The result depends only on whether the first number is null. The second number
-                // and the record value are not read.
-                return number1 == null;
+                // The result depends only on whether the record value is null. The first and
+                // second numbers are not read.
+                return numberCompare == null;
             });
         #endregion
         #region GetCompareFunction
