@@ -29,7 +29,7 @@ namespace ALROREX.Infrastructure.Module.Controls.ALROREXDetail
 		/// Matching is by exact type. A property type not in one of these arrays reaches the
 		/// ArgumentOutOfRangeException in GetFactoryControlTemplate.
 		/// </summary>
-		private System.Type[] TypeOfNumberTextBox = new Type[] { typeof(byte), typeof(Int32), typeof(Int16), typeof(int), typeof(Int64), typeof(long), typeof(Decimal), typeof(Double), typeof(float), typeof(byte?), typeof(Int32?), typeof(Int16?), typeof(int?), typeof(Int64?), typeof(long?), typeof(Decimal?), typeof(Double?), typeof(float?), typeof(uint), typeof(UInt16?), typeof(UInt32?), typeof(UInt64?), typeof(ulong?) };
+		private System.Type[] TypeOfNumberTextBox = new Type[] { typeof(byte), typeof(Int32), typeof(Int16), typeof(int), typeof(Int64), typeof(long), typeof(Decimal), typeof(Double), typeof(float), typeof(byte?), typeof(Int32?), typeof(Int16?), typeof(int?), typeof(Int64?), typeof(long?), typeof(Decimal?), typeof(Double?), typeof(float?), typeof(uint), typeof(UInt16), typeof(UInt64), typeof(UInt16?), typeof(UInt32?), typeof(UInt64?), typeof(ulong?) };
 		private System.Type[] TypeOfTextBox = new Type[] { typeof(String) };
 		private System.Type[] TypeOfDatepicker = new Type[] { typeof(DateTime), typeof(DateTime?) };
 		private System.Type[] TypeOfCheckBox = new Type[] { typeof(Boolean), typeof(Boolean?) };
@@ -333,7 +333,8 @@ namespace ALROREX.Infrastructure.Module.Controls.ALROREXDetail
 					else
 						_DisplayMemberBinding = new Binding(FieldName);
 				}
-				((Binding)_DisplayMemberBinding).UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
+				if (((Binding)_DisplayMemberBinding).UpdateSourceTrigger != UpdateSourceTrigger.PropertyChanged)
+					((Binding)_DisplayMemberBinding).UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
 				return _DisplayMemberBinding;
 			}
 			set
