@@ -72,12 +72,14 @@ namespace ALROREX.Infrastructure.Module.Utilities.Bindings
      {
       base.Add(item);
       OnAddItemChanged(item);
+      OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, this.Count - 1));
      }
 
      public new void AddRange(IEnumerable<T> collection)
      {
       base.AddRange(collection);
       OnAddItemChanged(collection);
+      OnListChanged(resetEvent);
      }
 
      public new void Insert(int index, T item)
@@ -86,18 +88,24 @@ namespace ALROREX.Infrastructure.Module.Utilities.Bindings
       // index.
       OnAddItemChanged(item);
       base.Insert(index, item);
+      OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, index));
      }
 
      public new void InsertRange(int index, IEnumerable<T> collection)
      {
       OnAddItemChanged(collection);
       base.InsertRange(index, collection);
+      OnListChanged(resetEvent);
      }
 
      public new bool Remove(T item)
      {
       OnRemoveItemChanged(item);
-      return base.Remove(item);
+      int index = this.IndexOf(item);
+      bool removed = base.Remove(item);
+      if (removed)
+       OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
+      return removed;
      }
 
      public new void RemoveAt(int index)
@@ -105,6 +113,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Bindings
       // The indexer throws before anything is detached when the index is out of range.
       OnRemoveItemChanged(this[index]);
       base.RemoveAt(index);
+      OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
      }
 
      public new void RemoveRange(int index, int count)
@@ -118,6 +127,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Bindings
 
       OnRemoveItemChanged(items);
       base.RemoveRange(index, count);
+      OnListChanged(resetEvent);
      }
 
      public new int RemoveAll(Predicate<T> match)
@@ -129,14 +139,17 @@ namespace ALROREX.Infrastructure.Module.Utilities.Bindings
         items.Add(item);
       }
       OnRemoveItemChanged(items);
-      return base.RemoveAll(match);
+      int removedCount = base.RemoveAll(match);
+      OnListChanged(resetEvent);
+      return removedCount;
      }
 
      public new void Clear()
      {
-      // Detaches every handler before emptying the list. No Reset is raised.
+      // Detaches every handler before emptying the list, then raises Reset.
       OnRemoveItemChanged(this);
       base.Clear();
+      OnListChanged(resetEvent);
      }
 
 
@@ -180,8 +193,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.Bindings
 
      object IBindingList.AddNew()
      {
-      // new() must exist for AddNew. Add is called so the item gets subscribed. No ItemAdded event
-      // is raised.
+      // new() must exist for AddNew. Add is called so the item gets subscribed and ItemAdded is
+      // raised.
       T newItem = new T();
       this.Add(newItem);
       return newItem;
