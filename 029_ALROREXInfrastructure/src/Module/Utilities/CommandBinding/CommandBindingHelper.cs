@@ -253,7 +253,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.CommandBinding
         {
             foreach (var target in targets)
             {
-                target.BindNotBoolPropertiesToVisibility("IsEnabled", target);
+                target.BindBoolPropertiesToVisibility("IsEnabled", target);
             }
         }
     }
