@@ -17,8 +17,18 @@ namespace ALROREX.Infrastructure.Module.Utilities.Controls {
                 Width = 600,
                 Icon = GetWindowParentIcon(userControl)
             }; 
+            var currentParent = userControl.Parent;
+            int index = currentParent is Panel ? ((Panel)currentParent).Children.IndexOf(userControl) : -1;
+            if (currentParent is Panel) ((Panel)currentParent).Children.Remove(userControl);
+            else if (currentParent is ContentControl) ((ContentControl)currentParent).Content = null;
+            else if (currentParent is Decorator) ((Decorator)currentParent).Child = null;
             window.Content = userControl;
             window.ShowDialog();
+            // The control goes back to the host it was taken from once the window is closed.
+            window.Content = null;
+            if (currentParent is Panel) ((Panel)currentParent).Children.Insert(index, userControl);
+            else if (currentParent is ContentControl) ((ContentControl)currentParent).Content = userControl;
+            else if (currentParent is Decorator) ((Decorator)currentParent).Child = userControl;
         }
 
         public static System.Windows.Media.ImageSource GetWindowParentIcon(UserControl userControl) {
