@@ -99,7 +99,10 @@ namespace ALROREX.Infrastructure.Module.Utilities.Controls
             // An indeterminate (null) state is treated the same as unchecked and removes the
             // entity.
             if (chk.IsChecked == true)
-                _EnititesChecked.Add((TEntity)chk.DataContext);
+            {
+                if (!_EnititesChecked.Contains((TEntity)chk.DataContext))
+                    _EnititesChecked.Add((TEntity)chk.DataContext);
+            }
             else
                 _EnititesChecked.Remove((TEntity)chk.DataContext);
             if (CheckChanged != null)
