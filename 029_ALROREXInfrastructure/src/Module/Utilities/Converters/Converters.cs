@@ -37,7 +37,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Converters
 				nMonth--;
 
 				#region calculate this Month
-				switch (dtEnd.Month)
+				switch ((dtEnd.Month + 10) % 12 + 1)
 				{
 					case 1:
 					case 3:
@@ -59,6 +59,9 @@ namespace ALROREX.Infrastructure.Module.Utilities.Converters
 						else nDay = dtEnd.Day + 28 - dtStart.Day;
 						break;
 				}
+				// A start day past the end of that month counts from its last day: 31/03 to 01/05 is
+				// 1 month and 1 day.
+				if (nDay < dtEnd.Day) nDay = dtEnd.Day;
                 #endregion
 			}
 			#endregion
