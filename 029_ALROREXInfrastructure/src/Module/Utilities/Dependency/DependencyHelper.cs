@@ -87,7 +87,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Dependency
                             Xceed.Wpf.DataGrid.DataGridControl fieldALROREXDataGrid 
                                 = (Xceed.Wpf.DataGrid.DataGridControl)pi.GetValue(element, null);
 
-                            return fieldALROREXDataGrid.GetAncestorByTypeOrBaseType(type);
+                            return fieldALROREXDataGrid.GetAncestorByTypeOrBaseType(type, level);
                         }
                         return null;
                     }
@@ -144,8 +144,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.Dependency
 
         /// <summary>
         /// Returns the first match in depth-first order, or null. A node of type T that fails the
-        /// condition is not searched further. The recursive call drops the condition, so nested
-        /// matches are not filtered.
+        /// condition is not searched further. The recursive call keeps the condition, so nested
+        /// matches are filtered too.
         /// </summary>
         public static T FindChildControl<T>(DependencyObject outerDepObj, Func<T, bool> condition) where T : DependencyObject
         {
@@ -168,7 +168,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Dependency
                 else if (VisualTreeHelper.GetChildrenCount(innerDepObj) > 0)
                 {
                     // recursively drill down the tree
-                    curChild = FindChildControl<T>(innerDepObj);
+                    curChild = FindChildControl<T>(innerDepObj, condition);
                 }
                 if (curChild != null)
                 {
