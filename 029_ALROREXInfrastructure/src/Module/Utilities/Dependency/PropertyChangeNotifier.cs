@@ -181,14 +181,14 @@ namespace ALROREX.Infrastructure.Module.Utilities.Dependency
         public void Dispose()
         {
             ALROREX.Infrastructure.Interface.DSubActionNoParam helper = null;
-            // A DependencyObject may only be touched from its owning thread, so on a background
-            // thread the clear is handed to UIThreadCall.
-            if (System.Threading.Thread.CurrentThread.IsBackground)
+            // A DependencyObject may only be touched from its owning thread, so on any other
+            // thread the clear is handed to the object's own dispatcher.
+            if (!CheckAccess())
             {
                 if (helper == null)
                     helper = () => BindingOperations.ClearBinding(this, ValueProperty);
                 
-               ALROREX.Infrastructure.Interface.ActionItem.UIThreadCall(helper);
+               Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, helper);
                 System.Diagnostics.Debug.WriteLine("ClearBinding in BackGroud Thread!");
             }
             else
