@@ -59,6 +59,17 @@ namespace BackEnd.Tests
             Assert.Throws<Exception>(() => new FieldCellInfo<Item>(3, 2, "Phone"));
         }
 
+        [Fact]
+        public void FormatTextParameterKeepsItsTextAndReadsAnUpperCasePrefix()
+        {
+            var zone = new ZoneInfo();
+            zone.Parameters.Add("NCC", "NCC 1");
+
+            var cell = new ParameterDataReader(zone).CreateContainer(1, 1, "#*#Parameter(Nhà cung cấp: {0},P:NCC)");
+
+            Assert.Equal("Nhà cung cấp: NCC 1", cell.GetValue(null, null));
+        }
+
         static string SaveTemplate(Action<Excel.Worksheet> fill)
         {
             var app = new Excel.ApplicationClass();

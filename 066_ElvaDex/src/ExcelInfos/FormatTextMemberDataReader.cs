@@ -10,8 +10,8 @@ namespace ElvaDex.ExcelInfos
 
         public override bool CheckKeyword(string keyText)
         {
-            // The lower-cased text is used only for the check. PickValue works on the raw text, so
-            // "P:x" matches the keyword but keeps its "P:" prefix.
+            // The lower-cased text is used only for the check. PickValue works on the raw text and
+            // strips the leading prefix regardless of case, so "P:x" yields "x".
             string originalKeyText = this.NormalizeKeyText(keyText);
             return originalKeyText.StartsWith(KeyWord);
         }
@@ -20,7 +20,10 @@ namespace ElvaDex.ExcelInfos
 
         protected override string PickValue(string keyText)
         {
-            return keyText.Replace(KeyWord, string.Empty).Trim();
+            string valueText = keyText.Trim();
+            if (valueText.StartsWith(KeyWord, System.StringComparison.OrdinalIgnoreCase))
+                valueText = valueText.Substring(KeyWord.Length);
+            return valueText.Trim();
         }
 
 

@@ -55,8 +55,11 @@ namespace ElvaDex.ExcelInfos
         protected override string PickValue(string keyText)
         {
             string paramName = base.PickValue(keyText);
-            // Removes every "p:" in the name, not only a leading one.
-            return paramName.Replace(KeyWord, string.Empty).Trim();
+            // Removes a leading "p:" in any case; a "p:" inside the text, as in "Nhà cung cấp: {0}",
+            // stays.
+            if (paramName.StartsWith(KeyWord, System.StringComparison.OrdinalIgnoreCase))
+                paramName = paramName.Substring(KeyWord.Length);
+            return paramName.Trim();
         }
 
         protected string KeyWord { get { return "p:"; } }
