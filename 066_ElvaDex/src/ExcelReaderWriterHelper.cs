@@ -15,7 +15,11 @@ namespace ElvaDex
         /// 通过创建Excel应用程序对象来测试是否安装了Excel
         /// </summary>
         static void TestCalculatorExcel()
-        { Excel.ApplicationClass c = new Excel.ApplicationClass(); }
+        {
+            Excel.ApplicationClass c = new Excel.ApplicationClass();
+            c.Quit();
+            if (System.Runtime.InteropServices.Marshal.IsComObject(c)) System.Runtime.InteropServices.Marshal.ReleaseComObject(c);
+        }
 
         /// <summary>
         /// 判断是否安装了Excel
@@ -26,7 +30,7 @@ namespace ElvaDex
             // being unavailable.
             try
             {
-                // Each check starts a new Excel application object and never releases it.
+                // Each check starts a new Excel application object, then quits and releases it.
                 TestCalculatorExcel();
             }
             catch
@@ -41,8 +45,8 @@ namespace ElvaDex
         /// </summary>
         public static Excel.ApplicationClass GetApplication()
         {
-            // Calling this creates two application objects: one for the availability test and one
-            // that is returned.
+            // The availability test starts and quits one application object, and then the returned
+            // one is created here.
             if (IsExcelDLLAvailable())
                 return new Excel.ApplicationClass();
             return null;

@@ -14,6 +14,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities
         private static void TestCalculatorExcel()
         {
             Excel.ApplicationClass t = new Excel.ApplicationClass();
+            t.Quit();
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(t);
         }
 
         /// <summary>
@@ -38,8 +40,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities
 
         public static Excel.ApplicationClass GetApplication()
         {
-            // The probe starts one application instance and then a second is created here, so each
-            // call opens two.
+            // The probe starts and quits one application instance, and then the returned one is
+            // created here.
             if (IsExcelDLLAvailable())
                 return new Excel.ApplicationClass();
             else
