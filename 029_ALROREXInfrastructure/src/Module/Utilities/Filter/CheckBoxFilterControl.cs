@@ -85,8 +85,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
             if (this.IsChecked == null) return false;
 
             // The parameter placeholder is the current parameter count, so the first condition
-            // yields "Field=0" and is paired with FilterParams[0].
-            page.Filter += string.Format("{0}={1}", sFieldName, page.FilterParams.Count);
+            // yields "Field=@0" and is paired with FilterParams[0].
+            page.Filter += string.Format("{0}=@{1}", sFieldName, page.FilterParams.Count);
             page.FilterParams.Add(this.Value);
 
             return true;
