@@ -213,16 +213,14 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter {
             else if (FilterType == DateFilterType.Equal || FilterType == DateFilterType.NotEqual)
             {
                 if (!FromValue.HasValue) return false;
-                // NotEqual builds the same "==" text as Equal.
-                page.Filter += string.Format("{0}{1}@{2}", fieldName, " == ", page.FilterParams.Count);
+                // NotEqual builds "!=" text, Equal builds "==" text.
+                page.Filter += string.Format("{0}{1}@{2}", fieldName, FilterType == DateFilterType.NotEqual ? " != " : " == ", page.FilterParams.Count);
                 page.FilterParams.Add(FromValue.Value);
             }
             else if (FilterType == DateFilterType.IsNull || FilterType == DateFilterType.IsNotNull)
             {
-                if (!FromValue.HasValue) return false;
-                // These branches still require a From date and bind it as the compared value.
-                page.Filter += string.Format(FilterType == DateFilterType.IsNull ? "{0}=@{1}" : "{0}!=@{1}", fieldName, page.FilterParams.Count);
-                page.FilterParams.Add(FromValue.Value);
+                // These branches need no date and compare the field with null.
+                page.Filter += string.Format(FilterType == DateFilterType.IsNull ? "{0}=null" : "{0}!=null", fieldName);
             }
             return true;
         }
