@@ -259,9 +259,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
             }
             else if (FilterType == DecimalFilterType.IsNull || FilterType == DecimalFilterType.IsNotNull)
             {
-                if (FromValue == null) return false;
-                page.Filter += string.Format(FilterType == DecimalFilterType.IsNull ? "{0}=@{1}" : "{0}!=@{1}", sField, page.FilterParams.Count);
-                page.FilterParams.Add(FromValue.Value);
+                page.Filter += string.Format(FilterType == DecimalFilterType.IsNull ? "{0}=null" : "{0}!=null", sField);
             }
             return true;
         }
@@ -301,10 +299,12 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
             switch (FilterType)
             {
                 case DecimalFilterType.Equal:
+                    if (fromExpression == null) return false;
                     orExpression = Expression.Equal(memberExpression, fromExpression);
                     break;
 
                 case DecimalFilterType.NotEqual:
+                    if (fromExpression == null) return false;
                     orExpression = Expression.NotEqual(memberExpression, fromExpression);
                     break;
 
