@@ -192,9 +192,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
             }
             else if (FilterType == DoubleFilterType.IsNull || FilterType == DoubleFilterType.IsNotNull)
             {
-                if (!FromValue.HasValue) return false;
-                page.Filter += string.Format(FilterType == DoubleFilterType.IsNull ? "{0}=@{1}" : "{0}!=@{1}", fieldName, page.FilterParams.Count);
-                page.FilterParams.Add(FromValue.Value);
+                page.Filter += string.Format(FilterType == DoubleFilterType.IsNull ? "{0}=null" : "{0}!=null", fieldName);
             }
             return true;
         }
@@ -215,6 +213,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
             string fieldName = this.FilterFieldName; Debug.Assert(fieldName != null, "Please set FieldName for this filterControl");
             // Null checks need no typed value; every other type needs at least one bound.
             if (!FromValue.HasValue && !ToValue.HasValue && FilterType != DoubleFilterType.IsNull && FilterType != DoubleFilterType.IsNotNull) return false;
+            if (!FromValue.HasValue && (FilterType == DoubleFilterType.Equal || FilterType == DoubleFilterType.NotEqual)) return false;
 
             ParameterExpression param = Expression.Parameter(typeof(TEntity), "e");
             // Null checks read the member in its nullable form so it can be compared with null.
