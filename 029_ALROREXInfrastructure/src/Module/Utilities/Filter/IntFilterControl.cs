@@ -245,11 +245,8 @@ public partial class IntFilterControl : DockPanel, IFilterControl
             }
             else if(this.FilterType == IntFilterType.IsNull || this.FilterType == IntFilterType.IsNotNull )
             {
-                if (!FromValue.HasValue)
-                    return false;
-                page.Filter += string.Format(this.FilterType == IntFilterType.IsNull ? "{0}=@{1}" : "{0}!=@{1}",
-                             filter, page.FilterParams.Count);
-                page.FilterParams.Add(FromValue.Value);
+                page.Filter += string.Format(this.FilterType == IntFilterType.IsNull ? "{0}=null" : "{0}!=null",
+                             filter);
             }
             return true;
         }
@@ -276,7 +273,7 @@ public partial class IntFilterControl : DockPanel, IFilterControl
 
             // IsNull and IsNotNull need no entered value, so they continue even when both boxes
             // are empty. The other types stop here when both are empty.
-            bool bcontinute = this.FromValue.HasValue || this.ToValue.HasValue || this.FilterType == IntFilterType.IsNull || this.FilterType==IntFilterType.IsNotNull;
+            bool bcontinute = this.FromValue.HasValue || (this.ToValue.HasValue && this.FilterType == IntFilterType.Range) || this.FilterType == IntFilterType.IsNull || this.FilterType==IntFilterType.IsNotNull;
             if (!bcontinute)
                 return false;
 
