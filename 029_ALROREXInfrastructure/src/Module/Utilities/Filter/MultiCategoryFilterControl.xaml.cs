@@ -142,9 +142,9 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter {
 			foreach (var item in this.SelectedItems) {
 				exprValue = null;
 				Type type = item.GetType();
-				// This tests the entity type, not the item type, so the value-property branch
-				// below is the path used for entity types.
-				if (t.IsValueType) {
+				// Value-type items are used directly; other items are read through
+				// SelectedValuePath.
+				if (type.IsValueType) {
 					Debug.Assert(type == itemType);
 					exprValue = Expression.Constant(item, itemType);
 				} else {
@@ -179,11 +179,11 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter {
 		}
 
 		/// <summary>
-		/// Maps straight to IsEnabled; note that true here means the control is enabled.
+		/// Maps to the inverse of IsEnabled; true here means the control is disabled.
 		/// </summary>
 		public bool IsReadOnly {
-			get { return this.IsEnabled; }
-			set { this.IsEnabled = value; }
+			get { return !this.IsEnabled; }
+			set { this.IsEnabled = !value; }
 		}
 
 		public bool IsTheSame(object objCompare) { throw new NotSupportedException(); }
