@@ -100,18 +100,20 @@ namespace Utilities.Filter
         }
 
         /// <summary>
-        /// Records whose value is not an integer never match, even when no filter is set. A null
-        /// record value throws on ToString.
+        /// Records whose value is not an integer never match, even when no filter is set; enum
+        /// values count by their numeric value. A null record value throws on ToString.
         /// </summary>
         public bool IsTheSame(object objCompare, Func<object, bool> funcAlwayFalseWhen)
         {
             int intCompare;
-            if (int.TryParse(objCompare.ToString(), out intCompare) == false) return false;
+            if (objCompare is Enum) intCompare = Convert.ToInt32(objCompare);
+            else if (int.TryParse(objCompare.ToString(), out intCompare) == false) return false;
             if (funcAlwayFalseWhen != null && funcAlwayFalseWhen(Value) == true) return false;
             // No choice means every integer record matches.
             if (Value == null) return true;
             int value;
-            if (int.TryParse(Value.ToString(), out value) == false) return false;
+            if (Value is Enum) value = Convert.ToInt32(Value);
+            else if (int.TryParse(Value.ToString(), out value) == false) return false;
             return intCompare == value;
         }
 

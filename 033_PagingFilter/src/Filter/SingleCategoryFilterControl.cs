@@ -183,13 +183,15 @@ namespace PagingFilter.Filter
         public object Value { get { return this.SelectedValue; } set { this.SelectedValue = value; } }
 
         /// <summary>
-        /// objCompare must parse as an int, or it never matches. An empty selection matches every
-        /// row unless funcAlwayFalseWhen rejects the current value first.
+        /// objCompare must parse as an int (an enum counts by its numeric value), or it never
+        /// matches. An empty selection matches every row unless funcAlwayFalseWhen rejects the
+        /// current value first.
         /// </summary>
         public bool IsTheSame(object objCompare, Func<object, bool> funcAlwayFalseWhen)
         {
             int iChecked;
-            if (!int.TryParse(objCompare.ToString(), out iChecked)) return false;
+            if (objCompare is Enum) iChecked = Convert.ToInt32(objCompare);
+            else if (!int.TryParse(objCompare.ToString(), out iChecked)) return false;
 
             if (funcAlwayFalseWhen != null && funcAlwayFalseWhen(this.Value)) return false;
 
@@ -197,8 +199,9 @@ namespace PagingFilter.Filter
 
             int current;
 
-            // A selected value that is not an int matches nothing.
-            if (!int.TryParse(Value.ToString(), out current)) return false;
+            // A selected value that is not an int or an enum matches nothing.
+            if (Value is Enum) current = Convert.ToInt32(Value);
+            else if (!int.TryParse(Value.ToString(), out current)) return false;
 
             return iChecked == current;
         }

@@ -208,13 +208,16 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
         #region IFilterControl Members
 
         /// <summary>
-        /// Both sides are parsed as int, and text that does not parse counts as 0. So "5" matches
-        /// 5.
+        /// Both sides are read as int (enum values by their numeric value), and text that does
+        /// not parse counts as 0. So "5" matches 5.
         /// </summary>
         public bool IsTheSame(object objCompare, Func<object, bool> funcAlwayFalseWhen)
         {   
             int comparesrc;
-            int.TryParse(objCompare.ToString(), out comparesrc);
+            if (objCompare is Enum)
+                comparesrc = Convert.ToInt32(objCompare);
+            else
+                int.TryParse(objCompare.ToString(), out comparesrc);
 
             // The veto is checked before the empty-selection rule, so it can reject even a null
             // Value.
@@ -227,7 +230,10 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
                 return true;
 
             int enum2int;
-            int.TryParse(Value.ToString(), out enum2int);
+            if (Value is Enum)
+                enum2int = Convert.ToInt32(Value);
+            else
+                int.TryParse(Value.ToString(), out enum2int);
 
             return comparesrc == enum2int;
         }
