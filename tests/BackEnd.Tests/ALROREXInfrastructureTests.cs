@@ -196,6 +196,16 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Reflection_path_sets_the_property_on_its_owner()
+        {
+            var user = new ACL_UserEntity();
+
+            ReflectionExtension.SetValue(user, "lan", "UserName");
+
+            Assert.Equal("lan", user.UserName);
+        }
+
+        [Fact]
         public void Entity_copy_takes_the_writable_fields_and_the_source_state()
         {
             var source = new ACL_UserEntity { UserName = "lan", DisplayName = "Lan", Disabled = true };

@@ -93,10 +93,11 @@ namespace ALROREX.Infrastructure.Module.Utilities.General
             try
             {
                 object obj = subject;
+                object owner = subject;
                 Type type = null;
                 PropertyInfo prop = null;
-                // On the final segment obj becomes the property's value, not its owner, so
-                // prop.SetValue below targets that value.
+                // On the final segment obj becomes the property's value, so the owner is kept
+                // and prop.SetValue below targets that owner.
                 foreach (string part in path.Split('.'))
                 {
                     if (obj == null)
@@ -120,6 +121,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.General
                             continue;
 
                         PropertyInfo propCollection = obj.GetType().GetProperty(name);
+                        owner = obj;
                         obj = ((System.Collections.IList)propCollection.GetValue(obj, null))[index];
 
                         type = prop.PropertyType;
@@ -134,11 +136,13 @@ namespace ALROREX.Infrastructure.Module.Utilities.General
 
                         type = prop.PropertyType;
 
+                        owner = obj;
                         obj = prop.GetValue(obj, null);
                         #endregion
                     }
 
                 }
+                obj = owner;
 
 
                 #region let, Convert String to Object
