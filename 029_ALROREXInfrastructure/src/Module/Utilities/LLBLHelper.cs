@@ -82,10 +82,9 @@ namespace ALROREX.Infrastructure.Module.Utilities
             {
                 if (!TargetEntity.Fields[i].IsReadOnly) //这样才能复制SUB-TYPE
                 {
-                    // This compares object references, not values, so two separately boxed equal
-                    // values still take this branch. The result is true as soon as any writable
-                    // field does.
-                    if (TargetEntity.Fields[i].CurrentValue != SourceEntity.Fields[i].CurrentValue) //这样是为了防止有两个相同引用
+                    // This compares values with Equals, so two separately boxed equal values do
+                    // not take this branch. The result is true as soon as any writable field does.
+                    if (!Equals(TargetEntity.Fields[i].CurrentValue, SourceEntity.Fields[i].CurrentValue)) //这样是为了防止有两个相同引用
                     {
                         bIsModified = true;
 
