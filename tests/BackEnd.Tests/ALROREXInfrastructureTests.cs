@@ -11,6 +11,7 @@ using ALROREX.Infrastructure.Module.Utilities;
 using ALROREX.Infrastructure.Module.Utilities.DatabaseConfiguration;
 using ALROREX.Infrastructure.Module.Utilities.Filter;
 using ALROREX.Infrastructure.Module.Utilities.General;
+using ALROREX.Infrastructure.Module.Utilities.Linq;
 using Microsoft.Practices.CompositeUI;
 using Xunit;
 using TextFilterType = ALROREX.Infrastructure.Module.Controls.ALROREXDataGrid.FilterSection.EditorFilters.TextFilterType;
@@ -203,6 +204,14 @@ namespace BackEnd.Tests
             ReflectionExtension.SetValue(user, "lan", "UserName");
 
             Assert.Equal("lan", user.UserName);
+        }
+
+        [Fact]
+        public void Distinct_by_a_field_keeps_null_fields_apart()
+        {
+            var customers = new[] { new Customer(), new Customer(), new Customer { Id = 0 }, new Customer { Id = 5 } };
+
+            Assert.Equal(3, customers.Distinct(new EqualityComparerExt<Customer>(c => c.Id)).Count());
         }
 
         [Fact]

@@ -34,7 +34,11 @@ namespace ALROREX.Infrastructure.Module.Utilities.Linq
             if (FuncEqual != null)
                 result = FuncEqual(x, y);
             else if (FuncGetField != null)
-                result = FuncGetField(x).GetHashCode() == FuncGetField(y).GetHashCode();
+            {
+                object fieldX = FuncGetField(x), fieldY = FuncGetField(y);
+                // A null field matches only another null field.
+                result = fieldX == null || fieldY == null ? fieldX == fieldY : fieldX.GetHashCode() == fieldY.GetHashCode();
+            }
 
             return result;
         }
@@ -43,7 +47,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Linq
         {
             // With no selector every item hashes to 0, so Distinct has to call Equals on every
             // pair.
-            return FuncGetField != null ? FuncGetField(obj).GetHashCode() : 0;
+            return FuncGetField != null ? (FuncGetField(obj)?.GetHashCode() ?? 0) : 0;
         }
     }
 }
