@@ -182,9 +182,9 @@ namespace ALROREX.Infrastructure.Module.Utilities.LogicUnits
                     }
                     if (sender.State == StateEnum_EditSaveCancel.Cancel)
                     {
-                        // The reload is gated on Action_Edit, not Action_LoadDetail, so Cancel
-                        // reloads nothing when no edit action was given.
-                        if (Action_Edit != null)
+                        // The reload is gated on both Action_Edit and Action_LoadDetail, so Cancel
+                        // reloads nothing when either action was not given.
+                        if (Action_Edit != null && Action_LoadDetail != null)
                         {
                             if (ListView_Items != null)
                                 Action_LoadDetail.Invoke(ListView_Items.SelectedItem);
