@@ -116,11 +116,11 @@ namespace ALROREX.Infrastructure.Module.Utilities.LogicUnits {
                         if(UILocker_Detail!=null)
                             UILocker_Detail.ChildrenIsEnabled=true;
                     }
-                    // The selected item goes to the delete callback, then Edit is queued, so the
-                    // detail panel ends up enabled.
+                    // The selected item goes to the delete callback, then Standby is queued, so the
+                    // detail panel ends up disabled.
                     if (sender.State == StateEnum_NewEditDelete.Delete) {
                         Action_Delete(ListView_Items.SelectedItem);
-                        sender.AddStateQueue(StateEnum_NewEditDelete.Edit);
+                        sender.AddStateQueue(StateEnum_NewEditDelete.Standby);
                     }
                 },
                 OBJ_STATE_ENUM:States);
