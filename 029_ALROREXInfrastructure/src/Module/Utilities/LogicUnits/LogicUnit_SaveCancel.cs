@@ -168,8 +168,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.LogicUnits
                     }
                     if (sender.State == StateEnum_SaveCancel.Cancel)
                     {
-                        // This checks Action_Edit but calls Action_LoadDetail.
-                        if (this.Action_Edit != null)
+                        // This checks Action_LoadDetail before calling it.
+                        if (this.Action_LoadDetail != null)
                         {
                             if (this.ListView_Items != null)
                                 Action_LoadDetail(this.ListView_Items.SelectedItem);
