@@ -180,11 +180,11 @@ namespace ALROREX.Infrastructure.Module.Utilities.PageNavigator2
 			new CellConstraint(this, base.Cells.Refresh, true, base.Cells.Standby, true);
 
 
-			CI_First.Name = "New";
-			CI_Pre.Name = "Edit";
-			CI_Next.Name = "Save";
-			CI_Last.Name = "Delete";
-			CI_Goto.Name = "Cancel";
+			if (CI_First != null) CI_First.Name = "New";
+			if (CI_Pre != null) CI_Pre.Name = "Edit";
+			if (CI_Next != null) CI_Next.Name = "Save";
+			if (CI_Last != null) CI_Last.Name = "Delete";
+			if (CI_Goto != null) CI_Goto.Name = "Cancel";
 			_MainEC.Name = "MainEC";
 			_Generic.Name = "Generic";
 
