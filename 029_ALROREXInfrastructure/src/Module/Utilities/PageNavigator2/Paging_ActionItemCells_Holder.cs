@@ -84,10 +84,10 @@ namespace ALROREX.Infrastructure.Module.Utilities.PageNavigator2
             {
                 Name = "Refresh"
             };
-            // Refresh's ExceptionThrown cell is not in this list, so its exceptions do not reach
+            // Every ExceptionThrown cell in this list, Refresh's included, reports its exceptions to
             // OnAnyAICException.
             new CellHandlerBlockSlim(this, null, OnAnyAICException, null, null, false, true).AddOwnerCells(
-                Standby.Cells.ExceptionThrown, First.Cells.ExceptionThrown, Pre.Cells.ExceptionThrown, Next.Cells.ExceptionThrown, Last.Cells.ExceptionThrown, Goto.Cells.ExceptionThrown);
+                Standby.Cells.ExceptionThrown, First.Cells.ExceptionThrown, Pre.Cells.ExceptionThrown, Next.Cells.ExceptionThrown, Last.Cells.ExceptionThrown, Goto.Cells.ExceptionThrown, Refresh.Cells.ExceptionThrown);
         }
 
         public virtual PostStateChanged OnAnyAICException(ICell C, CellPath SenderLog)

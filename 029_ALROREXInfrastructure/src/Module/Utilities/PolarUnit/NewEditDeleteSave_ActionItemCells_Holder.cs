@@ -75,8 +75,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
             New_RunCell.Name = "New_RunCell";
             Edit_RunCell.Name = "Edit_RunCell";
 
-            // This holder owns the block, which watches each action's ExceptionThrown cell.
-            // Refresh is not in the list, so its exceptions never reach OnAnyAICException.
+            // This holder owns the block, which watches each action's ExceptionThrown cell,
+            // Refresh's included.
             CellHandlerBlockSlim CHB_Self = new CellHandlerBlockSlim((object)this, null, OnAnyAICException, null, null, passCellRemovingApproval:true);
 
             CHB_Self.AddOwnerCells(((Multipolar<ActionItemCell_CellsHolder, IActionItemCell_CellList>)this.Standby).Cells.ExceptionThrown
@@ -85,7 +85,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
                 , ((Multipolar<ActionItemCell_CellsHolder, IActionItemCell_CellList>)this.Save).Cells.ExceptionThrown
                 , ((Multipolar<ActionItemCell_CellsHolder, IActionItemCell_CellList>)this.Delete).Cells.ExceptionThrown
                 , ((Multipolar<ActionItemCell_CellsHolder, IActionItemCell_CellList>)this.Cancel).Cells.ExceptionThrown
-                , ((Multipolar<ActionItemCell_CellsHolder, IActionItemCell_CellList>)this.LoadItem).Cells.ExceptionThrown);
+                , ((Multipolar<ActionItemCell_CellsHolder, IActionItemCell_CellList>)this.LoadItem).Cells.ExceptionThrown
+                , ((Multipolar<ActionItemCell_CellsHolder, IActionItemCell_CellList>)this.Refresh).Cells.ExceptionThrown);
         }
 
         /// <summary>
