@@ -136,7 +136,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
                     {
                         // Proxy() is called on every load, so each call can get a new service
                         // channel.
-                        var entity = GenericCRUD.LoadEntity<TEntity>(Proxy(), RequestFilter, PrimaryKeyName, ID);
+                        var entity = GenericCRUD.LoadEntity<TEntity>(Proxy(), RequestFilter4GetDetail, PrimaryKeyName, ID);
                         return entity;
                     };
                 }
