@@ -44,8 +44,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
             {
                 if (OnActionItemCellException != null)
                 {
-                    // With a callback the exception and the failing cell are read from state data
-                    // keyed "AICE" and "FAIC"; without one only the default state data is read.
+                    // The exception and the failing cell are read from state data keyed "AICE" and
+                    // "FAIC"; without a callback the exception is shown in a message box.
                     Exception ex = (Exception)C.GetStateData(true, @"AICE");
                     ActionItemCell AIC = (ActionItemCell)C.GetStateData(true, @"FAIC");
 
@@ -53,7 +53,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
                 }
                 else
                 {
-                    Exception ex = (Exception)C.GetStateData();
+                    Exception ex = (Exception)C.GetStateData(true, @"AICE");
                     System.Windows.MessageBox.Show("Exception in ActioItemCell:" + ex.Message);
                 }
             });

@@ -105,9 +105,9 @@ namespace ALROREX.Infrastructure.Module.Utilities.PageNavigator2
                     return;
                 }
 
-                // Without a handler, the default state data is taken as the exception and shown in
+                // Without a handler, the exception is read from the same "AICE" entry and shown in
                 // a message box.
-                var e2 = (Exception)C.GetStateData();
+                var e2 = (Exception)C.GetStateData(true, "AICE");
                 MessageBox.Show("Exception in ActioItemCell:" + e2.Message);
             });
             return null;

@@ -110,8 +110,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
                 }
                 else
                 {
-                    ActionItemCell failed_item = C.GetStateData("FAIC") as ActionItemCell;
-                    Exception exception = (Exception)C.GetStateData("AICE");
+                    ActionItemCell failed_item = C.GetStateData(shareUp: true, dataLayer: "FAIC") as ActionItemCell;
+                    Exception exception = (Exception)C.GetStateData(shareUp: true, dataLayer: "AICE");
 
                     if (!failed_item.ExceptionDebugNotification)
                         MessageBox.Show("Exception in ActioItemCell:" + (exception == null ? string.Empty : exception.Message));
