@@ -288,8 +288,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
 
 			ParentPolarUnit.ResultOfLastSaveAction = result;
 
-			// A null result leaves the reloaded entity null, and the key lookup below then reads a
-			// property from null.
+			// A null result leaves the reloaded entity null, and the key lookup below is then
+			// skipped.
 			SavedAndReloadedEntity = result == null ? default(TEntity) : result.result;
 
 			System.Diagnostics.Debug.Assert(SavedAndReloadedEntity != null, "Please set entity for result");
@@ -364,7 +364,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
 
 				// Finds the saved row by comparing primary keys read by reflection. The key
 				// property must be a public instance int, or the cast throws.
-				int nSelectedIndex = Array.FindIndex
+				int nSelectedIndex = SavedAndReloadedEntity == null ? -1 : Array.FindIndex
 				(
 					(TEntity[]) ParentPolarUnit.UIControls_Holder.ListView_Items.ItemsSource,
 					delegate(TEntity fEntity)
