@@ -530,7 +530,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
                 Caller =>
                 {
                     #region AKA bool GetBoolConfirmation();
-                    return this.Actions_Holder == null || this.Actions_Holder.Action_ConfirmSave(Caller);
+                    return this.Actions_Holder.Action_ConfirmSave == null || this.Actions_Holder.Action_ConfirmSave(Caller);
                     #endregion
                 },
                 (Caller, SenderLog) =>
