@@ -159,6 +159,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit.SimpleMasterPolar
 
             // Pending grid edits are committed on the UI thread first so the entities hold the
             // typed values before saving.
+            bool commitFailed = false;
             ActionItem.UIThreadCall(new DSubActionNoParam(() => {
                 if (Parent.UIControls.MasterGrid.IsBeingEdited)
                 {
@@ -171,10 +172,17 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit.SimpleMasterPolar
                         else
                             Parent.UIControls.MasterGrid.EndEdit();
                     }
-                    catch { Parent.UIControls.MasterGrid.CancelEdit(); }
+                    catch { commitFailed = true; }
                 }
             })
             );
+
+            if (commitFailed)
+            {
+                revert2ViewAfterSave = false;
+                ShowMessageService.ShowErrorStatus(MessageSaveFail);
+                return;
+            }
 
             // BeforeSave can set Cancel to stop the save; no message is shown and the flag keeps
             // its previous value.
