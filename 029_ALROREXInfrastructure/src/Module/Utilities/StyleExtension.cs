@@ -87,6 +87,7 @@ namespace ALROREX.Infrastructure.Module.Utilities
         {
             Debug.Assert(element != null);
             ResourceDictionary defaultResource = CreateDefaultResource();
+            if (defaultResource == null) return;
 
             // Otherwise only the element's own type style is taken from the default dictionary and
             // cleaned.
@@ -165,6 +166,7 @@ namespace ALROREX.Infrastructure.Module.Utilities
             foreach (SetterBase setterBase in style.Setters.ToArray())
             {
                 Setter setter = setterBase as Setter;
+                if (setter == null) continue;
                 var template = setter.Value as FrameworkTemplate;
                 if (template != null)
                 {
