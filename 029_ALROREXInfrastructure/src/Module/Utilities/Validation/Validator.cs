@@ -73,6 +73,17 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 // _Owner.
                 searchowner.PolarUnit.Cells.Close.AddHandler(chbClosed);
                 Owner = searchowner;
+                // The owner link requested in the constructor is made once Owner is known.
+                if (_IsBelongOwnerValidator == true && Owner_Validator == null)
+                {
+                    var ov = FU_ValidatorProperties.SafeGetValidator(Owner);
+                    if (ov != null && ov != this)
+                    {
+                        Owner_Validator = ov;
+                        ov.InValidDetect += Owner_Validator_InValidDetect;
+                        IsValidCanChanged(null, null);
+                    }
+                }
             };
 
             // This must be set before InitCells. InitCells reads IsValid and IsValidCache, and
@@ -712,6 +723,10 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                     Debug.Assert(tb as DatePicker != null);
                     dt = (DatePicker)tb;
                     _ListElement_Expression.Add(dt);
+                    if (DelegateAdded != null)
+                        DelegateAdded.Add(
+                            new NotifierLog(IsValidExpressionProperty, typeof(DependencyObject), dt,
+                                IsValidCanChanged));
                     dttxt = DependencyHelper.FindChildControl<Xceed.Wpf.Controls.DateTimeTextBox>(dt);
                     if (dttxt == null)
                     {
@@ -851,6 +866,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
             }
             foreach (var ui in uis)
             {
+                SetNoticeDecimalError(ui, NoticeError);
                 // The flag starts at null and so passes until the binding writes.
                 SetIsValidDecimalLen(ui, null);
                 // A TextBox gets two bindings: IsValidType from DecimalTextToException and
@@ -1114,8 +1130,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 foreach (var item in _ListElement_ExistField)
                 {
                     DependencyObject el = (DependencyObject)item;
-                    // For this rule a true flag is the failure.
-                    if (GetIsExistField(el) == true)
+                    // For this rule a false flag, a value already used, is the failure.
+                    if (GetIsExistField(el) == false)
                     {
                         FisrtInValidControl = el;
                         IsValidCache = false;
@@ -1366,6 +1382,16 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                     }
                 }
 
+                foreach (var item in _ListElement_MaxLen)
+                {
+                    var el = (DependencyObject)item;
+                    if (GetIsMaxLenValid(el) == false)
+                    {
+                        IsValidCache = false;
+                        AddNoticeErrors(sError, GetNoticeMaxLenError(el));
+                    }
+                }
+
                 foreach (var item in _ListElement_Type)
                 {
                     var el = (DependencyObject)item;
@@ -1407,7 +1433,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 foreach (var item in _ListElement_ExistField)
                 {
                     var el = (DependencyObject)item;
-                    if (GetIsExistField(el) == true)
+                    if (GetIsExistField(el) == false)
                     {
                         IsValidCache = false;
                         AddNoticeErrors(sError, GetNoticeExistFieldError(el));
@@ -2367,6 +2393,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 var b = new Binding(Xceed.Wpf.DataGrid.ColumnBase.HasValidationErrorProperty.Name)
                 {
                     RelativeSource = RelativeSource.Self,
+                    Converter = new HasValidatorErrorToIsValid(),
                     Mode = BindingMode.OneWay,
                 };
                 BindingOperations.SetBinding(column, Validator.IsEmailProperty, b);
@@ -2383,6 +2410,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 var b = new Binding(Xceed.Wpf.DataGrid.ColumnBase.HasValidationErrorProperty.Name)
                 {
                     RelativeSource = RelativeSource.Self,
+                    Converter = new HasValidatorErrorToIsValid(),
                     Mode = BindingMode.OneWay,
                 };
                 BindingOperations.SetBinding(column, Validator.IsEmailProperty, b);
@@ -2399,6 +2427,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 var b = new Binding(Xceed.Wpf.DataGrid.ColumnBase.HasValidationErrorProperty.Name)
                 {
                     RelativeSource = RelativeSource.Self,
+                    Converter = new HasValidatorErrorToIsValid(),
                     Mode = BindingMode.OneWay,
                 };
                 BindingOperations.SetBinding(column, IsEmailProperty, b);
@@ -2414,6 +2443,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 var b = new Binding(ColumnBase.HasValidationErrorProperty.Name)
                 {
                     RelativeSource = RelativeSource.Self,
+                    Converter = new HasValidatorErrorToIsValid(),
                     Mode = BindingMode.OneWay,
                 };
                 BindingOperations.SetBinding(column, Validator.IsEmailProperty, b);
@@ -2775,7 +2805,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 AddTrigger(style, GetTrigger_ValidationOverflowDecimal("Số lẻ thập phân phải < " + maxDecimal.Value));
             }
 
-            foreach (Setter setter in txt.Style.Setters)
+            if (txt.Style != null)
+                foreach (Setter setter in txt.Style.Setters)
             {
                 style.Setters.Add(setter);
             }
