@@ -97,15 +97,18 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
             if (e.Property == ValidatorProperty)
             {
                 Validator oldValidator = e.OldValue as Validator;
-                if (oldValidator == null)
-                    return;
                 Boolean isRequired = GetIsRequired(d);
-                if (isRequired)                
+                if (isRequired && oldValidator != null)
                     (oldValidator).RemoveRequiredValidator(d);
+                Boolean isEmailFormat = GetIsEmailFormat(d);
+                if (isEmailFormat && oldValidator != null)
+                    oldValidator.RemoveEmailValidator(d);
 
                 Validator newValidator = e.NewValue as Validator;
                 if (isRequired && newValidator != null)
                     newValidator.AddRequiredValidator(d);
+                if (isEmailFormat && newValidator != null)
+                    newValidator.AddEmailValidator(d);
                 
             }
 
