@@ -11,7 +11,7 @@ namespace ALROREX.Infrastructure.Module
 	/// <summary>
 	/// Interaction logic for ViewLogFilterManager.xaml
 	/// </summary>
-    public partial class ViewLogFilterManager : UserControl
+    public partial class ViewLogFilterManager
     {
         public ViewLogFilterManager()
         {
