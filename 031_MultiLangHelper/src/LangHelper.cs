@@ -185,7 +185,7 @@ namespace MultiLangHelper
             {
                 object o = uiElement.GetValue(s_dp);
                 string s = o as string;
-                if (o == null || !string.IsNullOrEmpty(s))
+                if (!string.IsNullOrEmpty(sLang) && (o == null || !string.IsNullOrEmpty(s)))
                     uiElement.SetValue(s_dp, sLang);
             }
         }
@@ -240,6 +240,11 @@ namespace MultiLangHelper
         }
 
         public static void SetEngLish(DependencyObject obj, string value)
+        {
+            obj.SetValue(EngLishProperty, value);
+        }
+
+        public static void SetEnglish(DependencyObject obj, string value)
         {
             obj.SetValue(EngLishProperty, value);
         }
