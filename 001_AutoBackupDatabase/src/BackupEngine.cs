@@ -29,6 +29,7 @@ namespace AutoBackupDatabase
         {
             // Each call creates and starts a new thread; all of them share the same event and stop
             // flag.
+            bProcessEngine = true;
             thread = new Thread(Process);
             // A background thread does not keep the process alive once the windows have closed.
             thread.IsBackground = true;

@@ -39,6 +39,7 @@ namespace CommitData2Server
         public static bool Network_NotRaiseMessgeWhenCannotConnect = false;
         public static bool StartEngine()
         {
+            bProcessEngine = true;
             thread = new Thread(new ThreadStart(Process));
             // A background thread does not keep the process alive when the app exits.
             thread.IsBackground = true;

@@ -34,6 +34,7 @@ namespace GetDataFromServer
         private static bool Activated = false;
         public static bool StartEngine()
         {
+            bProcessEngine = true;
             thread = new Thread(Process);
             thread.IsBackground = true;
             thread.Start();

@@ -8,8 +8,7 @@ namespace SuperMartConfig
     public class ConfigFromServer
     {
         /// <summary>
-        /// Cleared only by StopEngine; once false, the loop exits and StartEngine would have to
-        /// create a new thread.
+        /// Set by StartEngine and cleared by StopEngine; once false, the loop exits.
         /// </summary>
         private static Boolean bProcessEngine = true;
         /// <summary>
@@ -41,6 +40,7 @@ namespace SuperMartConfig
         /// </summary>
         public static bool StartEngine()
         {
+            bProcessEngine = true;
             // Start a thread:
             thread = new Thread(new ThreadStart(Process));
             // Make it a background process

@@ -27,6 +27,7 @@ namespace SyncDataFromIdentity2NonIdentity
         /// </summary>
         public static bool StartEngine()
         {
+            bProcessEngine = true;
             thread = new Thread(new ThreadStart(Process));
 
             thread.IsBackground = true;
