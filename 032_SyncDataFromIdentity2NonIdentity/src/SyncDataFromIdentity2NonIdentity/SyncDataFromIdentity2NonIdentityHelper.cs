@@ -231,8 +231,8 @@ namespace SyncDataFromIdentity2NonIdentity
                                     _ISyncDataFromIdentity2NonIdentityItem.TotalNumberRunCompleted += 1;
                                 }
                                 // Submitting per row keeps each row's progress if a later row
-                                // fails; a failing row's pending change stays in the context and
-                                // is retried by the next submit.
+                                // fails; a failing row ends the run, so no later row moves the
+                                // high-water mark past it.
                                 datanew.SubmitChanges();
                             }
 
@@ -241,8 +241,9 @@ namespace SyncDataFromIdentity2NonIdentity
                         }
                         catch (Exception ex)
                         {
-                            // Errors are reported per row and the loop continues.
+                            // An error is reported and ends the run; Status stays false.
                             SyncDataFromIdentity2NonIdentityEngineNotifier.SetStatusError(ex.Message);
+                            return;
                         } 
                     }
                     // Status becomes true only if the loop was not stopped by IsRun.
