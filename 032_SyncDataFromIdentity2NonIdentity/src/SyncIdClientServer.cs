@@ -37,7 +37,7 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
 		/// Id is IDENTITY and is read back only on insert. It identifies the mapping row itself,
 		/// and a value set before insert is ignored.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", AutoSync=global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", AutoSync=global::System.Data.Linq.Mapping.AutoSync.OnInsert, DbType="BigInt NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public long Id
 		{
 			get
