@@ -200,6 +200,7 @@ namespace PagingFilter.Filter
             // With no value entered nothing is added and false is returned; IsNull and IsNotNull
             // need no value so they continue.
             if(FromValue == null && ToValue == null && FilterType != DoubleFilterType.IsNull && FilterType != DoubleFilterType.IsNotNull) return false;
+            if(FromValue == null && FilterType == DoubleFilterType.NotEqual) return false;
 
             ParameterExpression p = filterInfo.Param;
             // IsNull and IsNotNull use the nullable member access so comparing with a null
@@ -276,10 +277,10 @@ namespace PagingFilter.Filter
             }
             else
             {
-                // Every type except Range is written as equality on the from-value here; an empty
-                // from-value adds nothing.
+                // Every type except Range is written as a comparison on the from-value here
+                // (inequality for NotEqual, equality otherwise); an empty from-value adds nothing.
                 if(FromValue == null) return false;
-                page.Filter += string.Format("{0}=@{1}", sFieldName, page.FilterParams.Count);
+                page.Filter += string.Format("{0}{1}@{2}", sFieldName, FilterType == DoubleFilterType.NotEqual ? "!=" : "=", page.FilterParams.Count);
                 page.FilterParams.Add(FromValue.Value);
             }
             return true;
