@@ -68,6 +68,10 @@ namespace PagingFilter.Filter
                     return "Kết thúc bằng";
                 case "NotEndsWith":
                     return "Không kết thúc bằng";
+                case "IsNull":
+                    return LangHelper.CurrentLang == eLang.IndoChina ? "Rỗng" : "Is null";
+                case "IsNotNull":
+                    return LangHelper.CurrentLang == eLang.IndoChina ? "Không rỗng" : "Is not null";
             }
 
             return string.Empty;
