@@ -149,6 +149,7 @@ namespace PagingFilter.Filter
                     exp_Where = Expression.Equal(exp_Value, exp_ValueFrom);
                     break;
                 case FloatFilterType.NotEqual:
+                    if (exp_ValueFrom == null) return false;
                     exp_Where = Expression.NotEqual(exp_Value, exp_ValueFrom);
                     break;
                 case FloatFilterType.IsNull:
