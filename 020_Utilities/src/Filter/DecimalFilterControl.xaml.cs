@@ -136,7 +136,7 @@ namespace Utilities.Filter
             {
                 if (FromValue == null)
                     return false; //No change
-                page.Filter += string.Format("{0}=@{1}", sFieldName, page.FilterParams.Count);
+                page.Filter += string.Format(this.FilterType == DecimalFilterType.NotEqual ? "{0}!=@{1}" : "{0}=@{1}", sFieldName, page.FilterParams.Count);
                 page.FilterParams.Add(this.FromValue.Value);//Add parameters
             }
             return true;
@@ -182,6 +182,8 @@ namespace Utilities.Filter
             {
                 case DecimalFilterType.Exactly:
                     return (dFromValue != null)? Decimal.Compare(dCompare.Value, dFromValue.Value) == 0 : true;//dFromValue==null always return true
+                case DecimalFilterType.NotEqual:
+                    return (dFromValue != null)? Decimal.Compare(dCompare.Value, dFromValue.Value) != 0 : true;
                 case DecimalFilterType.Range:
                     // Lower bound passes if absent, strictly exceeded, or equal with IncludeFrom;
                     // e.g. bound 5 rejects 5 unless IncludeFrom.

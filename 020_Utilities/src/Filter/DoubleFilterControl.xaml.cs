@@ -127,10 +127,10 @@ namespace Utilities.Filter
             }
             else
             {
-                // Non-Range types filter by equality on the lower value alone, which for doubles
-                // matches only exactly equal stored values.
+                // Non-Range types filter by equality on the lower value alone (inequality for
+                // NotEqual), which for doubles matches only exactly equal stored values.
                 if (!FromValue.HasValue) return false;
-                page.Filter += string.Format("{0}=@{1}", fieldName, page.FilterParams.Count);
+                page.Filter += string.Format(FilterType == DoubleFilterType.NotEqual ? "{0}!=@{1}" : "{0}=@{1}", fieldName, page.FilterParams.Count);
                 page.FilterParams.Add(FromValue.Value);
             }
             return true;

@@ -113,9 +113,10 @@ namespace Utilities.Filter
             }
             else
             {
-                // In non-Range modes only the lower text box is used, as an equality test.
+                // In non-Range modes only the lower text box is used, as an equality test, or an
+                // inequality test for NotEqual.
                 if (!FromValue.HasValue) return false;
-                page.Filter += string.Format("{0}=@{1}", fieldName, page.FilterParams.Count);
+                page.Filter += string.Format(FilterType == IntFilterType.NotEqual ? "{0}!=@{1}" : "{0}=@{1}", fieldName, page.FilterParams.Count);
                 page.FilterParams.Add(FromValue.Value);
             }
             return true;
@@ -203,6 +204,8 @@ namespace Utilities.Filter
                     // For Exactly, e.g. from 5 matches only 5; with no lower bound anything
                     // matches.
                     return from.HasValue ? compare == from :true;
+                case IntFilterType.NotEqual:
+                    return from.HasValue ? compare != from : true;
                 case IntFilterType.Range:
                     // A value at or below the lower bound fails unless it equals it and
                     // IncludeFrom is set; e.g. from 5 exclusive rejects 5, inclusive accepts it.
@@ -210,7 +213,7 @@ namespace Utilities.Filter
                     return to.HasValue ? ((compare < to) || (IncludeTo && compare == to)):true;    
             }
            
-            // Reached only for filter types other than Exactly and Range.
+            // Reached only for filter types other than Exactly, NotEqual and Range.
             return false;
         }
     }

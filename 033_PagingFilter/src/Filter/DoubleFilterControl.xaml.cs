@@ -337,6 +337,7 @@ namespace PagingFilter.Filter
             switch (FilterType)
             {
                 case DoubleFilterType.Exactly: return value_From != null ? compare == value_From : true;
+                case DoubleFilterType.NotEqual: return value_From != null ? compare != value_From : true;
                 case DoubleFilterType.Range: 
                     // Below-range values fail; the from-value itself passes only with IncludeFrom,
                     // e.g. from 5 unchecked rejects 5 but accepts 5.1.
@@ -344,7 +345,7 @@ namespace PagingFilter.Filter
                     return value_To == null || compare < value_To || IncludeTo && compare == value_To;
             }
             
-            // All types other than Exactly and Range never match in memory.
+            // All types other than Exactly, NotEqual and Range never match in memory.
             return false;
         }
 

@@ -179,8 +179,8 @@ namespace PagingFilter.Filter
             var fieldName = (string)base.GetValue(FilterControl.FieldNameProperty);
             Debug.Assert(fieldName != null);
 
-            // Non-range types, including NotEqual, IsNull and IsNotNull, all become an equality on
-            // the from value here.
+            // Non-range types, IsNull and IsNotNull included, become an equality on the from value
+            // here, or an inequality for NotEqual.
             if (FilterType == FloatFilterType.Range)
             {
                 var _fromValue = FromValue.HasValue;
@@ -210,7 +210,7 @@ namespace PagingFilter.Filter
             else
             {
                 if (!FromValue.HasValue) return false;
-                page.Filter += string.Format("{0}=@{1}", fieldName, page.FilterParams.Count);
+                page.Filter += string.Format(FilterType == FloatFilterType.NotEqual ? "{0}!=@{1}" : "{0}=@{1}", fieldName, page.FilterParams.Count);
                 page.FilterParams.Add(FromValue.Value);
             }
             return true;
@@ -240,7 +240,7 @@ namespace PagingFilter.Filter
 
         /// <summary>
         /// Returns true when no bounds are entered; a null compared value fails otherwise. Types
-        /// other than Exactly and Range return false.
+        /// other than Exactly, NotEqual and Range return false.
         /// </summary>
         public bool IsTheSame(object objCompare, Func<object, bool> funcAlwayFalseWhen)
         {
@@ -258,6 +258,8 @@ namespace PagingFilter.Filter
             {
                 case FloatFilterType.Exactly:
                     return _fromValue == null || value_obj == _fromValue;
+                case FloatFilterType.NotEqual:
+                    return _fromValue == null || value_obj != _fromValue;
                 case FloatFilterType.Range:
                     return (_fromValue == null || value_obj > _fromValue || (IncludeFrom && value_obj == _fromValue))
                             && (_toValue == null || value_obj < _toValue || (IncludeTo && value_obj == _toValue));

@@ -185,6 +185,7 @@ namespace PagingFilter.Filter
             // With no value entered nothing is added and false is returned; IsNull and IsNotNull
             // need no value so they continue.
             if(FromValue == null && ToValue == null && FilterType != IntFilterType.IsNull && FilterType != IntFilterType.IsNotNull) return false;
+            if(FilterType == IntFilterType.NotEqual && FromValue == null) return false;
 
             ParameterExpression p = filterInfo.Param;
             // IsNull and IsNotNull use the nullable member access so comparing with a null
@@ -261,10 +262,11 @@ namespace PagingFilter.Filter
             }
             else
             {
-                // Every type except Range is written as equality on the from-value here; an empty
-                // from-value adds nothing.
+                // Every type except Range is written as a comparison on the from-value here
+                // (inequality for NotEqual, equality otherwise); an empty from-value adds nothing.
                 if(FromValue == null) return false;
-                page.Filter += string.Format("{0}=@{1}", sFieldName, page.FilterParams.Count);
+                string sOp = FilterType == IntFilterType.NotEqual ? "!=" : "=";
+                page.Filter += string.Format("{0}{1}@{2}", sFieldName, sOp, page.FilterParams.Count);
                 page.FilterParams.Add(FromValue.Value);
             }
             return true;
@@ -335,6 +337,7 @@ namespace PagingFilter.Filter
             switch (FilterType)
             {
                 case IntFilterType.Exactly: return value_From != null ? compare == value_From : true;
+                case IntFilterType.NotEqual: return value_From != null ? compare != value_From : true;
                 case IntFilterType.Range: 
                     // Below-range values fail; the from-value itself passes only with IncludeFrom,
                     // e.g. from 5 unchecked rejects 5 but accepts 6.
@@ -342,7 +345,7 @@ namespace PagingFilter.Filter
                     return value_To == null || compare < value_To || IncludeTo && compare == value_To;
             }
             
-            // All types other than Exactly and Range never match in memory.
+            // All types other than Exactly, NotEqual and Range never match in memory.
             return false;
         }
 

@@ -289,6 +289,9 @@ namespace PagingFilter.Filter
                     // If only To is set in Exactly mode, every value matches.
                     return (from.HasValue) ? floatCompare == from : true;
 
+                case SingleFilterType.NotEqual:
+                    return (from.HasValue) ? floatCompare != from : true;
+
                 case SingleFilterType.Range:
 
                     // A missing bound is open. Example: with from 2 and IncludeFrom false, 2 fails
@@ -298,7 +301,7 @@ namespace PagingFilter.Filter
                         (to.HasValue ? floatCompare < to || (IncludeTo && floatCompare == to) : true);
             }
 
-            // NotEqual and the null modes never match here.
+            // The null modes never match here.
             return false;
         }
 

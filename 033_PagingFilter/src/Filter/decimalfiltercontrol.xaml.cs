@@ -319,6 +319,9 @@ namespace PagingFilter.Filter
                     // Exactly compares against From only; To is ignored here.
                     return fromValue.HasValue ? objCompareDec == fromValue : true;
 
+                case DecimalFilterType.NotEqual:
+                    return fromValue.HasValue ? objCompareDec != fromValue : true;
+
                 case DecimalFilterType.Range:
                     {
                         // A bound with no value does not limit that side; equality with a bound
@@ -335,7 +338,7 @@ namespace PagingFilter.Filter
                     }
             }
 
-            // Types other than Exactly and Range never match here.
+            // Types other than Exactly, NotEqual and Range never match here.
             return false;
         }
 
