@@ -132,6 +132,10 @@ namespace Utilities.Filter
                 page.Filter += (this.FromValue != null && this.ToValue != null) ? "(" + s.ToString() + ")" : s.ToString();
 
             }
+            else if (this.FilterType == DecimalFilterType.IsNull || this.FilterType == DecimalFilterType.IsNotNull)
+            {
+                page.Filter += string.Format(this.FilterType == DecimalFilterType.IsNull ? "{0}=null" : "{0}!=null", sFieldName);
+            }
             else
             {
                 if (FromValue == null)

@@ -125,9 +125,13 @@ namespace Utilities.Filter
                 // Parentheses only when both bounds are joined.
                 page.Filter += hasFrom && hasTo ? "(" + sub.ToString() + ")" : sub.ToString();
             }
+            else if (FilterType == DoubleFilterType.IsNull || FilterType == DoubleFilterType.IsNotNull)
+            {
+                page.Filter += string.Format(FilterType == DoubleFilterType.IsNull ? "{0}=null" : "{0}!=null", fieldName);
+            }
             else
             {
-                // Non-Range types filter by equality on the lower value alone (inequality for
+                // Exactly and NotEqual filter by equality on the lower value alone (inequality for
                 // NotEqual), which for doubles matches only exactly equal stored values.
                 if (!FromValue.HasValue) return false;
                 page.Filter += string.Format(FilterType == DoubleFilterType.NotEqual ? "{0}!=@{1}" : "{0}=@{1}", fieldName, page.FilterParams.Count);

@@ -111,9 +111,13 @@ namespace Utilities.Filter
                 // a larger expression.
                 page.Filter += hasFrom && hasTo ? "(" + sub.ToString() + ")" : sub.ToString();
             }
+            else if (FilterType == IntFilterType.IsNull || FilterType == IntFilterType.IsNotNull)
+            {
+                page.Filter += string.Format(FilterType == IntFilterType.IsNull ? "{0}=null" : "{0}!=null", fieldName);
+            }
             else
             {
-                // In non-Range modes only the lower text box is used, as an equality test, or an
+                // In the other modes only the lower text box is used, as an equality test, or an
                 // inequality test for NotEqual.
                 if (!FromValue.HasValue) return false;
                 page.Filter += string.Format(FilterType == IntFilterType.NotEqual ? "{0}!=@{1}" : "{0}=@{1}", fieldName, page.FilterParams.Count);

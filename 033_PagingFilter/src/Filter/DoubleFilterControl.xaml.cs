@@ -275,9 +275,14 @@ namespace PagingFilter.Filter
                 // stay grouped when joined with other conditions.
                 page.Filter += hasFrom && hasTo ? ("(" + sbTmpFilter.ToString() + ")") : sbTmpFilter.ToString();
             }
+            else if(FilterType == DoubleFilterType.IsNull || FilterType == DoubleFilterType.IsNotNull)
+            {
+                // The null types need no value and compare the field with null.
+                page.Filter += string.Format(FilterType == DoubleFilterType.IsNull ? "{0}=null" : "{0}!=null", sFieldName);
+            }
             else
             {
-                // Every type except Range is written as a comparison on the from-value here
+                // Exactly and NotEqual are written as a comparison on the from-value here
                 // (inequality for NotEqual, equality otherwise); an empty from-value adds nothing.
                 if(FromValue == null) return false;
                 page.Filter += string.Format("{0}{1}@{2}", sFieldName, FilterType == DoubleFilterType.NotEqual ? "!=" : "=", page.FilterParams.Count);

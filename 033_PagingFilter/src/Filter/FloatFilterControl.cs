@@ -179,8 +179,8 @@ namespace PagingFilter.Filter
             var fieldName = (string)base.GetValue(FilterControl.FieldNameProperty);
             Debug.Assert(fieldName != null);
 
-            // Non-range types, IsNull and IsNotNull included, become an equality on the from value
-            // here, or an inequality for NotEqual.
+            // IsNull and IsNotNull compare the field with null; Exactly and NotEqual become an
+            // equality or inequality on the from value here.
             if (FilterType == FloatFilterType.Range)
             {
                 var _fromValue = FromValue.HasValue;
@@ -206,6 +206,10 @@ namespace PagingFilter.Filter
                 // Parentheses are used only when both bounds exist, keeping the pair grouped
                 // inside the outer " && " chain.
                 page.Filter += _fromValue && _toValue ? "(" + sFilter_SqlComment.ToString() + ")" : sFilter_SqlComment.ToString();
+            }
+            else if (FilterType == FloatFilterType.IsNull || FilterType == FloatFilterType.IsNotNull)
+            {
+                page.Filter += string.Format(FilterType == FloatFilterType.IsNull ? "{0}=null" : "{0}!=null", fieldName);
             }
             else
             {

@@ -260,9 +260,14 @@ namespace PagingFilter.Filter
                 // stay grouped when joined with other conditions.
                 page.Filter += hasFrom && hasTo ? ("(" + sbTmpFilter.ToString() + ")") : sbTmpFilter.ToString();
             }
+            else if(FilterType == IntFilterType.IsNull || FilterType == IntFilterType.IsNotNull)
+            {
+                // The null types need no value and compare the field with null.
+                page.Filter += string.Format(FilterType == IntFilterType.IsNull ? "{0}=null" : "{0}!=null", sFieldName);
+            }
             else
             {
-                // Every type except Range is written as a comparison on the from-value here
+                // Exactly and NotEqual are written as a comparison on the from-value here
                 // (inequality for NotEqual, equality otherwise); an empty from-value adds nothing.
                 if(FromValue == null) return false;
                 string sOp = FilterType == IntFilterType.NotEqual ? "!=" : "=";

@@ -159,11 +159,17 @@ namespace PagingFilter.Filter
             }
             else
             {
-                // In the string filter every mode other than Range writes an equality on
-                // FromValue.
+                // In the string filter the null modes compare with null, NotEqual writes an
+                // inequality on FromValue and Exactly writes an equality on FromValue.
+                if (FilterType == SingleFilterType.IsNull || FilterType == SingleFilterType.IsNotNull)
+                {
+                    page.Filter += string.Format(FilterType == SingleFilterType.IsNull ? "{0}=null" : "{0}!=null", sFieldName);
+                    return true;
+                }
+
                 if (!FromValue.HasValue) return false;
 
-                page.Filter += string.Format("{0}=@{1}", sFieldName, page.FilterParams.Count);
+                page.Filter += string.Format(FilterType == SingleFilterType.NotEqual ? "{0}!=@{1}" : "{0}=@{1}", sFieldName, page.FilterParams.Count);
                 page.FilterParams.Add(this.FromValue.Value);
             }
             return true;
@@ -197,6 +203,7 @@ namespace PagingFilter.Filter
                     break;
 
                 case SingleFilterType.NotEqual:
+                    if (constantFrom == null) return false;
                     filter = Expression.NotEqual(memberExpression, constantFrom);
                     break;
 
