@@ -177,14 +177,20 @@ namespace PagingFilter.Filter
 
                 page.Filter += fromHasValue && toHasValue ? "(" + values.ToString() + ")" : values.ToString();
             }
+            else if (this.FilterType == DecimalFilterType.IsNull || this.FilterType == DecimalFilterType.IsNotNull)
+            {
+                // The null types need no value and compare the field with null.
+                page.Filter += string.Format(this.FilterType == DecimalFilterType.IsNull ? "{0}=null" : "{0}!=null", sFieldName);
+            }
             else
             {
-                // Every type other than Range, NotEqual, IsNull and IsNotNull included, writes an
-                // equality test on FromValue.
+                // NotEqual writes an inequality test on FromValue; Exactly writes an equality test
+                // on FromValue.
                 if (!FromValue.HasValue)
                     return false;
 
-                page.Filter += string.Format("{0}=@{1}", sFieldName, page.FilterParams.Count);
+                string compareOper = this.FilterType == DecimalFilterType.NotEqual ? "!=" : "=";
+                page.Filter += string.Format("{0}{1}@{2}", sFieldName, compareOper, page.FilterParams.Count);
                 page.FilterParams.Add(FromValue.Value);
             }
 
@@ -225,6 +231,9 @@ namespace PagingFilter.Filter
                     result = Expression.Equal(propertyExpr, fromExpression);
                     break;
                 case DecimalFilterType.NotEqual:
+                    if (fromExpression == null)
+                        return false;
+
                     result = Expression.NotEqual(propertyExpr, fromExpression);
                     break;
                 case DecimalFilterType.IsNull:
