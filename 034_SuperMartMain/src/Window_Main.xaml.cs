@@ -330,7 +330,7 @@ namespace SuperMartMain
         {
             // Replaces the whole application resource dictionary, so any app-level resources are
             // dropped when switching.
-            if (System.Windows.Application.Current.Resources == null)
+            if (!(System.Windows.Application.Current.Resources is Assergs.Windows.OfficeStyle))
                 System.Windows.Application.Current.Resources = new Assergs.Windows.OfficeStyle();
             else
                 System.Windows.Application.Current.Resources = null;
