@@ -428,16 +428,25 @@ namespace ReportShared.Ultilities
 
             #region Export Excel
 
-            datagrid.ExportToExcel(ExportFileName);
+            try
+            {
+                datagrid.ExportToExcel(ExportFileName);
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message);
+                return false;
+            }
+            finally
+            {
+                //Visible All auto number column
+                foreach (var columnBase in sttColumn)
+                {
+                    columnBase.Visible = true;
+                }
+            }
 
             #endregion
-
-
-            //Visible All auto number column
-            foreach (var columnBase in sttColumn)
-            {
-                columnBase.Visible = true;
-            }
 
             
             if (AskQuestionOpenFilwWhenFinish)
