@@ -43,7 +43,10 @@ namespace ReportShared.UserControls
         void Report_Command_Loaded(object sender, RoutedEventArgs e)
         {
             if (actionMain != null && !IsSetCommand)
+            {
                 actionMain();
+                if (ShowHideCommandGlobal != null) ShowHideCommandGlobal(this);
+            }
             WasViewLoaded = true;
         }
 
@@ -94,8 +97,8 @@ namespace ReportShared.UserControls
             {
                 actionMain();
             }
-            // This hook runs on every call, but the closure's own visibility settings may run
-            // later on Loaded and override what the hook set.
+            // This hook runs on every call; when the closure runs later on Loaded, the hook runs
+            // again after it, so its settings still apply.
             if (ShowHideCommandGlobal != null) ShowHideCommandGlobal(this);
 
             // Passing null collapses the chart button for report-document screens.
@@ -224,6 +227,14 @@ namespace ReportShared.UserControls
                 {
                     if (exportExcel != null) exportExcel();
                     else if (report != null) ExportHelper.ExportToExcel(report());
+                });
+                this.Button_Word.Click += new RoutedEventHandler((object sender, RoutedEventArgs e) =>
+                {
+                    if (exportWord != null) exportWord();
+                });
+                this.Button_PDF.Click += new RoutedEventHandler((object sender, RoutedEventArgs e) =>
+                {
+                    if (exportPDF != null) exportPDF();
                 });
                 // Print runs only the given action and never falls back to the grid.
                 this.Button_Print.Click += new RoutedEventHandler((System.Object s, RoutedEventArgs e) =>

@@ -54,7 +54,11 @@ namespace ReportShared.UserControls
         private void Report_Command2List_Loaded(object sender, RoutedEventArgs e)
         {
             if (actionMain != null && !IsSetCommand)
+            {
                 actionMain();
+                if (ShowHideCommandGlobal != null)
+                    ShowHideCommandGlobal(this);
+            }
             WasViewLoaded = true;
         }
         #endregion
@@ -128,8 +132,8 @@ namespace ReportShared.UserControls
                 actionMain();
             }
 
-            // If the view is not loaded yet, actionMain runs after this hook on Loaded. Any
-            // visibility it sets then replaces what the hook set here.
+            // If the view is not loaded yet, actionMain runs after this hook on Loaded. Loaded
+            // then runs the hook again, so its settings still apply.
             if (ShowHideCommandGlobal != null)
                 ShowHideCommandGlobal(this);
             // A ReportDocument report has no grid to chart, so the chart button is always hidden.
@@ -299,6 +303,10 @@ namespace ReportShared.UserControls
                     else if (report != null)
                         ExportHelper.ExportToExcel(report());
                 };
+                this.Button_WordSumary.Click += (sender, e) => { if (exportWord != null) exportWord(); };
+                this.Button_PDFSumary.Click += (sender, e) => { if (exportPDF != null) exportPDF(); };
+                this.Button_WordDetail.Click += (sender, e) => { if (exportWordDetail != null) exportWordDetail(); };
+                this.Button_PDFDetail.Click += (sender, e) => { if (exportPDFDetail != null) exportPDFDetail(); };
                 // Print buttons have no grid fallback. They act only through the given print
                 // actions and are hidden below when those are null.
                 this.Button_PrintSumary.Click += (s, e) =>
