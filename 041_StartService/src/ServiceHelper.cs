@@ -62,8 +62,8 @@ namespace StartService {
                 if (myService.Status.Equals(ServiceControllerStatus.Stopped) |
                         myService.Status.Equals(ServiceControllerStatus.StopPending)) {
                     myService.Start();
-                    // Blocks with no timeout until the service reports Running.
-                    myService.WaitForStatus(ServiceControllerStatus.Running);
+                    // Blocks until the service reports Running or the wait times out.
+                    myService.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                 }
             } catch (Exception e) {
                 MessageBox.Show(e.Message);
