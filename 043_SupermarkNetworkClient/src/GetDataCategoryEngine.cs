@@ -31,6 +31,7 @@ namespace SupermarkNetworkClient
             // IsWorking is reset before the thread starts, so the first pass is not blocked by the
             // check in Process.
             IsWorking = false;
+            bProcessEngine = true;
             thread = new Thread(Process);
             // As a background thread, it does not keep the process alive on exit.
             thread.IsBackground = true;
