@@ -94,7 +94,20 @@ namespace SupermarkNetworkClient
         {
             try
             {
-                 (new System.Threading.Thread(() => action()) { IsBackground = true }).Start();
+                 (new System.Threading.Thread(() =>
+                 {
+                     try
+                     {
+                         action();
+                     }
+                     catch (Exception threadEx)
+                     {
+                         NetworkStatus = false;
+                         _Factory = null;
+                         _Proxy = null;
+                         Console.WriteLine(threadEx.Message);
+                     }
+                 }) { IsBackground = true }).Start();
             }
             catch (Exception ex)
             {

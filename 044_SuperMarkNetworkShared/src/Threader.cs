@@ -14,7 +14,14 @@ namespace SuperMarkNetworkShared
             {
                 ThreadStart asyncGetSql = delegate ()
                 {
-                    action();
+                    try
+                    {
+                        action();
+                    }
+                    catch (Exception threadEx)
+                    {
+                        Console.WriteLine(threadEx.Message);
+                    }
                 };
 
                 Thread asyncGetSqlThread = new Thread(asyncGetSql);
@@ -27,7 +34,7 @@ namespace SuperMarkNetworkShared
             catch (Exception ex)
             {
                 // This only catches failures to create or start the thread. An exception thrown
-                // inside the action happens on the new thread and is not caught here.
+                // inside the action is caught on the new thread.
                 Console.WriteLine(ex.Message);
             }
         }
