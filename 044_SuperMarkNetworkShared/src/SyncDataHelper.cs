@@ -69,7 +69,7 @@ namespace SuperMarkNetworkShared
                         return false;
                     }
                     // Add normally inserts; when a row with this sync code already exists the
-                    // incoming entity updates it instead, so a repeated add does not create a
+                    // merged existing row is updated instead, so a repeated add does not create a
                     // duplicate.
                     if (entityExist == null)
                     {
@@ -78,7 +78,7 @@ namespace SuperMarkNetworkShared
                     }
                     else
                     {
-                        rst = DBMLHelper.DataContextHelper.UpdateGenericEntity<TEntity>(entity, true, condition_EqualSyncCode); ;
+                        rst = DBMLHelper.DataContextHelper.UpdateGenericEntity<TEntity>(entityExist, true, condition_EqualSyncCode); ;
                     }
                     break;
                 case Enum_SaveType.SaveType_Modify:
