@@ -36,6 +36,15 @@ namespace BackEnd.Tests
             Assert.Equal(string.Empty, detail.GetUnique(new BuildDetail { Price = 2.5m, Quantity = 3 }));
         }
 
+        // A promotion detail's log names the detail itself, not its promotion: the shop looks it
+        // up by PromotionDetailId.
+        [Fact]
+        public void PromotionDetailIsLoggedByItsOwnId()
+        {
+            ISyncData detail = SyncDataHelper.GetSyncData(Enum_EntityType.PromotionDetail);
+            Assert.Equal(7, detail.GetId(new PromotionDetail { PromotionDetailId = 7, PromotionId = 3 }));
+        }
+
         // A document belongs to the shop in its ClientCode; master data belongs to no shop, so
         // every shop receives it.
         [Fact]

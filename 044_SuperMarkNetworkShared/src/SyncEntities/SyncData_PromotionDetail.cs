@@ -45,12 +45,11 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
 
         /// <summary>
-        /// Matches on PromotionId, while Set4EnityServer2Client matches on PromotionDetailId, so
-        /// the two lookups use different keys.
+        /// Matches on PromotionDetailId, the same key Set4EnityServer2Client uses.
         /// </summary>
         public object GetGenericEntity(long Id)
         {
-            return DBMLHelper.DataContextHelper.GetGenericEntity<MyEntity>(c => c.PromotionId == Id);
+            return DBMLHelper.DataContextHelper.GetGenericEntity<MyEntity>(c => c.PromotionDetailId == Id);
         }
 
 
@@ -84,18 +83,18 @@ namespace SuperMarkNetworkShared.SyncEntities
         }
 
         /// <summary>
-        /// Returns PromotionId for either promotion detail class; any other type, including null,
+        /// Returns PromotionDetailId for either promotion detail class; any other type, including null,
         /// throws.
         /// </summary>
         public long GetId(object entity)
         {
             MyEntity e = entity as MyEntity;
             if (e != null)
-                return e.PromotionId;
+                return e.PromotionDetailId;
 
             WelviNix.PromotionDetail e2 = entity as WelviNix.PromotionDetail;
             if (e2 != null)
-                return e2.PromotionId;
+                return e2.PromotionDetailId;
 
             throw new NotImplementedException("GetId");
         }
