@@ -35,7 +35,7 @@ namespace SuperMarkNetworkShared.SyncEntities
 		public object GetGenericEntity(long Id)
 		{
 			return DBMLHelper.DataContextHelper.GetGenericEntity<TypeGood>
-							(      c => c.TradeGoodsId == Id      );
+							(      c => c.TypeGoodsId == Id      );
 		}
 
 
