@@ -143,7 +143,7 @@ namespace SuperMartBarcode.Views
                        // Keeps the fixed data file in sync with whatever name was typed, e.g.
                        // "Shelf1" writes Tem\Shelf1.txt and then overwrites Tem\Data.txt; the copy
                        // is skipped when the typed name already is "Data".
-                       if (sFileDataPath != sFileDataOrgPath)
+                       if (!string.Equals(sFileDataPath, sFileDataOrgPath, StringComparison.OrdinalIgnoreCase))
                            System.IO.File.Copy(sFileDataPath, sFileDataOrgPath, true);
                    }
                    
@@ -327,7 +327,7 @@ namespace SuperMartBarcode.Views
                        MessageBoxHelper.ShowMessageBox("Xuất file thành công");
                        RunFileHelper.RunFile(sFileBarCodePath);
                        // With the default name "TemKe" both paths match and the copy is skipped.
-                       if (sFileDataPath != sFileDataOrgPath)
+                       if (!string.Equals(sFileDataPath, sFileDataOrgPath, StringComparison.OrdinalIgnoreCase))
                            System.IO.File.Copy(sFileDataPath, sFileDataOrgPath, true);
                    }
 
