@@ -179,6 +179,12 @@ namespace SuperMartCategory.View_Others
 				MessageBoxHelper.ShowMessageBox("Đây không phải là hệ thống tài khoản. Không xóa được!");
 				return;
 			}
+			if (DataContextHelper.CheckExistData<AccountSystemInfo>(a => a.AccountCode == Current_AccountSystem.AccountCode && a.AccountSystemId != Current_AccountSystem.AccountSystemId))
+			{
+				MessageBoxHelper.ShowMessageBox("Mã tài khoản đã tồn tại");
+				TextBox_AccountCode.Focus();
+				return;
+			}
 			if (DataContextHelper.UpdateGenericEntity(Current_AccountSystem, true, p => p.AccountSystemId == Current_AccountSystem.AccountSystemId))
 			{
 				MessageBoxHelper.ShowMessageBox_UpdateSucc("Hệ thống tài khoản");
