@@ -188,7 +188,7 @@ namespace SuperMartCategory.Views_1
 				, Email = string.Empty
 				, Phone = string.Empty
                 , IdentityCard = string.Empty
-                , Birthday = datePicker_Birthday.SelectedDate.Value
+                , Birthday = datePicker_Birthday.SelectedDate ?? System.DateTime.Today
                 , CusFriendlyName = string.Empty
             };
         }
