@@ -114,6 +114,11 @@ namespace SuperMartCategory.Views_1
 
 		public long? FuntionData_UpdateData(CusFriendlyUseMark data)
 		{
+			// The points already held by this record are counted back before the balance check.
+			long nId = data.CusFriendlyUseMarkId;
+			CusFriendlyUseMark old = DataContextHelper.GetGenericEntity<CusFriendlyUseMark>(p => p.CusFriendlyUseMarkId == nId);
+			int oldMark = old != null && old.CusFriendlyId == data.CusFriendlyId ? old.MarkUse : 0;
+			if (data.MarkUse > oldMark && !CheckMarkCusCanUse(data.CusFriendlyId, data.MarkUse - oldMark)) return null;
 			int? CusFriendlyUseMarkId = DataContextHelper.UpdateGenericEntity(data) ? (int)data.CusFriendlyUseMarkId : (int?)null;
 			return CusFriendlyUseMarkId;
 		}
