@@ -585,8 +585,8 @@ namespace SuperMartCategory.Views_1
                         }
                     }
                     MessageBoxHelper.ShowMessageBox("Chuyển loại hàng hóa thành công");
-                    // This runs on the background thread.
-                    view.ReLoadData();
+                    // The list reload is sent back to the main thread.
+                    ThreadHelper.Runner.RunInMainThread(view.ReLoadData);
 
                 }, ControlLocker_Main);
 
@@ -671,6 +671,13 @@ namespace SuperMartCategory.Views_1
             // This can rewrite data.MaterialCode to a valid EAN-13 before the insert.
             if (!CheckMaterialCode(data))
                 return null;
+            string sCheckedCode = data.MaterialCode;
+            if (sCheckedCode != sMaterialCode && DataContextHelper.ExecExpression<WelviNixDataContext, bool>(
+                dc => dc.MaterialInfos.Any(b => b.MaterialCode == sCheckedCode)))
+            {
+                MessageBoxHelper.ShowMessageBox("Mã hàng hóa đã tồn tại");
+                return null;
+            }
 
             // The supplier combo has a required validator, so SelectedItem is expected to be set
             // here.
@@ -692,8 +699,10 @@ namespace SuperMartCategory.Views_1
                         nLastSupplierId
                 });
             }
-            // The id is cast to int? before it is widened back to long?.
-            return (int?)data?.MaterialId;
+            else
+                return null;
+            // The id is returned as long?.
+            return data.MaterialId;
         }
 
         /// <summary>
