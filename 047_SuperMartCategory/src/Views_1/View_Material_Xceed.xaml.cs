@@ -495,19 +495,18 @@ namespace SuperMartCategory.Views_1
         void SetupGetControlLastLostFocus()
         {
             // Both LostFocus and GotFocus add to the list, so a field counts as touched as soon as
-            // it is entered. TextBox_PriceBeforeVAT is tracked only on LostFocus.
+            // it is entered.
             TextBox_TiLeLai.LostFocus -= new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_TiLeLai)); TextBox_TiLeLai.LostFocus += new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_TiLeLai));
             ComboBox_VOut.LostFocus -= new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(ComboBox_VOut)); ComboBox_VOut.LostFocus += new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(ComboBox_VOut));
             TextBox_PriceAfterVAT.LostFocus -= new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_PriceAfterVAT)); TextBox_PriceAfterVAT.LostFocus += new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_PriceAfterVAT));
             TextBox_SellPrice.LostFocus -= new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_SellPrice)); TextBox_SellPrice.LostFocus += new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_SellPrice));
             TextBox_PriceBeforeVAT.LostFocus -= new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_PriceBeforeVAT)); TextBox_PriceBeforeVAT.LostFocus += new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_PriceBeforeVAT));
 
-            // TextBox_PriceBeforeVAT has no GotFocus entry below, so the cost box is recorded only
-            // after the user leaves it.
             TextBox_TiLeLai.GotFocus -= new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_TiLeLai)); TextBox_TiLeLai.GotFocus += new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_TiLeLai));
             ComboBox_VOut.GotFocus -= new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(ComboBox_VOut)); ComboBox_VOut.GotFocus += new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(ComboBox_VOut));
             TextBox_PriceAfterVAT.GotFocus -= new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_PriceAfterVAT)); TextBox_PriceAfterVAT.GotFocus += new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_PriceAfterVAT));
             TextBox_SellPrice.GotFocus -= new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_SellPrice)); TextBox_SellPrice.GotFocus += new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_SellPrice));
+            TextBox_PriceBeforeVAT.GotFocus -= new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_PriceBeforeVAT)); TextBox_PriceBeforeVAT.GotFocus += new RoutedEventHandler((s, e) => AddUIElement_JustLostFocus(TextBox_PriceBeforeVAT));
         }
 
         /// <summary>

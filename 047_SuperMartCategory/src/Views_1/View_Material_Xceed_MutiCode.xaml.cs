@@ -43,6 +43,7 @@ namespace SuperMartCategory.Views_1
 
         private Enum_MaterialType MaterialType;
         private List<UIElement> UIElement_JustLostFocus = new List<UIElement>();
+        private bool bSettingTiLeLaiFromSellPrice = false;
 
         public View_Material_Xceed_MutiCode(Enum_MaterialType materialtype)
         {
@@ -133,7 +134,7 @@ namespace SuperMartCategory.Views_1
             // programmatic set, from overwriting its stored selling price.
             if (e.PropertyName == ExpressionHelper.ExpressionHelper.GetPropertyName<Material, decimal>(m => m.PriceBeforeVAT) && UIElement_JustLostFocus.Contains(TextBox_PriceBeforeVAT)
                 || e.PropertyName == ExpressionHelper.ExpressionHelper.GetPropertyName<Material, int>(m => m.VOut) && UIElement_JustLostFocus.Contains(ComboBox_VOut)
-                || e.PropertyName == ExpressionHelper.ExpressionHelper.GetPropertyName<Material, int>(m => m.TiLeLai) && UIElement_JustLostFocus.Contains(TextBox_TiLeLai))
+                || e.PropertyName == ExpressionHelper.ExpressionHelper.GetPropertyName<Material, int>(m => m.TiLeLai) && UIElement_JustLostFocus.Contains(TextBox_TiLeLai) && !bSettingTiLeLaiFromSellPrice)
             {
                 temp.SellPriceBeforeVAT = temp.PriceBeforeVAT * (1 + (decimal)temp.TiLeLai / 100);
             }
@@ -147,7 +148,9 @@ namespace SuperMartCategory.Views_1
             // zero PriceAfterVAT yields 0 instead of dividing by zero.
             if (e.PropertyName == ExpressionHelper.ExpressionHelper.GetPropertyName<Material, decimal>(m => m.SellPrice) && UIElement_JustLostFocus.Contains(TextBox_SellPrice))
             {
+                bSettingTiLeLaiFromSellPrice = true;
                 temp.TiLeLai = temp.PriceAfterVAT == 0 ? 0 : (int)Math.Round(temp.SellPrice * 100 / temp.PriceAfterVAT - 100);
+                bSettingTiLeLaiFromSellPrice = false;
             }
         }
 
@@ -177,6 +180,8 @@ namespace SuperMartCategory.Views_1
             TextBox_PriceAfterVAT.GotFocus += (s, e) => AddUIElement_JustLostFocus(TextBox_PriceAfterVAT);
             TextBox_SellPrice.GotFocus -= (s, e) => AddUIElement_JustLostFocus(TextBox_SellPrice);
             TextBox_SellPrice.GotFocus += (s, e) => AddUIElement_JustLostFocus(TextBox_SellPrice);
+            TextBox_PriceBeforeVAT.GotFocus -= (s, e) => AddUIElement_JustLostFocus(TextBox_PriceBeforeVAT);
+            TextBox_PriceBeforeVAT.GotFocus += (s, e) => AddUIElement_JustLostFocus(TextBox_PriceBeforeVAT);
         }
 
         /// <summary>
@@ -475,7 +480,7 @@ namespace SuperMartCategory.Views_1
                     temp.WholePrice = data.WholePrice;
                     temp.WholePriceBeforeVAT = data.WholePriceBeforeVAT;
 
-                    if (DataContextHelper.UpdateGenericEntity<Material>(temp, true, m => m.MaterialId == temp.MaterialId))
+                    if (DataContextHelper.UpdateGenericEntity<Material>(temp, true, m => m.MaterialId == temp.MaterialId) && CurrentSupplier != null)
                     {
                         var mSupplier = DatatCaches.Shared_MaterialSuppliers.Where(s => s.SupplierId == CurrentSupplier.SupplierId && s.MaterialId == temp.MaterialId).FirstOrDefault();
                         if (mSupplier != null)
@@ -486,14 +491,19 @@ namespace SuperMartCategory.Views_1
                         {
                             mSupplier = new MaterialSupplier()
                             {
-                                MaterialCode = data.MaterialCode,
-                                MaterialName = data.MaterialName,
-                                MaterialId = data.MaterialId,
+                                MaterialCode = temp.MaterialCode,
+                                MaterialName = temp.MaterialName,
+                                MaterialId = temp.MaterialId,
                                 SupplierId = CurrentSupplier.SupplierId
                             };
                             DataContextHelper.InsertGenericEntity<MaterialSupplier>(mSupplier);
                         }
                     }
+                }
+                else if (DataContextHelper.ExecExpression<WelviNixDataContext, bool>(dc =>
+                               dc.MaterialInfos.Any(b => b.MaterialCode == codenew[i])))
+                {
+                    Viewer.MessageBoxHelper.ShowMessageBox("Các mã sau đây bị trùng ," + codenew[i]);
                 }
                 else
                 {
