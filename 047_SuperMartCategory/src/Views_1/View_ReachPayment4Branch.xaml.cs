@@ -150,8 +150,10 @@ namespace SuperMartCategory.Views_1
 
         public long? FuntionData_InsertData(ConfigReachPayment4Branch data)
         {
-            // One target per branch per calendar month. Only month and year are compared, so the
-            // day part of YearMonth never matters.
+            // The month is stored as day 1 of the month chosen in the picker, e.g. month 3 of year
+            // Y becomes the 1st of March of Y, whatever day was in the record. One target per
+            // branch per calendar month: the check reads that same month and year.
+            data.YearMonth = new DateTime(datePicker_Date.Year, datePicker_Date.Month, 1);
             bool bIsExist = DataContextHelper.ExecExpression<WelviNixDataContext, bool>(dc =>
          (dc.ConfigReachPayment4BranchInfos.Any(b => b.YearMonth.Month == data.YearMonth.Month
           && b.YearMonth.Year == data.YearMonth.Year && b.BranchId == data.BranchId)));
@@ -162,9 +164,6 @@ namespace SuperMartCategory.Views_1
                     "/" + data.YearMonth.Year.ToString());
                 return null;
             }
-            // The month is stored as day 1 of the month chosen in the picker, e.g. month 3 of year
-            // Y becomes the 1st of March of Y, whatever day was in the record.
-            data.YearMonth = new DateTime(datePicker_Date.Year, datePicker_Date.Month, 1);
             // Returns the new id when the insert succeeds and null when it fails.
             return (long?)(DataContextHelper.InsertGenericEntity<ConfigReachPayment4Branch>(data) ? (int?)data.ConfigReachPayment4BranchId : null);
         }
