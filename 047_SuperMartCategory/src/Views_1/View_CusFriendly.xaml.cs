@@ -212,13 +212,13 @@ namespace SuperMartCategory.Views_1
         {
             get
             {
-                // The entity is built once from the selected list row and then cached. Only Id,
-                // Code and Name are copied, and later selection changes do not replace it.
+                // The entity is built from the selected list row on every read, so it follows the
+                // current row. Only Id, Code and Name are copied.
                 if (_LastSelectedEntity == null)
                 {
                     CusFriendlyInfo info = this.ListView_Sumary.SelectedItem as CusFriendlyInfo;
                     if (info != null)
-                        _LastSelectedEntity = new CusFriendly()
+                        return new CusFriendly()
                         {
                             CusFriendlyId = info.CusFriendlyId
                             , CusFriendlyCode = info.CusFriendlyCode

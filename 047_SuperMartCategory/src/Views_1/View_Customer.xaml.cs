@@ -269,8 +269,8 @@ namespace SuperMartCategory.Views_1
 
         /// <summary>
         /// When nothing has been stored yet, builds a partial Supplier from the selected row
-        /// holding only the id, code, name and type. Once set, the value is kept even if the
-        /// selection later changes.
+        /// holding only the id, code, name and type, rebuilt on every read so it follows the
+        /// current row.
         /// </summary>
         public WelviNix.Supplier LastSelectedEntity
         {
@@ -281,7 +281,7 @@ namespace SuperMartCategory.Views_1
                     var info = this.ListView_Customer.SelectedItem as WelviNix.SupplierInfo;
                     if (info != null)
                     {
-                        _LastSelectedEntity = new Supplier
+                        return new Supplier
                         {
                             SupplierId = info.SupplierId,
                             SupplierCode = info.SupplierCode,

@@ -242,12 +242,12 @@ namespace SuperMartCategory.Views_1
             get
             {
                 // When nothing has been inserted in this view, the selected grid row is turned
-                // into a minimal Supplier holding only id, code, name and type; the result is
-                // cached until the next insert replaces it.
+                // into a minimal Supplier holding only id, code, name and type; it is rebuilt on
+                // every read so it follows the current row.
                 if (_LastSelectedEntity == null)
                 {
                     if (this.ListView_Supplier.SelectedItem is SupplierInfo info)
-                        _LastSelectedEntity = new Supplier { SupplierId = info.SupplierId, SupplierCode = info.SupplierCode, SupplierName = info.SupplierName, TypeId = info.TypeId };
+                        return new Supplier { SupplierId = info.SupplierId, SupplierCode = info.SupplierCode, SupplierName = info.SupplierName, TypeId = info.TypeId };
                 }
 
                 return _LastSelectedEntity;
