@@ -96,8 +96,8 @@ namespace SuperMartCategory.Views_1
         }
         public long? FuntionData_InsertData(Voucher data)
         {
-            // Duplicate check uses the typed text and runs only on insert, so an edit can repeat
-            // an existing number.
+            // Duplicate check uses the typed text; an edit runs the same check, skipping its own
+            // voucher.
             string sVoucherNumber = TextBox_VoucherNumber.Text;
 
             if (DataContextHelper.ExecExpression<WelviNixDataContext, bool>((dc) => dc.VoucherInfos.Any(b => b.VoucherNumber == sVoucherNumber)))
@@ -110,6 +110,15 @@ namespace SuperMartCategory.Views_1
         }
         public long? FuntionData_UpdateData(Voucher data)
         {
+            string sVoucherNumber = TextBox_VoucherNumber.Text;
+            long nId = data.VoucherId;
+
+            if (DataContextHelper.ExecExpression<WelviNixDataContext, bool>((dc) => dc.VoucherInfos.Any(b => b.VoucherNumber == sVoucherNumber && b.VoucherId != nId)))
+            {
+                MessageBoxHelper.ShowMessageBox("Code is existed");
+                return null;
+            }
+
             return DataContextHelper.UpdateGenericEntity(data) ? (long?)data.VoucherId : null;
         }
         public Voucher Funtion_GetData(VoucherInfo info)
