@@ -56,11 +56,11 @@ namespace SupermartCheckStock.Datas
         /// <param name="realQuantity"></param>
         public void UpdateInfoWithRealQuantity(float realQuantity)
         {
-            // The fields are written directly, so neither PropertyChanging nor PropertyChanged is
-            // raised, and bindings and the data context's change tracking are not told. For
+            // The values go through the property setters, so PropertyChanging and PropertyChanged
+            // are raised, and bindings and the data context's change tracking are told. For
             // example, inventory 10 and real 7 give distance -3.
-            _RealQuantity = realQuantity;
-            _DistanceQuantity = _RealQuantity - _InventoryQuantity;
+            RealQuantity = realQuantity;
+            DistanceQuantity = RealQuantity - InventoryQuantity;
         }
 
         /// <summary>
@@ -69,10 +69,10 @@ namespace SupermartCheckStock.Datas
         /// <param name="distanceQuantity"></param>
         public void UpdateInfoWithDistanceQuantity(float distanceQuantity)
         {
-            // The fields are written directly here as well, with no events. For example, inventory
-            // 10 and distance -3 give real 7.
-            _DistanceQuantity = distanceQuantity;
-            _RealQuantity = _DistanceQuantity + _InventoryQuantity;
+            // The values go through the property setters here as well, so the events are raised.
+            // For example, inventory 10 and distance -3 give real 7.
+            DistanceQuantity = distanceQuantity;
+            RealQuantity = DistanceQuantity + InventoryQuantity;
         }
 
         /// <summary>
