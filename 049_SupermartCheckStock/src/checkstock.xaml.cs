@@ -255,11 +255,12 @@ namespace SupermartCheckStock
 			ThreadHelper.Runner.RunInBackground(() => {
 				bool needUpdate = false;
 				var nMonth = datas.First().EntDate.Month;
+				var nYear = datas.First().EntDate.Year;
 				using (var context = new CheckStockDataContext(DataConfigurations.SQLServerAddress))
 				{
-					// Existing rows are matched on month number alone, so saved counts from the
-					// same month of any year are loaded here.
-					var items = context.CheckStocks.Where(d => d.EntDate.Month == nMonth).ToArray();
+					// Existing rows are matched on month and year, so only saved counts from the
+					// same month of the same year are loaded here.
+					var items = context.CheckStocks.Where(d => d.EntDate.Month == nMonth && d.EntDate.Year == nYear).ToArray();
 					// An existing row is replaced when its StockId and ItemCode match any row on
 					// screen. Rows that now have zero difference are deleted and not re-inserted,
 					// so only discrepancies are stored.
@@ -406,6 +407,7 @@ namespace SupermartCheckStock
 			// The month comes from ToDate, and every row is dated ToDate, so saved rows carry the
 			// end of the viewed range.
 			var nMonth = ToDate.Value.Month;
+			var nYear = ToDate.Value.Year;
 
 			// Run in background
 			ThreadHelper.Runner.RunInBackground(() =>
@@ -429,12 +431,12 @@ namespace SupermartCheckStock
 							UserId = SuperMartShared.SharedData.SharedData.CurrentUser == null ? 0 : SuperMartShared.SharedData.SharedData.CurrentUser.LoginId,
 						}).ToArray();
 
-					var results = context.CheckStocks.Where(c=>c.EntDate.Month == nMonth).ToArray();
+					var results = context.CheckStocks.Where(c=>c.EntDate.Month == nMonth && c.EntDate.Year == nYear).ToArray();
 					foreach(var o in results)
 					{
-						// Saved counts are matched by ItemCode only, and the first matching row on
+						// Saved counts are matched by StockId and ItemCode, and the matching row on
 						// screen takes the value.
-						var m = checks.FirstOrDefault(c => c.ItemCode == o.ItemCode);
+						var m = checks.FirstOrDefault(c => c.StockId == o.StockId && c.ItemCode == o.ItemCode);
 						if(m != null)
 						{
 							m.RealQuantity = o.RealQuantity;
