@@ -21,12 +21,12 @@ namespace SuperMartConfig
         [DataMember]
         public bool IsNotShowGrpMaterial { get; set; }
         /// <summary>
-        /// Derived from IsShowSerialNumber and has no setter, so a value that comes in for it is
-        /// not kept on this object.
+        /// Derived from IsShowSerialNumber and has only an empty private setter, so a value that
+        /// comes in for it is not kept on this object.
         /// </summary>
         [Obsolete("Bo di")]
         [DataMember]
-        public bool IsNotShowSerialNumber { get { return !IsShowSerialNumber; } }
+        public bool IsNotShowSerialNumber { get { return !IsShowSerialNumber; } private set { } }
         /// <summary>
         /// Serialized data should set this member; the negated one above just mirrors it.
         /// </summary>

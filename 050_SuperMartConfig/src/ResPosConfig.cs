@@ -36,16 +36,16 @@ namespace SuperMartConfig
         [DataMember]
         public eDiscountOnBillType DiscountOnBuildType { get; set; }
         /// <summary>
-        /// Has no setter and always reads the global Config instance; a value that comes in during
+        /// Has only an empty private setter and always reads the global Config instance; a value that comes in during
         /// deserialization cannot be kept on this object.
         /// </summary>
         [DataMember]
-        public int DiscountOnBuild_PercentDefault { get { return Config.Instance.DiscountOnBuild_PercentDefault; } }
+        public int DiscountOnBuild_PercentDefault { get { return Config.Instance.DiscountOnBuild_PercentDefault; } private set { } }
         /// <summary>
         /// Read-only like the percent above; change it on Config.Instance, not here.
         /// </summary>
         [DataMember]
-        public bool DiscountOnBuild_AllowChanngePercentAtBill { get { return Config.Instance.DiscountOnBuild_AllowChanngePercentAtBill; } }
+        public bool DiscountOnBuild_AllowChanngePercentAtBill { get { return Config.Instance.DiscountOnBuild_AllowChanngePercentAtBill; } private set { } }
         /// <summary>
         /// Khong yeu cau chon cua hang khi ban
         /// </summary>
