@@ -87,6 +87,7 @@ namespace SuperMartConfig
             _IOStockConfigInstane = null;
             _Materials4ControlsConfigInstane = null;
             _POSConfigInstane = null;
+            _ReportConfigInstane = null;
             _ReportNXTConfigInstane = null;
             _SecurityConfigInstane = null;
             _Order2SupplierConfigInstane = null;
