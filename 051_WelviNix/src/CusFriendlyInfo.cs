@@ -114,6 +114,7 @@ namespace WelviNix
                 {
                     this.SendPropertyChanging();
                     this._CusFriendlyName = value;
+                    this._CusFriendlyNameUnsign = null;
                     this.SendPropertyChanged("CusFriendlyName");
                 }
             }
@@ -394,7 +395,7 @@ namespace WelviNix
             get
             {
                 // Computed from CusFriendlyName on first read and stored. Later reads return the
-                // stored value without calling Converter again. If the conversion gives null, it
+                // stored value until CusFriendlyName changes. If the conversion gives null, it
                 // is retried on the next read.
                 if(_CusFriendlyNameUnsign ==null)
                 {

@@ -135,6 +135,7 @@ namespace WelviNix
 				{
 					this.SendPropertyChanging();
 					this._SupplierName = value;
+					this._SupplierNameUnsign = null;
 					this.SendPropertyChanged("SupplierName");
 				}
 			}

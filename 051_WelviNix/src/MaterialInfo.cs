@@ -48,9 +48,9 @@ namespace WelviNix
         {
             get
             {
-                // Converted from _MaterialName on first read and then cached. If the conversion
-                // returns null, nothing is cached and the next read converts again. This property
-                // is neither a column nor a data member.
+                // Converted from _MaterialName on first read and cached until the name changes. If
+                // the conversion returns null, nothing is cached and the next read converts again.
+                // This property is neither a column nor a data member.
                 if (_MaterialNameUnsign == null)
                 {
                     _MaterialNameUnsign = Converter.ToUnsign(this._MaterialName);
@@ -435,6 +435,7 @@ namespace WelviNix
                     this.OnMaterialNameChanging(value);
                     this.SendPropertyChanging();
                     this._MaterialName = value;
+                    this._MaterialNameUnsign = null;
                     this.SendPropertyChanged("MaterialName");
                     this.OnMaterialNameChanged();
                 }

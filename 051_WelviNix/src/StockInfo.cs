@@ -226,6 +226,7 @@ namespace WelviNix
 					this.OnStockNameChanging(value);
 					this.SendPropertyChanging();
 					this._StockName = value;
+					this._StockNameUnsign = null;
 					this.SendPropertyChanged("StockName");
 					this.OnStockNameChanged();
 				}
@@ -946,9 +947,8 @@ namespace WelviNix
             {
                 if (_StockNameUnsign == null)
                 {
-                    // The value is computed from StockName on first read and then kept. The
-                    // StockName setter does not clear it, so it reflects the name as it was at
-                    // that first read.
+                    // The value is computed from StockName on first read and then kept until the
+                    // StockName setter clears it.
                     _StockNameUnsign = Converter.ToUnsign(StockName);
                 }
                 return _StockNameUnsign;

@@ -807,6 +807,7 @@ namespace WelviNix
                 {
                     this.SendPropertyChanging();
                     this._TableName = value;
+                    this._ResTableNameUnsign = null;
                     this.SendPropertyChanged("TableName");
                 }
             }
@@ -1023,8 +1024,7 @@ namespace WelviNix
         public string ResTableNameUnsign
         {
             get {
-                // Computed on the first read and then kept. A later TableName assignment does not
-                // recompute it.
+                // Computed on the first read and then kept until a TableName assignment clears it.
                 if (_ResTableNameUnsign == null)
                     _ResTableNameUnsign = VietnameseHelper.Converter.ToUnsign(TableName);
                 return _ResTableNameUnsign;

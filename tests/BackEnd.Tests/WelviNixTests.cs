@@ -120,6 +120,16 @@ namespace BackEnd.Tests
             Assert.Equal("Sua tuoi", material.MaterialNameUnsign);
         }
 
+        // A renamed customer is searched by the new name, also after the old one was read.
+        [Fact]
+        public void UnsignedNameFollowsARename()
+        {
+            var customer = new CusFriendlyInfo { CusFriendlyName = "Nguyễn An" };
+            Assert.Equal("Nguyen An", customer.CusFriendlyNameUnsign);
+            customer.CusFriendlyName = "Trần Bình";
+            Assert.Equal("Tran Binh", customer.CusFriendlyNameUnsign);
+        }
+
         // Bills, stock slips, transfers, debts and the rest are inserted without a key and the
         // key is read back, so WelviNix leaves it to the database. 032 copies the same tables
         // into the non-identity database with their keys, so its own classes send the key.
