@@ -559,9 +559,9 @@ namespace WelviNix
 		{
 			get
 			{
-        return this.serializing || this._CustomerConfig4Sales.HasLoadedOrAssignedValues
-          ? this._CustomerConfig4Sales
-          : null;
+        return this.serializing && !this._CustomerConfig4Sales.HasLoadedOrAssignedValues
+          ? null
+          : this._CustomerConfig4Sales;
       }
 			set
 			{
@@ -575,9 +575,9 @@ namespace WelviNix
 		{
 			get
 			{
-        return this.serializing || this._MaterialSuppliers.HasLoadedOrAssignedValues
-          ? this._MaterialSuppliers
-          : null;
+        return this.serializing && !this._MaterialSuppliers.HasLoadedOrAssignedValues
+          ? null
+          : this._MaterialSuppliers;
       }
 			set
 			{
@@ -591,9 +591,9 @@ namespace WelviNix
 		{
 			get
 			{
-        return this.serializing || this._SupplierDebts.HasLoadedOrAssignedValues
-          ? this._SupplierDebts
-          : null;
+        return this.serializing && !this._SupplierDebts.HasLoadedOrAssignedValues
+          ? null
+          : this._SupplierDebts;
       }
 			set
 			{
@@ -607,9 +607,9 @@ namespace WelviNix
 		{
 			get
 			{
-        return this.serializing || this._UserLoginBySuppliers.HasLoadedOrAssignedValues
-          ? this._UserLoginBySuppliers
-          : null;
+        return this.serializing && !this._UserLoginBySuppliers.HasLoadedOrAssignedValues
+          ? null
+          : this._UserLoginBySuppliers;
       }
 			set
 			{
@@ -623,9 +623,9 @@ namespace WelviNix
 		{
 			get
 			{
-        return this.serializing || this._DiscountCusWholeSales.HasLoadedOrAssignedValues
-          ? this._DiscountCusWholeSales
-          : null;
+        return this.serializing && !this._DiscountCusWholeSales.HasLoadedOrAssignedValues
+          ? null
+          : this._DiscountCusWholeSales;
       }
 			set
 			{
@@ -639,9 +639,9 @@ namespace WelviNix
 		{
 			get
 			{
-        return this.serializing || this._SalesCustomers.HasLoadedOrAssignedValues
-          ? this._SalesCustomers
-          : null;
+        return this.serializing && !this._SalesCustomers.HasLoadedOrAssignedValues
+          ? null
+          : this._SalesCustomers;
       }
 			set
 			{
@@ -655,9 +655,9 @@ namespace WelviNix
 		{
 			get
 			{
-        return this.serializing || this._IOStocks.HasLoadedOrAssignedValues
-          ? this._IOStocks
-          : null;
+        return this.serializing && !this._IOStocks.HasLoadedOrAssignedValues
+          ? null
+          : this._IOStocks;
       }
 			set
 			{
@@ -671,9 +671,9 @@ namespace WelviNix
 		{
 			get
 			{
-        return this.serializing || this._OrderStocks.HasLoadedOrAssignedValues
-          ? this._OrderStocks
-          : null;
+        return this.serializing && !this._OrderStocks.HasLoadedOrAssignedValues
+          ? null
+          : this._OrderStocks;
       }
 			set
 			{

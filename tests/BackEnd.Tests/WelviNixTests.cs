@@ -130,6 +130,18 @@ namespace BackEnd.Tests
             Assert.Equal("Tran Binh", customer.CusFriendlyNameUnsign);
         }
 
+        // A sale setting or a debt put on a supplier whose lists were never loaded joins them.
+        [Fact]
+        public void RowsPutOnASupplierJoinItsLists()
+        {
+            var supplier = new Supplier { SupplierId = 7 };
+            var setting = new CustomerConfig4Sale { Supplier = supplier };
+            var debt = new SupplierDebt { Supplier = supplier };
+            Assert.Contains(setting, supplier.CustomerConfig4Sales);
+            Assert.Contains(debt, supplier.SupplierDebts);
+            Assert.Equal(7, debt.SupplierId);
+        }
+
         // Bills, stock slips, transfers, debts and the rest are inserted without a key and the
         // key is read back, so WelviNix leaves it to the database. 032 copies the same tables
         // into the non-identity database with their keys, so its own classes send the key.
