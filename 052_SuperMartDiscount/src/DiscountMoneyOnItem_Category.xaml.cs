@@ -471,7 +471,7 @@ namespace SuperMartDiscount
                 listMaterial = DatatCaches.Shared_MaterialInfos.Where(m => m != null && m.GrpMaterialId == GrpMaterial.GrpMaterialId).ToList();
             if (menuItem != null)
                 listMaterial = DatatCaches.Shared_MaterialInfos.Where(m => m != null && m.MaterialId == menuItem.MaterialId).ToList();
-            if (Supplier != null)
+            if (Supplier != null && menuItem == null)
             {
                 using (var db = new SuperMartProcDataContext(DataConfigurations.SQLServerAddress))
                 {
