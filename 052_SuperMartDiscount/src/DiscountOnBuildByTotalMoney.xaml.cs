@@ -148,7 +148,7 @@ namespace SuperMartDiscount
                 () => this.AddNew(),
 
                 // Check Edit Command
-                (s, e) => CommandBindingHelper.OnCanExecute_SyncButtonVisibility(e, true, this.Current_DisCountOnBuildByTotalMoneyOnList == null),
+                (s, e) => CommandBindingHelper.OnCanExecute_SyncButtonVisibility(e, true, this.Current_DisCountOnBuildByTotalMoneyOnList != null),
                 () => this.Edit(),
 
                 // Check Delete Command
@@ -173,8 +173,8 @@ namespace SuperMartDiscount
         private void AddNew()
         {
             var StartDate = this.datePicker_StartDate.SelectedDate.Value;
-            // EndDate stays nullable; a null end date means the rule has no end, and any
-            // comparison against it is false, so only clause c can match on the start date alone.
+            // EndDate stays nullable; a null end date means the rule has no end, so its clause
+            // below is treated as always satisfied.
             var EndDate = !this.datePicker_EndDate.SelectedDate.HasValue ? this.datePicker_EndDate.SelectedDate : this.datePicker_EndDate.SelectedDate.Value;
             
             // Step 1A: Run In Background
@@ -185,12 +185,10 @@ namespace SuperMartDiscount
                     {
                         // Step 1C: Find a discount whose active period overlaps the new one
                         var discount = DataContextHelper.GetGenericEntity<WelviNix.DisCountOnBuildByTotalMoney>(d =>
-                                // a) ActiveDateFrom lies within StartDate .. EndDate
-                                (StartDate.Date <= d.ActiveDateFrom.Date && EndDate >= d.ActiveDateFrom.Date) ||
-                                // b) ActiveDateTo lies within StartDate .. EndDate
-                                (StartDate.Date <= d.ActiveDateTo.Value.Date && EndDate >= d.ActiveDateTo.Value.Date) ||
-                                // c) StartDate .. EndDate lies within ActiveDateFrom .. ActiveDateTo
-                                (StartDate.Date >= d.ActiveDateFrom.Date && EndDate <= d.ActiveDateTo.Value.Date));
+                                // a) StartDate is not after ActiveDateTo (no ActiveDateTo means no end)
+                                (!d.ActiveDateTo.HasValue || StartDate.Date <= d.ActiveDateTo.Value.Date) &&
+                                // b) ActiveDateFrom is not after EndDate (no EndDate means no end)
+                                (!EndDate.HasValue || d.ActiveDateFrom.Date <= EndDate));
 
                         // Step 2A: Check is null or not
                         if (discount != null)
