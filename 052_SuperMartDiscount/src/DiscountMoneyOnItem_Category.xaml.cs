@@ -557,7 +557,9 @@ namespace SuperMartDiscount
             #region Check Is Exist BuildMenu
 
             bool bIsExist = false;
-            if (data.FromTime <= DateTime.Now)
+            var nId = data.DisCountOnItemId;
+            var stored = DataContextHelper.GetGenericEntity<DisCountOnItem>(b => b.DisCountOnItemId == nId);
+            if (data.FromTime <= DateTime.Now || (stored != null && stored.FromTime <= DateTime.Now))
             {
                 bIsExist = DataContextHelper.CheckExistData<BuildDetail>(bd => bd.ItemCode == data.ItemCode && bd.Discount > 0);
                 if (bIsExist)

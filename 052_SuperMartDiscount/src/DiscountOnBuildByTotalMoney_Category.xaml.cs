@@ -191,7 +191,10 @@ namespace SuperMartDiscount
             // Compared with DateTime.Now rather than today's date, so a discount starting today is
             // already locked once midnight has passed; only discounts starting on a later day can
             // be edited.
-            if (data.ActiveDateFrom <= DateTime.Now)
+            var nId = data.DisCountOnBuildByTotalMoneyId;
+            var stored = DataContextHelper.GetGenericEntity<DisCountOnBuildByTotalMoney>(
+                b => b.DisCountOnBuildByTotalMoneyId == nId);
+            if (data.ActiveDateFrom <= DateTime.Now || (stored != null && stored.ActiveDateFrom <= DateTime.Now))
             {
                 MessageBoxHelper.ShowMessageBox("Chiết khấu này có thể đã được sử dụng.\nBạn không thể sửa!",
                     "ObteDex thông báo");
