@@ -430,6 +430,8 @@ namespace SuperMartDiscount
         {
             DisCountOnItem existData;
             List<MaterialInfo> listMaterial = new List<MaterialInfo>();
+            // Both dates must be set; an empty date picker stops the save here.
+            if (!datePicker_StartDate.SelectedDate.HasValue || !datePicker_EndDate.SelectedDate.HasValue) return null;
             DateTime StartDate=datePicker_StartDate.SelectedDate.Value, EndDate = datePicker_EndDate.SelectedDate.Value;
             TradeGoodInfo tradegood = Current_TradeGood;
             TypeGoodInfo typegood = Current_TypeGood;

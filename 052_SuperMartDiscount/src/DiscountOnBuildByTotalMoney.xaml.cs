@@ -172,6 +172,8 @@ namespace SuperMartDiscount
         // 1. Add DisCountOnBuildByTotalMoney To Data
         private void AddNew()
         {
+            // The start date must be set; an empty start date picker stops the save here.
+            if (!this.datePicker_StartDate.SelectedDate.HasValue) return;
             var StartDate = this.datePicker_StartDate.SelectedDate.Value;
             // EndDate stays nullable; a null end date means the rule has no end, so its clause
             // below is treated as always satisfied.
@@ -248,10 +250,11 @@ namespace SuperMartDiscount
                             if (DataContextHelper.DeleteGenericEntities<WelviNix.DisCountOnBuildByTotalMoney>(d => d.DisCountOnBuildByTotalMoneyId == idDelete))
                             {   
                                 nCountDelte++;
-                                // Delete In Run main Thread
+                                // Delete In Run main Thread: removes the listed row with this id.
+                                var idRemoved = idDelete;
                                 ThreadHelper.Runner.RunInMainThread(() =>
                                     {
-                                        this.listDisCountOnBuildByTotalMoney.Remove(this.Current_DisCountOnBuildByTotalMoneyOnList);
+                                        this.listDisCountOnBuildByTotalMoney.Remove(this.listDisCountOnBuildByTotalMoney.FirstOrDefault(x => x != null && x.DisCountOnBuildByTotalMoneyId == idRemoved));
                                         this.TextBlock_Notice.Text = string.Format("Đã xóa được {0} dòng.", nCountDelte);
                                     });
                             }

@@ -242,7 +242,8 @@ namespace SuperMartDiscount
 
         private void AddNew()
         {
-            // Both dates must be set; an empty date picker throws here.
+            // Both dates must be set; an empty date picker stops the save here.
+            if (!datePicker_StartDate.SelectedDate.HasValue || !datePicker_EndDate.SelectedDate.HasValue) return;
             DateTime StartDate=datePicker_StartDate.SelectedDate.Value,EndDate=datePicker_EndDate.SelectedDate.Value;
 
             List<MaterialInfo> listMaterial = new List<MaterialInfo>();
@@ -370,11 +371,11 @@ namespace SuperMartDiscount
                         if (DataContextHelper.DeleteGenericEntities<DisCountOnItem>(d => d.DisCountOnItemId == idDelete))
                         {
                             nCountDelte++;
-                            // This removes whatever row is selected when the callback runs, not
-                            // the row with this id.
+                            // This removes the listed row with this id.
+                            var idRemoved = idDelete;
                             Runner.RunInMainThread(() =>
                             {
-                                listDisCountOnItem.Remove(Current_DisCountOnItemOnList);
+                                listDisCountOnItem.Remove(listDisCountOnItem.FirstOrDefault(x => x != null && x.DisCountOnItemId == idRemoved));
                                 TextBlock_Notice.Text = string.Format("Đã xóa được {0} dòng.", nCountDelte);
                             });
                         }
