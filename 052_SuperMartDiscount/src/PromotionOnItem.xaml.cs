@@ -318,14 +318,16 @@ namespace SuperMartDiscount
         }
 
         /// <summary>
-        /// The Delete key removes the detail lines first and then the promotion, in the same order
-        /// as the future-promotion branch of DeletePromotion.
+        /// The Delete key follows DeletePromotion: a promotion that has started is only flagged
+        /// Disable; a future one loses its detail lines first and then the promotion row.
         /// </summary>
         void ListView_Promotion_KeyUp(object sender, KeyEventArgs e)
         {
             if (Current_PromotionOnList != null && e.Key == Key.Delete)
             {
-                if (DataContextHelper.DeleteGenericEntities<PromotionDetail>(p => p.PromotionId == Current_PromotionOnList.PromotionId))
+                if (Current_Promotion.FromTime <= DateTime.Now.Date)
+                    DeletePromotion();
+                else if (DataContextHelper.DeleteGenericEntities<PromotionDetail>(p => p.PromotionId == Current_PromotionOnList.PromotionId))
                 {
                     ListPromotionDetail = new ObservableCollection<PromotionDetail>();
                     if (DataContextHelper.DeleteGenericEntity<Promotion>(p => p.PromotionId == Current_PromotionOnList.PromotionId))
@@ -359,7 +361,7 @@ namespace SuperMartDiscount
 
         private void ListView_PromotionDetail_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (ListView_Promotion.SelectedItem != null)
+            if (Current_PromotionDetailOnList != null)
                 Current_PromotionDetailOnList.CopyDBMLEntityFields(Current_PromotionDetail);
         }
 
@@ -542,7 +544,7 @@ namespace SuperMartDiscount
                 {
                     DeletePromotion();
                 }
-                else if (DataContextHelper.DeleteGenericEntity<PromotionDetail>(p => p.PromotionDetailId == Current_PromotionDetailOnList.PromotionDetailId))
+                else if (DataContextHelper.DeleteGenericEntities<PromotionDetail>(p => Current_PromotionDetailsOnList.Select(d => d.PromotionDetailId).Contains(p.PromotionDetailId)))
                 {
                     foreach (var item in Current_PromotionDetailsOnList)
                         ListPromotionDetail.Remove(item);
