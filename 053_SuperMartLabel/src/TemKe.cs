@@ -196,7 +196,12 @@ namespace SuperMartLabel
                 int totalQuanlity = materials.Count;
                 // Reached only if every item has a quantity of zero or less, which happens only
                 // through AddFromIOStock; the check returns before any label is written.
-                if (totalQuanlity == 0) return;
+                if (totalQuanlity == 0)
+                {
+                    xlWorkBook.Close(false, Missing.Value, Missing.Value);
+                    xlApp.Quit();
+                    return;
+                }
 
                 // Two labels share each template row, so the row count rounds up: 5 labels give
                 // (5+1)/2 = 3 rows, the last holding one label.
