@@ -149,8 +149,8 @@ namespace SuperMartLabel
                     if(m!= null)
                     {
                         // Rows from a stock receipt carry no name, unit or quantity and are not
-                        // merged with matching items already in the list; the grid is not
-                        // refreshed here.
+                        // merged with matching items already in the list; the grid is
+                        // refreshed after the loop.
                         listMaterial4Print.Add(new Material4Print()
                         {
                             BarCode = m.MaterialCode,
@@ -159,6 +159,9 @@ namespace SuperMartLabel
                         });
                     }
                 }
+
+                this.ListView_Print.ItemsSource = null;
+                this.ListView_Print.ItemsSource = listMaterial4Print;
             }
         }
 

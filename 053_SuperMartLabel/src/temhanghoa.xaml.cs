@@ -138,7 +138,7 @@ namespace SuperMartLabel
 			},
 			(s, e) =>
 			{
-				CommandBinding.CommandBindingHelper.OnCanExecute_SyncButtonVisibility(e, true, this.listMaterial4Print.Count>0);  
+				CommandBinding.CommandBindingHelper.OnCanExecute_SyncButtonVisibility(e, true, this.listMaterial4Print != null);  
 			});
 	    }
 
@@ -222,6 +222,9 @@ namespace SuperMartLabel
 						listMaterial4Print.Add(new Material4Print() { BarCode = m.MaterialCode, MaterialCode = m.MaterialCode, SellPrice = m.SellPrice});
 					}
 				}
+
+				ListView_Print.ItemsSource = null;
+				ListView_Print.ItemsSource = listMaterial4Print;
 			}
 		}
 
