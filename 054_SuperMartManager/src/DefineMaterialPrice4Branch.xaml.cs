@@ -266,7 +266,7 @@ namespace SuperMartManager
             }
             else
             {
-                MessageBoxHelper.ShowMessageBox_InsertSucc("Giá hàng hóa theo khu vực");
+                MessageBoxHelper.ShowMessageBox_InsertFail("Giá hàng hóa theo khu vực");
             }
         }
         /// <summary>
