@@ -32,9 +32,12 @@ namespace SuperMartManager
 
         private void ComboBox_BillNumber_KeyUp(object sender, KeyEventArgs e)
         {
-            // Every key release tries to find, so the popup closes as soon as a bill is selected
-            // by keyboard.
-            this.FindBill();
+            // Only the Enter key tries to find, so typing or browsing with other keys leaves the
+            // popup open.
+            if (e.Key == Key.Enter)
+            {
+                this.FindBill();
+            }
         }
 
         private void FindBill()
