@@ -336,9 +336,9 @@ namespace SuperMartManager
 
         void DelBill()
         {
-            // The rights check and the INumber both come from the form's current entry, which
-            // mirrors the selected grid row or a new line.
-            if (!SharedData.CheckRegular.CheckPowerUser(Current_Inventory.UserId))
+            // The rights check covers the owner of every loaded line. The INumber comes from the
+            // form's current entry, which mirrors the selected grid row or a new line.
+            if (listInventory.Any(i => i != null && !SharedData.CheckRegular.CheckPowerUser(i.UserId)))
             {
                 VMMessageBox.ShowMessageBox("Bạn không có quyền điều chỉnh phiếu này");
                 return;
