@@ -152,7 +152,7 @@ namespace SuperMartManager
                 13);
             // The max code is assumed to be 13 digits; digits 11 and 12 hold the per-customer
             // sequence, so 2012340000057 yields 5 and the next code ends in 06.
-            if (codenum != 0) codenum = long.Parse(codenum.ToString().Substring(10, 2));
+            if (codenum != 0) codenum = long.Parse(codenum.ToString("D13").Substring(10, 2));
             string code = string.Empty;
             if (Current_CardType != null && Current_CusFriendly != null)
                 code = BarCodeConverter.Get_EAN_13(string.Format("{0}{1}{2}", Current_CardType.CardTypeCode, Current_CusFriendly.CusFriendlyCode, string.Format("{0:D2}", codenum + 1)));
@@ -185,6 +185,7 @@ namespace SuperMartManager
             try
             {
                 //Them bang ghi vao bang danh in tem khach hang
+                listCustomerCard4Print.Clear();
                 listCustomerCard4Print.Add(new CustomerCard4Print()
                 {
                     BarCode = Current_CustomerCardOnList.ScanCode,
