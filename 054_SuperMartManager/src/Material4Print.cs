@@ -72,7 +72,7 @@ namespace SuperMartManager
         {
             get
             {
-                return string.Format("{0}\t{1}\t{2}", MaterialCode, MaterialName, SellPrice);
+                return string.Format("{0}\t{1}\t{2}", BarCode, MaterialName, SellPrice);
             }
         }
     }
