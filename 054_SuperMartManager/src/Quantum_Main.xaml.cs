@@ -396,8 +396,11 @@ namespace SuperMartManager
                 // already listed is reloaded from the database and selected.
                 if (ListMaterialQuantum.Any(m => m.MaterialCode == CurrentMaterial.MaterialCode) == false)
                 {
-                    ListMaterialQuantum.Add(CurrentMaterial);
-                    ListView_MaterialQuantum.SelectedItem = CurrentMaterial;
+                    var service = new MaterialInfo();
+                    CloneHelper.CloneHelper.CopyDBMLEntityFields<MaterialInfo>(CurrentMaterial, service);
+                    service.PriceAfterVAT = 0;
+                    ListMaterialQuantum.Add(service);
+                    ListView_MaterialQuantum.SelectedItem = service;
                     NewCalcularQuantum();
                 }
                 else
@@ -441,6 +444,7 @@ namespace SuperMartManager
             {
                 var aQuantum = DataContextHelper.GetGenericEntitiesWithExp<Quantum>(q => q.ServiceCode == CurrentMaterialQuantumOnList.MaterialCode);
                 ListQuantumDetail = new ObservableCollection<Quantum>(aQuantum);
+                CurrentMaterialQuantumOnList.PriceAfterVAT = ListQuantumDetail.Sum(q => q.TotalPrice);
             }
             NewCalcularQuantum();
         }
@@ -471,10 +475,9 @@ namespace SuperMartManager
             if (DataContextHelper.InsertGenericEntity<Quantum>(CurrentQuantumDetail))
             {
                 ListQuantumDetail.Add(CurrentQuantumDetail);
-                // The running service price is increased by the component's unit Price, not by the
-                // line's TotalPrice, so it can differ from the sum LoadData computes on the next
-                // load.
-                CurrentMaterialQuantumOnList.PriceAfterVAT = CurrentMaterialQuantumOnList.PriceAfterVAT + CurrentQuantumDetail.Price;
+                // The running service price is increased by the line's TotalPrice, matching the
+                // sum LoadData computes on the next load.
+                CurrentMaterialQuantumOnList.PriceAfterVAT = CurrentMaterialQuantumOnList.PriceAfterVAT + CurrentQuantumDetail.TotalPrice;
                 NewCalcularQuantum();
             }
             else
