@@ -207,9 +207,11 @@ namespace SuperMartManager
             // (otherwise the action is an edit), a stock, and a generated request number.
             CommandBindingHelper.OnCanExecute_SyncButtonVisibility(e, true,
                 Current_Material != null &&
+                Current_RequireDetail != null &&
                 Current_RequireDetail.Quantity > 0 &&
                 Current_RequireDetailOnList == null &&
                 Current_Stock != null &&
+                Current_RequireStock != null &&
                 Current_RequireStock.RequireNum != string.Empty
                 );
         }
@@ -269,11 +271,11 @@ namespace SuperMartManager
             if (!string.IsNullOrEmpty(_RequireNum))
             {
                 Expression<Func<RequireChangeStock, bool>> expr = r => r.RequireNum == _RequireNum;
-                Current_RequireStock = DataContextHelper.GetGenericEntity<RequireChangeStock>(expr);
-                // The header is replaced even when nothing matches. The detail list is reloaded
-                // only for a stored request.
-                if (Current_RequireStock != null && Current_RequireStock.RequireChangeStockId > 0)
+                var found = DataContextHelper.GetGenericEntity<RequireChangeStock>(expr);
+                // The header and the detail list are replaced only when a stored request matches.
+                if (found != null && found.RequireChangeStockId > 0)
                 {
+                    Current_RequireStock = found;
                     listRequireDetail = new ObservableCollection<RequireChangeDetail>(
                         DataContextHelper.GetGenericEntitiesWithExp<RequireChangeDetail>
                         (rd => rd.RequireChangeStockId == Current_RequireStock.RequireChangeStockId)
@@ -461,8 +463,8 @@ namespace SuperMartManager
             if (e.Key == Key.Return && Current_Material != null && Current_Material.MaterialId > 0)
             {
                 // With scan codes on, Enter on a material adds it at once with the current
-                // quantity. Otherwise focus moves to the quantity box.
-                if (Config.Instance.IsUseScanCode)
+                // quantity when adding is allowed. Otherwise focus moves to the quantity box.
+                if (Config.Instance.IsUseScanCode && Buton_Add.IsEnabled)
                     Action_AddNewMaterial();
                 else
                     TextBox_Quantity.Focus();
@@ -478,7 +480,7 @@ namespace SuperMartManager
 
         void MaterialControl_RequireDetail_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (Current_Material != null)
+            if (Current_Material != null && Current_RequireDetail != null)
             {
                 // The price before VAT becomes the unit price, and the PropertyChanged handler
                 // recomputes TotalPrice.
@@ -491,6 +493,7 @@ namespace SuperMartManager
 
         void ComboBox_Stock_LostFocus(object sender, RoutedEventArgs e)
         {
+            if (Current_RequireStock == null) return;
             var EntDate = datePicker_Date.SelectedDate;
             // The request number depends on both stock and date, so it is regenerated when either
             // loses focus. It is cleared if either is missing, which blocks adding items.
@@ -508,7 +511,7 @@ namespace SuperMartManager
 
         void TextBox_Quantity_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Return && Current_RequireDetail.Quantity > 0)
+            if (e.Key == Key.Return && Current_RequireDetail != null && Current_RequireDetail.Quantity > 0)
             {
                 // The button states reflect the command conditions, so Enter adds in add mode and
                 // updates in edit mode.
@@ -521,6 +524,7 @@ namespace SuperMartManager
 
         void datePicker_Date_LostFocus(object sender, RoutedEventArgs e)
         {
+            if (Current_RequireStock == null) return;
             var EntDate = datePicker_Date.SelectedDate;
             if (Current_Stock != null && EntDate.HasValue)
                 Current_RequireStock.RequireNum = SuperMartShared.CreateNewNumber.CreateNewNumberHelper.Intance.RequireNum(Current_Stock, EntDate.Value);
