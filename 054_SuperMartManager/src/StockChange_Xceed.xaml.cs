@@ -225,6 +225,12 @@ namespace SuperMartManager
         private void Action_AddNewMaterial()
         {
 
+            if (this.Current_StockTarget == null)
+            {
+                MessageBoxHelper.ShowMessageBox("Bạn phải chọn kho đích");
+                this.ComboBox_StockTaget.Focus();
+                return;
+            }
             // The first line of a new slip inserts the header, and the detail below copies
             // ChangeStockId from it. With lines already present, the header is stored and is not
             // inserted again.
@@ -245,7 +251,7 @@ namespace SuperMartManager
                 ItemTrade = this.CurrentItemOnAddList.TradeGoodsId.Value,
                 ItemType = this.CurrentItemOnAddList.TypeGoodsId.Value,
 
-                ChangeDetailNum = AutoNumberChangeDetail(Current_ChangeStock),
+                ChangeDetailNum = this.IsLoadRequireStock ? Current_ChangeStock.EntNumber + "_" + string.Format("{0:D3}", this.listChangeDetail.Count + 1) : AutoNumberChangeDetail(Current_ChangeStock),
                 ChangeStockId = Current_ChangeStock.ChangeStockId,
                 ChangeStockNum = Current_ChangeStock.EntNumber,
                 CreateTime = DateTime.Now,
@@ -259,7 +265,7 @@ namespace SuperMartManager
                 TotalPrice = (decimal)this.CurrentItemOnAddList.QuantityChange * this.CurrentItemOnAddList.PriceAfterVAT
             };
 
-            if (DataContextHelper.InsertGenericEntity(detail))
+            if (this.IsLoadRequireStock || DataContextHelper.InsertGenericEntity(detail))
             {
                 this.listChangeDetail.Add(detail);
                 UpdatePaymentChangeStock();
@@ -381,6 +387,8 @@ namespace SuperMartManager
 
                                            };
             this.listChangeDetail = new ObservableCollection<ChangeDetailG>();
+            this.IsLoadRequireStock = false;
+            this._RequireStockId = 0;
         }
 
         private void UpdateMaterial()
@@ -576,6 +584,8 @@ namespace SuperMartManager
         private void DisplayChangeStock(ChangeStock ioStock)
         {
             this.Current_ChangeStock = ioStock;
+            this.IsLoadRequireStock = false;
+            this._RequireStockId = 0;
             // Lines are reloaded by ChangeStockId as ChangeDetailG rows for the lower grid.
             this.listChangeDetail = new ObservableCollection<ChangeDetailG>(DataContextHelper.GetGenericEntitiesWithExp<ChangeDetailG>(c => c.ChangeStockId == ioStock.ChangeStockId));
 
@@ -611,7 +621,7 @@ namespace SuperMartManager
             {
                 ChangeDetailG _ChangeDetail = new ChangeDetailG
                 {
-                    ChangeDetailNum = this.AutoNumberChangeDetail(_ChangeStock),
+                    ChangeDetailNum = _ChangeStock.EntNumber + "_" + string.Format("{0:D3}", Details.Count + 1),
                     ChangeStockNum = _ChangeStock.EntNumber,
                     ItemCode = item.ItemCode,
                     ItemGrp = item.ItemGrp,
