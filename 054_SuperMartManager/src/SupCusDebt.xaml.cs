@@ -237,9 +237,9 @@ namespace SuperMartManager
         }
         private void AddNewSupplierDebt()
         {
-            // flag == 0 with no partner picked passes this check if the free-text box still holds
-            // text. In that case the next line reads Current_SupplierInfo as null.
-            if (Current_SupplierInfo == null && string.IsNullOrEmpty(Textbox_SupplierNick.Text))
+            // flag == 0 with no partner picked also returns here, even if the free-text box still
+            // holds text.
+            if (Current_SupplierInfo == null && (flag == 0 || string.IsNullOrEmpty(Textbox_SupplierNick.Text)))
                 return;
             var supDebt = Current_SupplierDebt;
             if (flag == 0)
