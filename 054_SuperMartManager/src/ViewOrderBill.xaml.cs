@@ -75,8 +75,8 @@ namespace SuperMartManager
             CommandBindingHelper.AssignCondition(this, this.Button_Exit, delegate (object s1, ExecutedRoutedEventArgs e1) {
                 ViewManager.ClosePopup(this);
             }, delegate (object s1, CanExecuteRoutedEventArgs e1) {
-                // The exit button is shown only while an order is selected.
-                CommandBindingHelper.OnCanExecute_SyncButtonVisibility(e1, true, this.Current_OrderStockInfo != null);
+                // The exit button is always shown.
+                CommandBindingHelper.OnCanExecute_SyncButtonVisibility(e1, true, true);
             });
         }
 
@@ -103,9 +103,8 @@ namespace SuperMartManager
         private void View_OrderBill()
         {
             string loaiNX = this.stockinput.Current_LoaiNX;
-            // The date comes from the owning StockInput screen, not this popup's date picker,
-            // whose only role here is enabling the View button.
-            DateTime date = this.stockinput.datePicker_Date.SelectedDate.Value;
+            // The date comes from this popup's date picker, which also enables the View button.
+            DateTime date = this.datePicker_Date.SelectedDate.Value;
             // Only unfinished orders of the owner's goods-in or goods-out type for that day are
             // loaded, with their detail lines prefetched so the detail list can bind without
             // another query.
