@@ -90,43 +90,35 @@ namespace DBMLHelper
         {
             Type tEntity = typeof(TEntity);
             lock (_TableDefCache)
-            if (!_TableDefCache.ContainsKey(tEntity))
-            {
-                lock (_TableDefCache)
-                    if (!_TableDefCache.ContainsKey(tEntity))
-                    {
-                        object[] tableAttributes = tEntity.GetCustomAttributes(typeof(TableAttribute), true);
-                        // Needs a TableAttribute with a Name; without one, indexing or
-                        // dereferencing throws.
-                        string sTableName = (tableAttributes[0] as TableAttribute).Name;
-                        // Strips a leading "dbo." so the name fits inside "[...]" in the raw SQL:
-                        // "dbo.Order" becomes "Order".
-                        if (sTableName.StartsWith("dbo."))
-                            sTableName = sTableName.Substring("dbo.".Length);
+                if (!_TableDefCache.ContainsKey(tEntity))
+                {
+                    object[] tableAttributes = tEntity.GetCustomAttributes(typeof(TableAttribute), true);
+                    // Needs a TableAttribute with a Name; without one, indexing or
+                    // dereferencing throws.
+                    string sTableName = (tableAttributes[0] as TableAttribute).Name;
+                    // Strips a leading "dbo." so the name fits inside "[...]" in the raw SQL:
+                    // "dbo.Order" becomes "Order".
+                    if (sTableName.StartsWith("dbo."))
+                        sTableName = sTableName.Substring("dbo.".Length);
 
-                        // Falls back to "ID" when no column is marked as primary key. With several
-                        // key columns, the last one found wins.
-                        string sPKFieldName = "ID";
-                        foreach (PropertyInfo pi in tEntity.GetProperties())
+                    // Falls back to "ID" when no column is marked as primary key. With several
+                    // key columns, the last one found wins.
+                    string sPKFieldName = "ID";
+                    foreach (PropertyInfo pi in tEntity.GetProperties())
+                    {
+                        object[] columnAttributes = pi.GetCustomAttributes(typeof(ColumnAttribute), true);
+                        if (columnAttributes.Length > 0)
                         {
-                            object[] columnAttributes = pi.GetCustomAttributes(typeof(ColumnAttribute), true);
-                            if (columnAttributes.Length > 0)
-                            {
-                                ColumnAttribute columnAttribute = columnAttributes[0] as ColumnAttribute;
-                                if (columnAttribute.IsPrimaryKey)
-                                    sPKFieldName = columnAttribute.Storage.TrimStart('_');
-                            }
+                            ColumnAttribute columnAttribute = columnAttributes[0] as ColumnAttribute;
+                            if (columnAttribute.IsPrimaryKey)
+                                sPKFieldName = columnAttribute.Storage.TrimStart('_');
                         }
-                        TableDef result = new TableDef() { TableName = sTableName, PKFieldName = sPKFieldName };
-                        _TableDefCache.Add(tEntity, result);
-                        return result;
                     }
-                    else return _TableDefCache[tEntity];
-            }
-            else
-            {
-                return _TableDefCache[tEntity];
-            }
+                    TableDef result = new TableDef() { TableName = sTableName, PKFieldName = sPKFieldName };
+                    _TableDefCache.Add(tEntity, result);
+                    return result;
+                }
+                else return _TableDefCache[tEntity];
         }
         /// <summary>
         /// Builds e =&gt; e.&lt;PK&gt; == pk. PKT must match the key property's type exactly, or
