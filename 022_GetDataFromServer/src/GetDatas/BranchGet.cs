@@ -23,8 +23,8 @@ namespace GetDataFromServer.GetDatas
             Branch entity = DataContextHelper.GetGenericEntity<Branch>(i => i.BranchId == id);
             if (entity != null) return entity;
             Branch newEntity = dc.Branches.FirstOrDefault(i => i.BranchId == id);
-            if (newEntity != null) newEntity = newEntity.CloneWithSerializer();
             if (newEntity == null) return null;
+            newEntity = newEntity.CloneWithSerializer();
             if (!PrepairData(dc, newEntity)) return null;
             return SaveData(newEntity, entity, i => i.BranchId == id);
         }

@@ -23,8 +23,8 @@ namespace GetDataFromServer.GetDatas
             Company entity = DataContextHelper.GetGenericEntity<Company>(i => i.CompanyId == id);
             if (entity != null) return entity;
             Company newEntity = dc.Companies.FirstOrDefault(i => i.CompanyId == id);
-            if (newEntity != null) newEntity = newEntity.CloneWithSerializer();
             if (newEntity == null) return null;
+            newEntity = newEntity.CloneWithSerializer();
             if (!PrepairData(dc, newEntity)) return null;
             return SaveData(newEntity, entity, i => i.CompanyId == id);
         }

@@ -23,8 +23,8 @@ namespace GetDataFromServer.GetDatas
             DisCountOnBuild entity = DataContextHelper.GetGenericEntity<DisCountOnBuild>(i => i.DisCountOnBuildId == id);
             if (entity != null) return entity;
             DisCountOnBuild newEntity = dc.DisCountOnBuilds.FirstOrDefault(i => i.DisCountOnBuildId == id);
-            if (newEntity != null) newEntity = newEntity.CloneWithSerializer();
             if (newEntity == null) return null;
+            newEntity = newEntity.CloneWithSerializer();
             if (!PrepairData(dc, newEntity)) return null;
             return SaveData(newEntity, entity, i => i.DisCountOnBuildId == id);
         }

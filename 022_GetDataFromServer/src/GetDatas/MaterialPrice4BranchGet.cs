@@ -28,11 +28,10 @@ namespace GetDataFromServer.GetDatas
             if (oldEntity != null) { return oldEntity; }
 
             var newEntity = dc.MaterialPrice4Branches.FirstOrDefault(i => i.ID == id);
-            // A serialized clone is saved so the central context does not track the local insert.
-            if (newEntity != null)
-                newEntity = newEntity.CloneWithSerializer();
-
             if (newEntity == null) { return null; }
+            // A serialized clone is saved so the central context does not track the local insert.
+            newEntity = newEntity.CloneWithSerializer();
+
             if (!PrepairData(dc, newEntity)) { return null; }
             return SaveData(newEntity, oldEntity, i => i.ID == id);
         }

@@ -52,11 +52,10 @@ namespace GetDataFromServer.GetDatas
             if (oldEntity != null) { return oldEntity; }
 
             var newEntity = dc.MaterialShelfs.FirstOrDefault(i => i.MaterialShelfId == id);
-            if (newEntity != null)
-                newEntity = newEntity.CloneWithSerializer();
-
             // A missing central row yields null before the references are resolved.
             if (newEntity == null) { return null; }
+            newEntity = newEntity.CloneWithSerializer();
+
             if (!PrepairData(dc, newEntity,log)) { return null; }
             return SaveData(newEntity, oldEntity, i => i.MaterialShelfId == id);
         }

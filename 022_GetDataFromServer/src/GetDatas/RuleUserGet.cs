@@ -28,10 +28,9 @@ namespace GetDataFromServer.GetDatas
             if (oldEntity != null) { return oldEntity; }
 
             var newEntity = dc.RuleUsers.FirstOrDefault(i => i.RuleId == id);
-            if (newEntity != null)
-                newEntity = newEntity.CloneWithSerializer();
-
             if (newEntity == null) { return null; }
+            newEntity = newEntity.CloneWithSerializer();
+
             if (!PrepairData(dc, newEntity)) { return null; }
             return SaveData(newEntity, oldEntity, i => i.RuleId == id);
         }

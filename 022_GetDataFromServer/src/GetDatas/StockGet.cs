@@ -45,11 +45,10 @@ namespace GetDataFromServer.GetDatas
             if (oldEntity != null) { return oldEntity; }
 
             var newEntity = dc.Stocks.FirstOrDefault(i => i.StockId == id);
-            if (newEntity != null)
-                newEntity = newEntity.CloneWithSerializer();
-
-            // If the central row is missing, newEntity is null and nothing is saved.
+            // If the central row is missing, nothing is saved.
             if (newEntity == null) { return null; }
+            newEntity = newEntity.CloneWithSerializer();
+
             if (!PrepairData(dc, newEntity,log)) { return null; }
             return SaveData(newEntity, oldEntity, i => i.StockId == id);
         }

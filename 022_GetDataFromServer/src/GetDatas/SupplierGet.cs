@@ -28,11 +28,10 @@ namespace GetDataFromServer.GetDatas
             if (oldEntity != null) { return oldEntity; }
 
             var newEntity = dc.Suppliers.FirstOrDefault(i => i.SupplierId == id);
-            // Cloning detaches the row from the central context before it is written locally.
-            if (newEntity != null)
-                newEntity = newEntity.CloneWithSerializer();
-
             if (newEntity == null) { return null; }
+            // Cloning detaches the row from the central context before it is written locally.
+            newEntity = newEntity.CloneWithSerializer();
+
             if (!PrepairData(dc, newEntity)) { return null; }
             return SaveData(newEntity, oldEntity, i => i.SupplierId == id);
         }

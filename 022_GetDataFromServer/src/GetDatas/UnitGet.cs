@@ -28,11 +28,10 @@ namespace GetDataFromServer.GetDatas
             if (oldEntity != null) { return oldEntity; }
 
             var newEntity = dc.Units.FirstOrDefault(i => i.UnitId == id);
-            // A serialized copy keeps the saved object detached from the central context.
-            if (newEntity != null)
-                newEntity = newEntity.CloneWithSerializer();
-
             if (newEntity == null) { return null; }
+            // A serialized copy keeps the saved object detached from the central context.
+            newEntity = newEntity.CloneWithSerializer();
+
             if (!PrepairData(dc, newEntity)) { return null; }
             return SaveData(newEntity, oldEntity, i => i.UnitId == id);
         }
