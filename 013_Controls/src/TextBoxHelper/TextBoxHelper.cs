@@ -159,6 +159,13 @@ namespace Controls.TextBoxHelper
                 if (newLen > oldLen)
                     TextBox_Test.CaretIndex = caretIndex + 1 + newLen - oldLen;
             };
+            // The "N" format keeps at least as many decimal digits as were typed.
+            Func<string> TypedDigitsFormat = () =>
+            {
+                int iDec = TextBox_Test.Text.IndexOf(nfiGarsaRex.NumberDecimalSeparator);
+                int iDigits = iDec < 0 ? 0 : TextBox_Test.Text.Length - iDec - nfiGarsaRex.NumberDecimalSeparator.Length;
+                return "N" + Math.Max(nfiGarsaRex.NumberDecimalDigits, iDigits);
+            };
 
             if (typeof(int).IsAssignableFrom(TypeOfNum))
             {
@@ -197,9 +204,7 @@ namespace Controls.TextBoxHelper
                 double sn;
                 if (double.TryParse(TextBox_Test.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                 {
-                    int iDec = TextBox_Test.Text.IndexOf(nfiGarsaRex.NumberDecimalSeparator);
-                    int iDigits = iDec < 0 ? 0 : TextBox_Test.Text.Length - iDec - nfiGarsaRex.NumberDecimalSeparator.Length;
-                    SetText(sn.ToString("N" + Math.Max(nfiGarsaRex.NumberDecimalDigits, iDigits), nfiGarsaRex));
+                    SetText(sn.ToString(TypedDigitsFormat(), nfiGarsaRex));
                 }
             }
             else if (typeof(decimal).IsAssignableFrom(TypeOfNum))
@@ -207,9 +212,7 @@ namespace Controls.TextBoxHelper
                 decimal sn;
                 if (decimal.TryParse(TextBox_Test.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                 {
-                    int iDec = TextBox_Test.Text.IndexOf(nfiGarsaRex.NumberDecimalSeparator);
-                    int iDigits = iDec < 0 ? 0 : TextBox_Test.Text.Length - iDec - nfiGarsaRex.NumberDecimalSeparator.Length;
-                    SetText(sn.ToString("N" + Math.Max(nfiGarsaRex.NumberDecimalDigits, iDigits), nfiGarsaRex));
+                    SetText(sn.ToString(TypedDigitsFormat(), nfiGarsaRex));
                 }
             }
         }
