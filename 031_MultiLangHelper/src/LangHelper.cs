@@ -239,11 +239,6 @@ namespace MultiLangHelper
             return (string)obj.GetValue(EngLishProperty);
         }
 
-        public static void SetEngLish(DependencyObject obj, string value)
-        {
-            obj.SetValue(EngLishProperty, value);
-        }
-
         public static void SetEnglish(DependencyObject obj, string value)
         {
             obj.SetValue(EngLishProperty, value);
