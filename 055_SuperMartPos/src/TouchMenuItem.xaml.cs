@@ -130,7 +130,14 @@ namespace SuperMartPos {
                 // kept across pages.
                 if (CheckBox_SelectMany.IsChecked == false) {
                     listMaterialInfoWereSelectToIput.Clear();
-                    Clear_Select_Items();
+                }
+                Clear_Select_Items();
+                for (int i = 0; i < count; i++) {
+                    if (listMaterialInfoWereSelectToIput.Contains(menuItems[i])) {
+                        var border = (((Button)Panel_MenuItem.Children[i]).GetVisualOfType<Border>()).FirstOrDefault( );
+                        if (border != null)
+                            border.Background = Brushes.Yellow;
+                    }
                 }
             }
         }
