@@ -12,8 +12,8 @@ namespace SuperMartReport
     public partial class LockDebt : UserControl, Viewer.IView
     {
         /// <summary>
-        /// Rows from the last load. Every other member reads them, and they stay null until the
-        /// first load finishes.
+        /// Rows from the last load. Every other member reads them; they stay null until the first
+        /// load finishes, and again after switching between customers and suppliers.
         /// </summary>
         CSupCusDebt[] listDebt;
         /// <summary>
@@ -60,12 +60,14 @@ namespace SuperMartReport
         {
             // Switching between customers and suppliers hides the rows until View is pressed
             // again.
+            this.listDebt = null;
             this.ListView_Debt.ItemsSource = null;
             ListView_Debt.Items.Refresh();
         }
 
         private void RadioButton_Customer_Click(object sender, RoutedEventArgs e)
         {
+            this.listDebt = null;
             this.ListView_Debt.ItemsSource = null;
             ListView_Debt.Items.Refresh();
         }
@@ -195,6 +197,7 @@ namespace SuperMartReport
         {
             CheckBox parent = (sender as CheckBox);
             bool val = parent.IsChecked.Value;
+            if (listDebt == null) return;
             foreach (CSupCusDebt p in listDebt)
                 p.IsChecked = val;
             this.ListView_Debt.ItemsSource = listDebt;
