@@ -99,7 +99,7 @@ namespace SuperMartReport
         private void ExportExcel()
         {
             // Export only works on rows already loaded by View. It does not query on its own.
-            if (results1 == null || (results1.Count()) == 0)
+            if (results1 == null || (results1.Count()) == 0 || Current_Supplier == null)
             {
 
                 MessageBoxHelper.ShowMessageBox("Không có dữ liệu");
@@ -121,7 +121,7 @@ namespace SuperMartReport
             exporter.Parameters.Add("TenNCC", "Tên nhà cung cấp: " + Current_Supplier.SupplierName);
             exporter.Parameters.Add("DCNCC", "Địa chỉ: " + Current_Supplier.Address);
             exporter.Parameters.Add("DTNCC", "Điện thoại: " + Current_Supplier.Phone);
-            exporter.Parameters.Add("Ngay", "Từ ngày: " + Filter_Date.FromValue.Value.Date.ToString("dd/MM/yyyy") + " đến ngày: " + Filter_Date.ToValue.Value.Date.ToString("dd/MM/yyyy"));
+            exporter.Parameters.Add("Ngay", "Từ ngày: " + Filter_Date.FromValue.Value.Date.ToString("dd/MM/yyyy") + (Filter_Date.ToValue.HasValue ? " đến ngày: " + Filter_Date.ToValue.Value.Date.ToString("dd/MM/yyyy") : string.Empty));
             exporter.Parameters.Add("TenCty", SharedData.CurrentCompany.CompanyName);
             exporter.Parameters.Add("DiaChi", SharedData.CurrentCompany.Address);
             exporter.Parameters.Add("PhoneFax", "ĐT: " + SharedData.CurrentCompany.Phone + "\tFax: " + SharedData.CurrentCompany.Fax);
