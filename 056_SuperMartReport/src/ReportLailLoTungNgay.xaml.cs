@@ -183,7 +183,7 @@ namespace SuperMartReport
                                 this.sp_LaiLoTungNgayResults
                                 .Where(s =>
                                     s.EntDate.HasValue
-                                    && s.EntDate.Value == lailo.Date
+                                    && s.EntDate.Value.Date == lailo.Date.Date
                                     )
                                     .ToArray();
                     }
@@ -194,7 +194,7 @@ namespace SuperMartReport
                                 this.sp_LaiLoTungNgayBanSiResults
                                 .Where(s =>
                                     s.EntDate.HasValue
-                                    && s.EntDate.Value == lailo.Date
+                                    && s.EntDate.Value.Date == lailo.Date.Date
                                     )
                                     .ToArray();
                     }
@@ -275,7 +275,7 @@ namespace SuperMartReport
                     .Where(s =>
                         s.EntDate.HasValue
                         &&
-                        s.EntDate.Value == lailo.Date
+                        s.EntDate.Value.Date == lailo.Date.Date
                         )
                     .ToArray();
 
@@ -328,7 +328,7 @@ namespace SuperMartReport
                     .Where(s =>
                         s.EntDate.HasValue
                         &&
-                        s.EntDate.Value == lailo.Date
+                        s.EntDate.Value.Date == lailo.Date.Date
                         )
                     .ToArray();
 
@@ -476,6 +476,10 @@ namespace SuperMartReport
                         catch (System.Data.SqlClient.SqlException exs)
                         {
                             MessageBox.Show(exs.Message + "\n" + exs.StackTrace);
+                            if (IsSale)
+                                this.sp_LaiLoTungNgayResults = new sp_LaiLoTungNgayResult[0];
+                            else
+                                this.sp_LaiLoTungNgayBanSiResults = new sp_LaiLoTungNgay_BanSiResult[0];
                         }
                         // One row is built for every calendar day from FromDate to ToDate
                         // inclusive, so days with no sales still appear with zero totals; for
@@ -487,9 +491,8 @@ namespace SuperMartReport
 
                             if (IsSale)
                             {
-                                // If the stored procedure threw above, the message is shown but
-                                // this array keeps the value from the previous load or stays null,
-                                // and the loop still reads it.
+                                // If the stored procedure threw above, the message is shown and
+                                // this array is emptied, so the loop builds rows with zero totals.
                                 var qs = this.sp_LaiLoTungNgayResults.Where(d => d.EntDate.HasValue &&
                                     d.EntDate.Value.Date == dt.Date).ToArray();
 
