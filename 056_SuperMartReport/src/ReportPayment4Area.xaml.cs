@@ -165,8 +165,9 @@ namespace SuperMartReport
                                            // summary row, which is the area the detail lines were
                                            // filtered for.
                                            vmex.Parameters.Add("DoiTuong",
-                                                               (ListView_Payment4Area.SelectedItem as PaymentSumary).
-                                                                   Style);
+                                                               ListView_Payment4Area.SelectedItem is PaymentSumary
+                                                                   ? ((PaymentSumary)ListView_Payment4Area.SelectedItem).Style
+                                                                   : "");
                                            vmex.Parameters.Add("TenCty", SharedData.CurrentCompany.CompanyName);
                                            vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany.Address);
                                            // The company may be null here, in which case this
@@ -199,8 +200,9 @@ namespace SuperMartReport
             var paymentsumary = (PaymentSumary)ListView_Payment4Area.SelectedItem;
             // The mode is taken from the radio button now, not from the mode of the last load.
             // Changing the radio button without reloading makes this handler filter an array from
-            // the other mode, which may be null or out of date.
+            // the other mode, which may be out of date; a null array is skipped.
             var IsSale = RadioButton_Sale.IsChecked ?? false;
+            if (IsSale ? listBuild == null : listBuild_BanSi == null) return;
 
             ThreadHelper.Runner.RunInBackground(() =>
             {
@@ -256,13 +258,16 @@ namespace SuperMartReport
                                           vmex.Parameters.Add("TieuDe", "Doanh thu chi tiết theo khu vực");
                                           vmex.Parameters.Add("Ngay", Filter_Date.ToString());
                                           vmex.Parameters.Add("DoiTuong",
-                                                              (ListView_Payment4Area.SelectedItem as PaymentSumary).
-                                                                  Style);
-                                          vmex.Parameters.Add("TenCty", SharedData.CurrentCompany.CompanyName);
-                                          vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany.Address);
+                                                              ListView_Payment4Area.SelectedItem is PaymentSumary
+                                                                  ? ((PaymentSumary)ListView_Payment4Area.SelectedItem).Style
+                                                                  : "");
+                                          vmex.Parameters.Add("TenCty", SharedData.CurrentCompany == null ? "" : SharedData.CurrentCompany.CompanyName);
+                                          vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany == null ? "" : SharedData.CurrentCompany.Address);
                                           vmex.Parameters.Add("PhoneFax",
-                                                              "ĐT: " + SharedData.CurrentCompany.Phone + "\tFax: " +
-                                                              SharedData.CurrentCompany.Fax);
+                                                              SharedData.CurrentCompany == null
+                                                                  ? ""
+                                                                  : "ĐT: " + SharedData.CurrentCompany.Phone + "\tFax: " +
+                                                                    SharedData.CurrentCompany.Fax);
                                       }
                     );
 
