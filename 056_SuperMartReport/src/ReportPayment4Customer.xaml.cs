@@ -158,9 +158,8 @@ namespace SuperMartReport
                         vmex.Parameters.Add("LoaiHinh", "Tên nhà cung cấp: ");
                         vmex.Parameters.Add("TieuDe", "Doanh thu theo từng nhà cung cấp");
                         vmex.Parameters.Add("Ngay", Filter_Date.ToString());
-                        // This depends on a summary row being selected. The cast throws if
-                        // SelectedItem is null.
-                        vmex.Parameters.Add("DoiTuong", ((PaymentSumary)ListView_Payment4Supplier.SelectedItem).Style);
+                        // The selected summary row's name, or empty when no row is selected.
+                        vmex.Parameters.Add("DoiTuong", ListView_Payment4Supplier.SelectedItem == null ? "" : ((PaymentSumary)ListView_Payment4Supplier.SelectedItem).Style);
                         vmex.Parameters.Add("TenCty", SharedData.CurrentCompany.CompanyName);
                         vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany.Address);
                         vmex.Parameters.Add("PhoneFax", SharedData.CurrentCompany == null ? "" : string.Format("ĐT: {0}  -  Fax: {1}", SharedData.CurrentCompany.Phone, SharedData.CurrentCompany.Fax));
@@ -222,7 +221,7 @@ namespace SuperMartReport
                         vmex.Parameters.Add("LoaiHinh", "Tên nhà cung cấp: ");
                         vmex.Parameters.Add("TieuDe", "Doanh thu theo từng nhà cung cấp");
                         vmex.Parameters.Add("Ngay", Filter_Date.ToString());
-                        vmex.Parameters.Add("DoiTuong", ((PaymentSumary)ListView_Payment4Supplier.SelectedItem).Style);
+                        vmex.Parameters.Add("DoiTuong", ListView_Payment4Supplier.SelectedItem == null ? "" : ((PaymentSumary)ListView_Payment4Supplier.SelectedItem).Style);
                         vmex.Parameters.Add("TenCty", SharedData.CurrentCompany.CompanyName);
                         vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany.Address);
                         vmex.Parameters.Add("PhoneFax", SharedData.CurrentCompany == null ? "" : string.Format("ĐT: {0}  -  Fax: {1}", SharedData.CurrentCompany.Phone, SharedData.CurrentCompany.Fax));
@@ -258,13 +257,13 @@ namespace SuperMartReport
                         // Details come from the rows stored by the last LoadData, not from a new
                         // query. They reflect the filters used at load time.
                         listPaymentSumaryDetail =
-                            listBuild.Where(b => b.SupplierId == paymentsumary.Id).ToArray();
+                            (listBuild ?? new sp_DoanhThuTheoKHResult[0]).Where(b => b.SupplierId == paymentsumary.Id).ToArray();
                     }
                     else
                     {
                         listPaymentSumaryDetail_BanSi = new sp_DoanhThuTheoKH_BanSiResult[0];
                         listPaymentSumaryDetail_BanSi =
-                            listBuild_BanSi.Where(b => b.SupplierId == paymentsumary.Id).ToArray();
+                            (listBuild_BanSi ?? new sp_DoanhThuTheoKH_BanSiResult[0]).Where(b => b.SupplierId == paymentsumary.Id).ToArray();
                     }
                     // Grid and text box updates have to run on the UI thread.
                     Runner.RunInMainThread(() =>
