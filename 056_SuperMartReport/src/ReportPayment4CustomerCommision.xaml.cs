@@ -128,9 +128,9 @@ namespace SuperMartReport
         }
 
         /// <summary>
-        /// This needs a selected customer, because the DoiTuong line reads SelectedItem through a
-        /// cast. The CurrentCompany null checks cover only PhoneFax and MST; CompanyName and
-        /// Address are read directly.
+        /// DoiTuong is the selected customer's name, or empty when no customer is selected. The
+        /// CurrentCompany null checks cover only PhoneFax and MST; CompanyName and Address are
+        /// read directly.
         /// </summary>
         void ExportExcel2PrintDetail()
         {
@@ -144,7 +144,7 @@ namespace SuperMartReport
                      vmex.Parameters.Add("LoaiHinh", "Tên khách hàng: ");
                      vmex.Parameters.Add("TieuDe", "Doanh thu theo từng khách hàng");
                      vmex.Parameters.Add("Ngay", Filter_Date.ToString());
-                     vmex.Parameters.Add("DoiTuong", (ListView_Payment4Supplier.SelectedItem as PaymentSumary).Style);
+                     vmex.Parameters.Add("DoiTuong", ListView_Payment4Supplier.SelectedItem == null ? "" : (ListView_Payment4Supplier.SelectedItem as PaymentSumary).Style);
                      //Tieu ngu
                      vmex.Parameters.Add("TenCty", SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyName);
                      vmex.Parameters.Add("DiaChi", SuperMartShared.SharedData.SharedData.CurrentCompany.Address);
@@ -177,7 +177,7 @@ namespace SuperMartReport
                      vmex.Parameters.Add("LoaiHinh", "Tên khách hàng: ");
                      vmex.Parameters.Add("TieuDe", "Doanh thu theo từng khách hàng");
                      vmex.Parameters.Add("Ngay", Filter_Date.ToString());
-                     vmex.Parameters.Add("DoiTuong", (ListView_Payment4Supplier.SelectedItem as PaymentSumary).Style);
+                     vmex.Parameters.Add("DoiTuong", ListView_Payment4Supplier.SelectedItem == null ? "" : (ListView_Payment4Supplier.SelectedItem as PaymentSumary).Style);
                      //Tieu ngu
                      vmex.Parameters.Add("TenCty", SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyName);
                      vmex.Parameters.Add("DiaChi", SuperMartShared.SharedData.SharedData.CurrentCompany.Address);
