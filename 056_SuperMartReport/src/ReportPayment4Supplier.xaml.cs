@@ -103,13 +103,13 @@ namespace SuperMartReport
             if (listPaymentSumaryDetail == null || listPaymentSumaryDetail.Length == 0) return;
 
             // Both the detail export and PrintDetail read the selected summary row's Style for the
-            // title. Both run only after a selection has filled listPaymentSumaryDetail.
+            // title, or an empty title when no summary row is selected.
             ExportHelper.ExportToExcel(listPaymentSumaryDetail, "ExcelTemplate/PaymentSumaryDetailTemplate.xls", (vmex) =>
             {
                 vmex.Parameters.Add("LoaiHinh", "Tên nhà cung cấp: ");
                 vmex.Parameters.Add("TieuDe", "Doanh thu theo từng nhà cung cấp");
                 vmex.Parameters.Add("Ngay", Filter_Date.ToString());
-                vmex.Parameters.Add("DoiTuong", ((PaymentSumary)ListView_Payment4Supplier.SelectedItem).Style);
+                vmex.Parameters.Add("DoiTuong", ListView_Payment4Supplier.SelectedItem == null ? "" : ((PaymentSumary)ListView_Payment4Supplier.SelectedItem).Style);
                 vmex.Parameters.Add("TenCty", SharedData.CurrentCompany.CompanyName);
                 vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany.Address);
                 vmex.Parameters.Add("PhoneFax", SharedData.CurrentCompany == null ? "" : string.Format("ĐT: {0}  -  Fax: {1}", SharedData.CurrentCompany.Phone, SharedData.CurrentCompany.Fax));
@@ -133,7 +133,7 @@ namespace SuperMartReport
                 vmex.Parameters.Add("LoaiHinh", "Tên nhà cung cấp: ");
                 vmex.Parameters.Add("TieuDe", "Doanh thu theo từng nhà cung cấp");
                 vmex.Parameters.Add("Ngay", Filter_Date.ToString());
-                vmex.Parameters.Add("DoiTuong", ((PaymentSumary)ListView_Payment4Supplier.SelectedItem).Style);
+                vmex.Parameters.Add("DoiTuong", ListView_Payment4Supplier.SelectedItem == null ? "" : ((PaymentSumary)ListView_Payment4Supplier.SelectedItem).Style);
                 vmex.Parameters.Add("TenCty", SharedData.CurrentCompany.CompanyName);
                 vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany.Address);
                 vmex.Parameters.Add("PhoneFax", SharedData.CurrentCompany == null ? "" : string.Format("ĐT: {0}  -  Fax: {1}", SharedData.CurrentCompany.Phone, SharedData.CurrentCompany.Fax));
