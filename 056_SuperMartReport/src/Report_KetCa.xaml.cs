@@ -42,9 +42,9 @@ namespace SuperMartReport
             listdata.Add(new KetCa.data()
             {
                 Title = TieuDe,
-                CongTy = companyInfo.CompanyName,
-                DiaChi = companyInfo.Address,
-                MST = companyInfo.TaxCode,
+                CongTy = companyInfo == null ? null : companyInfo.CompanyName,
+                DiaChi = companyInfo == null ? null : companyInfo.Address,
+                MST = companyInfo == null ? null : companyInfo.TaxCode,
                 nhanvien = NhanVien,
                 quay = Quay,
                 totalmoney = TienKetCa,
