@@ -190,6 +190,12 @@ namespace SuperMartSecurity
                 return;
             }
 
+            if (Current_rule == null)
+            {
+                MessageBoxHelper.ShowMessageBoxInfo("Bạn chưa chọn quyền", "Nova thông báo");
+                return;
+            }
+
             LoginUserList user = new LoginUserList
             {
                 UserName = TextBox_User.Text,
@@ -393,6 +399,8 @@ namespace SuperMartSecurity
         {
             if (Current_user == null)
             {
+                PasswordBox_Password.Password = string.Empty;
+                PasswordBox_RePassword.Password = string.Empty;
                 LoadTreeMenu4User(string.Empty);
                 return;
             }
