@@ -104,5 +104,14 @@ namespace BackEnd.Tests
             again.SetCheckedNames(string.Empty);
             Assert.Empty(again.ChildCheckeds);
         }
+
+        [Fact]
+        public void StockRowTicksEachLevelOfACombinedLevel()
+        {
+            var row = Row((int)(Enum_UserLoginByStockLevelAccess.ViewReport | Enum_UserLoginByStockLevelAccess.IOStock));
+
+            Assert.Equal(new[] { false, true, true, false }, Checks(row));
+            Assert.Equal(new[] { true, true, true, true }, Checks(Row((int)UserLoginByStockLevelAccess.LevelAccess_All)));
+        }
     }
 }

@@ -95,7 +95,13 @@ namespace SuperMartSecurity.UserLogin4Something
                 {
                     ThreadHelper.Runner.RunInBackground(() =>
                     {
-                        var s = data.Select(d => d.UserLogin).ToArray();
+                        var s = data.Select(d =>
+                        {
+                            d.UserLogin.LevelAccess = d.LevelAccesses.
+                                Where(i => i.IsChecked && i.Value != UserLoginByStockLevelAccess.LevelAccess_All).
+                                Sum(i => (int)i.Value);
+                            return d.UserLogin;
+                        }).ToArray();
                         #region Extentionszzzzzzzz
                         if (s != null)
                         {
@@ -216,7 +222,7 @@ namespace SuperMartSecurity.UserLogin4Something
             {
                 try
                 {
-                    if ((int)levelItem.Value == info.LevelAccess)
+                    if ((info.LevelAccess & (int)levelItem.Value) == (int)levelItem.Value)
                     {
                         levelItem.IsChecked = true;
                     }
