@@ -18,8 +18,10 @@ namespace SuperMartShared.DataReports
                 ex.Parameters.Add("TieuDe", tieude);
                 ex.Parameters.Add("Ngay", date);
                 ex.Parameters.Add("LoaiHinh", loaihinh);
-                ex.Parameters.Add("TenCty", SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyName);
-                ex.Parameters.Add("DiaChi", SuperMartShared.SharedData.SharedData.CurrentCompany.Address);
+                ex.Parameters.Add("TenCty", (SuperMartShared.SharedData.SharedData.CurrentCompany == null) ? "" :
+                    SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyName);
+                ex.Parameters.Add("DiaChi", (SuperMartShared.SharedData.SharedData.CurrentCompany == null) ? "" :
+                    SuperMartShared.SharedData.SharedData.CurrentCompany.Address);
                 // Phone and fax go on one line separated by a dash here, while the print version
                 // separates them with a tab.
                 ex.Parameters.Add("PhoneFax", (SuperMartShared.SharedData.SharedData.CurrentCompany == null) ? "" :
@@ -47,10 +49,13 @@ namespace SuperMartShared.DataReports
                 ex.Parameters.Add("TieuDe", tieude);
                 ex.Parameters.Add("Ngay", date);
                 ex.Parameters.Add("LoaiHinh", loaihinh);
-                ex.Parameters.Add("TenCty", SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyName);
-                ex.Parameters.Add("DiaChi", SuperMartShared.SharedData.SharedData.CurrentCompany.Address);
+                ex.Parameters.Add("TenCty", (SuperMartShared.SharedData.SharedData.CurrentCompany == null) ? "" :
+                    SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyName);
+                ex.Parameters.Add("DiaChi", (SuperMartShared.SharedData.SharedData.CurrentCompany == null) ? "" :
+                    SuperMartShared.SharedData.SharedData.CurrentCompany.Address);
                 // Here the phone and fax are joined with a tab, unlike the dash used by Export.
-                ex.Parameters.Add("PhoneFax", "ĐT: " + SuperMartShared.SharedData.SharedData.CurrentCompany.Phone + "\tFax: " + SuperMartShared.SharedData.SharedData.CurrentCompany.Fax);
+                ex.Parameters.Add("PhoneFax", (SuperMartShared.SharedData.SharedData.CurrentCompany == null) ? "" :
+                    "ĐT: " + SuperMartShared.SharedData.SharedData.CurrentCompany.Phone + "\tFax: " + SuperMartShared.SharedData.SharedData.CurrentCompany.Fax);
                 ex.Parameters.Add("MST", (SuperMartShared.SharedData.SharedData.CurrentCompany == null) ? "" :
                     "MST: " + SuperMartShared.SharedData.SharedData.CurrentCompany.TaxCode);
                 ex.Parameters.Add("TongCong", listPaymentSumary.Sum(s => s.Money));
