@@ -140,6 +140,7 @@ namespace Testing
                             dicDate.Add(type.FullName, new List<string>());
                         }
                         dicDate[type.FullName].Add("dont know");
+                        Save(dicDate);
                     }
                 }
             }
