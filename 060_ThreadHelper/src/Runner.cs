@@ -1,5 +1,6 @@
 using Shared.ControlLocker;
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows;
 using System.Windows.Threading;
@@ -26,7 +27,15 @@ namespace ThreadHelper
                     }
                 }));
 
-                action();
+                Exception error = null;
+                try
+                {
+                    action();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
 
                 // Unlocking is marshalled back to the UI thread because lockers are UI objects
                 // touched only there.
@@ -41,6 +50,15 @@ namespace ThreadHelper
                         }
                     }
                 }));
+
+                if (error != null)
+                {
+                    var application = Application.Current;
+                    if (application != null)
+                    {
+                        application.Dispatcher.BeginInvoke(new Action(() => ExceptionDispatchInfo.Capture(error).Throw()));
+                    }
+                }
             }));
             // A background thread does not keep the process alive when the app exits.
             thread.IsBackground = true;
