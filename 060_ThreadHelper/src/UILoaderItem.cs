@@ -38,8 +38,8 @@ namespace ThreadHelper
                 DispatcherOperation opr = UIElementItem.Dispatcher.BeginInvoke(DispatcherPriority.Send, new Action(() =>
                 {
                     ActionItem();
+                    dispatcherOp_Completed(this, EventArgs.Empty);
                 }));
-                opr.Completed += new EventHandler(dispatcherOp_Completed);
             }));
             thread.Start();
         }
