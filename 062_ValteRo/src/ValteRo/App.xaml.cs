@@ -230,7 +230,7 @@ namespace ValteRo
                         // An item without a generated row container gives an empty string.
                         if (row == null) return string.Empty;
 
-                        var cell = row.Cells[dataGridControl.CurrentColumn.Index];
+                        var cell = dataGridControl.CurrentColumn != null ? row.Cells[dataGridControl.CurrentColumn.Index] : null;
                         if (!alwayCopyRow && cell != null && cell.HasContent && !cell.FieldName.StartsWith("AutoField")) //copy current cell
                         {
                             sb.Append(actionGetTextFromCell(cell));
