@@ -170,6 +170,7 @@ namespace ValteRo
         {
             this.TabItem_BasicSystemInfo.Visibility = Visibility.Visible;
             this.TabItem_Function.Visibility = Visibility.Visible;
+            this.RibbonPanel_Catelogy.Visibility = Visibility.Visible;
             this.RibbonTabItem_Data.Visibility = Visibility.Collapsed;
 
             this.DropDownMenuItem_BaoCaoNXT.Visibility = Visibility.Visible;
@@ -440,6 +441,9 @@ namespace ValteRo
 
 		private void Menu_LoginChange_Click(object sender, RoutedEventArgs e)
 		{
+			// As at start-up: the full menu again, so the next user's rules start from it.
+			SetDefauld();
+			Ribbon_Main.Height = nHeightMenubarHide;
 			New_Login();
 		}
 
