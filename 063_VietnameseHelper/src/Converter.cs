@@ -195,6 +195,19 @@ namespace VietnameseHelper
             return ReadGroup3;
         }
 
+        private static string ReadDigits(string digits)
+        {
+            while (digits.Length < 12) digits = "0" + digits;
+            string head = digits.Substring(0, digits.Length - 9);
+            string text = "";
+            if (head.TrimStart('0') != "") text = ReadDigits(head) + " Tỷ";
+            string mid = digits.Substring(digits.Length - 9, 3);
+            if (mid != "000") text = text + ReadGroup3(mid) + " Triệu";
+            string low = digits.Substring(digits.Length - 6, 3);
+            if (low != "000") text = text + ReadGroup3(low) + " Ngàn";
+            return text + ReadGroup3(digits.Substring(digits.Length - 3));
+        }
+
         /// <summary>
         /// Số đồng tiền .... cái, ... chiếc, .... con
         /// </summary>
@@ -227,13 +240,13 @@ namespace VietnameseHelper
             {
                 string strRetDocSo = "";
                 while (Money.Length < 12) Money = "0" + Money;
-                string G1 = Money.Substring(0, 3);
-                string G2 = Money.Substring(3, 3);
-                string G3 = Money.Substring(6, 3);
-                string G4 = Money.Substring(9, 3);
-                if (G1 != "000")
+                string G1 = Money.Substring(0, Money.Length - 9);
+                string G2 = Money.Substring(Money.Length - 9, 3);
+                string G3 = Money.Substring(Money.Length - 6, 3);
+                string G4 = Money.Substring(Money.Length - 3, 3);
+                if (G1.TrimStart('0') != "")
                 {
-                    strRetDocSo = ReadGroup3(G1);
+                    strRetDocSo = G1.Length > 3 ? ReadDigits(G1) : ReadGroup3(G1);
                     strRetDocSo = strRetDocSo + " Tỷ";
                 }
                 if (G2 != "000")

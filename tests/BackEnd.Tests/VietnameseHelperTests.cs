@@ -87,5 +87,13 @@ namespace BackEnd.Tests
                 Thread.CurrentThread.CurrentCulture = saved;
             }
         }
+
+        [Fact]
+        public void IntTextToTextReadsATrillionAndMore()
+        {
+            Assert.Equal("Một ngàn tỷ", Converter.IntTextToText(1000000000000L));
+            Assert.Equal("Một ngàn hai trăm ba mươi bốn tỷ năm trăm sáu mươi bảy triệu tám trăm chín mươi ngàn một trăm hai mươi ba",
+                Converter.IntTextToText(1234567890123L));
+        }
     }
 }
