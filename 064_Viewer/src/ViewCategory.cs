@@ -241,9 +241,12 @@ namespace Viewer
             if (!e.Cancel)
             {
                 // A failed database delete only shows a message; the grid still removes the row.
-                var ok = DataContextHelper.DeleteGenericEntity(this.FuncExpressionCompare(entity));
-                if (!ok)
-                    MessageBoxHelper.ShowMessageBox_DeleteFail(this, FuncDisplayObject(entity));
+                foreach (var item in Summary.SelectedItems.OfType<TEntityG>().ToList())
+                {
+                    var ok = DataContextHelper.DeleteGenericEntity(this.FuncExpressionCompare(item));
+                    if (!ok)
+                        MessageBoxHelper.ShowMessageBox_DeleteFail(this, FuncDisplayObject(item));
+                }
             }
         }
         private void Summary_DeletingSelectedItemError(object sender, DeletingSelectedItemErrorRoutedEventArgs e)
