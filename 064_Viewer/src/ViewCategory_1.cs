@@ -102,7 +102,7 @@ namespace Viewer
             if (e.Key == Key.Return)
             {
                 UIElement uie = e.OriginalSource as UIElement;
-                if (uie != null)
+                if (uie != null && (UI_Control_SaveWhenEnterAtEdit.Count == 0 || UI_Control_SaveWhenEnterAtEdit.Contains(uie)))
                 {
                     // Lệnh thực thi: tiết kiệm
                     if (Command.Button_Apply.IsEnabled)
@@ -127,9 +127,8 @@ namespace Viewer
             {
                 if (Key_EditWhenPressOnlist.Any(k => k == e.Key))
                 {
-                    // An edit key only switches to edit mode; it does not check Condition_Edit as
-                    // the Edit command does.
-                    bEditMode = true;
+                    // An edit key switches to edit mode under the same condition as the Edit command.
+                    if (!bEditMode && Current_Item != null && View.Condition_Edit(Current_Item)) bEditMode = true;
                 }
             }
 
@@ -395,13 +394,14 @@ namespace Viewer
         public void CanExecuteCommand_Apply(object sender, CanExecuteRoutedEventArgs e)
         {
             Utilities.CommandBinding.CommandBindingHelper
-                .OnCanExecute_SyncButtonVisibility(e, bEditMode, Current_Item != null && View.Condition_Apply(Current_Item));
+                .OnCanExecute_SyncButtonVisibility(e, bEditMode, (bNewMode || Current_Item != null) && View.Condition_Apply(bNewMode ? default(TInfo) : Current_Item));
         }
 
         public void ExecutedCommand_Cancel(object sender, ExecutedRoutedEventArgs e)
         {
-            // Cancel does not restore edited values. The detail keeps the modified entity until
-            // the selection changes or the list reloads.
+            // Cancel does not restore edited values of an existing entity. The detail keeps the
+            // modified entity until the selection changes or the list reloads.
+            if (bNewMode) Summary_SelectionChanged(Summary, null);
             bNewMode = false;
             bEditMode = false;
 
