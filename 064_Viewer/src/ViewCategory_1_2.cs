@@ -320,7 +320,10 @@ namespace Viewer
         {
             if (Key_EditWhenPressOnlist != null
                 && Key_EditWhenPressOnlist.Count > 0
-                && Key_EditWhenPressOnlist.Any(k => k == e.Key))
+                && Key_EditWhenPressOnlist.Any(k => k == e.Key)
+                && !bCanInputDataMode
+                && bIsSelected
+                && View.Condition_Edit(Current_Item))
             {
                 // Only keys in the list switch to edit mode, and the check runs on key-up, so the
                 // key-down has already been handled by the grid (for example, Return moving rows).
