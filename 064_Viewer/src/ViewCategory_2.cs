@@ -230,7 +230,8 @@ namespace Viewer
             // the selected row for editing from the list.
             if (Key_EditWhenPressOnlist != null && Key_EditWhenPressOnlist.Count > 0)
             {
-                if (Key_EditWhenPressOnlist.Any(k => k == e.Key))
+                if (Key_EditWhenPressOnlist.Any(k => k == e.Key)
+                    && !bEditMode && bIsSelected && View.Condition_Edit(Current_Item))
                 {
                     bEditMode = true;
                 }
