@@ -175,5 +175,19 @@ namespace BackEnd.Tests
             }
             finally { File.Delete(path); }
         }
+
+        [Fact]
+        public void AutoFitWithNoRecordsClearsItsMarkerCellNotTheHeaderAbove()
+        {
+            var sheet = (Excel.Worksheet)new Excel.ApplicationClass().Workbooks.Add().ActiveSheet;
+            sheet.Cells[1, 1] = "Tên";
+            sheet.Cells[1, 2] = "Giá";
+            sheet.Cells[2, 2] = "#*#AutoFit";
+
+            new AutoFitAfterExportCellInfo(2, 2) { IsRepeatZone = true }.Action(sheet.UsedRange, new List<Item>(), null);
+
+            Assert.Equal("Giá", ((Excel.Range)sheet.Cells[1, 2]).Value2);
+            Assert.Null(((Excel.Range)sheet.Cells[2, 2]).Value2);
+        }
     }
 }

@@ -45,7 +45,7 @@ namespace ElvaDex.ExcelInfos
         {
             // In a repeat zone the cell moves down with the records (2 with 4 records gives 5);
             // otherwise it stays at RelativeRowIndex.
-            var row = this.IsRepeatZone ? (this.RelativeRowIndex + entities.Count - 1) : this.RelativeRowIndex;
+            var row = this.IsRepeatZone ? (this.RelativeRowIndex + Math.Max(entities.Count - 1, 0)) : this.RelativeRowIndex;
             ((Range)usedRange[row, this.ColumnIndex]).Value2 = null;
         }
 
@@ -54,12 +54,12 @@ namespace ElvaDex.ExcelInfos
         /// </summary>
         protected Range GetEntireCurrentRow(Range usedRange, IList entities, object entity)
         {
-            return ((Range)usedRange[RelativeRowIndex + entities.Count - 1, this.ColumnIndex]).EntireRow;
+            return ((Range)usedRange[RelativeRowIndex + Math.Max(entities.Count - 1, 0), this.ColumnIndex]).EntireRow;
         }
 
         protected Range GetEntireCurrentColumn(Range usedRange, IList entities, object entity)
         {
-            return ((Range)usedRange[RelativeRowIndex + entities.Count - 1, this.ColumnIndex]).EntireColumn;
+            return ((Range)usedRange[RelativeRowIndex + Math.Max(entities.Count - 1, 0), this.ColumnIndex]).EntireColumn;
         }
     }
 }
