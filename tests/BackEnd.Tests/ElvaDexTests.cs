@@ -189,5 +189,22 @@ namespace BackEnd.Tests
             Assert.Equal("Giá", ((Excel.Range)sheet.Cells[1, 2]).Value2);
             Assert.Null(((Excel.Range)sheet.Cells[2, 2]).Value2);
         }
+
+        public class Bill
+        {
+            public string Name { get; set; }
+            public List<Item> Items { get; set; }
+        }
+
+        [Fact]
+        public void SetValueThroughAnIndexPastTheEndLeavesTheOwnerAlone()
+        {
+            var bill = new Bill { Name = "HĐ 1", Items = new List<Item> { new Item { Name = "Gạo" } } };
+
+            ReflectionExtension.SetValue(bill, "Muối", "Items[3].Name");
+
+            Assert.Equal("HĐ 1", bill.Name);
+            Assert.Equal("Gạo", bill.Items[0].Name);
+        }
     }
 }

@@ -70,7 +70,7 @@ namespace ElvaDex.Utilities {
                             PropertyInfo pInfo = currentobject.GetType().GetProperty(newProp);
                             currentobject = ((System.Collections.IList)pInfo.GetValue(currentobject, null))[index];
                             currentType = propertyInfo.PropertyType;
-                        }
+                        } else return;
                     } else {
                         propertyInfo = currentobject.GetType().GetProperty(prop);
                         if (propertyInfo != null) {
