@@ -144,8 +144,9 @@ namespace DranoRio
                 VietnameseHelper.Converter.suffix = SuffixWhenTranlate2Text;
             }
             // The cast to long drops the fraction toward zero, so 12.99 is spelled as twelve. A
-            // value outside the long range throws OverflowException here.
-            NumInText = VietnameseHelper.Converter.IntTextToText((long)curentValue);
+            // value outside the long range is not spelled.
+            NumInText = (curentValue >= long.MinValue && curentValue <= long.MaxValue)
+                ? VietnameseHelper.Converter.IntTextToText((long)curentValue) : string.Empty;
             UpdateBinding();
         }
 
@@ -227,7 +228,8 @@ namespace DranoRio
                 // Unlike the TextChanged path, this uses plain ToString and applies no suffix, so
                 // 1234567 shows as "1234567" without separators.
                 txt.NumFormat = iValue.ToString();
-                txt.NumInText = VietnameseHelper.Converter.IntTextToText((long)iValue);
+                txt.NumInText = (iValue >= long.MinValue && iValue <= long.MaxValue)
+                    ? VietnameseHelper.Converter.IntTextToText((long)iValue) : string.Empty;
                 txt.UpdateBinding();
             }
         }
