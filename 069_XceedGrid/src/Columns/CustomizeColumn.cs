@@ -168,6 +168,7 @@ namespace XceedGrid.Columns
                     // fresh template. Without a DisplayMemberBinding, the converter is only stored
                     // until the binding is next processed.
                     OnContentTemplateInitialized();
+                    OnContentTemplateCreated();
                     OnDisplayMemberBindingChanged();
                 }
 
