@@ -84,10 +84,12 @@ namespace XceedGrid
                 // default below.
                 content4Display.ConverterParameter = "ShortDate";
 
-                // One binding object serves both templates, so its converter and mode apply to the
-                // text and to the picker's selected date alike.
+                // The text uses the converted binding; the picker's selected date gets its own
+                // TwoWay binding without the converter, so it receives the date value itself.
                 this._FactoryContentTemplate.SetBinding(TextBlock.TextProperty, content4Display);
-                this._FactoryEditTemplate.SetBinding(Xceed.Wpf.Controls.DatePicker.SelectedDateProperty, content4Display);
+                var content4Edit = new CellEditorBindingExtension().ProvideValue(null) as Binding;
+                content4Edit.Mode = BindingMode.TwoWay;
+                this._FactoryEditTemplate.SetBinding(Xceed.Wpf.Controls.DatePicker.SelectedDateProperty, content4Edit);
 
                 base.OnDisplayMemberBindingChanged();
             }
