@@ -182,9 +182,9 @@ namespace XceedGrid
         {
             var cell = e.OriginalSource as Cell;
             var drow = cell.ParentRow as DataRow;
-            // On cancel, a row that was clean before the edit is set back to clean; a row that was
-            // already dirty is left alone.
-            if (!_RowIsDirty)
+            // On cancel, a row that was clean before the edit and holds no committed change is set
+            // back to clean; a row that was already dirty is left alone.
+            if (!_RowIsDirty && !drow.IsDirty)
                 XceedRow.SetIsDirty(drow, _RowIsDirty);
         } 
         #endregion
