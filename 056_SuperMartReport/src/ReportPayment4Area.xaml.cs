@@ -168,8 +168,8 @@ namespace SuperMartReport
                                                                ListView_Payment4Area.SelectedItem is PaymentSumary
                                                                    ? ((PaymentSumary)ListView_Payment4Area.SelectedItem).Style
                                                                    : "");
-                                           vmex.Parameters.Add("TenCty", SharedData.CurrentCompany.CompanyName);
-                                           vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany.Address);
+                                           vmex.Parameters.Add("TenCty", SharedData.CurrentCompany == null ? "" : SharedData.CurrentCompany.CompanyName);
+                                           vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany == null ? "" : SharedData.CurrentCompany.Address);
                                            // The company may be null here, in which case this
                                            // parameter is an empty string.
                                            vmex.Parameters.Add("PhoneFax",
