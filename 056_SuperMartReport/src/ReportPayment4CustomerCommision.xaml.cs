@@ -129,8 +129,7 @@ namespace SuperMartReport
 
         /// <summary>
         /// DoiTuong is the selected customer's name, or empty when no customer is selected. The
-        /// CurrentCompany null checks cover only PhoneFax and MST; CompanyName and Address are
-        /// read directly.
+        /// company lines are empty when there is no current company.
         /// </summary>
         void ExportExcel2PrintDetail()
         {
@@ -146,8 +145,8 @@ namespace SuperMartReport
                      vmex.Parameters.Add("Ngay", Filter_Date.ToString());
                      vmex.Parameters.Add("DoiTuong", ListView_Payment4Supplier.SelectedItem == null ? "" : (ListView_Payment4Supplier.SelectedItem as PaymentSumary).Style);
                      //Tieu ngu
-                     vmex.Parameters.Add("TenCty", SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyName);
-                     vmex.Parameters.Add("DiaChi", SuperMartShared.SharedData.SharedData.CurrentCompany.Address);
+                     vmex.Parameters.Add("TenCty", SuperMartShared.SharedData.SharedData.CurrentCompany == null ? "" : SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyName);
+                     vmex.Parameters.Add("DiaChi", SuperMartShared.SharedData.SharedData.CurrentCompany == null ? "" : SuperMartShared.SharedData.SharedData.CurrentCompany.Address);
                      vmex.Parameters.Add("PhoneFax", SuperMartShared.SharedData.SharedData.CurrentCompany == null ? "" : string.Format("ĐT: {0}  -  Fax: {1}", SuperMartShared.SharedData.SharedData.CurrentCompany.Phone, SuperMartShared.SharedData.SharedData.CurrentCompany.Fax));
                      vmex.Parameters.Add("MST", SuperMartShared.SharedData.SharedData.CurrentCompany == null ? "" : "MST: " + SuperMartShared.SharedData.SharedData.CurrentCompany.TaxCode);
                  }
@@ -179,8 +178,8 @@ namespace SuperMartReport
                      vmex.Parameters.Add("Ngay", Filter_Date.ToString());
                      vmex.Parameters.Add("DoiTuong", ListView_Payment4Supplier.SelectedItem == null ? "" : (ListView_Payment4Supplier.SelectedItem as PaymentSumary).Style);
                      //Tieu ngu
-                     vmex.Parameters.Add("TenCty", SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyName);
-                     vmex.Parameters.Add("DiaChi", SuperMartShared.SharedData.SharedData.CurrentCompany.Address);
+                     vmex.Parameters.Add("TenCty", SuperMartShared.SharedData.SharedData.CurrentCompany == null ? "" : SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyName);
+                     vmex.Parameters.Add("DiaChi", SuperMartShared.SharedData.SharedData.CurrentCompany == null ? "" : SuperMartShared.SharedData.SharedData.CurrentCompany.Address);
                      vmex.Parameters.Add("PhoneFax", SuperMartShared.SharedData.SharedData.CurrentCompany == null ? "" : string.Format("ĐT: {0}  -  Fax: {1}", SuperMartShared.SharedData.SharedData.CurrentCompany.Phone, SuperMartShared.SharedData.SharedData.CurrentCompany.Fax));
                      vmex.Parameters.Add("MST", SuperMartShared.SharedData.SharedData.CurrentCompany == null ? "" : "MST: " + SuperMartShared.SharedData.SharedData.CurrentCompany.TaxCode);
                  }
