@@ -110,8 +110,8 @@ namespace SuperMartReport
                 vmex.Parameters.Add("TieuDe", "Doanh thu theo từng nhà cung cấp");
                 vmex.Parameters.Add("Ngay", Filter_Date.ToString());
                 vmex.Parameters.Add("DoiTuong", ListView_Payment4Supplier.SelectedItem == null ? "" : ((PaymentSumary)ListView_Payment4Supplier.SelectedItem).Style);
-                vmex.Parameters.Add("TenCty", SharedData.CurrentCompany.CompanyName);
-                vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany.Address);
+                vmex.Parameters.Add("TenCty", SharedData.CurrentCompany == null ? "" : SharedData.CurrentCompany.CompanyName);
+                vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany == null ? "" : SharedData.CurrentCompany.Address);
                 vmex.Parameters.Add("PhoneFax", SharedData.CurrentCompany == null ? "" : string.Format("ĐT: {0}  -  Fax: {1}", SharedData.CurrentCompany.Phone, SharedData.CurrentCompany.Fax));
                 vmex.Parameters.Add("MST", SharedData.CurrentCompany == null ? "" : "MST: " + SharedData.CurrentCompany.TaxCode);
 
@@ -134,8 +134,8 @@ namespace SuperMartReport
                 vmex.Parameters.Add("TieuDe", "Doanh thu theo từng nhà cung cấp");
                 vmex.Parameters.Add("Ngay", Filter_Date.ToString());
                 vmex.Parameters.Add("DoiTuong", ListView_Payment4Supplier.SelectedItem == null ? "" : ((PaymentSumary)ListView_Payment4Supplier.SelectedItem).Style);
-                vmex.Parameters.Add("TenCty", SharedData.CurrentCompany.CompanyName);
-                vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany.Address);
+                vmex.Parameters.Add("TenCty", SharedData.CurrentCompany == null ? "" : SharedData.CurrentCompany.CompanyName);
+                vmex.Parameters.Add("DiaChi", SharedData.CurrentCompany == null ? "" : SharedData.CurrentCompany.Address);
                 vmex.Parameters.Add("PhoneFax", SharedData.CurrentCompany == null ? "" : string.Format("ĐT: {0}  -  Fax: {1}", SharedData.CurrentCompany.Phone, SharedData.CurrentCompany.Fax));
                 vmex.Parameters.Add("MST", SharedData.CurrentCompany == null ? "" : "MST: " + SharedData.CurrentCompany.TaxCode);
 
