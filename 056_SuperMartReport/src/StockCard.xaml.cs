@@ -177,11 +177,11 @@ namespace SuperMartReport
                             CompanyInfo companyInfo = SharedData.CurrentCompany;
                             Data_Header dataHeader = new Data_Header()
                             {
-                                CompanyName = companyInfo.CompanyName,
-                                Address = companyInfo.Address,
-                                TaxCode = companyInfo.TaxCode,
-                                Phone = companyInfo.Phone,
-                                Fax = companyInfo.Fax,
+                                CompanyName = companyInfo == null ? null : companyInfo.CompanyName,
+                                Address = companyInfo == null ? null : companyInfo.Address,
+                                TaxCode = companyInfo == null ? null : companyInfo.TaxCode,
+                                Phone = companyInfo == null ? null : companyInfo.Phone,
+                                Fax = companyInfo == null ? null : companyInfo.Fax,
                                 Title = "BÁO CÁO THẺ KHO",
                                 DateHeader = Filter_Date.ToString(),
                                 CompanyLogo = companyInfo == null || companyInfo.Logo == null ? null : companyInfo.Logo.ToArray()
