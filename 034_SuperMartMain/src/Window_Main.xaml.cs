@@ -189,7 +189,7 @@ namespace SuperMartMain
                 return;
             }
             // Rule 1 gets the settings panel. Rule 3 loses it and goes straight to selling. Other
-            // rules leave the panel's visibility unchanged.
+            // rules get it hidden, as the XAML starts it.
             switch (SuperMartShared.SharedData.SharedData.CurrentUser.RuleId)
             {
                 case 1:
@@ -208,6 +208,7 @@ namespace SuperMartMain
                     Viewer.ViewManager.ShowView(_SellShop, "Bán hàng", "Sales","CheckPowerUser");
                     break;
                 default:
+                    RibbonPanel_ConfigPos.Visibility = Visibility.Collapsed;
                     break;
             }
         }
