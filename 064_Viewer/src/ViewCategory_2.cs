@@ -182,7 +182,7 @@ namespace Viewer
             if (e.Key == Key.Return)
             {
                 ui = (UIElement)e.OriginalSource;
-                if (ui != null)
+                if (ui != null && (UI_Control_SaveWhenEnterAtEdit.Count == 0 || UI_Control_SaveWhenEnterAtEdit.Contains(ui)))
                 {
                     // Return in the form saves only when Apply is enabled, which requires edit
                     // mode.
