@@ -84,9 +84,10 @@ namespace ALROREX.Infrastructure.Module.Utilities.General
         }
 
         /// <summary>
-        /// Sets the property at the end of a dotted path from a string value. Unlike GetValue, a
-        /// segment that is not found or out of range is skipped instead of ending the walk, so
-        /// later segments resolve against the last object reached.
+        /// Sets the property at the end of a dotted path from a string value. As in GetValue, an
+        /// indexed segment whose list is missing or too short ends the walk and nothing is set;
+        /// any other segment that is not found is skipped, so later segments resolve against the
+        /// last object reached.
         /// </summary>
         static public void SetValue(object subject, object value, string path)
         {
@@ -115,10 +116,10 @@ namespace ALROREX.Infrastructure.Module.Utilities.General
 
                         prop = obj.GetType().GetProperty(name);
                         if (prop == null)
-                            continue;
+                            return;
 
                         if (index >= ((System.Collections.IList)prop.GetValue(obj, null)).Count)
-                            continue;
+                            return;
 
                         PropertyInfo propCollection = obj.GetType().GetProperty(name);
                         owner = obj;
