@@ -594,6 +594,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
                 surrogateSelector.AddSurrogate(typeof(T),
                     new StreamingContext(StreamingContextStates.All), serializationSurrogate);
                 formatter.SurrogateSelector = surrogateSelector;
+                formatter.Binder = new RestrictedBinder(typeof(T));
 
                 try
                 {
@@ -603,6 +604,45 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
                 {
                     throw;
                 }
+            }
+        }
+
+        private sealed class RestrictedBinder : SerializationBinder
+        {
+            private readonly List<Assembly> allowedAssemblies = new List<Assembly>();
+
+            public RestrictedBinder(Type rootType)
+            {
+                AddAssemblies(rootType);
+            }
+
+            // The root type's assembly and those of its type arguments, so a List<X> root also
+            // lets X's assembly through.
+            private void AddAssemblies(Type type)
+            {
+                allowedAssemblies.Add(type.Assembly);
+                foreach (Type argument in type.GetGenericArguments())
+                    AddAssemblies(argument);
+            }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !IsAllowed(type))
+                    throw new SerializationException("Type not permitted: " + typeName);
+                return type;
+            }
+
+            private bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                    return IsAllowed(type.GetElementType());
+                if (type.IsGenericType && !type.IsGenericTypeDefinition)
+                    return IsAllowed(type.GetGenericTypeDefinition()) && type.GetGenericArguments().All(IsAllowed);
+                if (allowedAssemblies.Contains(type.Assembly) || type.IsEnum || type.IsPrimitive || type == typeof(string) || type == typeof(decimal)
+                    || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(Nullable<>))
+                    return true;
+                return type.Assembly == typeof(object).Assembly && type.Namespace == "System.Collections.Generic";
             }
         }
     }
