@@ -60,7 +60,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
             // In a repeat zone the marker has been pushed down once per entity, so with
             // RelativeRowIndex 3 and 5 entities the marker sits on row 7; in a fixed zone it stays
             // on row 3.
-            int row = this.IsRepeatZone ? (base.RelativeRowIndex + entities.Count - 1) : base.RelativeRowIndex;
+            int row = this.IsRepeatZone ? (base.RelativeRowIndex + (entities.Count == 0 ? 0 : entities.Count - 1)) : base.RelativeRowIndex;
             usedRange[row, this.ColumnIndex].Value2 = null;
         }
 
@@ -68,12 +68,12 @@ namespace ALROREX.Infrastructure.Module.Utilities.ExcelUtilities.ExcelInfos
         {
             // The entity count is always added here, whatever IsRepeatZone says, so for a fixed
             // zone this row can differ from the row ClearData empties.
-            return usedRange[base.RelativeRowIndex + entities.Count-1, this.ColumnIndex].EntireRow;
+            return usedRange[base.RelativeRowIndex + (entities.Count == 0 ? 0 : entities.Count - 1), this.ColumnIndex].EntireRow;
         }
 
         protected Range GetEntireCurrentColumn(Range usedRange, IList entities, object entity)
         {
-            return usedRange[base.RelativeRowIndex + entities.Count-1, this.ColumnIndex].EntireColumn;
+            return usedRange[base.RelativeRowIndex + (entities.Count == 0 ? 0 : entities.Count - 1), this.ColumnIndex].EntireColumn;
         }
         #endregion
     }
