@@ -238,28 +238,7 @@ namespace VietnameseHelper
             // is reassigned, callers can end up locking different objects.
             lock (suffix)
             {
-                string strRetDocSo = "";
-                while (Money.Length < 12) Money = "0" + Money;
-                string G1 = Money.Substring(0, Money.Length - 9);
-                string G2 = Money.Substring(Money.Length - 9, 3);
-                string G3 = Money.Substring(Money.Length - 6, 3);
-                string G4 = Money.Substring(Money.Length - 3, 3);
-                if (G1.TrimStart('0') != "")
-                {
-                    strRetDocSo = G1.Length > 3 ? ReadDigits(G1) : ReadGroup3(G1);
-                    strRetDocSo = strRetDocSo + " Tỷ";
-                }
-                if (G2 != "000")
-                {
-                    strRetDocSo = strRetDocSo + ReadGroup3(G2);
-                    strRetDocSo = strRetDocSo + " Triệu";
-                }
-                if (G3 != "000")
-                {
-                    strRetDocSo = strRetDocSo + ReadGroup3(G3);
-                    strRetDocSo = strRetDocSo + " Ngàn";
-                }
-                strRetDocSo = strRetDocSo + ReadGroup3(G4);
+                string strRetDocSo = ReadDigits(Money);
                 // This runs before the "Mốt" step, so the teens become "Mười …". For example, 11
                 // reads as "Mười Một", not "Mười Mốt".
                 strRetDocSo = strRetDocSo.Replace("Một Mươi", "Mười");
