@@ -35,7 +35,7 @@ namespace ThreadHelper
             Thread thread = new Thread(new ThreadStart(() =>
             {
                 // Send is the highest dispatcher priority, ahead of other queued UI work.
-                DispatcherOperation opr = UIElementItem.Dispatcher.BeginInvoke(DispatcherPriority.Send, new Action(() =>
+                UIElementItem.Dispatcher.BeginInvoke(DispatcherPriority.Send, new Action(() =>
                 {
                     ActionItem();
                     dispatcherOp_Completed(this, EventArgs.Empty);
