@@ -7,7 +7,7 @@ namespace AspNetHost
 {
     /// <summary>
     /// AspNetHost.exe address port virtualDir physicalDir, e.g.
-    /// mono AspNetHost.exe 127.0.0.1 8080 /CheckMac 004_CheckMacAddress/src
+    /// mono AspNetHost.exe 127.0.0.1 8080 /CheckMac CheckMacAddress/src
     /// </summary>
     public static class Program
     {

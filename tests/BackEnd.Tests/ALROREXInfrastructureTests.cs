@@ -18,9 +18,9 @@ using TextFilterType = ALROREX.Infrastructure.Module.Controls.ALROREXDataGrid.Fi
 
 namespace BackEnd.Tests
 {
-    // 029 Infrastructure.Library/Module: the logic under the screens. The controls, converters
+    // ALROREXInfrastructure.Library/Module: the logic under the screens. The controls, converters
     // (IValueConverter), validator, master-detail panel and grid are WPF types Mono cannot load;
-    // the Excel utilities stay out of the build (066 ElvaDex holds them).
+    // the Excel utilities stay out of the build (ElvaDex holds them).
     public class ALROREXInfrastructureTests
     {
         public class Customer

@@ -19,7 +19,7 @@ namespace BackEnd.Tests
 
         public CheckMacSite()
         {
-            string src = Path.Combine(Path.GetDirectoryName(ThisFile()), "..", "..", "004_CheckMacAddress", "src");
+            string src = Path.Combine(Path.GetDirectoryName(ThisFile()), "..", "..", "CheckMacAddress", "src");
             Directory.CreateDirectory(Path.Combine(Dir, "bin"));
             foreach (string file in new[] { "CheckValid.aspx", "web.config" })
                 File.Copy(Path.Combine(src, file), Path.Combine(Dir, file));

@@ -7,7 +7,7 @@ namespace BackEnd.Tests
 {
     // The maximum is read through a DataContext on DBMLHelper's connection string, which needs SQL
     // Server; here the connection string is one the DataContext rejects at once (no network), so
-    // these tests cover the call forms 047 uses and the numbering when no code can be read.
+    // these tests cover the call forms SuperMartCategory uses and the numbering when no code can be read.
     public class StringAutoTests
     {
         [Table(Name = "dbo.Shelf")]

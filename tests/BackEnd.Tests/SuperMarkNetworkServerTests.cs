@@ -154,7 +154,7 @@ namespace BackEnd.Tests
             Assert.Same(record, data.Applied.Single());
         }
 
-        // 057 keeps the MD5 hex of a password; the server's login takes the password as typed.
+        // SuperMartSecurity keeps the MD5 hex of a password; the server's login takes the password as typed.
         [Fact]
         public void LoginServerMatchesTheStoredHashOfThePassword()
         {

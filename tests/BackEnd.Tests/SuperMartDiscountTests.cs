@@ -8,7 +8,7 @@ using EH = ExpressionHelper.ExpressionHelper;
 
 namespace BackEnd.Tests
 {
-    // The discount and promotion screens (052) are WPF user controls that Mono cannot load, and
+    // The discount and promotion screens (SuperMartDiscount) are WPF user controls that Mono cannot load, and
     // their overlap and date checks run as queries on SQL Server. What runs here is what those
     // screens rest on: the change names their recompute handlers watch and the form/list copies.
     public class SuperMartDiscountTests

@@ -48,7 +48,7 @@ namespace BackEnd.Tests
         }
 
         // The copy context maps its own key-carrying rows together with the WelviNix rows of the
-        // tables 032 holds no class for; every table and association of that mix must resolve.
+        // tables SyncDataFromIdentity2NonIdentity holds no class for; every table and association of that mix must resolve.
         [Fact]
         public void CopyContextMapsItsRowsAndTheSharedWelviNixRows()
         {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    // 068_ThemeWizard: which template files an item template keeps, and the language check that
+    // ThemeWizard: which template files an item template keeps, and the language check that
     // aborts the template. RunStarted shows a WPF window after that check, so the view choices are
     // put on the wizard the way RunStarted stores them.
     public class ThemeWizardTests

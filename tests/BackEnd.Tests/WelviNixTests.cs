@@ -143,7 +143,7 @@ namespace BackEnd.Tests
         }
 
         // Bills, stock slips, transfers, debts and the rest are inserted without a key and the
-        // key is read back, so WelviNix leaves it to the database. 032 copies the same tables
+        // key is read back, so WelviNix leaves it to the database. SyncDataFromIdentity2NonIdentity copies the same tables
         // into the non-identity database with their keys, so its own classes send the key.
         [Fact]
         public void InsertedRowsTakeTheDatabaseKeyWhileTheCopyKeepsItsOwn()
