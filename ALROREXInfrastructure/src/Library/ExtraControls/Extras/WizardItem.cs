@@ -115,9 +115,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras
         public bool CanMoveSummary
         {
             get {
-                var ret = (bool)GetValue(CanMoveSummaryProperty);
-
-                return ret;
+                return (bool)GetValue(CanMoveSummaryProperty);
             }
             set { SetValue(CanMoveSummaryProperty, value); }
         }

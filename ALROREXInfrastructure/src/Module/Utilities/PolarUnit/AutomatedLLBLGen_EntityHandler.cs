@@ -112,8 +112,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
                 if (_NewEntity == null)
                     _NewEntity = () =>
                     {
-                        var newEntity = new TEntity();
-                        return newEntity;
+                        return new TEntity();
                     };
                 
                 return _NewEntity;
@@ -136,8 +135,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
                     {
                         // Proxy() is called on every load, so each call can get a new service
                         // channel.
-                        var entity = GenericCRUD.LoadEntity<TEntity>(Proxy(), RequestFilter4GetDetail, PrimaryKeyName, ID);
-                        return entity;
+                        return GenericCRUD.LoadEntity<TEntity>(Proxy(), RequestFilter4GetDetail, PrimaryKeyName, ID);
                     };
                 }
 
@@ -161,8 +159,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
                         int ID = (int)piPrimaryKeyName.GetValue(PartialLoadedEntity, null);
                         // The list entity may be only partly loaded, so it is refetched by id
                         // using the detail request.
-                        var entity = GenericCRUD.LoadEntity<TEntity>(Proxy(), RequestFilter4GetDetail, PrimaryKeyName, ID); // das Getdetail
-                        return entity;
+                        return GenericCRUD.LoadEntity<TEntity>(Proxy(), RequestFilter4GetDetail, PrimaryKeyName, ID); // das Getdetail
                     };
                 }
 
@@ -180,8 +177,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
                     _SaveEntity = (Entity) =>
                     {
                         // Der Server liefert ein refetch des saveden Entities entsprechend der Parameterdefinition, sonst null
-                        var result = GenericCRUD.SaveEntity<TEntity>(Proxy(), Entity);
-                        return result;
+                        return GenericCRUD.SaveEntity<TEntity>(Proxy(), Entity);
                     };
 
                 return _SaveEntity;
@@ -202,8 +198,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
                         // on the first read of the property.
                         Debug.Assert(PrimaryKeyName != null, "LoadEntity default can not support non standard table (single int primary key)");
 
-                        var result = GenericCRUD.DeleteEntity<TEntity>(Proxy(), ID, PrimaryKeyName);
-                        return result;
+                        return GenericCRUD.DeleteEntity<TEntity>(Proxy(), ID, PrimaryKeyName);
                     };
 
                 return _DeleteEntityById;
@@ -222,8 +217,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
 
                     _DeleteEntity = (Entity) =>
                     {
-                        var result = GenericCRUD.DeleteEntity<TEntity>(Proxy(), Entity, PrimaryKeyName);
-                        return result;
+                        return GenericCRUD.DeleteEntity<TEntity>(Proxy(), Entity, PrimaryKeyName);
                     };
                 }
                 return _DeleteEntity;

@@ -2188,8 +2188,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 if (string.IsNullOrEmpty((string)value))
                     return true;
                 double d;
-                bool ok = double.TryParse((string)value, NumberStyles.Currency, NumberConverter.nfiALROREX, out d);
-                return ok;
+                return double.TryParse((string)value, NumberStyles.Currency, NumberConverter.nfiALROREX, out d);
             }
 
             object IValueConverter.ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

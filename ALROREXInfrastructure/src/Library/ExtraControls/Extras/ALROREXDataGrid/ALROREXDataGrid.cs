@@ -1007,14 +1007,12 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
         {
             IList<ALROREXInsertionRow> insertionRows;
             insertionRows = GetInsertionRows(dependencyObject).ToList();
-            ALROREXInsertionRow result = insertionRows.Count > 0 ? insertionRows.Where(ir => ir.Name.Equals(insertRowPosition.ToString())).FirstOrDefault() : null;
-            return result;
+            return insertionRows.Count > 0 ? insertionRows.Where(ir => ir.Name.Equals(insertRowPosition.ToString())).FirstOrDefault() : null;
         }
 
         public static IEnumerable<ALROREXInsertionRow> GetInsertionRows(DependencyObject dependencyObject)
         {
-            ALROREXInsertionRow[] insertionRows = dependencyObject.GetVisualOfType<ALROREXInsertionRow>().ToArray();
-            return insertionRows;
+            return dependencyObject.GetVisualOfType<ALROREXInsertionRow>().ToArray();
         }
 
         public enum InsertionRowPositionEnum

@@ -51,8 +51,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
                 if (Int32.TryParse(strIndex, out index) && (0 <= index && index < arrs.Length)) ret.Add(arrs[index]);
             }
 
-            var ret2 = ret.ToArray();
-            return ret2;
+            return ret.ToArray();
         }
     }
 }

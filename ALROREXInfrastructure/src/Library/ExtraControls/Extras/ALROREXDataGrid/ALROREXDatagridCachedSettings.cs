@@ -123,18 +123,13 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
 		{
             ColumnSettings columnSetting = base.CreateColumnSettings();
 
-            ALROREXColumnSettings alrorexColumnSetting = ALROREXColumnSettings.Clone(columnSetting);
-
-            return alrorexColumnSetting;
+            return ALROREXColumnSettings.Clone(columnSetting);
 		}
         protected override DataGridControlSettings CreateDataGridControlSettings()
         {
             DataGridControlSettings dataGridControlSettings = base.CreateDataGridControlSettings();
 
-            ALROREXDataGridControlSettings alrorexDataGridControlSettings =
-                ALROREXDataGridControlSettings.Clone(dataGridControlSettings);
-
-            return alrorexDataGridControlSettings;
+            return ALROREXDataGridControlSettings.Clone(dataGridControlSettings);
         }
         public ALROREXSettingsRepository(SerializationInfo info, StreamingContext context)
         {

@@ -262,8 +262,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
         {
             get
             {
-                DataTemplate template = new DataTemplate(typeof(Xceed.Wpf.DataGrid.FilterRow));
-                return template;
+                return new DataTemplate(typeof(Xceed.Wpf.DataGrid.FilterRow));
             }
         }
 

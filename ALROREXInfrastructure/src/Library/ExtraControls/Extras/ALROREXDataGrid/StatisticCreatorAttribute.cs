@@ -1175,9 +1175,7 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
 
         protected override Xceed.Wpf.DataGrid.Stats.StatResult GetResult()
         {
-            StatResult result = base.GetResult();
-
-                return result;
+            return base.GetResult();
         }
 
         #endregion

@@ -69,8 +69,7 @@ namespace ALROREX.Infrastructure.Module.Controls.ALROREXDataGrid.FilterSection.E
         {
             // CurrentFunction is set here only by assigning FilterMode, so that must happen before
             // IsMatch. The value must be null or implement IComparable, or the cast throws.
-            var result = CurrentFunction(Number1, Number2, (IComparable)value);
-            return result;
+            return CurrentFunction(Number1, Number2, (IComparable)value);
         }
 
         #endregion

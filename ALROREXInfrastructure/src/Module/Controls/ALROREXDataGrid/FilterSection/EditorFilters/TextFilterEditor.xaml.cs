@@ -215,8 +215,7 @@ namespace ALROREX.Infrastructure.Module.Controls.ALROREXDataGrid.FilterSection.E
         public override bool IsMatch(object value)
         {
             // For example, Value "ab" in Contains mode matches the cell "xABy".
-            var b = string.IsNullOrEmpty((string)Value) || (value != null && (this.CurrentFunction.Invoke((string)value, (string)Value)));
-            return b;
+            return string.IsNullOrEmpty((string)Value) || (value != null && (this.CurrentFunction.Invoke((string)value, (string)Value)));
         }
 
         private void OnReCheckFunction(TextFilterType filterType)
