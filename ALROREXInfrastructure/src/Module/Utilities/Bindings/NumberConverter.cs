@@ -22,8 +22,8 @@ namespace ALROREX.Infrastructure.Module.Utilities.Bindings
             nfiALROREX.PercentSymbol = "%";
             // Negative currency and percent patterns are set explicitly here, so negative amounts
             // do not follow the invariant default.
-            nfiALROREX.CurrencyNegativePattern = (int)0x1;
-            nfiALROREX.PercentNegativePattern = (int)0x1;
+            nfiALROREX.CurrencyNegativePattern = 0x1;
+            nfiALROREX.PercentNegativePattern = 0x1;
         }
         private NumberFormatInfo _nfiALROREXLocal = null;
 

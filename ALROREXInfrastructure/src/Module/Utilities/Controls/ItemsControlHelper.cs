@@ -120,7 +120,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Controls
             // or a null order skips that step.
             data = filter == null ? data : data == null ? null : data.Where(filter);
             data = order != null ? data == null ? null : data.OrderBy(order) : data;
-            itemsControl.ItemsSource = (IEnumerable<T>)data;
+            itemsControl.ItemsSource = data;
             itemsControl.Items.Refresh();//Gây trễ
             RefreshAutoWidth(itemsControl);
         }

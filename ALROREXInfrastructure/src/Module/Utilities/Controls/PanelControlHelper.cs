@@ -42,7 +42,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Controls {
         /// </summary>
         public static Window GetWindowParent(FrameworkElement userControl) {
             if (userControl == null) return null;
-            DependencyObject parent = (DependencyObject) userControl.Parent;
+            DependencyObject parent = userControl.Parent;
             if (parent == null) return null;
             var type = parent.GetType();
             // IsSubclassOf excludes Window itself, so only derived window types are matched.

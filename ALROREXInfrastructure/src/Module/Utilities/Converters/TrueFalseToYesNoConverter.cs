@@ -25,11 +25,11 @@ namespace ALROREX.Infrastructure.Module.Utilities.Converters {
             // every other string or non-string gives false.
             if (value != null && value is String) {
                 if (((String)value).ToLower().Trim() == "yes")
-                    return (Boolean)true;
+                    return true;
                 else
-                    return (Boolean)false;
+                    return false;
             }
-            return (Boolean)false;
+            return false;
         }
         #endregion
     }

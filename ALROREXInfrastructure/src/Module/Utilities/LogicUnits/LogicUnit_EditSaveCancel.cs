@@ -150,7 +150,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.LogicUnits
                             // Puts back the selection saved under ListViewLastSelectedIndex, then
                             // clears all state data.
                             if (sender.ContainStateData(ListViewLastSelectedIndex))
-                                ListView_Items.SelectedIndex = (int)(Object)sender.GetStateData(ListViewLastSelectedIndex);
+                                ListView_Items.SelectedIndex = (int)sender.GetStateData(ListViewLastSelectedIndex);
                         }
                         sender.ClearStateData();
                     }

@@ -87,7 +87,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.LogicUnits
                             // Restores the selection kept under ListViewLastSelectedIndex, then
                             // drops all state data so it is not reused next time.
                             if (sender.ContainStateData(ListViewLastSelectedIndex))
-                                ListView_Items.SelectedIndex = (int)(Object)sender.GetStateData(ListViewLastSelectedIndex);
+                                ListView_Items.SelectedIndex = (int)sender.GetStateData(ListViewLastSelectedIndex);
                         }
                         sender.ClearStateData();
                     }

@@ -69,7 +69,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Paging
       this.pagingType = PagingType.JustCallAction;
       // The request reference is shared, so paging edits made here show up in the caller's
       // request.
-      this.requestInfo = (LLBLGetTableRequest<TEntity>)requestInfo;
+      this.requestInfo = requestInfo;
       this.GetDataCount = getDataCount;
       this.GetData = GetData;
       CheckPaging();

@@ -106,7 +106,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.PolarUnit
                     ActionItemCell failed_item_exception = (ActionItemCell)C.GetStateData(shareUp: true, dataLayer: "FAIC");
 
 
-                    OnActionItemCellException((ActionItemCell)failed_item_exception, exception);
+                    OnActionItemCellException(failed_item_exception, exception);
                 }
                 else
                 {

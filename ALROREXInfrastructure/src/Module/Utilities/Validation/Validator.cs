@@ -1047,7 +1047,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 // rule.
                 foreach (var item in _ListElement_Required)
                 {
-                    DependencyObject el = (DependencyObject)item;
+                    DependencyObject el = item;
                     if (GetIsNull(el) == true)
                     {
                         FisrtInValidControl = el;
@@ -1061,7 +1061,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
 
                 foreach (var item in _ListElement_MaxLen)
                 {
-                    DependencyObject el = (DependencyObject) item;
+                    DependencyObject el = item;
                     if (GetIsMaxLenValid(el) == false)
                     {
                         FisrtInValidControl = el;
@@ -1075,7 +1075,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
 
                 foreach (var item in _ListElement_Type)
                 {
-                    DependencyObject el = (DependencyObject)item;
+                    DependencyObject el = item;
                     if (GetIsValidType(el) == false)
                     {
                         FisrtInValidControl = el;
@@ -1088,7 +1088,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 }
                 foreach (var item in _ListElement_Email)
                 {
-                    DependencyObject el = (DependencyObject)item;
+                    DependencyObject el = item;
                     if (GetIsEmail(el) == false)
                     {
                         FisrtInValidControl = el;
@@ -1102,7 +1102,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
 
                 foreach (var item in _ListElement_DecimalLen)
                 {
-                    DependencyObject el = (DependencyObject)item;
+                    DependencyObject el = item;
                     if (GetIsValidDecimalLen(el) == false)
                     {
                         FisrtInValidControl = el;
@@ -1116,7 +1116,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
 
                 foreach (var item in _ListElement_Expression)
                 {
-                    DependencyObject el = (DependencyObject)item;
+                    DependencyObject el = item;
                     if (GetIsValidExpression(el) == false)
                     {
                         FisrtInValidControl = el;
@@ -1129,7 +1129,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 }
                 foreach (var item in _ListElement_ExistField)
                 {
-                    DependencyObject el = (DependencyObject)item;
+                    DependencyObject el = item;
                     // For this rule a false flag, a value already used, is the failure.
                     if (GetIsExistField(el) == false)
                     {
@@ -1153,7 +1153,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 }
                 foreach (var item in _ListElement_Value)
                 {
-                    DependencyObject el = (DependencyObject)item;
+                    DependencyObject el = item;
                     if (GetIsValidValue(el) == false)
                     {
                         FisrtInValidControl = el;
@@ -1374,7 +1374,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
 
                 foreach (var item in _ListElement_Required)
                 {
-                    var el = (DependencyObject)item;
+                    var el = item;
                     if (GetIsNull(el) == true)
                     {
                         IsValidCache = false;
@@ -1384,7 +1384,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
 
                 foreach (var item in _ListElement_MaxLen)
                 {
-                    var el = (DependencyObject)item;
+                    var el = item;
                     if (GetIsMaxLenValid(el) == false)
                     {
                         IsValidCache = false;
@@ -1394,7 +1394,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
 
                 foreach (var item in _ListElement_Type)
                 {
-                    var el = (DependencyObject)item;
+                    var el = item;
                     if (GetIsValidType(el) == false)
                     {
                         IsValidCache = false;
@@ -1403,7 +1403,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 }
                 foreach (var item in _ListElement_Email)
                 {
-                    var el = (DependencyObject)item;
+                    var el = item;
                     if (GetIsEmail(el) == false)
                     {
                         IsValidCache = false;
@@ -1413,7 +1413,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
 
                 foreach (var item in _ListElement_DecimalLen)
                 {
-                    var el = (DependencyObject)item;
+                    var el = item;
                     if (GetIsValidDecimalLen(el) == false)
                     {
                         IsValidCache = false;
@@ -1423,7 +1423,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
 
                 foreach (var item in _ListElement_Expression)
                 {
-                    var el = (DependencyObject)item;
+                    var el = item;
                     if (GetIsValidExpression(el) == false)
                     {
                         IsValidCache = false;
@@ -1432,7 +1432,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 }
                 foreach (var item in _ListElement_ExistField)
                 {
-                    var el = (DependencyObject)item;
+                    var el = item;
                     if (GetIsExistField(el) == false)
                     {
                         IsValidCache = false;
@@ -1448,7 +1448,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Validation
                 }
                 foreach (var item in _ListElement_Value)
                 {
-                    var el = (DependencyObject)item;
+                    var el = item;
                     if (GetIsValidValue(el) == false)
                     {
                         IsValidCache = false;

@@ -195,12 +195,12 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
         {
             get
             {
-                return (object)GetValue(MaxValueProperty);
+                return GetValue(MaxValueProperty);
             }
 
             set
             {
-                SetValue(MaxValueProperty, (object)value);
+                SetValue(MaxValueProperty, value);
             }
         }
 
@@ -212,12 +212,12 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
         {
             get
             {
-                return (object)GetValue(MinValueProperty);
+                return GetValue(MinValueProperty);
             }
 
             set
             {
-                SetValue(MinValueProperty, (object)value);
+                SetValue(MinValueProperty, value);
             }
         }
 
