@@ -906,10 +906,10 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras
 
             public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
             {
-                var pbem = (WizardControl.ShowHeaderModeEnum)value;
+                var showHeaderMode = (WizardControl.ShowHeaderModeEnum)value;
 
 
-                return pbem == ShowHeaderModeEnum.Title ? Visibility.Visible : Visibility.Collapsed;
+                return showHeaderMode == ShowHeaderModeEnum.Title ? Visibility.Visible : Visibility.Collapsed;
             }
 
             public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
