@@ -63,7 +63,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter
             // Column 2 holds the To box. In Range mode Star lets it share width with the From box;
             // otherwise Auto shrinks the collapsed column to zero so the From box takes the space.
             var gridUnitType = FilterType == DoubleFilterType.Range ? GridUnitType.Star : GridUnitType.Auto;
-            Grid_Range.ColumnDefinitions[2].Width = new GridLength(1, gridUnitType);
+            Grid_Range.ColumnDefinitions[GridColumnIndexOfValueTo].Width = new GridLength(1, gridUnitType);
         }
         public DoubleFilterType FilterType
         {
