@@ -139,7 +139,7 @@ public static class DependencyHelper
 
         for (int i = 0; i < VisualTreeHelper.GetChildrenCount(outerDepObj); i++)
         {
-            DependencyObject innerDepObj = (DependencyObject)VisualTreeHelper.GetChild(outerDepObj, i);
+            DependencyObject innerDepObj = VisualTreeHelper.GetChild(outerDepObj, i);
             if (innerDepObj is T r)
             {
                 control = r;

@@ -153,7 +153,7 @@ namespace XceedGrid
         [Category("NumericTextBoxColumn")]
         public object MaxValue
         {
-            get { return (object)GetValue(MaxValueProperty); }
+            get { return GetValue(MaxValueProperty); }
             set { SetValue(MaxValueProperty, value); }
         }
         public static readonly DependencyProperty MaxValueProperty = DependencyProperty.Register("MaxValue",
@@ -165,7 +165,7 @@ namespace XceedGrid
         [Category("NumericTextBoxColumn")]
         public object MinValue
         {
-            get { return (object)GetValue(MinValueProperty); }
+            get { return GetValue(MinValueProperty); }
             set { SetValue(MinValueProperty, value); }
         }
         public static readonly DependencyProperty MinValueProperty = DependencyProperty.Register("MinValue",

@@ -252,7 +252,7 @@ namespace Controls.ComboBoxHelper
             int numDepObjsInEscapeTree = VisualTreeHelper.GetChildrenCount(outerDepObj);
             for (int i = 0; i < numDepObjsInEscapeTree; i++)
             {
-                DependencyObject v = (DependencyObject)VisualTreeHelper.GetChild(outerDepObj, i);
+                DependencyObject v = VisualTreeHelper.GetChild(outerDepObj, i);
                 if (v is T)
                 {
                     outObj = v as T;
