@@ -114,11 +114,9 @@ namespace ReflectionHelper
             {
                 // Without FlattenHierarchy, static properties of base types are not returned here.
                 // That is why the walk over base types below exists.
-                var allNotifyPropertyTypes = type.GetProperties(BindingFlags.Static | BindingFlags.Public)
+                return type.GetProperties(BindingFlags.Static | BindingFlags.Public)
                                                     .Where<PropertyInfo>(p => inheritFromType.IsAssignableFrom(p.PropertyType))
                                                     .ToArray<PropertyInfo>();
-
-                return allNotifyPropertyTypes;
             }
             return new PropertyInfo[] { };
         }

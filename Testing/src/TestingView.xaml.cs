@@ -82,13 +82,11 @@ namespace Testing
                             // A method is left out when UserControl has any method with the same
                             // name and parameter count. This drops overrides and base members, and
                             // also new methods that merely share such a name and arity.
-                            var methods2Run = methods.Where(m =>
+                            return methods.Where(m =>
                             {
                                 return !methodsOfUC.Any(m1 => m1 != null && m1.Name == m.Name &&
                                     m1.GetParameters().Count() == m.GetParameters().Count());
                             }).ToArray();
-
-                            return methods2Run;
 
                         }, t =>
                         {

@@ -76,8 +76,7 @@ namespace VKbrd
                 _IsShowDecimalLetter = value;
                 // The decimal key starts Collapsed; this setter is the only way it becomes
                 // visible.
-                Visibility visibility = value ? Visibility.Visible : Visibility.Collapsed;
-                Button_DecimalLetter.Visibility = visibility;
+                Button_DecimalLetter.Visibility = value ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 

@@ -81,8 +81,7 @@ namespace ValueTypeShared
         {
             // Step must lie between 0 and the length or Substring throws; step 0 or the full
             // length returns the text unchanged.
-            string result = s.Substring(step, s.Length - step) + s.Substring(0, step);
-            return result;
+            return s.Substring(step, s.Length - step) + s.Substring(0, step);
         }
 
         // Merge （'test', 'best') => 'tbeesstt'

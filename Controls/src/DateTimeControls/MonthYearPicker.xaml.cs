@@ -163,8 +163,7 @@ namespace Controls.DateTimeControls
                 try
                 {
                     // Month 3, year 2024 gives "03/2024".
-                    string dateTime = string.Format("{0}/{1}", Month.Value.ToString("00"), Year.Value.ToString("0000"));
-                    DateTimeTextBox_Time.Text = dateTime;
+                    DateTimeTextBox_Time.Text = string.Format("{0}/{1}", Month.Value.ToString("00"), Year.Value.ToString("0000"));
                 }
                 catch (Exception e)
                 {

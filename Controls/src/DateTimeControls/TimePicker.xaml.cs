@@ -125,8 +125,7 @@ namespace Controls.DateTimeControls
                 return;
             }
             DateTime currentDate = DateTime.Now;
-            DateTime date = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, Hour.Value, Minute.Value, 0);
-            DateTimeTextBox_Time.Value = date;
+            DateTimeTextBox_Time.Value = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, Hour.Value, Minute.Value, 0);
         }
     }
 }
