@@ -16,7 +16,6 @@ namespace FileFolder
         {
             try
             {
-                List<Char> chars = new List<Char>();
                 // FileShare.ReadWrite lets the file be read while another process holds it open
                 // for writing.
                 using (FileStream fileStream = new FileStream(sPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
@@ -46,7 +45,6 @@ namespace FileFolder
         {
             try
             {
-                List<Char> chars = new List<Char>();
                 // Passing false overwrites any existing content.
                 using (TextWriter writer = new StreamWriter(sPath, false))
                 {
@@ -71,7 +69,6 @@ namespace FileFolder
             List<String> lineStrings = new List<string>();
             try
             {
-                List<Char> chars = new List<Char>();
                 using (FileStream fileStream = new FileStream(sPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (TextReader reader = new StreamReader(fileStream))
@@ -104,7 +101,6 @@ namespace FileFolder
         {
             try
             {
-                List<Char> chars = new List<Char>();
                 using (TextWriter writer = new StreamWriter(sPath, false))
                 {
                     // A null array throws here, which is caught, shown to the user, and reported
@@ -129,10 +125,8 @@ namespace FileFolder
         /// </summary>
         public static String ReadFile_String_AllFile(String sPath)
         {
-            List<String> lineStrings = new List<string>();
             try
             {
-                List<Char> chars = new List<Char>();
                 using (FileStream fileStream = new FileStream(sPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (TextReader reader = new StreamReader(fileStream))

@@ -156,7 +156,6 @@ namespace Testing
         static void Save(Dictionary<string, List<string>> dicDate)
         {
             var sb = new StringBuilder();
-            var k = string.Empty;
             if (dicDate.Keys != null)
             {
                 foreach (var key in dicDate.Keys)
