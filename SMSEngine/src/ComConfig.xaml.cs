@@ -82,7 +82,7 @@ namespace SMSEngine
             CommandBindingHelper.AssignCondition(this, Button_Save,
                 (object sender, ExecutedRoutedEventArgs e) =>
                 {
-                    SendSMSToOutput();
+                    SaveComConfig();
                 },
                 (object sender, CanExecuteRoutedEventArgs e) =>
                 {
@@ -105,7 +105,7 @@ namespace SMSEngine
         /// Saves the COM settings. The dialog closes only when the save succeeds and stays open
         /// after the error message otherwise.
         /// </summary>
-        private void SendSMSToOutput()
+        private void SaveComConfig()
         {
             if (ComInfoConfig.SaveComSetting(this.Config))
                 ViewManager.CloseView(this);
