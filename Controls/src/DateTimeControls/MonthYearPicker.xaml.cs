@@ -51,17 +51,17 @@ namespace Controls.DateTimeControls
             // The text is read as "MM/YYYY"; underscores are the mask's empty slots and are
             // stripped before parsing, so "0_/2024" parses as month 0.
             var spliter = dttb.Text.Split('/');
-            int iDay = 0, iMonth = 0;
+            int iMonth = 0, iYear = 0;
             DateTime? dt = null;
             // A part that fails to parse leaves that property unchanged; a part that parses to 0
             // (all blanks) clears it to null.
             _isParsingText = true;
             try
             {
-                if (spliter.Length > 0 && int.TryParse(spliter[0].Replace("_", ""), out iDay))
-                    Month = iDay == 0 ? null : (int?)iDay;
-                if (spliter.Length > 1 && int.TryParse(spliter[1].Replace("_", ""), out iMonth))
-                    Year = iMonth == 0 ? null : (int?)iMonth;
+                if (spliter.Length > 0 && int.TryParse(spliter[0].Replace("_", ""), out iMonth))
+                    Month = iMonth == 0 ? null : (int?)iMonth;
+                if (spliter.Length > 1 && int.TryParse(spliter[1].Replace("_", ""), out iYear))
+                    Year = iYear == 0 ? null : (int?)iYear;
             }
             finally
             {
