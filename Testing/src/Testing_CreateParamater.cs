@@ -130,14 +130,14 @@ namespace Testing
                 paras.Add(objs);
             }
 
-            // max holds each parameter's current candidate index and ends its candidate count.
+            // indexes holds each parameter's current candidate index and ends its candidate count.
             // Together they count like an odometer.
             var c = paramaters.Length;
-            var max = new int[c];
+            var indexes = new int[c];
             var ends = new int[c];
             for (int i = 0; i < c; i++)
             {
-                max[i] = 0;
+                indexes[i] = 0;
                 ends[i] = paras[i].Length;
             }
 
@@ -149,7 +149,7 @@ namespace Testing
                 for (int x = 0; x < c; x++)
                 {
                     var para = paras[x];
-                    var i = max[x];
+                    var i = indexes[x];
                     arr.Add(para[i]);
                 }
                 data.Add(arr.ToArray());
@@ -157,7 +157,7 @@ namespace Testing
                 // Once the first index is also at its end, every combination has been emitted.
                 for (int m = c - 1; m >= 0; m--)
                 {
-                    if (max[m] == ends[m] - 1)
+                    if (indexes[m] == ends[m] - 1)
                     {
                         if (m == 0)
                         {
@@ -166,14 +166,14 @@ namespace Testing
                         }
                         else
                         {
-                            max[m] = 0;
+                            indexes[m] = 0;
                             continue;
                         }
 
                     }
                     else
                     {
-                        max[m]++;
+                        indexes[m]++;
                         break;
                     }
                 }
