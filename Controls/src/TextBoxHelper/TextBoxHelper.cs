@@ -142,35 +142,35 @@ namespace Controls.TextBoxHelper
         /// Reformats with group separators after each key release; text that does not parse as the
         /// configured type is left as typed.
         /// </summary>
-        private void FormatText(TextBox TextBox_Test)
+        private void FormatText(TextBox textbox)
         {
             Action<string> SetText = (str) =>
             {
-                int caretIndex = GetIndex(TextBox_Test.Text, TextBox_Test.CaretIndex);
-                string oldText = TextBox_Test.Text;
-                TextBox_Test.Text = str;
+                int caretIndex = GetIndex(textbox.Text, textbox.CaretIndex);
+                string oldText = textbox.Text;
+                textbox.Text = str;
                 // Assigning Text moves the caret to 0; it is moved back past any separators added
                 // or removed, e.g. "1234" at caret 4 becomes "1,234" with caret 5.
-                if (TextBox_Test.CaretIndex == 0 && TextBox_Test.SelectedText == string.Empty)
-                    TextBox_Test.CaretIndex = caretIndex + 1 + CountChar(TextBox_Test.Text, sGroupChar) - CountChar(oldText, sGroupChar);
+                if (textbox.CaretIndex == 0 && textbox.SelectedText == string.Empty)
+                    textbox.CaretIndex = caretIndex + 1 + CountChar(textbox.Text, sGroupChar) - CountChar(oldText, sGroupChar);
 
                 int oldLen = CountChar(oldText, sGroupChar);
-                int newLen = CountChar(TextBox_Test.Text, sGroupChar);
+                int newLen = CountChar(textbox.Text, sGroupChar);
                 if (newLen > oldLen)
-                    TextBox_Test.CaretIndex = caretIndex + 1 + newLen - oldLen;
+                    textbox.CaretIndex = caretIndex + 1 + newLen - oldLen;
             };
             // The "N" format keeps at least as many decimal digits as were typed.
             Func<string> TypedDigitsFormat = () =>
             {
-                int iDec = TextBox_Test.Text.IndexOf(nfiGarsaRex.NumberDecimalSeparator);
-                int iDigits = iDec < 0 ? 0 : TextBox_Test.Text.Length - iDec - nfiGarsaRex.NumberDecimalSeparator.Length;
+                int iDec = textbox.Text.IndexOf(nfiGarsaRex.NumberDecimalSeparator);
+                int iDigits = iDec < 0 ? 0 : textbox.Text.Length - iDec - nfiGarsaRex.NumberDecimalSeparator.Length;
                 return "N" + Math.Max(nfiGarsaRex.NumberDecimalDigits, iDigits);
             };
 
             if (typeof(int).IsAssignableFrom(TypeOfNum))
             {
                 int sn;
-                if (int.TryParse(TextBox_Test.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
+                if (int.TryParse(textbox.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                 {
                     SetText(sn.ToString("N", nfiGarsaRex));
                 }
@@ -178,7 +178,7 @@ namespace Controls.TextBoxHelper
             else if (typeof(short).IsAssignableFrom(TypeOfNum))
             {
                 short sn;
-                if (short.TryParse(TextBox_Test.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
+                if (short.TryParse(textbox.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                 {
                     SetText(sn.ToString("N", nfiGarsaRex));
                 }
@@ -186,7 +186,7 @@ namespace Controls.TextBoxHelper
             else if (typeof(int).IsAssignableFrom(TypeOfNum))
             {
                 int sn;
-                if (int.TryParse(TextBox_Test.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
+                if (int.TryParse(textbox.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                 {
                     SetText(sn.ToString("N", nfiGarsaRex));
                 }
@@ -194,7 +194,7 @@ namespace Controls.TextBoxHelper
             else if (typeof(long).IsAssignableFrom(TypeOfNum))
             {
                 long sn;
-                if (long.TryParse(TextBox_Test.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
+                if (long.TryParse(textbox.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                 {
                     SetText(sn.ToString("N", nfiGarsaRex));
                 }
@@ -202,7 +202,7 @@ namespace Controls.TextBoxHelper
             else if (typeof(double).IsAssignableFrom(TypeOfNum))
             {
                 double sn;
-                if (double.TryParse(TextBox_Test.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
+                if (double.TryParse(textbox.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                 {
                     SetText(sn.ToString(TypedDigitsFormat(), nfiGarsaRex));
                 }
@@ -210,7 +210,7 @@ namespace Controls.TextBoxHelper
             else if (typeof(decimal).IsAssignableFrom(TypeOfNum))
             {
                 decimal sn;
-                if (decimal.TryParse(TextBox_Test.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
+                if (decimal.TryParse(textbox.Text, System.Globalization.NumberStyles.Number, nfiGarsaRex, out sn))
                 {
                     SetText(sn.ToString(TypedDigitsFormat(), nfiGarsaRex));
                 }
