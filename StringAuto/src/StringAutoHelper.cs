@@ -22,25 +22,25 @@ namespace StringAuto
 					{
 						// fieldName is a delegate, so every row is read and the maximum is found
 						// in memory.
-						foreach (string num  in ((from e in db.GetTable<TEntity>() select fieldName(e))))
+						foreach (string code  in ((from e in db.GetTable<TEntity>() select fieldName(e))))
 						{
-							long num2;
+							long number;
 							// Skips values shorter than len or whose last len characters are not
 							// numeric; they never lower the maximum.
-							if (!string.IsNullOrEmpty(num) && num.Length - len >= 0 && long.TryParse(num.Substring(num.Length - len), out num2) && (result < num2))
+							if (!string.IsNullOrEmpty(code) && code.Length - len >= 0 && long.TryParse(code.Substring(code.Length - len), out number) && (result < number))
 							{
-								result = num2;
+								result = number;
 							}
 						}
 					}
 					else
 					{
-						foreach (string num  in ((from e in db.GetTable<TEntity>().Where(filter) select fieldName(e))))
+						foreach (string code  in ((from e in db.GetTable<TEntity>().Where(filter) select fieldName(e))))
 						{
-							long num3;
-							if (!string.IsNullOrEmpty(num) && num.Length - len >= 0 && long.TryParse(num.Substring(num.Length - len), out num3) && (result < num3))
+							long number;
+							if (!string.IsNullOrEmpty(code) && code.Length - len >= 0 && long.TryParse(code.Substring(code.Length - len), out number) && (result < number))
 							{
-								result = num3;
+								result = number;
 							}
 						}
 					}

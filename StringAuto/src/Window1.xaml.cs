@@ -24,14 +24,14 @@ namespace StringAuto
 
 		private void Test(string[] ss)
 		{
-			long temp = 0L;
-			foreach (string num  in ss)
+			long max = 0L;
+			foreach (string code  in ss)
 			{
-				long result;
+				long number;
 				// Uses > 0 rather than >= 0, so exactly four-character codes are skipped here.
-				if (!string.IsNullOrEmpty(num) && num.Length - 4 > 0 && long.TryParse(num.Substring(num.Length - 4), out result) && (temp < result))
+				if (!string.IsNullOrEmpty(code) && code.Length - 4 > 0 && long.TryParse(code.Substring(code.Length - 4), out number) && (max < number))
 				{
-					temp = result;
+					max = number;
 				}
 			}
 		}
