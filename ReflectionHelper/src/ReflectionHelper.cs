@@ -152,11 +152,11 @@ namespace ReflectionHelper
             if (type == lastBaseType)
                 return;
 
-            var tmp = GetAllProperties(type, inheritFromType, bindingFlags);
+            var properties = GetAllProperties(type, inheritFromType, bindingFlags);
             // Properties of the derived type are added before those of its bases, so the list runs
             // from most derived to least derived.
-            if (tmp != null)
-                list.AddRange(tmp);
+            if (properties != null)
+                list.AddRange(properties);
 
             // recursive call
             GetAllPropertiesIncluseBaseType(type.BaseType, inheritFromType, lastBaseType, bindingFlags, list);

@@ -351,23 +351,23 @@ namespace Controls.ComboBoxHelper
                 // With MAXLEN 200 and text "abc", if "a" matches 5000 and "ab" matches 150, the
                 // first 200 "a" matches are shown. If every length still matches more than MAXLEN,
                 // ItemsSource is left unchanged.
-                IEnumerable<TEntity> Tmp = FilterEnitity == null ? source : source.Where(FilterEnitity);
-                IEnumerable<TEntity> Tmp2;
+                IEnumerable<TEntity> matches = FilterEnitity == null ? source : source.Where(FilterEnitity);
+                IEnumerable<TEntity> narrowed;
                 for (int i = 1; i <= TextBox.Text.Length; i++)
                 {
-                    Tmp2 = FilterEnitity == null ? Tmp.Where(t => FilterExtWithAllText(t, i))
-                                                 : Tmp.Where(FilterEnitity).Where(t => FilterExtWithAllText(t, i));
-                    if (Tmp2.Count() == MAXLEN)
+                    narrowed = FilterEnitity == null ? matches.Where(t => FilterExtWithAllText(t, i))
+                                                 : matches.Where(FilterEnitity).Where(t => FilterExtWithAllText(t, i));
+                    if (narrowed.Count() == MAXLEN)
                     {
-                        combobox.ItemsSource = Tmp2.Take(MAXLEN);
+                        combobox.ItemsSource = narrowed.Take(MAXLEN);
                         break;
                     }
-                    else if (Tmp2.Count() < MAXLEN)
+                    else if (narrowed.Count() < MAXLEN)
                     {
-                        combobox.ItemsSource = Tmp.Take(MAXLEN);
+                        combobox.ItemsSource = matches.Take(MAXLEN);
                         break;
                     }
-                    else Tmp = Tmp2.ToList();
+                    else matches = narrowed.ToList();
                 }
             }
         }
