@@ -77,10 +77,10 @@ namespace PagingFilter.Filter
             Visibility visi = FilterType == IntFilterType.Range? Visibility.Visible : Visibility.Collapsed;
             CheckBox_Include_From.Visibility = CheckBox_Include_To.Visibility = TextBox_Value_To.Visibility = visi;
 
-            GridUnitType grescaleType = FilterType == IntFilterType.Range? GridUnitType.Star : GridUnitType.Auto;
+            GridUnitType gridWidthUnit = FilterType == IntFilterType.Range? GridUnitType.Star : GridUnitType.Auto;
             // Star sizing shares width with the from-value box in Range mode; Auto lets the
             // collapsed column shrink to nothing otherwise.
-            Grid_Range.ColumnDefinitions[GridColumnIndexOfValueTo].Width = new GridLength(1, grescaleType);
+            Grid_Range.ColumnDefinitions[GridColumnIndexOfValueTo].Width = new GridLength(1, gridWidthUnit);
 
             //when type equals to exactly, hide to-value, can't modify
             if(FilterType == IntFilterType.Exactly)

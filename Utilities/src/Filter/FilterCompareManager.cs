@@ -19,15 +19,15 @@ namespace Utilities.Filter
 
         public StringCompareManager()
         {
-            var feEqual = new FilterStringCompare();
-            feEqual.Type = StringCompareType.Contain;
-            feEqual.Text = "Contain";
-            this.Add(feEqual);
+            var feContain = new FilterStringCompare();
+            feContain.Type = StringCompareType.Contain;
+            feContain.Text = "Contain";
+            this.Add(feContain);
 
-            var feEqual2 = new FilterStringCompare();
-            feEqual2.Type = StringCompareType.Equal;
-            feEqual2.Text = "Equal";
-            this.Add(feEqual2);
+            var feEqual = new FilterStringCompare();
+            feEqual.Type = StringCompareType.Equal;
+            feEqual.Text = "Equal";
+            this.Add(feEqual);
 
             var feStartWith = new FilterStringCompare();
             feStartWith.Type = StringCompareType.StartWith;
