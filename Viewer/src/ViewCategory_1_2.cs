@@ -219,10 +219,8 @@ namespace Viewer
 
         void Summary_SelectionChanged(object sender, Xceed.Wpf.DataGrid.DataGridSelectionChangedEventArgs e)
         {
-            // The double cast goes through object because the generic TInfo cannot be cast from
-            // object directly by a single conversion. A row of another type throws
-            // InvalidCastException.
-            Current_Item = (TInfo)(object)Summary.SelectedItem;
+            // A row of another type throws InvalidCastException.
+            Current_Item = (TInfo)Summary.SelectedItem;
 
             if (Current_Item != null)
             {
