@@ -462,8 +462,7 @@ namespace ElvaDex
             // descending sort runs first, and the stable orderby keeps that order among equal
             // rows.
             list = (from c in (from c in list orderby c.Revision descending select c) orderby c.RelativeRowIndex select c).ToList();
-            IList<IActionCellInfo> returnValue = list;
-            return returnValue;
+            return list;
         }
 
         protected virtual void OnFillData(IList entities, IZoneInfo zone, ref object[,] cachedData)

@@ -150,15 +150,12 @@ namespace SuperMartCategory.Views_1
             }
 
             // The id is narrowed to int before it is widened to long? for the caller.
-            int? id = (DataContextHelper.InsertGenericEntity<CusFriendly>(data)
+            return (DataContextHelper.InsertGenericEntity<CusFriendly>(data)
                         ? (int)data.CusFriendlyId : (int?)null);
-            return id;
         }
         public long? FuntionData_UpdateData(CusFriendly data)
         {
-            int? id = ( DataContextHelper.UpdateGenericEntity<CusFriendly>(data) ? (int)data.CusFriendlyId : (int?)null );
-
-            return id;
+            return ( DataContextHelper.UpdateGenericEntity<CusFriendly>(data) ? (int)data.CusFriendlyId : (int?)null );
         }
         public CusFriendly Funtion_GetData(CusFriendlyInfo info)
         {

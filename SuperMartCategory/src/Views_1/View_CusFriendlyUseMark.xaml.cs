@@ -89,8 +89,7 @@ namespace SuperMartCategory.Views_1
 			{
 				// Null signals a failed insert. Otherwise the id the entity holds after the insert
 				// is returned.
-				int? CusFriendlyUseMarkId = DataContextHelper.InsertGenericEntity(data) ? (int)data.CusFriendlyUseMarkId : (int?)null;
-				return CusFriendlyUseMarkId;
+				return DataContextHelper.InsertGenericEntity(data) ? (int)data.CusFriendlyUseMarkId : (int?)null;
 			}
 			else
 				return null;
@@ -119,8 +118,7 @@ namespace SuperMartCategory.Views_1
 			CusFriendlyUseMark old = DataContextHelper.GetGenericEntity<CusFriendlyUseMark>(p => p.CusFriendlyUseMarkId == nId);
 			int oldMark = old != null && old.CusFriendlyId == data.CusFriendlyId ? old.MarkUse : 0;
 			if (data.MarkUse > oldMark && !CheckMarkCusCanUse(data.CusFriendlyId, data.MarkUse - oldMark)) return null;
-			int? CusFriendlyUseMarkId = DataContextHelper.UpdateGenericEntity(data) ? (int)data.CusFriendlyUseMarkId : (int?)null;
-			return CusFriendlyUseMarkId;
+			return DataContextHelper.UpdateGenericEntity(data) ? (int)data.CusFriendlyUseMarkId : (int?)null;
 		}
         
 		public CusFriendlyUseMark Funtion_GetData(CusFriendlyUseMarkInfo info)

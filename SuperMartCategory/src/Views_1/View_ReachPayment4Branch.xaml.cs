@@ -187,8 +187,7 @@ namespace SuperMartCategory.Views_1
         {
             Debug.Assert(data != null);
             long nId = data.ConfigReachPayment4BranchId;
-            ConfigReachPayment4BranchInfo s = DataContextHelper.GetGenericEntity<ConfigReachPayment4BranchInfo>(b => b.ConfigReachPayment4BranchId == nId);
-            return s;
+            return DataContextHelper.GetGenericEntity<ConfigReachPayment4BranchInfo>(b => b.ConfigReachPayment4BranchId == nId);
         }
 
         public ConfigReachPayment4BranchInfo[] Funtion_GetDataInfos()

@@ -151,8 +151,7 @@ namespace SuperMartCategory.Views_1
         {
             // Same null-to-0 rule for the record-to-info lookup.
             long nId = data == null ? 0L : data.StockId;
-            StockInfo s = DataContextHelper.GetGenericEntity<StockInfo>(b => b.StockId == nId);
-            return s;
+            return DataContextHelper.GetGenericEntity<StockInfo>(b => b.StockId == nId);
         }
 
         public StockInfo[] Funtion_GetDataInfos()

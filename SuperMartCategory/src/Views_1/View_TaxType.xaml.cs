@@ -121,16 +121,11 @@ namespace SuperMartCategory.Views_1
 		{
 			// TaxTypeId is read only after a successful insert, so it can hold the id assigned by
 			// the database; on failure null is returned.
-			int? id = ( DataContextHelper.InsertGenericEntity<TaxType>(data) ? (int?)data.TaxTypeId : (int?)null );
-
-			return id;
+			return ( DataContextHelper.InsertGenericEntity<TaxType>(data) ? (int?)data.TaxTypeId : (int?)null );
 		}
 		public long? FuntionData_UpdateData(TaxType data)
 		{
-			int? id = ( DataContextHelper.UpdateGenericEntity<TaxType>(data) ? (int?)data.TaxTypeId : (int?)null );
-
-
-			return id;
+			return ( DataContextHelper.UpdateGenericEntity<TaxType>(data) ? (int?)data.TaxTypeId : (int?)null );
 		}
 		public TaxType Funtion_GetData(TaxTypeInfo info)
 		{

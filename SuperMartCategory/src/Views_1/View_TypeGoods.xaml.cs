@@ -125,8 +125,7 @@ namespace SuperMartCategory.Views_1
             if (!MessageBoxHelper.QuesionWhenDelete("Loại hàng", data.TypeGoodsName))
                 return null;
 
-            var result = DataContextHelper.DeleteGenericEntity<TypeGood>(b => b.TypeGoodsId == data.TypeGoodsId);
-            return result;
+            return DataContextHelper.DeleteGenericEntity<TypeGood>(b => b.TypeGoodsId == data.TypeGoodsId);
         }
 
         public long? FuntionData_InsertData(TypeGood data)

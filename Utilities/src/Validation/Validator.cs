@@ -394,8 +394,7 @@ namespace Utilities.Validation
                     return true;
 
                 double doubleValue;
-                bool isValue = double.TryParse((string)value, System.Globalization.NumberStyles.Currency, NumberConverter.nfiMortgageEzy, out doubleValue);
-                return isValue;
+                return double.TryParse((string)value, System.Globalization.NumberStyles.Currency, NumberConverter.nfiMortgageEzy, out doubleValue);
             }
 
             object IValueConverter.ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -53,8 +53,7 @@ namespace Utilities.ValueType
         /// </summary>
         public static string Scroll(this string s, int step)
         {
-            string result = s.Substring(step, s.Length - step) + s.Substring(0, step);
-            return result;
+            return s.Substring(step, s.Length - step) + s.Substring(0, step);
         }
         #endregion
 
