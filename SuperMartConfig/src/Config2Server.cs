@@ -206,9 +206,9 @@ namespace SuperMartConfig
             {
                 if (changeStockConfig_WayToGetPrice4ChangeStockIntances == null)
                     changeStockConfig_WayToGetPrice4ChangeStockIntances = new List<CDisplayObject>() {
-                                new CDisplayObject (){Id = 1, Description = "Giá mua sau thuế"},
-                                new CDisplayObject (){Id = 2, Description = "Giá bán sỉ sau thuế"},
-                                new CDisplayObject (){Id = 3, Description = "Giá bán lẻ sau thuế"},
+                                new CDisplayObject (){Id = (int)eChangeStockConfig_WayToGetPrice4ChangeStock.BuyPriceAfterVATOfMaterial, Description = "Giá mua sau thuế"},
+                                new CDisplayObject (){Id = (int)eChangeStockConfig_WayToGetPrice4ChangeStock.WholePriceAfterVATOfMaterial, Description = "Giá bán sỉ sau thuế"},
+                                new CDisplayObject (){Id = (int)eChangeStockConfig_WayToGetPrice4ChangeStock.SellPriceAfterVATOfMaterial, Description = "Giá bán lẻ sau thuế"},
                     }.ToArray();
                 return changeStockConfig_WayToGetPrice4ChangeStockIntances;
             }

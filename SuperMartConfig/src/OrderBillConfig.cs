@@ -18,9 +18,9 @@ namespace SuperMartConfig
                 {
                     _OrderBillConfig_WayToGetPrice4OrderBill4OutputIntances = new System.Collections.Generic.List<CDisplayObject>()
                     {
-                        new CDisplayObject(){ Id =1, Description = "Giá mua sau thuế"},
-                        new CDisplayObject(){ Id =2, Description = "Giá bán sỉ sau thuế"},
-                        new CDisplayObject(){ Id =3, Description = "Giá bán lẻ sau thuế"},
+                        new CDisplayObject(){ Id = (int)eOrderBillConfig_WayToGetPrice4OrderBill4Output.BuyPriceAfterVATOfMaterial, Description = "Giá mua sau thuế"},
+                        new CDisplayObject(){ Id = (int)eOrderBillConfig_WayToGetPrice4OrderBill4Output.WholePriceAfterVATOfMaterial, Description = "Giá bán sỉ sau thuế"},
+                        new CDisplayObject(){ Id = (int)eOrderBillConfig_WayToGetPrice4OrderBill4Output.SellPriceAfterVATOfMaterial, Description = "Giá bán lẻ sau thuế"},
                     }.ToArray();
                 }
 

@@ -24,9 +24,9 @@ namespace SuperMartConfig
                 if (_Intances == null)
                 {
                     _Intances = new List<POSConfigRouteInfo>();
-                    _Intances.Add(new POSConfigRouteInfo() { Value = 1, Description = "Xuống lưới ngay khi nhập hàng", SubDescription = "Nếu số lượng khác 1 thì nhấn F2 để nhập số lượng rồi mới nhập hàng. Chỉ sửa được số lượng." });
-                    _Intances.Add(new POSConfigRouteInfo() { Value = 2, Description = "Xuống lưới ngay khi nhập hàng. Có thể sửa giá.", SubDescription = "Nếu số lượng khác 1 thì nhấn F2 để nhập số lượng rồi mới nhập hàng. Chỉ sửa được số lượng." });
-                    _Intances.Add(new POSConfigRouteInfo() { Value = 3, Description = "Nhập hàng, nhập giá, nhập số lượng", SubDescription = "Có thể sửa giá lẫn số lượng" });
+                    _Intances.Add(new POSConfigRouteInfo() { Value = (int)POSConfigRoute.Quantity_Material_List_NoChangePrice, Description = "Xuống lưới ngay khi nhập hàng", SubDescription = "Nếu số lượng khác 1 thì nhấn F2 để nhập số lượng rồi mới nhập hàng. Chỉ sửa được số lượng." });
+                    _Intances.Add(new POSConfigRouteInfo() { Value = (int)POSConfigRoute.Quantity_Material_List_CanChangePriceInSomeCaseThenList, Description = "Xuống lưới ngay khi nhập hàng. Có thể sửa giá.", SubDescription = "Nếu số lượng khác 1 thì nhấn F2 để nhập số lượng rồi mới nhập hàng. Chỉ sửa được số lượng." });
+                    _Intances.Add(new POSConfigRouteInfo() { Value = (int)POSConfigRoute.Material_Price_Quantity_List, Description = "Nhập hàng, nhập giá, nhập số lượng", SubDescription = "Có thể sửa giá lẫn số lượng" });
                 }
                 // Each call returns a new array, but its items are the same cached objects, so
                 // setting a property on one changes it for every later caller.
@@ -53,8 +53,8 @@ namespace SuperMartConfig
                 if (_Intances == null)
                 {
                     _Intances = new List<POSConfigFocusWhenBeginEdit_EnterInfo>();
-                    _Intances.Add(new POSConfigFocusWhenBeginEdit_EnterInfo() { Value = 1, Description = "Focus tới số lượng" });
-                    _Intances.Add(new POSConfigFocusWhenBeginEdit_EnterInfo() { Value = 2, Description = "Focus tới giá" });
+                    _Intances.Add(new POSConfigFocusWhenBeginEdit_EnterInfo() { Value = (int)POSConfigFocusWhenBeginEdit_Enter.Quantity, Description = "Focus tới số lượng" });
+                    _Intances.Add(new POSConfigFocusWhenBeginEdit_EnterInfo() { Value = (int)POSConfigFocusWhenBeginEdit_Enter.Price, Description = "Focus tới giá" });
                 }
                 // Shares cached items with every caller, as in the route list.
                 return _Intances.ToArray();
