@@ -624,16 +624,16 @@ public partial class IC_ModuleController
 
 				// A silent login happens only when the last attempt did not fail on the password,
 				// both credentials exist, and the dialog was not required.
-				bool sklLoginMade = (!SystemServicesController.WrongPassword) && haveUserNamePassword && (!MustLoginUsingDialog);
+				bool silentLoginPossible = (!SystemServicesController.WrongPassword) && haveUserNamePassword && (!MustLoginUsingDialog);
 
 				// Example: LogginCount 0, MustLoginUsingDialog false, credentials set, no wrong
-				// password. Then sklLoginMade is true and C is false, so the silent branch runs.
-				// If MustLoginUsingDialog is true, sklLoginMade is false and the dialog is shown.
-				bool C = ((SystemServicesController.LogginCount == 0) || MustLoginUsingDialog) && (!sklLoginMade);
+				// password. Then silentLoginPossible is true and showLoginDialog is false, so the silent branch runs.
+				// If MustLoginUsingDialog is true, silentLoginPossible is false and the dialog is shown.
+				bool showLoginDialog = ((SystemServicesController.LogginCount == 0) || MustLoginUsingDialog) && (!silentLoginPossible);
 				try
 				{
 					//If we have'n given .username and .pass (or changed the login credentials or according to case 4)
-					if (C && !sklLoginMade)
+					if (showLoginDialog && !silentLoginPossible)
 					{
 						// The dialog is queued on the UI thread and does not block. Logged_in is
 						// usually still false when this method returns.
