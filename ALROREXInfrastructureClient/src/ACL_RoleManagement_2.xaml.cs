@@ -115,7 +115,7 @@ namespace ALROREX.Infrastructure.Client
             {
                 // The root domain is preselected. Its SelectionChanged fills the roles and sets
                 // the ACL and DACL domains.
-                DomainEntity domain = DomainEntities.FirstOrDefault(d => d.IsRoot) as DomainEntity;
+                DomainEntity domain = DomainEntities.FirstOrDefault(d => d.IsRoot);
                 this.ComboBox_Domain.SelectedItem = domain;
             }
 

@@ -22,7 +22,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq
 
 		private static void ReplaceDataContractSerializerOperationBehavior(OperationDescription description)
 		{
-			DataContractSerializerOperationBehavior dataContractBehavior = description.Behaviors.Find<DataContractSerializerOperationBehavior>() as DataContractSerializerOperationBehavior;
+			DataContractSerializerOperationBehavior dataContractBehavior = description.Behaviors.Find<DataContractSerializerOperationBehavior>();
 			if (dataContractBehavior != null)
 			{
 				description.Behaviors.Remove(dataContractBehavior);

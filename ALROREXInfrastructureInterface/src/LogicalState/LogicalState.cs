@@ -414,7 +414,7 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
                         var ho = ToRemoveArray[i];
 
                         if (_Handlers.Contains(ho))
-                            _Handlers.Remove((WeakCellHandlerHolder)ho);
+                            _Handlers.Remove(ho);
                         else
                             Debug.WriteLine("CleanHandler abcdef");
                     }

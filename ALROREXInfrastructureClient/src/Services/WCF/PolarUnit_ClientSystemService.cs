@@ -47,7 +47,7 @@ namespace ALROREX.Infrastructure.Client.Services.WCF
             // One shared handler for all cells, so a cell added to the list gets the same gating
             // and actions with no extra wiring.
             var Handler = new CellHandlerBlockSlim(this, GenericCanEnterState, GenericStateChanged, null, null, false, true);
-            foreach (ICell C in this.CellsList) ((IHandledCell)C).AddHandler(Handler);
+            foreach (ICell C in this.CellsList) C.AddHandler(Handler);
             #endregion
             #region Cell Relationships
             // These links tie LoggedIn, LoggedOut, ChannelFaulted and LoginFailed together, so
