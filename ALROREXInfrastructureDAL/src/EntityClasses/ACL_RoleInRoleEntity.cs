@@ -734,15 +734,15 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		{
 			// RelationId1 maps to RoleId and RelationId2 to ParentRoleId; swapping them would
 			// reverse the direction of the role hierarchy.
-			get	{ return (int)this.RoleId; }
-			set { this.RoleId = (int)value;}
+			get	{ return this.RoleId; }
+			set { this.RoleId = value;}
 		}
 		/// <summary> Wrapper to handle the fact that the FieldIndex enum has less or more fields than the typically named fields, typically to handle foreign key fields
 		/// such as CustomerID into entirely different fields like RelationId</summary>
 		int IEntityFromRelation2.RelationId2
 		{
-			get	{ return (int)this.ParentRoleId; }
-			set { this.ParentRoleId = (int)value;}
+			get	{ return this.ParentRoleId; }
+			set { this.ParentRoleId = value;}
 		}
 
 		#endregion

@@ -262,7 +262,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// <returns>true if the field has IsNull set, otherwise false.</returns>
 		public bool TestOriginalFieldValueForNull(DACL_QuickSetFieldIndex fieldIndex)
 		{
-			return (bool)Fields[(int)fieldIndex].IsNull;
+			return Fields[(int)fieldIndex].IsNull;
 		}
 
 		/// <summary> Checks whether the current value of the field specified as <i>fieldIndex</i> is null.</summary>

@@ -408,19 +408,19 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// <summary> Gets the Prefetch Path to use to prefetch related entities from this entity class, for relation DACL_TableEntity.DACL_AllowDenyTable_CollectionVia_TableId - DACL_AllowDenyTable.TableId - DACL_Table.TableId </summary>
 		public static IPrefetchPathElement2 PrefetchPathDACL_AllowDenyTable_CollectionVia_TableId
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<DACL_AllowDenyTableEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DACL_AllowDenyTableEntityFactory))), (IEntityRelation)DACL_TableEntity.Relations.DACL_AllowDenyTableEntityUsingTableId, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableEntity, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_AllowDenyTableEntity, 0, null, null, null, null, "DACL_AllowDenyTable_CollectionVia_TableId", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EntityCollection<DACL_AllowDenyTableEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DACL_AllowDenyTableEntityFactory))), DACL_TableEntity.Relations.DACL_AllowDenyTableEntityUsingTableId, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableEntity, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_AllowDenyTableEntity, 0, null, null, null, null, "DACL_AllowDenyTable_CollectionVia_TableId", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 		
 		/// <summary> Gets the Prefetch Path to use to prefetch related entities from this entity class, for relation DACL_TableEntity.DACL_Field_CollectionVia_TableId - DACL_Field.TableId - DACL_Table.TableId </summary>
 		public static IPrefetchPathElement2 PrefetchPathDACL_Field_CollectionVia_TableId
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<DACL_FieldEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DACL_FieldEntityFactory))), (IEntityRelation)DACL_TableEntity.Relations.DACL_FieldEntityUsingTableId, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableEntity, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_FieldEntity, 0, null, null, null, null, "DACL_Field_CollectionVia_TableId", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EntityCollection<DACL_FieldEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DACL_FieldEntityFactory))), DACL_TableEntity.Relations.DACL_FieldEntityUsingTableId, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableEntity, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_FieldEntity, 0, null, null, null, null, "DACL_Field_CollectionVia_TableId", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 		
 		/// <summary> Gets the Prefetch Path to use to prefetch related entities from this entity class, for relation DACL_TableEntity.DACL_TableInQuickSet_CollectionVia_TableId - DACL_TableInQuickSet.TableId - DACL_Table.TableId </summary>
 		public static IPrefetchPathElement2 PrefetchPathDACL_TableInQuickSet_CollectionVia_TableId
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<DACL_TableInQuickSetEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DACL_TableInQuickSetEntityFactory))), (IEntityRelation)DACL_TableEntity.Relations.DACL_TableInQuickSetEntityUsingTableId, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableEntity, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableInQuickSetEntity, 0, null, null, null, null, "DACL_TableInQuickSet_CollectionVia_TableId", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EntityCollection<DACL_TableInQuickSetEntity>(EntityFactoryCache2.GetEntityFactory(typeof(DACL_TableInQuickSetEntityFactory))), DACL_TableEntity.Relations.DACL_TableInQuickSetEntityUsingTableId, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableEntity, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableInQuickSetEntity, 0, null, null, null, null, "DACL_TableInQuickSet_CollectionVia_TableId", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 
 		/// <summary> Gets the Prefetch Path to use to prefetch related entities from this entity class, for relation DACL_TableEntity.ACL_RoleEntity - DACL_AllowDenyTable.RoleId - ACL_Role.RoleId </summary>
@@ -453,7 +453,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// <summary> Gets the Prefetch Path to use to prefetch related entities from this entity class, for relation DACL_TableEntity.ACL_DomainEntity - DACL_Table.DomainId - ACL_Domain.DomainId </summary>
 		public static IPrefetchPathElement2 PrefetchPathDomainId_To_ACL_Domain
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ACL_DomainEntityFactory))), (IEntityRelation)DACL_TableEntity.Relations.ACL_DomainEntityUsingDomainId, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableEntity, (int)ALROREX.Infrastructure.DAL.EntityType.ACL_DomainEntity, 0, null, null, null, null, "DomainId_To_ACL_Domain", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ACL_DomainEntityFactory))), DACL_TableEntity.Relations.ACL_DomainEntityUsingDomainId, (int)ALROREX.Infrastructure.DAL.EntityType.DACL_TableEntity, (int)ALROREX.Infrastructure.DAL.EntityType.ACL_DomainEntity, 0, null, null, null, null, "DomainId_To_ACL_Domain", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		#region Custom Property Hashtable Setup

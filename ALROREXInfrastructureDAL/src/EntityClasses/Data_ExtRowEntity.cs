@@ -572,7 +572,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		{
 			// Relations returns a new object on each get, so setting aliases here changes only
 			// this prefetch step and no shared relation.
-			get { var relationOnPrefetchStep = (IEntityRelation)Relations.Data_ExtCellEntityUsingRowID;
+			get { var relationOnPrefetchStep = Relations.Data_ExtCellEntityUsingRowID;
 				relationOnPrefetchStep.SetAliases(string.Empty, "Data_ExtCell_" );
 				return new PrefetchPathElement2(new EntityCollection<Schema_DEColumnEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Schema_DEColumnEntityFactory))), 
 					relationOnPrefetchStep, (int)ALROREX.Infrastructure.DAL.EntityType.Data_ExtRowEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, 0, null, null, GetRelationsForField("Schema_DEColumn_CollectionVia_Data_ExtCell"), null, "Schema_DEColumn_CollectionVia_Data_ExtCell", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany); }

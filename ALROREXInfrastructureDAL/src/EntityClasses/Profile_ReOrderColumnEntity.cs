@@ -622,14 +622,14 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 					{
 						if(_profileID_To_Profile_Profile != null)
 						{
-							_profileID_To_Profile_Profile.UnsetRelatedEntity((IEntity2)this, "Profile_ReOrderColumn_CollectionVia_ProfileID");
+							_profileID_To_Profile_Profile.UnsetRelatedEntity(this, "Profile_ReOrderColumn_CollectionVia_ProfileID");
 						}
 					}
 					else
 					{
 						if(_profileID_To_Profile_Profile!=value)
 						{
-							((IEntity2)value).SetRelatedEntity((IEntity2)this, "Profile_ReOrderColumn_CollectionVia_ProfileID");
+							((IEntity2)value).SetRelatedEntity(this, "Profile_ReOrderColumn_CollectionVia_ProfileID");
 						}
 					}
 				}
@@ -654,14 +654,14 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 					{
 						if(_viewColumnID_To_View_WR_Column != null)
 						{
-							_viewColumnID_To_View_WR_Column.UnsetRelatedEntity((IEntity2)this, "Profile_ReOrderColumn_CollectionVia_ViewColumnID");
+							_viewColumnID_To_View_WR_Column.UnsetRelatedEntity(this, "Profile_ReOrderColumn_CollectionVia_ViewColumnID");
 						}
 					}
 					else
 					{
 						if(_viewColumnID_To_View_WR_Column!=value)
 						{
-							((IEntity2)value).SetRelatedEntity((IEntity2)this, "Profile_ReOrderColumn_CollectionVia_ViewColumnID");
+							((IEntity2)value).SetRelatedEntity(this, "Profile_ReOrderColumn_CollectionVia_ViewColumnID");
 						}
 					}
 				}

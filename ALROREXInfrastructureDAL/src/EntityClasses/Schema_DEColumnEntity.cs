@@ -706,7 +706,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			{
 				// Index 0 relies on GetRelationsForField returning a single relation for this
 				// name, which the switch above guarantees.
-				return new PrefetchPathElement2(new EntityCollection<Data_DynCellEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Data_DynCellEntityFactory))), GetRelationsForField("Data_DynCell_CollectionVia_ColumnID")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Data_DynCellEntity, 0, null, null, null, null, "Data_DynCell_CollectionVia_ColumnID", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<Data_DynCellEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Data_DynCellEntityFactory))), GetRelationsForField("Data_DynCell_CollectionVia_ColumnID")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Data_DynCellEntity, 0, null, null, null, null, "Data_DynCell_CollectionVia_ColumnID", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -716,7 +716,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		{ 
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<Data_ExtCellEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Data_ExtCellEntityFactory))), GetRelationsForField("Data_ExtCell_CollectionVia_ColumnID")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Data_ExtCellEntity, 0, null, null, null, null, "Data_ExtCell_CollectionVia_ColumnID", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<Data_ExtCellEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Data_ExtCellEntityFactory))), GetRelationsForField("Data_ExtCell_CollectionVia_ColumnID")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Data_ExtCellEntity, 0, null, null, null, null, "Data_ExtCell_CollectionVia_ColumnID", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -726,7 +726,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		{ 
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<Schema_PredefinedDataEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Schema_PredefinedDataEntityFactory))), GetRelationsForField("Schema_PredefinedData_CollectionVia_ColumnID")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_PredefinedDataEntity, 0, null, null, null, null, "Schema_PredefinedData_CollectionVia_ColumnID", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<Schema_PredefinedDataEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Schema_PredefinedDataEntityFactory))), GetRelationsForField("Schema_PredefinedData_CollectionVia_ColumnID")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_PredefinedDataEntity, 0, null, null, null, null, "Schema_PredefinedData_CollectionVia_ColumnID", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -744,7 +744,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 				intermediateRelation.SetAliases(string.Empty, "Data_DynCell_");
 				// The full two-hop relation set is passed alongside the intermediate relation, and
 				// the element is marked many-to-many.
-				return new PrefetchPathElement2(new EntityCollection<Data_DynRowEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Data_DynRowEntityFactory))), intermediateRelation, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Data_DynRowEntity, 0, null, null, GetRelationsForField("Data_DynRow_CollectionVia_Data_DynCell"), null, "Data_DynRow_CollectionVia_Data_DynCell", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany);
+				return new PrefetchPathElement2(new EntityCollection<Data_DynRowEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Data_DynRowEntityFactory))), intermediateRelation, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Data_DynRowEntity, 0, null, null, GetRelationsForField("Data_DynRow_CollectionVia_Data_DynCell"), null, "Data_DynRow_CollectionVia_Data_DynCell", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany);
 			}
 		}
 		
@@ -758,7 +758,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 				// The alias matches "Data_ExtCell_" in GetRelationsForField. This keeps the
 				// prefetch join consistent with the m:n relation set.
 				intermediateRelation.SetAliases(string.Empty, "Data_ExtCell_");
-				return new PrefetchPathElement2(new EntityCollection<Data_ExtRowEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Data_ExtRowEntityFactory))), intermediateRelation, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Data_ExtRowEntity, 0, null, null, GetRelationsForField("Data_ExtRow_CollectionVia_Data_ExtCell"), null, "Data_ExtRow_CollectionVia_Data_ExtCell", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany);
+				return new PrefetchPathElement2(new EntityCollection<Data_ExtRowEntity>(EntityFactoryCache2.GetEntityFactory(typeof(Data_ExtRowEntityFactory))), intermediateRelation, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Data_ExtRowEntity, 0, null, null, GetRelationsForField("Data_ExtRow_CollectionVia_Data_ExtCell"), null, "Data_ExtRow_CollectionVia_Data_ExtCell", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToMany);
 			}
 		}
 		
@@ -770,7 +770,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			{
 				// The related table is fetched into an untyped collection created by the
 				// table-base factory, so table subtypes can be materialized.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(Schema_TableBaseEntityFactory))), GetRelationsForField("ForeignTableID_To_Schema_TableBase")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_TableBaseEntity, 0, null, null, null, null, "ForeignTableID_To_Schema_TableBase", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(Schema_TableBaseEntityFactory))), GetRelationsForField("ForeignTableID_To_Schema_TableBase")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_TableBaseEntity, 0, null, null, null, null, "ForeignTableID_To_Schema_TableBase", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 

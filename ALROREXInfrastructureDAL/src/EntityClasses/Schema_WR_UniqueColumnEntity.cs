@@ -312,7 +312,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// <returns>Created type default value provider object.</returns>
 		protected override ITypeDefaultValue CreateTypeDefaultValueProvider()
 		{
-			return (ITypeDefaultValue)(new TypeDefaultValue());
+			return new TypeDefaultValue();
 		}
 		
 		/// <summary>Creates new instance of the EntityFactory related to this entity.</summary>

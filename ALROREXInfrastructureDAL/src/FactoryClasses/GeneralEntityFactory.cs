@@ -18,7 +18,7 @@ namespace ALROREX.Infrastructure.DAL.FactoryClasses
 		public static IEntity2 Create(EntityType entityTypeToCreate)
 		{
 			IEntityFactory2 factory = null;
-			switch((EntityType)entityTypeToCreate)
+			switch(entityTypeToCreate)
 			{
 				case EntityType.ACL_AllowDenyEntity:
 					factory = new ACL_AllowDenyEntityFactory();
