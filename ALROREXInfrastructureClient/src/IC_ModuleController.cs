@@ -574,8 +574,7 @@ public partial class IC_ModuleController
             return true;
         else
         {
-            bool retVal = PolarUnit_ServiceClient.Cells.Login.TryActive();
-            return retVal;
+            return PolarUnit_ServiceClient.Cells.Login.TryActive();
         }
     }
 

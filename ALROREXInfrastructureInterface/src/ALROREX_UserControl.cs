@@ -638,9 +638,7 @@ namespace ALROREX.Infrastructure.Interface
                 }
 
                 CellPath SndLog = new CellPath(this, "FU:CloseView called");
-                bool retVal = PolarUnit.Cells.Close.TryActive(SndLog); //return true if close is activated !
-
-                return retVal;
+                return PolarUnit.Cells.Close.TryActive(SndLog); //return true if close is activated !
             }
             catch (Exception ex)
             {

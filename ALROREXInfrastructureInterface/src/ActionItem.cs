@@ -524,8 +524,7 @@ namespace ALROREX.Infrastructure.Interface
         public bool InvalidateCommandManagerOnFinish = true;
         public virtual int Run(params object[] Params)
         {
-            int r = DoRun(Params == null ? null : Params.ToArray());
-            return r;
+            return DoRun(Params == null ? null : Params.ToArray());
         }
 
         public DOnExceptionAction ExceptionHandlerAction { get; private set; }

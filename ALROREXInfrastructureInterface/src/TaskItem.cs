@@ -445,13 +445,11 @@ namespace ALROREX.Infrastructure.Interface
         /// </summary>
         int IActionItem.Run(params Object[] Params)
         {
-            int i = DoRun();
-            return i;
+            return DoRun();
         }
         public virtual int Run()
         {
-            int i = DoRun();
-            return i;
+            return DoRun();
         }
         /// <summary>
         /// Returns the current Revision, which completion will advance, so WaitRevision on the

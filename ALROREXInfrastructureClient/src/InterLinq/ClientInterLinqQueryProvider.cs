@@ -65,9 +65,7 @@ namespace ALROREX.Infrastructure.Client.InterLinq
           // it is sent to the server.
           SerializableExpression exp = expression.ALROREXMakeSerializable();
            // The third Retrieve argument is always null here.
-           object aResult = this.Handler.Retrieve(ThrowException, exp, null);
-
-           return aResult;
+           return this.Handler.Retrieve(ThrowException, exp, null);
        }
    }
 }

@@ -51,8 +51,7 @@ namespace ALROREX.Infrastructure.Client.Services
             Expression<Func<T, bool>> Exp = ExpressionOfEqualID<T>(PrimaryKeyName, ID);
 
             //Make a query first, then. query it here.
-            var EntityResult = Proxy.GetTable<T>(Request).Where(Exp).FirstOrDefault();            
-            return EntityResult;
+            return Proxy.GetTable<T>(Request).Where(Exp).FirstOrDefault();
         }
 
         /// <summary>
@@ -65,8 +64,7 @@ namespace ALROREX.Infrastructure.Client.Services
             Expression<Func<T, bool>> Exp = ExpressionOfEqualID<T>(PrimaryKeyName, ID);
 
             //Make a query first, then. query it here.
-            var EntityResult = Proxy.GetTable<T>(Request).Where(Exp).FirstOrDefault();
-            return EntityResult;
+            return Proxy.GetTable<T>(Request).Where(Exp).FirstOrDefault();
         }
 
 

@@ -57,16 +57,14 @@ namespace ALROREX.Infrastructure.Client.Services
 
         public T LoadEntity<T>(int ID) where T : EntityBase2, new()
         {
-            var entityObj = GenericCRUD.LoadEntity<T>(Proxy, ID);
-            return entityObj;
+            return GenericCRUD.LoadEntity<T>(Proxy, ID);
         }
 
         public object LoadEntity(Type TableType, int ID)
         {
             var miGeneric = miLoadEntity.MakeGenericMethod(TableType);
             object[] p = new[] { (object)ID };
-            var entityObj = miGeneric.Invoke(this, p);
-            return entityObj;
+            return miGeneric.Invoke(this, p);
         }
 
         public bool UpdateRowFromServer(Type TableType, int ID, ulong NoticeRevision, out object UpdatedTableRow)

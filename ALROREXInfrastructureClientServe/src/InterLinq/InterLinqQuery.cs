@@ -196,8 +196,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq
             }
 
 
-            object sendBack = TypeConverter.ConvertToSerializable(returnValue);
-            return sendBack;
+            return TypeConverter.ConvertToSerializable(returnValue);
         }
 
         private static byte[] WrapEntity(EntityBase2 entity)

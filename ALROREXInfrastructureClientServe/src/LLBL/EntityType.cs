@@ -124,8 +124,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.LLBL
 			Expression convertToObject
 				= pi.PropertyType.IsClass ? me : (Expression)Expression.MakeUnary(ExpressionType.Convert, me, typeof(object));
 
-			var lp1 = Expression.Lambda<Func<TEntity, object>>(convertToObject, param);
-			return lp1;
+			return Expression.Lambda<Func<TEntity, object>>(convertToObject, param);
 		}
 
 		public LambdaExpression GetFieldExpression(string sFieldName)
@@ -146,8 +145,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.LLBL
 
 			MemberExpression me = Expression.MakeMemberAccess(param, pi);
 		
-			var lp1 = Expression.Lambda(me, param);
-			return lp1;
+			return Expression.Lambda(me, param);
 		}
 
 		public IPrefetchPathElementCore GetPrefetchPathToOne<TSubEntity>(Expression<Func<TEntity, TSubEntity>> expressionSubPath) where TSubEntity : EntityBase2

@@ -218,8 +218,7 @@ namespace ALROREX.Infrastructure.Interface.LogicalState
         /// <returns></returns>
         public static string GenericName(object O)
         {
-            string name = O.GetType().Name.Replace("`1", "<>").Replace("`2", "<,>").Replace("`3", "<,,>");
-            return name;
+            return O.GetType().Name.Replace("`1", "<>").Replace("`2", "<,>").Replace("`3", "<,,>");
         }
 
         public virtual string GetNameTreeRecursively(object LeafObject)

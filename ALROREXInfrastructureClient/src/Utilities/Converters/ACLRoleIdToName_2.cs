@@ -111,11 +111,9 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
         {
             if (Roles == null) return null;
 
-            var name = (from t in Roles
+            return (from t in Roles
                         where t.RoleId == nRoleId
                         select t.RoleName).FirstOrDefault();
-
-            return name;
         }
 
         public static string RoleIdToName(int nDomainId, int nRoleId)
@@ -141,11 +139,9 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
         {
             if (Roles == null) return null;
 
-            var name = (from t in Roles
+            return (from t in Roles
                         where t.RoleId == nRoleId
                         select t.Description).FirstOrDefault();
-
-            return name;
         }
 
         public static AllowDenyEntity[] GetAllowDenyEntities(int nNodeId, int nVerbId)

@@ -64,22 +64,18 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
             // Never true since the list starts non-null; an unknown id simply yields null.
             if (Users == null) return null;
 
-            string name = (from t in Users
+            return (from t in Users
                            where t.UserId == nUserId
                            select t.UserName).FirstOrDefault();
-
-            return name;
         }
 
         public static string UserIdToDescription(int nUserId)
         {
             if (Users == null) return null;
 
-            var name = (from t in Users
+            return (from t in Users
                         where t.UserId == nUserId
                         select t.Description).FirstOrDefault();
-
-            return name;
         }
 
         public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -150,8 +150,7 @@ namespace ALROREX.Infrastructure.Client.Utilities.Converters
 
          var allowDeny = allowDenies_Changed.FirstOrDefault(a => a.FieldId == nFieldId);
          // parameter is the action name. Null when the field has no tracked entry.
-         bool? value = allowDeny == null ? (bool?)null : allowDeny.GetAllowDenyOfFieldAction((string)parameter);
-         return value;
+         return allowDeny == null ? (bool?)null : allowDeny.GetAllowDenyOfFieldAction((string)parameter);
       }
 
       public object[] ConvertBack(object value, Type[] targetTypes, object parameter,
