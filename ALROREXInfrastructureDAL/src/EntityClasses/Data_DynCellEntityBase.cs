@@ -601,9 +601,9 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		{
 			get
 			{
-				// The first number, 16, equals LLBLGenProEntityTypeValue of this entity. Indexing
+				// The first entity type is this entity's own (LLBLGenProEntityTypeValue). Indexing
 				// [0] relies on GetRelationsForField returning exactly one relation for this name.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(Data_DynRowEntityFactory))), (IEntityRelation)GetRelationsForField("RowID_To_Data_DynRow")[0], 16, 17, 0, null, null, null, null, "RowID_To_Data_DynRow", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(Data_DynRowEntityFactory))), (IEntityRelation)GetRelationsForField("RowID_To_Data_DynRow")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Data_DynCellEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Data_DynRowEntity, 0, null, null, null, null, "RowID_To_Data_DynRow", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
@@ -614,8 +614,8 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			get
 			{
 				// Built the same way as the row path; only the related factory, the relation and
-				// the second number differ.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(Schema_DEColumnEntityFactory))), (IEntityRelation)GetRelationsForField("ColumnID_To_Schema_DEColumn")[0], 16, 27, 0, null, null, null, null, "ColumnID_To_Schema_DEColumn", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				// the second entity type differ.
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(Schema_DEColumnEntityFactory))), (IEntityRelation)GetRelationsForField("ColumnID_To_Schema_DEColumn")[0], (int)ALROREX.Infrastructure.DAL.EntityType.Data_DynCellEntity, (int)ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, 0, null, null, null, null, "ColumnID_To_Schema_DEColumn", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
@@ -835,7 +835,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		public override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 16; }
+			get { return (int)ALROREX.Infrastructure.DAL.EntityType.Data_DynCellEntity; }
 		}
 
 		/// <summary>The row this cell belongs to.</summary>

@@ -535,10 +535,10 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			get
 			{
 				// The relation taken at index 0 is the only one GetRelationsForField adds for this
-				// name; 31 matches LLBLGenProEntityTypeValue for this entity, and the relation is
+				// name; the first entity type is this entity's own, and the relation is
 				// many-to-one, so each predefined value fetches at most one column.
 				return new global::SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2) new global::ALROREX.Infrastructure.DAL.HelperClasses.EntityCollection(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::ALROREX.Infrastructure.DAL.FactoryClasses.Schema_DEColumnEntityFactory))),
-					(global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ColumnID_To_Schema_DEColumn")[0], 31, 27, 0, null, null, null, null, "ColumnID_To_Schema_DEColumn", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+					(global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ColumnID_To_Schema_DEColumn")[0], (int)global::ALROREX.Infrastructure.DAL.EntityType.Schema_PredefinedDataEntity, (int)global::ALROREX.Infrastructure.DAL.EntityType.Schema_DEColumnEntity, 0, null, null, null, null, "ColumnID_To_Schema_DEColumn", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
@@ -701,8 +701,8 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		public override int LLBLGenProEntityTypeValue
 		{
 			// The type value must match the Schema_PredefinedDataEntity member of EntityType used
-			// in CreateFields and the 31 in the prefetch path element.
-			get { return 31; }
+			// in CreateFields and in the prefetch path element.
+			get { return (int)global::ALROREX.Infrastructure.DAL.EntityType.Schema_PredefinedDataEntity; }
 		}
 
 		/// <summary>Contains the names of related entities</summary>

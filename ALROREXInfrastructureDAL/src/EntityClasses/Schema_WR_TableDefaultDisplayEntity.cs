@@ -362,13 +362,13 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// Table field behavior characteristics (is nullable, is PK, is identity): false, true, false</remarks>
 		public override System.Int32 ID
 		{
-			// Index 4 must match the position of the ID field in the fields object that
+			// The ID index must match the position of the ID field in the fields object that
 			// CreateFields builds for this entity type. If the field order changes, this getter
 			// and setter would read and write a different column.
-			get { return (System.Int32)GetValue(4, true); }
+			get { return (System.Int32)GetValue((int)Schema_WR_TableDefaultDisplayFieldIndex.ID, true); }
 			// SetValue goes through the framework, so validation and change tracking still run for
 			// the primary key value.
-			set	{ SetValue(4, value); }
+			set	{ SetValue((int)Schema_WR_TableDefaultDisplayFieldIndex.ID, value); }
 		}
 
 		/// <summary> The DisplayTitle property of the Entity Schema_WR_TableDefaultDisplay<br/><br/></summary>
@@ -377,11 +377,11 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 		/// Table field behavior characteristics (is nullable, is PK, is identity): false, false, false</remarks>
 		public virtual System.String DisplayTitle
 		{
-			// Index 5 is the DisplayTitle position in the same fields object, and it must stay in
+			// The DisplayTitle index is its position in the same fields object, and it must stay in
 			// step with the "DisplayTitle" key that SetupCustomPropertyHashtables registers. The
 			// mapped column is a non-nullable NVarChar limited to 256 characters.
-			get { return (System.String)GetValue(5, true); }
-			set	{ SetValue(5, value); }
+			get { return (System.String)GetValue((int)Schema_WR_TableDefaultDisplayFieldIndex.DisplayTitle, true); }
+			set	{ SetValue((int)Schema_WR_TableDefaultDisplayFieldIndex.DisplayTitle, value); }
 		}
 
 		/// <summary>Gets the InheritanceHierarchyType value of this entity. (propagated from the root of the IS child type hierarchy this entity instance is a part of), used for

@@ -1299,7 +1299,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 
 		/// <summary>Returns the value object of this instance. This property is used by the DAO object to persist the entity instance without actually knowing which type it concerns.</summary>
 		[System.ComponentModel.Browsable(false), XmlIgnore]
-		public override int LLBLGenProEntityTypeValue { get { return 39; } }
+		public override int LLBLGenProEntityTypeValue { get { return (int)ALROREX.Infrastructure.DAL.EntityType.View_WR_ColumnEntity; } }
 
 		/// <summary>Member names of the navigators of this entity.</summary>
 		public static class MemberNames

@@ -493,7 +493,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 				// The prefetch path loads the single parent view as a many-to-one relation. It
 				// uses the first entry of the relation collection, which is the only one for this
 				// navigator.
-				return new PrefetchPathElement2(new ALROREX.Infrastructure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(View_ViewEntityFactory))), (IEntityRelation)GetRelationsForField("ViewID_To_View_View")[0], 40, 38, 0, null, null, null, null, "ViewID_To_View_View", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new ALROREX.Infrastructure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(View_ViewEntityFactory))), (IEntityRelation)GetRelationsForField("ViewID_To_View_View")[0], (int)ALROREX.Infrastructure.DAL.EntityType.View_WR_GroupByColumnSeqEntity, (int)ALROREX.Infrastructure.DAL.EntityType.View_ViewEntity, 0, null, null, null, null, "ViewID_To_View_View", RelationType.ManyToOne);
 			}
 		}
 

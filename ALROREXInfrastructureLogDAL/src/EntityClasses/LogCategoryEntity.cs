@@ -301,24 +301,24 @@ namespace ALROREX.Infrastructure.LogDAL.EntityClasses
 		/// <remarks>Mapped on  table field: "LogCategory"."ID".<br/>Table field type characteristics (type, precision, scale, length): Integer, 0, 0, 10.<br/>Table field behavior characteristics (is nullable, is PK, is identity): false, true, true</remarks>
 		public virtual System.Int32 ID
 		{
-			// The numbers 0, 1 and 2 in these accessors are positions in the fields object and
-			// must stay in line with LogCategoryFieldIndex.
-			get { return (System.Int32)GetValue(0, true); }
-			set	{ SetValue(0, value); }
+			// The LogCategoryFieldIndex values in these accessors are positions in the fields
+			// object.
+			get { return (System.Int32)GetValue((int)LogCategoryFieldIndex.ID, true); }
+			set	{ SetValue((int)LogCategoryFieldIndex.ID, value); }
 		}
 
 		/// <summary> The Name property of the Entity LogCategory<br/><br/></summary>
 		public virtual System.String Name
 		{
-			get { return (System.String)GetValue(1, true); }
-			set	{ SetValue(1, value); }
+			get { return (System.String)GetValue((int)LogCategoryFieldIndex.Name, true); }
+			set	{ SetValue((int)LogCategoryFieldIndex.Name, value); }
 		}
 
 		/// <summary> The Description property of the Entity LogCategory<br/><br/></summary>
 		public virtual System.String Description
 		{
-			get { return (System.String)GetValue(2, true); }
-			set	{ SetValue(2, value); }
+			get { return (System.String)GetValue((int)LogCategoryFieldIndex.Description, true); }
+			set	{ SetValue((int)LogCategoryFieldIndex.Description, value); }
 		}
 
 		/// <summary> Gets the EntityCollection with the related entities of type LogEntryEntity which are related to this entity with a 1:n relation (PK side of the relation).</summary>
