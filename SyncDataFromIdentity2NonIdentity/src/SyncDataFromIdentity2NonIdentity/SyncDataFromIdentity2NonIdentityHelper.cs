@@ -116,26 +116,24 @@ namespace SyncDataFromIdentity2NonIdentity
                     // Entities implementing IIdentity2NonIdentityEntity supply their own key
                     // queries; others fall back to the primary-key expression.
                     var ai_allNew = allNew as LinQDatas.IIdentity2NonIdentityEntity<T>;
-                    long[] server_allIDNew = new long[0];
                     long[] local_allIDNew = new long[0];
+                    long[] server_allIDNew = new long[0];
 
                     if (ai_allNew != null)
                     {
-                        // Despite the names, server_allIDNew comes from the POS context and
-                        // local_allIDNew from the server context.
-                        server_allIDNew = ai_allNew.GetAllID(datanew);
-                        local_allIDNew = ai_allNew.GetAllID(dataserver);
+                        local_allIDNew = ai_allNew.GetAllID(datanew);
+                        server_allIDNew = ai_allNew.GetAllID(dataserver);
                     }
                     else
                     {
-                        server_allIDNew = datanew.GetTable<T>().Select(ExpressionFIELD_PrimaryKey).ToArray();
-                        local_allIDNew = dataserver.GetTable<T>().Select(ExpressionFIELD_PrimaryKey).ToArray();
+                        local_allIDNew = datanew.GetTable<T>().Select(ExpressionFIELD_PrimaryKey).ToArray();
+                        server_allIDNew = dataserver.GetTable<T>().Select(ExpressionFIELD_PrimaryKey).ToArray();
                     }
 
 
                     // Keys present on the server but not locally, e.g. server {1,2,3} and local
                     // {1,3} gives {2}.
-                    var remote_id = local_allIDNew.Except(server_allIDNew).ToArray();
+                    var remote_id = server_allIDNew.Except(local_allIDNew).ToArray();
                     if (remote_id != null)
                     {
                         foreach (var id in remote_id)
@@ -344,24 +342,24 @@ namespace SyncDataFromIdentity2NonIdentity
 
                     var allNew = new T();
                     var ai_allNew = allNew as LinQDatas.IIdentity2NonIdentityEntity<T>;
-                    long[] server_allIDNew = new long[0];
                     long[] local_allIDNew = new long[0];
+                    long[] server_allIDNew = new long[0];
 
                     if (ai_allNew != null)
                     {
-                        server_allIDNew = ai_allNew.GetAllID(datanew);
-                        local_allIDNew = ai_allNew.GetAllID(dataserver);
+                        local_allIDNew = ai_allNew.GetAllID(datanew);
+                        server_allIDNew = ai_allNew.GetAllID(dataserver);
                     }
                     else
                     {
-                        server_allIDNew = datanew.GetTable<T>().Select(ExpressionFIELD_PrimaryKey).ToArray();
-                        local_allIDNew = dataserver.GetTable<T>().Select(ExpressionFIELD_PrimaryKey).ToArray();
+                        local_allIDNew = datanew.GetTable<T>().Select(ExpressionFIELD_PrimaryKey).ToArray();
+                        server_allIDNew = dataserver.GetTable<T>().Select(ExpressionFIELD_PrimaryKey).ToArray();
                     }
 
 
                     // Keys present locally but not on the server, e.g. local {1,2,3} and server
                     // {1,3} gives {2}.
-                    var remote_id = server_allIDNew.Except(local_allIDNew).ToArray();
+                    var remote_id = local_allIDNew.Except(server_allIDNew).ToArray();
                     if (_ISyncDataFromIdentity2NonIdentityItem != null)
                     {
                         _ISyncDataFromIdentity2NonIdentityItem.TotalNumberRun += remote_id.Count();
