@@ -225,14 +225,12 @@ namespace SupermarkNetworkClient
                                         success = SyncDataHelper.SyncData_Stock(enity.Build, enumSaveType, t => t.SyncCode == sSyncCode);
                                         break;
                                     case Enum_EntityType.BuildDetail:
-                                        // This uses the same parent lookup, but against Build. The
-                                        // local variable name is reused from the ChangeDetail
-                                        // case.
+                                        // This uses the same parent lookup, but against Build.
                                         success = SyncDataHelper.SyncData_Stock(enity.BuildDetail, enumSaveType, t => t.SyncCode == sSyncCode, (t) =>
                                         {
-                                            var objChangeStock = DataContextHelper.GetGenericEntity<WelviNix.Build>(i => i.SyncCode == sRefSyncCode);
-                                            if (objChangeStock == null) return false;
-                                            t.BuildId = objChangeStock.BuildId;
+                                            var objBuild = DataContextHelper.GetGenericEntity<WelviNix.Build>(i => i.SyncCode == sRefSyncCode);
+                                            if (objBuild == null) return false;
+                                            t.BuildId = objBuild.BuildId;
                                             return true;
                                         }, "BuildId");
                                         break;

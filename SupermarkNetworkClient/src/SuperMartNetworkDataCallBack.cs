@@ -210,9 +210,9 @@ namespace SupermarkNetworkClient
             {
                 // Panels are touched only when the value actually changes, so repeated sets of the
                 // same status skip the dispatcher call.
-                var va = _NetworkStatus;
+                var oldStatus = _NetworkStatus;
                 _NetworkStatus = value;
-                if (va != value)
+                if (oldStatus != value)
                 {
                     // Only the Online panel is checked; the Offline panel is assumed to be set
                     // whenever Online is.
