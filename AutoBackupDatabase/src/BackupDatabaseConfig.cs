@@ -32,7 +32,7 @@ namespace AutoBackupDatabase
 			XMLData<BackupDatabaseConfig>.SaveEntity(PathConfig,Instance );
 			// Subscribes through the private delegate field. The handler saves Instance rather
 			// than sender and is attached only to the instance held at this point.
-			Instance.c += (sender, e) =>
+			Instance.propertyChanged += (sender, e) =>
 			{
 				XMLData<BackupDatabaseConfig>.SaveEntity(PathConfig, Instance);
 			};
@@ -49,15 +49,15 @@ namespace AutoBackupDatabase
         }
 
         #region PropertyChangedEventHandler
-		private PropertyChangedEventHandler c;
+		private PropertyChangedEventHandler propertyChanged;
         /// <summary>
         /// Raises the event only when a handler is attached; with none, a change is not saved.
         /// </summary>
         protected virtual void SendPropertyChanged(string propertyName)
         {
-            if ((this.c != null))
+            if ((this.propertyChanged != null))
             {
-                this.c(this, new PropertyChangedEventArgs(propertyName));
+                this.propertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
         public event PropertyChangedEventHandler PropertyChanged
@@ -67,12 +67,12 @@ namespace AutoBackupDatabase
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.c = ((PropertyChangedEventHandler)(System.Delegate.Combine(this.c, value)));
+                this.propertyChanged = ((PropertyChangedEventHandler)(System.Delegate.Combine(this.propertyChanged, value)));
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.c = ((PropertyChangedEventHandler)(System.Delegate.Remove(this.c, value)));
+                this.propertyChanged = ((PropertyChangedEventHandler)(System.Delegate.Remove(this.propertyChanged, value)));
             }
         }
         #endregion
