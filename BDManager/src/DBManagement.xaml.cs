@@ -24,7 +24,7 @@ namespace BDManager
         {
             InitializeComponent();
             // The bindings and the first server scan wait until the window's controls are loaded.
-            Loaded += Login_Loaded;
+            Loaded += DBManagement_Loaded;
         }
 
         #region Command
@@ -32,7 +32,7 @@ namespace BDManager
         /// Bindings are set up before the first scan. The scan calls RefreshCmdExecuted directly
         /// with null arguments, so that handler must not read them.
         /// </summary>
-        void Login_Loaded(object sender, RoutedEventArgs e)
+        void DBManagement_Loaded(object sender, RoutedEventArgs e)
         {
             SetupBindings();
 
