@@ -171,8 +171,8 @@ namespace CommitData2Server.CommitDatas
         public static BuildDetail CommitData(POS2ServerDataContext dc, Log4SyncServer log)
         {
             
-            // ActionType 2 takes the delete path. Every other value inserts or updates.
-            if (log.ActionType == 2) return CommitDataDelete(dc, log);
+            // A delete takes the delete path. Every other value inserts or updates.
+            if (log.ActionType == (int)DBMLHelper.Enum_SaveType.Delete) return CommitDataDelete(dc, log);
                         
             //Nếu đã tồn tại dữ liệu trên database local thì update nếu 
             //chưa tồn tại thì insert vào databasse

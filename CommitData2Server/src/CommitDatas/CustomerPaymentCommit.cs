@@ -130,7 +130,7 @@ namespace CommitData2Server.CommitDatas
 
         public static CustomerPayment CommitData(POS2ServerDataContext dc, Log4SyncServer log)
         {
-            if (log.ActionType == 2) return CommitDataDelete(dc, log);
+            if (log.ActionType == (int)DBMLHelper.Enum_SaveType.Delete) return CommitDataDelete(dc, log);
 
             try
             {
