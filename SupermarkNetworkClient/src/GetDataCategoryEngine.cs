@@ -111,7 +111,7 @@ namespace SupermarkNetworkClient
                         Services.NetworkStatus = true;
                         if (enities == null || enities.Count() == 0)
                             break;
-                        if (enities.Count() < 10) count += 1;
+                        if (enities.Count() < Const.NumOfActionPerLine) count += 1;
                         foreach (var enity in enities)
                         {
                             // Entries without a Log are skipped and never confirmed to the server.
