@@ -72,9 +72,9 @@ namespace GetDataFromServer
                     {
                         GetData();
                     }
-                    catch (Exception exx)
+                    catch (Exception ex)
                     {
-                        GetDataFromServerEngineNotifier.SetStatusError( exx.Message);
+                        GetDataFromServerEngineNotifier.SetStatusError( ex.Message);
                     }
                     IsWorking = false;
                 }
@@ -263,9 +263,9 @@ namespace GetDataFromServer
                                     log.Status = false;
                                 }
                             }
-                            catch (Exception ex22)
+                            catch (Exception ex)
                             {
-                                GetDataFromServerEngineNotifier.SetStatusError(ex22.Message);
+                                GetDataFromServerEngineNotifier.SetStatusError(ex.Message);
                             }
                         }
                         

@@ -75,10 +75,10 @@ namespace GetDataFromServer
                             }
                         }
                     }
-                    catch (Exception ax)
+                    catch (Exception ex)
                     {
                         // A failure stops the remaining users; those already inserted stay.
-                        GetDataFromServerEngineNotifier.SetStatusError(ax.Message);
+                        GetDataFromServerEngineNotifier.SetStatusError(ex.Message);
                     }
                 });
             }
