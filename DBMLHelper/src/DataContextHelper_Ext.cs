@@ -130,11 +130,10 @@ namespace DBMLHelper
             TableDef tableDef = GetTableDef<T>();
             ParameterExpression paramEntity = Expression.Parameter(typeof(T), "e");
             ParameterExpression[] fieldsExp = new ParameterExpression[] { paramEntity };
-            Expression<Func<T, bool>> result = Expression.Lambda<Func<T, bool>>
+            return Expression.Lambda<Func<T, bool>>
                 (
                     Expression.Equal(Expression.Property(paramEntity, tableDef.PKFieldName), Expression.Constant(pk)),
                     fieldsExp);
-            return result;
         }
         public static Expression<Func<T, PKT>> Build_Expression_PK<T, PKT>()
             where T : class
@@ -142,10 +141,9 @@ namespace DBMLHelper
             TableDef tableDef = GetTableDef<T>();
             ParameterExpression paramEntity = Expression.Parameter(typeof(T), "e");
             ParameterExpression[] fieldsExp = new ParameterExpression[] { paramEntity };
-            Expression<Func<T, PKT>> result = Expression.Lambda<Func<T, PKT>>
+            return Expression.Lambda<Func<T, PKT>>
                 (
                     Expression.Property(paramEntity, tableDef.PKFieldName), fieldsExp);
-            return result;
         }
         /// <summary>
         /// fName must name a public property of T whose type is FT; otherwise building the lambda
@@ -156,40 +154,36 @@ namespace DBMLHelper
         {
             ParameterExpression paramEntity = Expression.Parameter(typeof(T), "e");
             ParameterExpression[] fieldsExp = new ParameterExpression[] { paramEntity };
-            Expression<Func<T, FT>> result = Expression.Lambda<Func<T, FT>>
+            return Expression.Lambda<Func<T, FT>>
                 (
                     Expression.Property(paramEntity, fName), fieldsExp);
-            return result;
         }
         public static Expression<Func<T, bool>> Build_Expression_Equal<T, FT>(string fname, FT fvalue)
             where T : class
         {
             ParameterExpression paramEntity = Expression.Parameter(typeof(T), "e");
             ParameterExpression[] fieldsExp = new ParameterExpression[] { paramEntity };
-            Expression<Func<T, bool>> result = Expression.Lambda<Func<T, bool>>
+            return Expression.Lambda<Func<T, bool>>
                 (
                     Expression.Equal(Expression.Property(paramEntity, fname), Expression.Constant(fvalue)), fieldsExp);
-            return result;
         }
         public static Expression<Func<T, bool>> Build_Expression_Greater<T, FT>(string fname, FT fvalue)
             where T : class
         {
             ParameterExpression paramEntity = Expression.Parameter(typeof(T), "e");
             ParameterExpression[] fieldsExp = new ParameterExpression[] { paramEntity };
-            Expression<Func<T, bool>> result = Expression.Lambda<Func<T, bool>>
+            return Expression.Lambda<Func<T, bool>>
                 (
                     Expression.GreaterThan(Expression.Property(paramEntity, fname), Expression.Constant(fvalue)), fieldsExp);
-            return result;
         }
         public static Expression<Func<T, bool>> Build_Expression_LessThan<T, FT>(string fname, FT fvalue)
             where T : class
         {
             ParameterExpression paramEntity = Expression.Parameter(typeof(T), "e");
             ParameterExpression[] fieldsExp = new ParameterExpression[] { paramEntity };
-            Expression<Func<T, bool>> result = Expression.Lambda<Func<T, bool>>
+            return Expression.Lambda<Func<T, bool>>
                 (
                     Expression.LessThan(Expression.Property(paramEntity, fname), Expression.Constant(fvalue)), fieldsExp);
-            return result;
         }
     }
 }
