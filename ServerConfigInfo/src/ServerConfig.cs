@@ -64,8 +64,7 @@ namespace ServerConfigInfo
             get
             {
 
-                var str = "Data Source=" + this.ServerName + ";Initial Catalog=" + this.DatabaseName + ";Persist Security Info=True;User ID=" + this.UserName + ";Password =" + this.Password;
-                return str;
+                return "Data Source=" + this.ServerName + ";Initial Catalog=" + this.DatabaseName + ";Persist Security Info=True;User ID=" + this.UserName + ";Password =" + this.Password;
             }
         }
 

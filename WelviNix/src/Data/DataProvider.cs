@@ -7,8 +7,7 @@ namespace WelviNix.Data
         /// </summary>
         public static WelviNixDataContext GetWelviNix()
         {
-             WelviNixDataContext sdc = new WelviNixDataContext();
-           return sdc;
+             return new WelviNixDataContext();
 
         }
     }
