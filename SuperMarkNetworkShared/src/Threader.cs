@@ -12,7 +12,7 @@ namespace SuperMarkNetworkShared
         {
             try
             {
-                ThreadStart asyncGetSql = delegate ()
+                ThreadStart asyncAction = delegate ()
                 {
                     try
                     {
@@ -24,12 +24,12 @@ namespace SuperMarkNetworkShared
                     }
                 };
 
-                Thread asyncGetSqlThread = new Thread(asyncGetSql);
+                Thread asyncActionThread = new Thread(asyncAction);
 
                 // A background thread does not keep the process alive, so the job may be cut off
                 // when the app exits.
-                asyncGetSqlThread.IsBackground = true;
-                asyncGetSqlThread.Start();
+                asyncActionThread.IsBackground = true;
+                asyncActionThread.Start();
             }
             catch (Exception ex)
             {
