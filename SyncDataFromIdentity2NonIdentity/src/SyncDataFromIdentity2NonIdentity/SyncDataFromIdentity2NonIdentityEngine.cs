@@ -114,8 +114,7 @@ namespace SyncDataFromIdentity2NonIdentity
             
             
             var items = SyncDataFromIdentity2NonIdentity.LinQDatas.SyncDataFromIdentity2NonIdentityItemInstance.Instances.ToArray();
-            var num_items = items.Length;
-            if (num_items==0)
+            if (items.Length==0)
                 SyncDataFromIdentity2NonIdentityEngineNotifier.SetStatusTable("No Table");
             try
             {
