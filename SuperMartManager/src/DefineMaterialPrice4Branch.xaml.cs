@@ -76,8 +76,7 @@ namespace SuperMartManager
             }
             set
             {
-                var tmp = value;
-                Grid_MaterialPrice4Branch.DataContext = tmp;
+                Grid_MaterialPrice4Branch.DataContext = value;
             }
         }
         /// <summary>

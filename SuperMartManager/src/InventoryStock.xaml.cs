@@ -111,8 +111,7 @@ namespace SuperMartManager
         {
             get
             {
-                Inventory invent = (Inventory)Grid_Inventory_Detail.DataContext;
-                return invent;
+                return (Inventory)Grid_Inventory_Detail.DataContext;
             }
             set
             {

@@ -51,10 +51,9 @@ namespace SuperMartManager
             {
                 // Details are taken from the detail list's ItemsSource, which is bound to the
                 // selected order's OrderDetailInfos.
-                object local3 = this.ListView_OrderDetail.ItemsSource;
-                IEnumerable<OrderDetailInfo> local1 = (IEnumerable<OrderDetailInfo>) local3;
+                IEnumerable<OrderDetailInfo> orderDetails = (IEnumerable<OrderDetailInfo>) this.ListView_OrderDetail.ItemsSource;
                 // An unbound ItemsSource gives an empty array instead of null.
-                OrderDetailInfo[] arg = (local1 != null) ? local1.ToArray<OrderDetailInfo>() : new OrderDetailInfo[0];
+                OrderDetailInfo[] arg = (orderDetails != null) ? orderDetails.ToArray<OrderDetailInfo>() : new OrderDetailInfo[0];
                 this.Action_LoadOrder(this.Current_OrderStockInfo, arg);
                 ViewManager.ClosePopup(this);
             }

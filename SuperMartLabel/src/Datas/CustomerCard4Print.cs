@@ -59,8 +59,7 @@ namespace SuperMartLabel.Datas
                 string text = string.Format("{0}\t{1}\t{2}", m.CusFriendCode, m.CusFriendName, m.BarCode);
                 List_text.Add(text);
             }
-            bool bret = FileTextHelper.WriteFile_String_AllLine(filePath, List_text.ToArray());
-            return bret;
+            return FileTextHelper.WriteFile_String_AllLine(filePath, List_text.ToArray());
         }
         public static void Save2FileXML(CustomerCard4Print[] Material4Prints)
         {
@@ -76,8 +75,7 @@ namespace SuperMartLabel.Datas
         {
             string fileName = ChooseFileDialog.ChooseFile(FILTER4DIALOG);
             if (string.IsNullOrEmpty(fileName)) return null;
-            CustomerCard4Print[] datas = XMLData<CustomerCard4Print>.GetAllEntities(fileName);
-            return datas;
+            return XMLData<CustomerCard4Print>.GetAllEntities(fileName);
         }
         #endregion Utilities
     }

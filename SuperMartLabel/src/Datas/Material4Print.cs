@@ -90,8 +90,7 @@ namespace SuperMartLabel.Datas
             string fileName = ChooseFileDialog.ChooseFile(FILTER4DIALOG);
             // Cancelling the dialog returns null, not an empty array.
             if (string.IsNullOrEmpty(fileName)) return null;
-            Material4Print[] datas = XMLData<Material4Print>.GetAllEntities(fileName);
-            return datas;
+            return XMLData<Material4Print>.GetAllEntities(fileName);
         }
         /// <summary>
         /// Writes the header row first, then repeats each product's row Quanlity times. Quanlity 3
@@ -109,8 +108,7 @@ namespace SuperMartLabel.Datas
                 for (int i = 0; i < m.Quanlity; i++)
                     List_text.Add(text);
             }
-            bool bret = FileTextHelper.WriteFile_String_AllLine(filePath, List_text.ToArray());
-            return bret;
+            return FileTextHelper.WriteFile_String_AllLine(filePath, List_text.ToArray());
         }        
         #endregion            
     }
