@@ -121,7 +121,7 @@ namespace SuperMartReport
                 this.Filter_Stock.ClearFilter();
                 this.Filter_UserLogIn.ClearFilter();
                 this.Filter_UserProcess.ClearFilter();
-            }, () => this.ReLoadData(), () => ViewerHelper.CloseReport((IView)this), () => this.ListView_IOStock, new Action(this.ExportExcel), null, null, new Action(this.ExportExcel2Print), () => "Nhật ký nhập xuất");
+            }, () => this.ReLoadData(), () => ViewerHelper.CloseReport(this), () => this.ListView_IOStock, new Action(this.ExportExcel), null, null, new Action(this.ExportExcel2Print), () => "Nhật ký nhập xuất");
             this.SetupFilter();
             this.SetupEvent();
             this.date = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
