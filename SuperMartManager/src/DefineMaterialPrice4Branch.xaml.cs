@@ -333,7 +333,7 @@ namespace SuperMartManager
 
             // Products with MaterialType 128 are kept out of the product picker, so they can never
             // be priced per branch from this screen.
-            this.MaterialControl_Price4Branch.FilterCondition4ItemSource = m => m != null && m.MaterialType != 128;
+            this.MaterialControl_Price4Branch.FilterCondition4ItemSource = m => m != null && m.MaterialType != (int)Enum_MaterialType.MaGop;
         }
         #endregion
         #endregion        

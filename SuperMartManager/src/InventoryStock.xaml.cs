@@ -164,7 +164,7 @@ namespace SuperMartManager
 
             // Materials whose MaterialType is 128 are left out of the picker, so they cannot be
             // added to an opening-stock sheet.
-            MaterialControl_Inventory.FilterCondition4ItemSource = m => m != null && m.MaterialType != 128;
+            MaterialControl_Inventory.FilterCondition4ItemSource = m => m != null && m.MaterialType != (int)Enum_MaterialType.MaGop;
             MaterialControl_Inventory.ResetItemSource();
 
             datePicker_Date.Month = DateTime.Now.Month;

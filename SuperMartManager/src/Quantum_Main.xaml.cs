@@ -59,8 +59,8 @@ namespace SuperMartManager
 
             // The upper picker offers only materials of type 128, the services, and the detail
             // picker only type 1, their components.
-            MaterialControl_Quantum.FilterCondition4ItemSource = ma => ma.MaterialType == 128;
-            MaterialControl_Detail.FilterCondition4ItemSource = ma => ma.MaterialType == 1;
+            MaterialControl_Quantum.FilterCondition4ItemSource = ma => ma.MaterialType == (int)Enum_MaterialType.MaGop;
+            MaterialControl_Detail.FilterCondition4ItemSource = ma => ma.MaterialType == (int)Enum_MaterialType.HangHoa;
             ComboBox_UnitConvert.ItemsSource = DataContextHelper.GetGenericEntities<UnitInfo>();
             LoadData(string.Empty);
 
