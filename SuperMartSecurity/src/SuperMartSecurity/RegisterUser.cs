@@ -552,10 +552,9 @@ namespace SuperMartSecurity
 
                                  foreach (DropDownMenuItem mi in items)
                                  {
-                                    DropDownMenuItem ddm = mi as DropDownMenuItem;
-                                    if (ddm.DropDownButtonMode == DropDownButtonMode.SplitDropDown)
+                                    if (mi.DropDownButtonMode == DropDownButtonMode.SplitDropDown)
                                     {
-                                        foreach (DropDownMenuItem mii in ddm.Items)
+                                        foreach (DropDownMenuItem mii in mi.Items)
                                         {
                                             if (s.Length > 0 && !s.Contains(mii.Name))
                                                 mii.Visibility = Visibility.Collapsed;
@@ -574,11 +573,10 @@ namespace SuperMartSecurity
                     var anis = panel.GetVisualOfType<DropDownMenuItem>();
                     foreach (DropDownMenuItem mi in anis)
                     {
-                        DropDownMenuItem ddm = mi as DropDownMenuItem;
-                        if (s.Length > 0 && !s.Contains(ddm.Name))
-                            ddm.Visibility = Visibility.Collapsed;
+                        if (s.Length > 0 && !s.Contains(mi.Name))
+                            mi.Visibility = Visibility.Collapsed;
                         else
-                            ddm.Visibility = Visibility.Visible;
+                            mi.Visibility = Visibility.Visible;
                     }
                 }
             }
@@ -666,14 +664,13 @@ namespace SuperMartSecurity
 
                                 foreach (DropDownMenuItem mi in items)
                                 {
-                                    var ddm = mi ;
-                                    if (ddm.DropDownButtonMode == DropDownButtonMode.SplitDropDown)
+                                    if (mi.DropDownButtonMode == DropDownButtonMode.SplitDropDown)
                                     { 
                                         MenuItemEntity BothSplitRoot = 
-                                        new MenuItemEntity(menuRibbonPanel) { Name = ddm.Name,
-                                                                              Text = ddm.Header == null ? noName : GetStringFromHeader(ddm)
+                                        new MenuItemEntity(menuRibbonPanel) { Name = mi.Name,
+                                                                              Text = mi.Header == null ? noName : GetStringFromHeader(mi)
                                                                             };
-                                        foreach (DropDownMenuItem mii in ddm.Items)
+                                        foreach (DropDownMenuItem mii in mi.Items)
                                         {
                                             new MenuItemEntity(BothSplitRoot) { Name = mii.Name,
                                                                                 Text = mii.Header == null ? noName : mii.Header.ToString()
@@ -690,8 +687,7 @@ namespace SuperMartSecurity
                     var anis = panel.GetVisualOfType<DropDownMenuItem>();
                     foreach (DropDownMenuItem mi in anis)
                     { 
-                        var ddm = mi;
-                        new MenuItemEntity(menuRibbonTab, ddm.Name, GetStringFromHeader(ddm));
+                        new MenuItemEntity(menuRibbonTab, mi.Name, GetStringFromHeader(mi));
                     }
                 }
             }
