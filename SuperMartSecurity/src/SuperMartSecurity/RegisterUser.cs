@@ -570,8 +570,8 @@ namespace SuperMartSecurity
                     }
 
                     //for SmartGrid4, it's not inside any ribbon panel.
-                    var anis = panel.GetVisualOfType<DropDownMenuItem>();
-                    foreach (DropDownMenuItem mi in anis)
+                    var dropDownMenuItems = panel.GetVisualOfType<DropDownMenuItem>();
+                    foreach (DropDownMenuItem mi in dropDownMenuItems)
                     {
                         if (s.Length > 0 && !s.Contains(mi.Name))
                             mi.Visibility = Visibility.Collapsed;
@@ -684,8 +684,8 @@ namespace SuperMartSecurity
                     }
 
                     //for SmartGrid4, it's not inside any ribbon panel.
-                    var anis = panel.GetVisualOfType<DropDownMenuItem>();
-                    foreach (DropDownMenuItem mi in anis)
+                    var dropDownMenuItems = panel.GetVisualOfType<DropDownMenuItem>();
+                    foreach (DropDownMenuItem mi in dropDownMenuItems)
                     { 
                         new MenuItemEntity(menuRibbonTab, mi.Name, GetStringFromHeader(mi));
                     }
