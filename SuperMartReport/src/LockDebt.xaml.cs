@@ -30,7 +30,7 @@ namespace SuperMartReport
         /// <summary>
         /// True when the customer option is selected, false for suppliers.
         /// </summary>
-        bool temp
+        bool isCustomer
         { get { return this.RadioButton_Customer.IsChecked.Value; } }
 
         public LockDebt()
@@ -96,31 +96,31 @@ namespace SuperMartReport
             DateTime date2insert = new DateTime(this.datePicker_Date.Month + 1 < 13 ? datePicker_Date.Year : datePicker_Date.Year + 1,
                 this.datePicker_Date.Month + 1 < 13 ? datePicker_Date.Month + 1 : 1, 1);
             // The document number prefix differs for supplier and customer balances.
-            string StartNum = !temp ? "CNNCC" : "CNKH";
+            string StartNum = !isCustomer ? "CNNCC" : "CNKH";
 
             // Type 2 means customers and 1 means suppliers. It is fixed here, before the
             // background work starts.
-            int type = !temp ? 1 : 2;
+            int type = !isCustomer ? 1 : 2;
             Shared.ControlLocker.IControlLocker[] controlers = new Shared.ControlLocker.IControlLocker[] { this.ControlLocker_Main };
             ThreadHelper.Runner.RunInBackground(
                 () =>
                 {
                     // When every row is ticked, a single call with partner id 0 covers everyone.
                     // Otherwise one call is made for each ticked partner.
-                    using (ReportDataDataContext dbmycudc = new ReportDataDataContext(DBMLHelper.DataConfigurations.SQLServerAddress))
+                    using (ReportDataDataContext db = new ReportDataDataContext(DBMLHelper.DataConfigurations.SQLServerAddress))
                         if (listDebt.Length == listDebtChecked.Length)
                         {
                             if (type == 2)
-                                dbmycudc.sp_LockDebtKH(date2get, date2insert, SuperMartShared.CreateNewNumber.CreateNewNumberHelper.Intance.BeginDebtNum(date2insert, StartNum), SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyId, SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyCode, "Khóa sổ tháng " + this.datePicker_Date.Month.ToString(), 0, SuperMartShared.SharedData.SharedData.CurrentUser.LoginId);
-                            else dbmycudc.sp_LockDebtNCC(date2get, date2insert, SuperMartShared.CreateNewNumber.CreateNewNumberHelper.Intance.BeginDebtNum(date2insert, StartNum), SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyId, SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyCode, "Khóa sổ tháng " + this.datePicker_Date.Month.ToString(), 0, SuperMartShared.SharedData.SharedData.CurrentUser.LoginId);
+                                db.sp_LockDebtKH(date2get, date2insert, SuperMartShared.CreateNewNumber.CreateNewNumberHelper.Intance.BeginDebtNum(date2insert, StartNum), SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyId, SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyCode, "Khóa sổ tháng " + this.datePicker_Date.Month.ToString(), 0, SuperMartShared.SharedData.SharedData.CurrentUser.LoginId);
+                            else db.sp_LockDebtNCC(date2get, date2insert, SuperMartShared.CreateNewNumber.CreateNewNumberHelper.Intance.BeginDebtNum(date2insert, StartNum), SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyId, SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyCode, "Khóa sổ tháng " + this.datePicker_Date.Month.ToString(), 0, SuperMartShared.SharedData.SharedData.CurrentUser.LoginId);
                         }
                         else
                             foreach (var sD in this.listDebtChecked)
                             {
                                 // Each partner's call asks BeginDebtNum for its own number.
                                 if (type == 2)
-                                    dbmycudc.sp_LockDebtKH(date2get, date2insert, SuperMartShared.CreateNewNumber.CreateNewNumberHelper.Intance.BeginDebtNum(date2insert, StartNum), SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyId, SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyCode, "Khóa sổ tháng " + this.datePicker_Date.Month.ToString(), sD.SupplierId, SuperMartShared.SharedData.SharedData.CurrentUser.LoginId);
-                                else     dbmycudc.sp_LockDebtNCC(date2get, date2insert, SuperMartShared.CreateNewNumber.CreateNewNumberHelper.Intance.BeginDebtNum(date2insert, StartNum), SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyId, SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyCode, "Khóa sổ tháng " + this.datePicker_Date.Month.ToString(), sD.SupplierId, SuperMartShared.SharedData.SharedData.CurrentUser.LoginId);
+                                    db.sp_LockDebtKH(date2get, date2insert, SuperMartShared.CreateNewNumber.CreateNewNumberHelper.Intance.BeginDebtNum(date2insert, StartNum), SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyId, SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyCode, "Khóa sổ tháng " + this.datePicker_Date.Month.ToString(), sD.SupplierId, SuperMartShared.SharedData.SharedData.CurrentUser.LoginId);
+                                else     db.sp_LockDebtNCC(date2get, date2insert, SuperMartShared.CreateNewNumber.CreateNewNumberHelper.Intance.BeginDebtNum(date2insert, StartNum), SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyId, SuperMartShared.SharedData.SharedData.CurrentCompany.CompanyCode, "Khóa sổ tháng " + this.datePicker_Date.Month.ToString(), sD.SupplierId, SuperMartShared.SharedData.SharedData.CurrentUser.LoginId);
                             }
                     // The message box must be opened on the main thread.
                     ThreadHelper.Runner.RunInMainThread(() => { Viewer.MessageBoxHelper.ShowMessageBox("Khóa sổ công nợ thành công!"); });
@@ -136,19 +136,19 @@ namespace SuperMartReport
             DateTime dateto = new DateTime(this.datePicker_Date.Year, this.datePicker_Date.Month, this.datePicker_Date.TotalDayOfMonth);
             // The option is read on the UI thread because the background work does not touch the
             // controls.
-            bool flag = this.temp;
+            bool flag = this.isCustomer;
 
             ThreadHelper.Runner.RunInBackground(() =>
             {
-                using (var dbmycudc = new ReportDataDataContext(DBMLHelper.DataConfigurations.SQLServerAddress))
+                using (var db = new ReportDataDataContext(DBMLHelper.DataConfigurations.SQLServerAddress))
                 {
                     if (flag)
                     {
-                        this.listDebt = dbmycudc.sp_GetCongNoKH(datefrom, dateto, 0).Select(g => this.Convert2Report(g)).ToArray();
+                        this.listDebt = db.sp_GetCongNoKH(datefrom, dateto, 0).Select(g => this.Convert2Report(g)).ToArray();
                     }
                     else
                     {
-                        this.listDebt = dbmycudc.sp_GetCongNoNCC(datefrom, dateto, 0).Select(g => this.Convert2Report(g)).ToArray();
+                        this.listDebt = db.sp_GetCongNoNCC(datefrom, dateto, 0).Select(g => this.Convert2Report(g)).ToArray();
                     }
                 }
                 ThreadHelper.Runner.RunInMainThread(
