@@ -192,10 +192,10 @@ namespace SuperMartMain
             // rules get it hidden, as the XAML starts it.
             switch (SuperMartShared.SharedData.SharedData.CurrentUser.RuleId)
             {
-                case 1:
+                case (int)SuperMartShared.Constants.Enum_UserRole.Boss:
                     RibbonPanel_ConfigPos.Visibility = Visibility.Visible;
                     break;
-                case 3:
+                case (int)SuperMartShared.Constants.Enum_UserRole.Defauld:
                     RibbonPanel_ConfigPos.Visibility = Visibility.Collapsed;
                     // Selling needs both counter and area configured. Otherwise the role only gets
                     // the message and no view.
