@@ -69,7 +69,7 @@ namespace SuperMartMain
                         }
                         SupermarkNetworkClient.Services.NetworkStatus = true;
                     }
-                    catch (System.Exception static_e)
+                    catch (System.Exception ex)
                     {
                         // Connection failure is not fatal. Answering Yes continues in offline mode
                         // with the status panels showing offline.
@@ -80,7 +80,7 @@ namespace SuperMartMain
                             System.Windows.Application.Current.Shutdown();
                             return;
                         }
-                        System.Console.WriteLine(static_e.Message);
+                        System.Console.WriteLine(ex.Message);
                     }
                 }
                 // Must precede CheckPowerUser, which can open the sales view through ViewManager
