@@ -226,10 +226,10 @@ namespace SuperMartPos {
         /// <summary>
         /// Written only by the one-way-to-source binding from the check box.
         /// </summary>
-        bool bl;
+        bool isSelectMany;
         public bool IsSelectMany {
-            get { return bl; }
-            set { bl = value; }
+            get { return isSelectMany; }
+            set { isSelectMany = value; }
         }
         void SetupSelectMany() {
             listMaterialInfoWereSelectToIput.Clear();
