@@ -249,7 +249,7 @@ namespace SuperMartReport
                 {
                     // Each checked row is re-read from the database by its IONumber, so the grid
                     // row only supplies the key and the stored record is what gets changed.
-                    IOStock io = DataContextHelper.GetGenericEntity<IOStock>((Expression<Func<IOStock, bool>>)(i => i.IONumber == p.IONumber));
+                    IOStock io = DataContextHelper.GetGenericEntity<IOStock>(i => i.IONumber == p.IONumber);
                     Debug.Assert(io != null);
                     // Clearing a discount recalculates tax on the full trade money. For example,
                     // trade money 1,000,000 with TaxType 10 gives tax 100,000 and total 1,100,000.
@@ -284,7 +284,7 @@ namespace SuperMartReport
 
         private void UpdateDiscountIsProccess(sp_PhieuNhapXuatChuaThanhToanCKResult p)
         {
-            IOStock io = DataContextHelper.GetGenericEntity<IOStock>((Expression<Func<IOStock, bool>>)(i => i.IONumber == p.IONumber));
+            IOStock io = DataContextHelper.GetGenericEntity<IOStock>(i => i.IONumber == p.IONumber);
             Debug.Assert(io != null);
             // Applying the discount taxes only the amount after the discount. For example, trade
             // 1,000,000, discount 50,000 and TaxType 10 give tax 95,000 and total 1,045,000.
