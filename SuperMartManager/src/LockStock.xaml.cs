@@ -39,8 +39,7 @@ namespace SuperMartManager
 
         private void CheckBox_CheckAll_Click(object sender, RoutedEventArgs e)
         {
-            CheckBox local1 = (CheckBox) sender;
-            bool isChecked = local1.IsChecked.Value;
+            bool isChecked = ((CheckBox) sender).IsChecked.Value;
             foreach (StockInfo info1 in this.listStock)
             {
                 info1.IsChecked = isChecked;

@@ -107,8 +107,7 @@ namespace SuperMartManager
             // Only unfinished orders of the owner's goods-in or goods-out type for that day are
             // loaded, with their detail lines prefetched so the detail list can bind without
             // another query.
-            OrderStockInfo[] arg = DataContextHelper.GetGenericEntitiesWithExp<OrderStockInfo>(o => ((o.Type == loaiNX) && (o.EntDate.Date == date.Date)) && (o.StatusOrder == false), new PrefetchPaths().Add<OrderStockInfo>(o => o.OrderDetailInfos)).ToArray<OrderStockInfo>();
-            this.OrderStockInfos = arg;
+            this.OrderStockInfos = DataContextHelper.GetGenericEntitiesWithExp<OrderStockInfo>(o => ((o.Type == loaiNX) && (o.EntDate.Date == date.Date)) && (o.StatusOrder == false), new PrefetchPaths().Add<OrderStockInfo>(o => o.OrderDetailInfos)).ToArray<OrderStockInfo>();
         }
 
         private OrderStockInfo Current_OrderStockInfo
