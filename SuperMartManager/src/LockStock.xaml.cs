@@ -40,9 +40,9 @@ namespace SuperMartManager
         private void CheckBox_CheckAll_Click(object sender, RoutedEventArgs e)
         {
             bool isChecked = ((CheckBox) sender).IsChecked.Value;
-            foreach (StockInfo info1 in this.listStock)
+            foreach (StockInfo stock in this.listStock)
             {
-                info1.IsChecked = isChecked;
+                stock.IsChecked = isChecked;
             }
         }
 

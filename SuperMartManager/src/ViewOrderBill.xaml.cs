@@ -53,8 +53,8 @@ namespace SuperMartManager
                 // selected order's OrderDetailInfos.
                 IEnumerable<OrderDetailInfo> orderDetails = (IEnumerable<OrderDetailInfo>) this.ListView_OrderDetail.ItemsSource;
                 // An unbound ItemsSource gives an empty array instead of null.
-                OrderDetailInfo[] arg = (orderDetails != null) ? orderDetails.ToArray<OrderDetailInfo>() : new OrderDetailInfo[0];
-                this.Action_LoadOrder(this.Current_OrderStockInfo, arg);
+                OrderDetailInfo[] details = (orderDetails != null) ? orderDetails.ToArray<OrderDetailInfo>() : new OrderDetailInfo[0];
+                this.Action_LoadOrder(this.Current_OrderStockInfo, details);
                 ViewManager.ClosePopup(this);
             }
         }
