@@ -80,8 +80,7 @@ namespace SuperMartReport
                     (
                         new Action(() =>
                         {
-                            DateTime date = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-                            Filter_Date.FromValue = date;
+                            Filter_Date.FromValue = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                             Filter_Date.ToValue = DateTime.Now;
                             Filter_IOType.ClearFilter();
                             SupplierControl_Payment.Clear();
@@ -111,8 +110,7 @@ namespace SuperMartReport
 
             SetupFilter();
 
-            DateTime date1 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-            Filter_Date.FromValue = date1;
+            Filter_Date.FromValue = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             Filter_Date.ToValue = DateTime.Today;
 
             Filter_Date.FilterType = DateFilterType.Range;

@@ -98,8 +98,7 @@ namespace SupermartCheckStock
 
 			this.Button_New.Click += (s, e) =>
 			{
-				var fromdate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-				this.Filter_Date.FromValue = fromdate;
+				this.Filter_Date.FromValue = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 				this.Filter_Date.ToValue = DateTime.Now;
 				this.Filter_Date.FilterType = DateFilterType.Range;
 				// Selections are cleared before the combos are rebuilt, so the branch and trade
