@@ -17,7 +17,7 @@ using Viewer;
 
 namespace ValteRo {
 	/// <summary>
-	/// Interaction logic for UserLogin_1.xaml
+	/// Interaction logic for UserLogin.xaml
 	/// </summary>
 	public partial class UserLogin : Window {
 		public static Action<UserLogin> LoadUserLogin;
