@@ -274,7 +274,7 @@ namespace SuperMartReport
                             ListView_Payment4SupplierDetail.ItemsSource = listPaymentSumaryDetail;
                             using (ReportDataDataContext context = new ReportDataDataContext(DataConfigurations.SQLServerAddress))
                             {
-                                var lst = context.sp_GetBuild4CusFriendly(Filter_Date.FromValue.Value, Filter_Date.ToValue.Value, paymentsumary.Id).Select(b => Convert2Report1(b)).ToArray();
+                                var lst = context.sp_GetBuild4CusFriendly(Filter_Date.FromValue.Value, Filter_Date.ToValue.Value, paymentsumary.Id).Select(b => Convert2Report(b)).ToArray();
                                 ListView_Build.ItemsSource = lst;
                             }
                         }
@@ -297,7 +297,7 @@ namespace SuperMartReport
         /// Maps a bill row from sp_GetBuild4CusFriendly to a bill-grid row. Counter takes the
         /// counter name.
         /// </summary>
-        ThongTinMuaHang Convert2Report1(sp_GetBuild4CusFriendlyResult b)
+        ThongTinMuaHang Convert2Report(sp_GetBuild4CusFriendlyResult b)
         {
             return new ThongTinMuaHang
             {
