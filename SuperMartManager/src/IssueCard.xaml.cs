@@ -202,9 +202,9 @@ namespace SuperMartManager
                 });
                 app = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 app.Visible = false;
-                var w1 = app.Workbooks.Open(AppInfo.AppDirectory + "ExcelTemplate\\temKH.xlt", 0, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
+                var workbook = app.Workbooks.Open(AppInfo.AppDirectory + "ExcelTemplate\\temKH.xlt", 0, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
 
-                var ws = (Microsoft.Office.Interop.Excel.Worksheet)w1.Sheets[1];
+                var ws = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[1];
 
                 int recRow0 = 1; //dong dau tien
                 int recCol0 = 1; //cot dau tien
@@ -234,38 +234,38 @@ namespace SuperMartManager
                 // rows, 11 columns wide, down to block i.
                 for (int i = 1; i < block; i++)
                 {
-                    var ws1 = ws.get_Range(ws.Rows[recRow0, Type.Missing], ws.Rows[recRow0 + recWidth - 1, Type.Missing]);
-                    ws1.Select();
-                    ws1.Copy(Type.Missing);
+                    var templateRows = ws.get_Range(ws.Rows[recRow0, Type.Missing], ws.Rows[recRow0 + recWidth - 1, Type.Missing]);
+                    templateRows.Select();
+                    templateRows.Copy(Type.Missing);
                     // Block i covers rows 1 + 4*i through 4*(i+1); block 2, for example, is rows 9
                     // to 12.
-                    var ws2 = ws.get_Range(ws.Cells[recRow0 + recWidth * (i), recCol0], ws.Cells[recRow0 + recWidth * (i + 1) - 1, recCol0 + blWidth - 1]);
-                    ws1.Select();
-                    ws.Paste(ws2, null);
+                    var targetBlock = ws.get_Range(ws.Cells[recRow0 + recWidth * (i), recCol0], ws.Cells[recRow0 + recWidth * (i + 1) - 1, recCol0 + blWidth - 1]);
+                    templateRows.Select();
+                    ws.Paste(targetBlock, null);
                 }
 
-                var wr3 = ws.get_Range(ws.Cells[recRow0, recCol0], ws.Cells[recRow0 + recWidth * block - 1, recCol0 + blWidth - 1]);
+                var dataRange = ws.get_Range(ws.Cells[recRow0, recCol0], ws.Cells[recRow0 + recWidth * block - 1, recCol0 + blWidth - 1]);
          
                 object[,] oArr;
-                oArr = wr3.Value2 as object[,];
+                oArr = dataRange.Value2 as object[,];
 
                 for (int i = 0; i < block ; i++)
                 {
                     var detail = listCustomerCard4PrintDetaile[i*2];
                     // The leading apostrophe makes Excel keep the code as text, so leading zeros
                     // survive and 13 digits are not shown in scientific notation.
-                    wr3.Cells[i * recWidth + 4, 1] = "'" + detail.BarCode;
-                    wr3.Cells[i * recWidth + 2, 2] = "'" + detail.CusFriendCode;
-                    wr3.Cells[i * recWidth + 3, 2] = detail.CusFriendName;
+                    dataRange.Cells[i * recWidth + 4, 1] = "'" + detail.BarCode;
+                    dataRange.Cells[i * recWidth + 2, 2] = "'" + detail.CusFriendCode;
+                    dataRange.Cells[i * recWidth + 3, 2] = detail.CusFriendName;
 
                     // The right-hand label is written only when an odd-indexed card exists, which
                     // leaves the right half of the last block blank for an odd count.
                     if (listCustomerCard4PrintDetaile.Count > i*2 + 1)
                     {
                         var detail1 = listCustomerCard4PrintDetaile[i * 2 + 1];
-                        wr3.Cells[i * recWidth + 4, 7] = "'" + detail1.BarCode;
-                        wr3.Cells[i * recWidth + 2, 8] = "'" + detail1.CusFriendCode;
-                        wr3.Cells[i * recWidth + 3, 8] = detail1.CusFriendName;
+                        dataRange.Cells[i * recWidth + 4, 7] = "'" + detail1.BarCode;
+                        dataRange.Cells[i * recWidth + 2, 8] = "'" + detail1.CusFriendCode;
+                        dataRange.Cells[i * recWidth + 3, 8] = detail1.CusFriendName;
                     }
                 }
             
