@@ -210,15 +210,15 @@ namespace SuperMartLabel
             }
             else
             {
-                ApplicationClass tt = null;
+                ApplicationClass excelApp = null;
                 Range ar = null;
                 try
                 {
-                    tt = new ApplicationClass();
-                    tt.Visible = false;
-                    Workbook ex = tt.Workbooks.Open(FileFolder.AppInfo.AppDirectory + @"ExcelTemplate\DuLieuTemKH.xlt",
+                    excelApp = new ApplicationClass();
+                    excelApp.Visible = false;
+                    Workbook workbook = excelApp.Workbooks.Open(FileFolder.AppInfo.AppDirectory + @"ExcelTemplate\DuLieuTemKH.xlt",
                         0, false, 5, "", "", false, XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
-                    Worksheet ws = (Worksheet)ex.Sheets[1];
+                    Worksheet ws = (Worksheet)workbook.Sheets[1];
                     int iCount = listCustomerCard4Print.Count;
                     if (iCount == 0) return;
                     // The data list starts at row 2 below the template header, one row per queue
@@ -248,7 +248,7 @@ namespace SuperMartLabel
                     ar.Value2 = arrValues;
                     // Excel starts hidden while it fills the sheet and is shown only when done;
                     // the workbook stays open for the user to print or save.
-                    tt.Visible = true;
+                    excelApp.Visible = true;
                 }
                 catch (Exception ex)
                 {
@@ -265,15 +265,15 @@ namespace SuperMartLabel
             }
             else
             {
-                ApplicationClass tt = null;
+                ApplicationClass excelApp = null;
                 Range ar = null, arSource = null;
                 try
                 {
-                    tt = new ApplicationClass();
-                    tt.Visible = false;
-                    Workbook ex = tt.Workbooks.Open(FileFolder.AppInfo.AppDirectory + @"ExcelTemplate\temKH.xlt",
+                    excelApp = new ApplicationClass();
+                    excelApp.Visible = false;
+                    Workbook workbook = excelApp.Workbooks.Open(FileFolder.AppInfo.AppDirectory + @"ExcelTemplate\temKH.xlt",
                         0, false, 5, "", "", false, XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
-                    Worksheet ws = (Worksheet)ex.Sheets[1];
+                    Worksheet ws = (Worksheet)workbook.Sheets[1];
                     int iStartRow = 1, iStartCol = 1, iHeight = 4, iWidth = 11;
 
                     // Expands the queue so each entry appears Quanlity times; the same object is
@@ -326,7 +326,7 @@ namespace SuperMartLabel
                             ar.Cells[j * iHeight + 3, 2 + 6] = cc4p2.CusFriendName;
                         }
                     }
-                    tt.Visible = true;
+                    excelApp.Visible = true;
                 }
                 catch (Exception ex)
                 {
