@@ -261,14 +261,14 @@ namespace SuperMartLabel
                     var m = listMaterial4Print[k - 1];
                     // "#,###" groups thousands by the current culture, so 12500 becomes "12,500".
                     // A price of 0 gives an empty string.
-                    string gtSTr = m.SellPrice.ToString("#,###");
+                    string priceText = m.SellPrice.ToString("#,###");
                     // The leading apostrophe makes Excel store the code as text, which keeps
                     // leading zeros. Without it a long code would be turned into a number.
                     values[k, 1] = "'" + m.MaterialCode;
                     // With VNI chosen, the name is re-encoded from TCVN3 to VNI Windows. Otherwise
                     // the accents are stripped.
                     values[k, 2] = this.RadioButton_FontVNI.IsChecked == true?Converter.ChangeFont(m.MaterialName, FontType.TCVN3, FontType.VNI_Windows):Converter.ToUnsign(m.MaterialName);
-                    values[k, 3] = "'" + gtSTr;
+                    values[k, 3] = "'" + priceText;
                     values[k, 4] = m.Quanlity;
                     values[k, 5] = this.RadioButton_FontVNI.IsChecked == true ? Converter.ChangeFont(m.SupplierCode, FontType.TCVN3, FontType.VNI_Windows) : Converter.ToUnsign(m.SupplierCode);
 
