@@ -136,14 +136,14 @@ namespace SuperMartReport
         object GetFilterDescription()
         {
             string split = ". ";
-            string s1 = string.Empty;
+            string materialFilter = string.Empty;
 
             if (Current_Material != null)
             {
-                s1 = string.Format("Tên hàng {0}", Current_Material.MaterialName);
+                materialFilter = string.Format("Tên hàng {0}", Current_Material.MaterialName);
             }
 
-            return StringHelper.ConcatString(split, true, s1);
+            return StringHelper.ConcatString(split, true, materialFilter);
 
         }
 
