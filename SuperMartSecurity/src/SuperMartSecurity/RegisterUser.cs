@@ -498,7 +498,7 @@ namespace SuperMartSecurity
             if (menu == null)
                 return;
 
-            string[] s = menu.ChildCheckeds.Select(s5 => s5.Name).ToArray();
+            string[] s = menu.ChildCheckeds.Select(child => child.Name).ToArray();
 
             foreach (RibbonTabItem item in rib.Items)
             {
