@@ -54,8 +54,7 @@ namespace SupermartCheckStock
 
 			// By default the range runs from the first day of the current month to now, which
 			// keeps it within one month.
-			var fromdate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-			this.Filter_Date.FromValue = fromdate;
+			this.Filter_Date.FromValue = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 			this.Filter_Date.ToValue = DateTime.Now;
 			this.Filter_Date.FilterType = DateFilterType.Range;
 			this.LoadData4Combo();
