@@ -369,7 +369,7 @@ namespace SuperMartManager
 
             SetupEvent();
 
-            if (ConfigStockInput.ConfigStockId.HasValue) Current_OrderStock.StockId = (long)ConfigStockInput.ConfigStockId.Value;            
+            if (ConfigStockInput.ConfigStockId.HasValue) Current_OrderStock.StockId = ConfigStockInput.ConfigStockId.Value;            
             // With exactly one stock and none preselected, that stock is chosen automatically.
             if (ComboBox_Stock.SelectedItem == null && ComboBox_Stock.Items.Count == 1) ComboBox_Stock.SelectedIndex = 0;
 
