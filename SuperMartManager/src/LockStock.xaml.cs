@@ -91,12 +91,12 @@ namespace SuperMartManager
                     }
                     else
                     {
-                        using (SuperMartProcDataContext context1 = new SuperMartProcDataContext(DataConfigurations.SQLServerAddress))
+                        using (SuperMartProcDataContext context = new SuperMartProcDataContext(DataConfigurations.SQLServerAddress))
                         {
                             // Zero means no command timeout, since the closing procedure can run
                             // long on large ledgers.
-                            context1.CommandTimeout = 0;
-                            context1.sp_LockStock(dateFrom, dateTo, billNum, new long?(stockId), new DateTime?(date), new long?(companyId), new long?(userId));
+                            context.CommandTimeout = 0;
+                            context.sp_LockStock(dateFrom, dateTo, billNum, new long?(stockId), new DateTime?(date), new long?(companyId), new long?(userId));
                         }
                     }
                 }
