@@ -71,10 +71,10 @@ namespace SuperMartReport
             Filter_GrpMaterial.ItemsSource = DatatCaches.Shared_GrpMaterialInfos;
             ComboBox_MaterialType.ItemsSource = new List<CMaterialType>
             {
-                new CMaterialType { Code = 1, Name = "Hàng hóa" },
-                new CMaterialType { Code = 16, Name = "Hàng ký gửi" },
-                new CMaterialType { Code = 64, Name = "Hàng mã mở" },
-                new CMaterialType { Code = 128, Name = "Hàng mã gộp" }
+                new CMaterialType { Code = (int)Enum_MaterialType.HangHoa, Name = "Hàng hóa" },
+                new CMaterialType { Code = (int)Enum_MaterialType.HangKyGoi, Name = "Hàng ký gửi" },
+                new CMaterialType { Code = (int)Enum_MaterialType.MaMo, Name = "Hàng mã mở" },
+                new CMaterialType { Code = (int)Enum_MaterialType.MaGop, Name = "Hàng mã gộp" }
             };
             SetDefaultFilter();
 

@@ -72,10 +72,10 @@ namespace SuperMartReport
 
             // These codes are passed straight to the stored procedures as the goods-type filter.
             var listType = new List<CMaterialType>();
-            listType.Add(new CMaterialType() { Code = 1, Name = "Hàng hóa" });
-            listType.Add(new CMaterialType() { Code = 16, Name = "Hàng ký gửi" });
-            listType.Add(new CMaterialType() { Code = 64, Name = "Hàng mã mở" });
-            listType.Add(new CMaterialType() { Code = 128, Name = "Hàng mã gộp" });
+            listType.Add(new CMaterialType() { Code = (int)Enum_MaterialType.HangHoa, Name = "Hàng hóa" });
+            listType.Add(new CMaterialType() { Code = (int)Enum_MaterialType.HangKyGoi, Name = "Hàng ký gửi" });
+            listType.Add(new CMaterialType() { Code = (int)Enum_MaterialType.MaMo, Name = "Hàng mã mở" });
+            listType.Add(new CMaterialType() { Code = (int)Enum_MaterialType.MaGop, Name = "Hàng mã gộp" });
             ComboBox_MaterialType.ItemsSource = listType;
 
             // This wires the shared command bar. In order, the actions are: reset the filters,

@@ -57,10 +57,10 @@ namespace SuperMartReport
             // These codes are passed straight to the procedure as the goods-type filter.
             ComboBox_MaterialType.ItemsSource = new List<CMaterialType>
             {
-                new CMaterialType { Code = 1, Name = "Hàng hóa" },
-                new CMaterialType { Code = 16, Name = "Hàng ký gửi" },
-                new CMaterialType { Code = 64, Name = "Hàng mã mở" },
-                new CMaterialType { Code = 128, Name = "Hàng mã gộp" }
+                new CMaterialType { Code = (int)Enum_MaterialType.HangHoa, Name = "Hàng hóa" },
+                new CMaterialType { Code = (int)Enum_MaterialType.HangKyGoi, Name = "Hàng ký gửi" },
+                new CMaterialType { Code = (int)Enum_MaterialType.MaMo, Name = "Hàng mã mở" },
+                new CMaterialType { Code = (int)Enum_MaterialType.MaGop, Name = "Hàng mã gộp" }
             };
 
             // Reset filters, load, close, grid, summary export and print, detail export and print.

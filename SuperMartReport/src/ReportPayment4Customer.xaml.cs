@@ -97,10 +97,10 @@ namespace SuperMartReport
 
             // These codes are passed unchanged to the procedures as the goods-type filter.
             List<CMaterialType> listMaterialTypes = new List<CMaterialType>();
-            listMaterialTypes.Add(new CMaterialType() { Code = 1, Name = "Hàng hóa" });
-            listMaterialTypes.Add(new CMaterialType() { Code = 16, Name = "Hàng ký gửi" });
-            listMaterialTypes.Add(new CMaterialType() { Code = 64, Name = "Hàng mã mở" });
-            listMaterialTypes.Add(new CMaterialType() { Code = 128, Name = "Hàng mã gộp" });
+            listMaterialTypes.Add(new CMaterialType() { Code = (int)Enum_MaterialType.HangHoa, Name = "Hàng hóa" });
+            listMaterialTypes.Add(new CMaterialType() { Code = (int)Enum_MaterialType.HangKyGoi, Name = "Hàng ký gửi" });
+            listMaterialTypes.Add(new CMaterialType() { Code = (int)Enum_MaterialType.MaMo, Name = "Hàng mã mở" });
+            listMaterialTypes.Add(new CMaterialType() { Code = (int)Enum_MaterialType.MaGop, Name = "Hàng mã gộp" });
 
             ComboBox_MaterialType.ItemsSource = listMaterialTypes;
 

@@ -78,10 +78,10 @@ namespace SuperMartReport
             // Code is passed to the stored procedure as the goods-type filter. With no selection,
             // LoadData sends 0 instead.
             var listMaterialType = new List<CMaterialType>(); 
-            listMaterialType.Add(new CMaterialType { Code = 1, Name = "Hàng hóa" }); 
-            listMaterialType.Add(new CMaterialType { Code = 16, Name = "Hàng ký gửi" }); 
-            listMaterialType.Add(new CMaterialType { Code = 64, Name = "Hàng mã mở" }); 
-            listMaterialType.Add(new CMaterialType { Code = 128, Name = "Hàng mã gộp" });
+            listMaterialType.Add(new CMaterialType { Code = (int)Enum_MaterialType.HangHoa, Name = "Hàng hóa" }); 
+            listMaterialType.Add(new CMaterialType { Code = (int)Enum_MaterialType.HangKyGoi, Name = "Hàng ký gửi" }); 
+            listMaterialType.Add(new CMaterialType { Code = (int)Enum_MaterialType.MaMo, Name = "Hàng mã mở" }); 
+            listMaterialType.Add(new CMaterialType { Code = (int)Enum_MaterialType.MaGop, Name = "Hàng mã gộp" });
 
             this.ComboBox_MaterialType.ItemsSource = listMaterialType;
 

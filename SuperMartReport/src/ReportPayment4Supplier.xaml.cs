@@ -73,10 +73,10 @@ namespace SuperMartReport
             // The codes are passed unchanged to the stored procedure as the goods-type filter. An
             // empty selection sends 0 instead.
             List<CMaterialType> items = new List<CMaterialType>();
-            items.Add(new CMaterialType { Code = 1, Name = "Hàng hóa" });
-            items.Add(new CMaterialType { Code = 16, Name = "Hàng ký gửi" });
-            items.Add(new CMaterialType { Code = 64, Name = "Hàng mã mở" });
-            items.Add(new CMaterialType { Code = 128, Name = "Hàng mã gộp" });
+            items.Add(new CMaterialType { Code = (int)Enum_MaterialType.HangHoa, Name = "Hàng hóa" });
+            items.Add(new CMaterialType { Code = (int)Enum_MaterialType.HangKyGoi, Name = "Hàng ký gửi" });
+            items.Add(new CMaterialType { Code = (int)Enum_MaterialType.MaMo, Name = "Hàng mã mở" });
+            items.Add(new CMaterialType { Code = (int)Enum_MaterialType.MaGop, Name = "Hàng mã gộp" });
             ComboBox_MaterialType.ItemsSource = items;
             // Positional delegates: reset filters, view, close, grid source, export, print, detail
             // export, detail print. The null slots are actions this screen does not offer.
