@@ -25,7 +25,6 @@ namespace SuperMartReport
     using Xceed.Wpf.DataGrid;
     using PagingFilter.Filter;
     using System.Data.Linq;
-    using System.Linq.Expressions;
     using ReportShared.Ultilities;
     using ThreadHelper;
     using DBMLHelper;
