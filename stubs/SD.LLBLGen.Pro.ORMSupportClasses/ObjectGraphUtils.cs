@@ -36,14 +36,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				return;
 			}
+			// The dependent related entities are those this entity depends on (its m:1 PK side), the depending ones those that depend on it.
+			foreach(IEntity2 dependedOn in entity.GetDependentRelatedEntities())
+			{
+				Visit(dependedOn, seen, ordered);
+			}
+			ordered.Add(entity);
 			foreach(IEntity2 depending in entity.GetDependingRelatedEntities())
 			{
 				Visit(depending, seen, ordered);
-			}
-			ordered.Add(entity);
-			foreach(IEntity2 dependent in entity.GetDependentRelatedEntities())
-			{
-				Visit(dependent, seen, ordered);
 			}
 			foreach(IEntityCollection2 collection in entity.GetMemberEntityCollections())
 			{

@@ -357,8 +357,8 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			}
 		}
 		
-		/// <summary>Gets a list of all entities this entity instance has a dependent relation with. These are all entities which have to be saved prior to this entity instance.</summary>
-		/// <returns>List with dependent entities i.e. all entities which need to be saved first.</returns>
+		/// <summary>Gets a list of all entities this entity instance has an independent relation with. These are all entities which have to be saved after this entity instance has been saved.</summary>
+		/// <returns>List with depending entities i.e. all entities which have to be saved after this entity instance.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();
@@ -366,8 +366,8 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			return toReturn;
 		}
 		
-		/// <summary>Gets a list of all entities this entity instance has an independent relation with. These are all entities which have to be saved after this entity instance has been saved.</summary>
-		/// <returns>List with depending entities i.e. all entities which have to be saved after this entity instance.</returns>
+		/// <summary>Gets a list of all entities this entity instance has a dependent relation with. These are all entities which have to be saved prior to this entity instance.</summary>
+		/// <returns>List with dependent entities i.e. all entities which need to be saved first.</returns>
 		public override List<IEntity2> GetDependentRelatedEntities() 
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();

@@ -190,7 +190,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 
 
 	
-		/// <summary>Gets a list of all entities this entity instance depends on. Depending entities are entities which should be saved prior to save this entity.</summary>
+		/// <summary>Gets a list of all entities which depend on this entity instance. Depending entities are entities which should be saved after this entity.</summary>
 		/// <returns>EntityCollection instance containing all depending Entities of this instance. An empty list is returned when there are no depending entities.</returns>
 		public override global::System.Collections.Generic.List<global::SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependingRelatedEntities()
 		{

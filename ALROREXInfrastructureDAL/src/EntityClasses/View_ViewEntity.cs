@@ -308,16 +308,16 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses {
 					break;
 			}
 		}
-		/// <summary>Gets a list of all entities this entity depends on, into a graph. Needed for recursive actions, for example recursive save.</summary>
-		/// <returns>List of entities this entity needs for reaching a 'CanSave' state</returns>
+		/// <summary>Gets a list of all entities that depend on this entity, into a graph. Needed for recursive actions, for example recursive save.</summary>
+		/// <returns>List of entities who needs this entity for reaching a 'CanSave' state</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();
 
 			return toReturn;
 		}
-		/// <summary>Gets a list of all entities that depend on this entity, into a graph. Needed for recursive actions, for example recursive delete actions.</summary>
-		/// <returns>List of entities who needs this entity for reaching a 'CanSave' state</returns>
+		/// <summary>Gets a list of all entities this entity depends on, into a graph. Needed for recursive actions, for example recursive delete actions.</summary>
+		/// <returns>List of entities this entity needs for reaching a 'CanSave' state</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();

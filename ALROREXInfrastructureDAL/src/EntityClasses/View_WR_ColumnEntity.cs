@@ -328,9 +328,9 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			}
 		}
 		
-		/// <summary>Gets a list of all entities this entity depends upon. By persisting these entities first before those returned, this entity can be saved. Used for persistence
+		/// <summary>Gets a list of all entities which depend upon this entity. By persisting this entity first, those returned can be saved. Used for persistence
 		/// or delete actions.</summary>
-		/// <returns>List of entities this entity depends upon.</returns>
+		/// <returns>List of entities which depend upon this entity.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// This class adds no collections of its own that must be saved after it, so the list
@@ -340,7 +340,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			return toReturn;
 		}
 
-		/// <summary>Gets a list of all entities this entity is depending on, meaning, this entity has to be persisted first before the entities returned by this method can be persisted.
+		/// <summary>Gets a list of all entities this entity is depending on, meaning, the entities returned by this method have to be persisted first before this entity can be persisted.
 		/// The related entities are those entities which are referenced by the FK fields of this entity.</summary>
 		/// <returns>List of entities from related entities this entity depends upon.</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()

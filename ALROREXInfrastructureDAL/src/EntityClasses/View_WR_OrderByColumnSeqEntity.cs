@@ -192,7 +192,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses {
             }
         }
         
-        /// <summary>Gets a list of all entities this IEntity instance has a direct dependency on (so has to be saved prior to save of this entity), through the relationship / fieldname specified.</summary>
+        /// <summary>Gets a list of all entities that depend on this IEntity instance (so have to be saved after the save of this entity), through the relationship / fieldname specified.</summary>
         /// <returns>Collection with IEntity2 instances</returns>
         public override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependingRelatedEntities() {
             System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
@@ -200,11 +200,11 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses {
             return toReturn;
         }
         
-        /// <summary>Gets a list of all entities that depend on this IEntity instance (so have to be saved after the save of this entity), through the relationship / fieldname specified.</summary>
+        /// <summary>Gets a list of all entities this IEntity instance has a direct dependency on (so has to be saved prior to save of this entity), through the relationship / fieldname specified.</summary>
         /// <returns>Collection with IEntity2 instances</returns>
         public override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependentRelatedEntities() {
             System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-            // The view is listed as a dependent entity, so a graph save orders it after this one.
+            // The view is listed as a dependent entity, so a graph save orders it before this one.
             if ((this._viewID_To_View_View != null)) {
                 toReturn.Add(this._viewID_To_View_View);
             }
