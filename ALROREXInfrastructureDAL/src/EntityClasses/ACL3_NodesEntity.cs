@@ -287,16 +287,16 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			}
 		}
 
-		/// <summary>Gets a list of all entities referenced by this entity (many-to-one relationships). </summary>
-		/// <returns>IList with referenced entities</returns>
+		/// <summary>Gets a list of all entities referencing this entity (one-to-one relationships). </summary>
+		/// <returns>IList with referencing entities</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();
 			return toReturn;
 		}
 
-		/// <summary>Gets a list of all entities referencing this entity (one-to-many relationships). </summary>
-		/// <returns>IList with referencing entities</returns>
+		/// <summary>Gets a list of all entities referenced by this entity (many-to-one relationships). </summary>
+		/// <returns>IList with referenced entities</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();

@@ -310,16 +310,16 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 			}
 		}
 
-		/// <summary>Gets a list of all entities this entity depends on. By default it returns an empty list, override in derived classes to do more.</summary>
-		/// <returns>entity instances this entity depends on, empty list if there are none.</returns>
+		/// <summary>Gets a list of all entities which depend on this entity. By default it returns an empty list, override in derived classes to do more.</summary>
+		/// <returns>entity instances which depend on this entity, empty list if there are none.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();
 			return toReturn;
 		}
 
-		/// <summary>Gets a list of all entities which depend on this entity. This method examines the collections.</summary>
-		/// <returns>list of entity collections of entities by this entity, so called 'backward' relations</returns>
+		/// <summary>Gets a list of all entities this entity depends on.</summary>
+		/// <returns>entity instances this entity depends on, empty list if there are none.</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();

@@ -263,7 +263,7 @@ namespace ALROREX.Infrastructure.DAL.EntityClasses
 				}
 			}
 		}
-		/// <summary>Collects all related entities for this entity, related to this entity with depending relations, so the entities this entity depends on.</summary>
+		/// <summary>Collects all related entities for this entity, related to this entity with depending relations, so the entities which depend on this entity.</summary>
 		/// <returns>List of IEntity2 instances</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{

@@ -274,8 +274,8 @@ namespace ALROREX.Infrastructure.LogDAL.EntityClasses
 			}
 		}
 
-		/// <summary>Gets a list of all entities this entity instance depends on directly by way of a many-to-one or one-to-one relation.</summary>
-		/// <returns>List of all entities this entity depends on, which don't have to be fetched in any particular order.</returns>
+		/// <summary>Gets a list of all entities this entity is needed for directly by way of a one-to-one relation.</summary>
+		/// <returns>List of all entities this entity is needed for directly, which don't have to be fetched in any particular order.</returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
 			// Always returns an empty list. The category and parent are reported by
@@ -285,8 +285,8 @@ namespace ALROREX.Infrastructure.LogDAL.EntityClasses
 		}
 		
 
-		/// <summary>Gets a list of all entities this entity is needed for directly by way of a one-to-one or one-to-many relation.</summary>
-		/// <returns>List of all entities this entity is needed for directly, which don't have to be fetched in any particular order.</returns>
+		/// <summary>Gets a list of all entities this entity instance depends on directly by way of a many-to-one or one-to-one relation.</summary>
+		/// <returns>List of all entities this entity depends on, which don't have to be fetched in any particular order.</returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();
