@@ -32,8 +32,10 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.MasterDetail
             string s = (string)parameter;
             FullOnePanel fullOnePanel = FullOnePanel.NotSet;
 
-            // Unchecking any option, or an unknown parameter, yields NotSet rather than keeping
-            // the previous value.
+            // Unchecking an option writes nothing back: the option checked in its place sets the
+            // value. An unknown parameter yields NotSet.
+            if (!IsChecked)
+                return Binding.DoNothing;
             if (IsChecked && s == "Master")
             {
                 return FullOnePanel.Master;
