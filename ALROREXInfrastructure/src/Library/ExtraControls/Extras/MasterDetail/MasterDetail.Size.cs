@@ -226,7 +226,10 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.MasterDetail
                     panel.ColumnDefinitions[1].Width = new GridLength(ArrGridLength[3], GridUnitType.Star);
                     Panel_Master.Visibility = Visibility.Visible;
                     Scroll_Detail.Visibility = Visibility.Visible;
-                    UpdateGridSize_Ext();
+                    // Stacked vertically the rows carry the saved split, so, as the columns side
+                    // by side, they keep the star weights just restored.
+                    if (Orientation == Orientation.Horizontal)
+                        UpdateGridSize_Ext();
                     break;
                 case FullOnePanel.Master:
                     Panel_Master.Visibility = Visibility.Visible;
