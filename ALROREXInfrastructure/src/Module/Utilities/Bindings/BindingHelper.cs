@@ -147,12 +147,12 @@ namespace ALROREX.Infrastructure.Module.Utilities.Bindings
     Binding OldBinding = BindingOperations.GetBinding(textbox, TextBox.TextProperty);
     Debug.Assert(OldBinding.Converter == null);
 
-    // "hh" is the 12-hour clock with no AM/PM marker, so 14:30 shows as 02:30.
+    // "HH" is the 24-hour clock, so 14:30 shows and parses back as 14:30.
     BindingOperations.SetBinding(textbox, 
      TextBox.TextProperty, 
      new Binding(OldBinding.Path.Path)
      {
-      Converter = new DateTimeFormatConverter(OldBinding.Path.Path, "dd/MM/yyyy hh:mm:ss", DateTimeStyles.None)               
+      Converter = new DateTimeFormatConverter(OldBinding.Path.Path, "dd/MM/yyyy HH:mm:ss", DateTimeStyles.None)               
      });
    }
   } 
@@ -167,7 +167,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Bindings
     col.DisplayMemberBinding =
      new Binding(OldBinding.Path.Path)
      {
-      Converter = new DateTimeFormatConverter(OldBinding.Path.Path, "dd/MM/yyyy hh:mm:ss", DateTimeStyles.None)               
+      Converter = new DateTimeFormatConverter(OldBinding.Path.Path, "dd/MM/yyyy HH:mm:ss", DateTimeStyles.None)               
      };
    }
   }
