@@ -1,13 +1,15 @@
+using System.Globalization;
+
 namespace ALROREX.Infrastructure.Module.Utilities.Bindings
 {
     /// <summary>
     /// Formats numbers with "N" and zero decimals, for example 1234.6 as "1,235" under an en-US
-    /// culture.
+    /// culture. NumberStyles.Number lets that text parse back.
     /// </summary>
     public class IntegerNumberConverter : NumberConverter
     {
         public IntegerNumberConverter()
-            : base()
+            : base("<XAML.Binding>", "N", NumberStyles.Number)
         {
             NumOfDecimalWhenFormatCurrency = 0;
             NumOfDecimalWhenFormatNumber = 0;
