@@ -308,10 +308,13 @@ namespace ElvaDex
                             rangeForCopy.Copy(Missing.Value);
 
                             Microsoft.Office.Interop.Excel.Range insertBeginCell = (Microsoft.Office.Interop.Excel.Range)excelRangeForBasePart.Cells[repeatPartCell.RelativeRowIndex + 1, repeatPartCell.ColumnIndex];
-                            Microsoft.Office.Interop.Excel.Range insertEndCell = (Microsoft.Office.Interop.Excel.Range)excelRangeForBasePart.Cells[repeatPartCell.RelativeRowIndex + entitiesCount - 2, repeatPartCell.ColumnIndex];
-                            Microsoft.Office.Interop.Excel.Range rangeForInsert = worksheet.get_Range(insertBeginCell, insertEndCell);
-                            rangeForInsert.Select();
-                            rangeForInsert.Insert(XlInsertShiftDirection.xlShiftDown, true);
+                            Microsoft.Office.Interop.Excel.Range insertEndCell = (Microsoft.Office.Interop.Excel.Range)excelRangeForBasePart.Cells[repeatPartCell.RelativeRowIndex + 1 + entitiesCount - 2, repeatPartCell.ColumnIndex];
+                            if (insertBeginCell.Row <= insertEndCell.Row)
+                            {
+                                Microsoft.Office.Interop.Excel.Range rangeForInsert = worksheet.get_Range(insertBeginCell, insertEndCell);
+                                rangeForInsert.Select();
+                                rangeForInsert.Insert(XlInsertShiftDirection.xlShiftDown, true);
+                            }
                         }
                     }
                 }

@@ -158,6 +158,37 @@ namespace BackEnd.Tests
             Assert.NotNull(((Excel.Range)sheet.Cells[8 - clearedRow, 2]).Value2);
         }
 
+        class RepeatExporter : ExcelExporter
+        {
+            public bool Run(Excel.Worksheet sheet, System.Collections.IList entities) { return OnExport(sheet, entities); }
+        }
+
+        // Repeat cells on two rows are each copied down their own column, one cell per entity
+        // after the first; what stood below each moves down past the last entity.
+        [Theory]
+        [InlineData(1)]
+        [InlineData(3)]
+        public void RepeatCellsOnSeveralRowsMakeRoomForEachEntity(int count)
+        {
+            var sheet = (Excel.Worksheet)new Excel.ApplicationClass().Workbooks.Add().ActiveSheet;
+            sheet.Cells[1, 1] = "Tên";
+            sheet.Cells[2, 1] = "#*#F(Name)";
+            sheet.Cells[3, 1] = "Tổng";
+            sheet.Cells[3, 2] = "#*#F(Supplier.Name)";
+            sheet.Cells[4, 2] = "Hết";
+            var exporter = new RepeatExporter();
+            exporter.Zone.RepeatPart.Cells.Add(new FieldCellInfo(2, 1, "Name"));
+            exporter.Zone.RepeatPart.Cells.Add(new FieldCellInfo(3, 2, "Supplier.Name"));
+
+            Assert.True(exporter.Run(sheet, Items.GetRange(0, count)));
+
+            Assert.Equal("Tên", ((Excel.Range)sheet.Cells[1, 1]).Value2);
+            Assert.Equal(Items[count - 1].Name, ((Excel.Range)sheet.Cells[1 + count, 1]).Value2);
+            Assert.Equal("Tổng", ((Excel.Range)sheet.Cells[2 + count, 1]).Value2);
+            Assert.Equal(Items[count - 1].Supplier.Name, ((Excel.Range)sheet.Cells[2 + count, 2]).Value2);
+            Assert.Equal("Hết", ((Excel.Range)sheet.Cells[3 + count, 2]).Value2);
+        }
+
         [Fact]
         public void ExporterConfigIsSavedAndReadBackAsXml()
         {
