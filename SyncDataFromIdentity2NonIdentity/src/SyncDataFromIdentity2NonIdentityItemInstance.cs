@@ -321,10 +321,9 @@ namespace SyncDataFromIdentity2NonIdentity.LinQDatas
                         Status = false
                     }
                 );
-                    // The entity type here is the same one used a few entries above, so the list
-                    // holds two items over one type with different display names. A lookup by
-                    // entity type alone would find the first of them.
-                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.MaterialUnequal>()
+                    // The representative goods (Item) belong to an ItemGroup listed above, and
+                    // ItemDisplayByDate below refers to them.
+                    _Instances.Add(new LinQDatas.SyncDataFromIdentity2NonIdentityItem<LinQDatas.Item>()
                     {
                         ItemName = "Hàng đại diện",
                         IsRun = true,
