@@ -87,7 +87,7 @@ namespace SMSEngine
 
         /// <summary>
         /// Messages are only queued here through SaveToOutput. SMSEnginerWithXML.SendSMSMessage
-        /// later reads them back with GetAllFromOutput and sends them.
+        /// later reads each output file back, sends what is not yet sent and marks it Sent.
         /// </summary>
         private void SendSMSToOutput()
         {

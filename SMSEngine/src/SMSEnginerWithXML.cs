@@ -23,14 +23,23 @@ namespace SMSEngine
 
         public static void SendSMSMessage()
         {
-            SendSMS[] sms = SendSMS.GetAllFromOutput();
-            if (sms != null)
+            System.IO.FileInfo[] files = FolderHelper.GetAllFile(SendSMS.PathDirectory_Output);
+            if (files != null)
             {
-                foreach (SendSMS one in sms)
+                foreach (System.IO.FileInfo file in files)
                 {
-                    // Accents are stripped from each body before sending. Any failure is caught
-                    // inside SendMessage, so the loop goes on to the next message.
-                    SendMessage(VietnameseHelper.Converter.ToUnsign(one.Body), one.To, false);
+                    SendSMS[] sms = XMLData<SendSMS>.GetAllEntities(file.FullName);
+                    if (sms == null) continue;
+                    foreach (SendSMS one in sms)
+                    {
+                        // Accents are stripped from each body before sending. Any failure is
+                        // caught inside SendMessage, so the loop goes on to the next message and
+                        // the failed one stays unsent for the next run.
+                        if (!one.Sent)
+                            one.Sent = SendMessage(VietnameseHelper.Converter.ToUnsign(one.Body), one.To, false);
+                    }
+                    // The file is written back with the Sent marks, so later runs skip them.
+                    XMLData<SendSMS>.SaveAllEntities(file.FullName, sms);
                 }
             }
         }
@@ -40,7 +49,7 @@ namespace SMSEngine
         /// unless noticeerr is true.
         /// </summary>
         static Boolean bTheFirst = true;
-        private static void SendMessage(string message, string phonenum, Boolean noticeerr)
+        private static Boolean SendMessage(string message, string phonenum, Boolean noticeerr)
         {           
             try
             {
@@ -49,7 +58,7 @@ namespace SMSEngine
                 if (ComSetting.comm == null)
                 {
                     MessageBoxHelper.ShowMessageBoxInfo("Bạn chưa cấu hình cổng Com", "Chú ý");
-                    return;
+                    return false;
                 }
 
                 SmsSubmitPdu pdu;
@@ -78,6 +87,7 @@ namespace SMSEngine
                 {
                     ComSetting.comm.SendMessage(pdu);
                 }
+                return true;
             }
             catch (Exception es)
             {
@@ -87,6 +97,7 @@ namespace SMSEngine
                     bTheFirst = false;
                 }
                 if (noticeerr) MessageBoxHelper.ShowMessageBoxInfo(es.Message, "Send SMS");
+                return false;
             }
         }
     }

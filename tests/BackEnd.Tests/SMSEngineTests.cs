@@ -53,6 +53,22 @@ namespace BackEnd.Tests
             Assert.All(read, s => Assert.Equal("Hello", s.Body));
         }
 
+        // Sending needs the modem (and WPF's message box, which Mono lacks), so a run over a
+        // queue whose messages are all marked sent must try none of them and keep the marks.
+        [Fact]
+        public void SendSMSMessage_SkipsQueuedMessagesAlreadySent()
+        {
+            SendSMS[] sms = SendSMS.CreateNew("Hello", "0901;0902");
+            foreach (SendSMS one in sms) one.Sent = true;
+            Assert.True(SendSMS.SaveToOutput(sms));
+
+            SMSEnginerWithXML.SendSMSMessage();
+
+            SendSMS[] read = SendSMS.GetAllFromOutput();
+            Assert.Equal(2, read.Length);
+            Assert.All(read, s => Assert.True(s.Sent));
+        }
+
         [Fact]
         public void ComSetting_SavedConfigIsLoadedBack()
         {
