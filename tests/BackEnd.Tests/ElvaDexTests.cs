@@ -207,6 +207,31 @@ namespace BackEnd.Tests
             finally { File.Delete(path); }
         }
 
+        [Serializable]
+        public class GridSetting
+        {
+            public string Name;
+            public object Tag;
+        }
+
+        [Fact]
+        public void BinarySettingsReadBackTheirOwnTypesButNoOtherType()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "elvadex_" + Guid.NewGuid().ToString("N") + ".bin");
+            try
+            {
+                Assert.True(BinarySettingSerializer<List<GridSetting>>.Serialize(path, new List<GridSetting> { new GridSetting { Name = "Price", Tag = 80 } }));
+                var settings = BinarySettingSerializer<List<GridSetting>>.Deserialize(path);
+                Assert.Equal("Price", settings[0].Name);
+                Assert.Equal(80, settings[0].Tag);
+
+                // a file naming a type outside the settings' assembly and the plain value types is not read
+                Assert.True(BinarySettingSerializer<List<GridSetting>>.Serialize(path, new List<GridSetting> { new GridSetting { Name = "Price", Tag = new Version(1, 2) } }));
+                Assert.Null(BinarySettingSerializer<List<GridSetting>>.Deserialize(path));
+            }
+            finally { File.Delete(path); }
+        }
+
         [Fact]
         public void AutoFitWithNoRecordsClearsItsMarkerCellNotTheHeaderAbove()
         {

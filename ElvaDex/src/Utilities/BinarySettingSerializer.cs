@@ -44,6 +44,7 @@ namespace ElvaDex.Utilities {
             FileStream scF = new FileStream(pathFile, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             try {
                 BinaryFormatter _binFomatter = new BinaryFormatter(null, new StreamingContext(StreamingContextStates.File));
+                _binFomatter.Binder = new ExternalSerializer.RestrictedBinder(typeof(T));
                 object _temp = _binFomatter.Deserialize(scF);
                 scF.Close();
                 scF.Dispose();

@@ -37,7 +37,7 @@ namespace ElvaDex.Utilities {
             }
         }
 
-        private sealed class RestrictedBinder : SerializationBinder {
+        internal sealed class RestrictedBinder : SerializationBinder {
             private readonly List<Assembly> allowedAssemblies = new List<Assembly>();
 
             public RestrictedBinder(Type rootType) {
@@ -45,9 +45,11 @@ namespace ElvaDex.Utilities {
             }
 
             // The root type's assembly and those of its type arguments, so a List<X> root also
-            // lets X's assembly through.
+            // lets X's assembly through; mscorlib's types pass only as IsAllowed names them.
             private void AddAssemblies(Type type) {
-                allowedAssemblies.Add(type.Assembly);
+                if (type.Assembly != typeof(object).Assembly) {
+                    allowedAssemblies.Add(type.Assembly);
+                }
                 foreach (Type argument in type.GetGenericArguments()) {
                     AddAssemblies(argument);
                 }
