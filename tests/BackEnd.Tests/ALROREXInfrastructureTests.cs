@@ -4,7 +4,9 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Runtime.Serialization;
 using ALROREX.Infrastructure.DAL.EntityClasses;
+using ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid;
 using ALROREX.Infrastructure.Library.Services;
 using ALROREX.Infrastructure.Module.Controls.ALROREXDataGrid.FilterSection.EditorFilters;
 using ALROREX.Infrastructure.Module.Utilities;
@@ -70,6 +72,38 @@ namespace BackEnd.Tests
                 // another kind of database replaces the stored configuration
                 handler.Save(new AccessDBConfiguration());
                 Assert.IsType<AccessDBConfiguration>(handler.Load());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Serializable]
+        public class Shelf
+        {
+            public string Name;
+            public object Tag;
+        }
+
+        class ShelvesSurrogate : ISerializationSurrogate
+        {
+            public void GetObjectData(object obj, SerializationInfo info, StreamingContext context) { info.AddValue("Items", ((List<Shelf>)obj).ToArray()); }
+            public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector) { return new List<Shelf>((Shelf[])info.GetValue("Items", typeof(Shelf[]))); }
+        }
+
+        [Fact]
+        public void External_settings_file_reads_its_own_types_but_no_other_type()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "alrorex_ext_" + Guid.NewGuid().ToString("N") + ".bin");
+            try
+            {
+                ExternalSerializer.Serialize(file, new ShelvesSurrogate(), new List<Shelf> { new Shelf { Name = "A", Tag = 3 } });
+                Assert.Equal(3, ExternalSerializer.Deserialize<List<Shelf>>(file, new ShelvesSurrogate())[0].Tag);
+
+                File.Delete(file);
+                ExternalSerializer.Serialize(file, new ShelvesSurrogate(), new List<Shelf> { new Shelf { Name = "A", Tag = new Version(1, 2) } });
+                Assert.Throws<SerializationException>(() => ExternalSerializer.Deserialize<List<Shelf>>(file, new ShelvesSurrogate()));
             }
             finally
             {

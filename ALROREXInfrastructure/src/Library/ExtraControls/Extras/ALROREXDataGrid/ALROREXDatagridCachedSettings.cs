@@ -612,10 +612,11 @@ namespace ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid
             }
 
             // The root type's assembly and those of its type arguments, so a List<X> root also
-            // lets X's assembly through.
+            // lets X's assembly through; mscorlib's types pass only as IsAllowed names them.
             private void AddAssemblies(Type type)
             {
-                allowedAssemblies.Add(type.Assembly);
+                if (type.Assembly != typeof(object).Assembly)
+                    allowedAssemblies.Add(type.Assembly);
                 foreach (Type argument in type.GetGenericArguments())
                     AddAssemblies(argument);
             }
