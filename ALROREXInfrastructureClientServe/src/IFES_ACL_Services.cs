@@ -37,7 +37,7 @@ namespace ALROREX.Infrastructure.ClientServerLib
         /// <param name="request"></param>
         /// <returns></returns>
         [OperationContract]
-        [NetDataContractFormat]
+        [NetDataContractFormat(AllowedAssemblyOf = typeof(SerializableExpression))]
         object ALROREX_ACL_AdminsRequest(SerializableExpression request);
         /// <summary>
         /// Determines whether this user can manage the ACL module.

@@ -4,6 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
+using System.ServiceModel.Description;
+using ALROREX.Infrastructure.ClientServerLib;
+using ALROREX.Infrastructure.ClientServerLib.ACL2.AdminRequestHandler;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.Constants;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.Register;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities;
@@ -140,6 +143,40 @@ namespace BackEnd.Tests
             // without the server's query handler a query's data source cannot be rebuilt
             var query = ClientTable().Where(i => i.Price > 0);
             Assert.Throws<NotImplementedException>(() => query.Expression.ALROREXMakeSerializable().ToExpression());
+        }
+
+        // The request's serializer as the NetDataContractFormat on IFES_ACL_Services sets it up on the service side.
+        static T AdminRequestOverWire<T>(T request)
+        {
+            var operation = new OperationDescription("ALROREX_ACL_AdminsRequest", new ContractDescription("IFES_ACL_Services"));
+            operation.Behaviors.Add(new DataContractSerializerOperationBehavior(operation));
+            var format = (NetDataContractFormat)Attribute.GetCustomAttribute(typeof(IFES_ACL_Services).GetMethod("ALROREX_ACL_AdminsRequest"), typeof(NetDataContractFormat));
+            format.ApplyDispatchBehavior(operation, null);
+            var serializer = operation.Behaviors.Find<DataContractSerializerOperationBehavior>().CreateSerializer(typeof(SerializableExpression), "request", "", null);
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, request);
+                stream.Position = 0;
+                return (T)serializer.ReadObject(stream);
+            }
+        }
+
+        [Fact]
+        public void Admin_request_reads_the_acl_types_and_refuses_any_other()
+        {
+            var role = new RoleEntity { RoleName = "Cashier", DomainId = 2, ParentRoleIds = new[] { 1 } };
+            Expression<Func<IAdminsRequest, AdminResult<int?>>> addRole = ar => ar.AddRole(role);
+            var request = (SerializableMethodCallExpression)new ALROREXExpressionConverter(addRole.Body, addRole.Parameters[0], (ILLBLCrudHandler)null, typeof(IAdminsRequest)).Visit();
+
+            var received = AdminRequestOverWire(request);
+
+            var sentRole = (RoleEntity)((SerializableConstantExpression)received.Arguments[0]).Value;
+            Assert.Equal("AddRole", received.Method.Name);
+            Assert.Equal("Cashier", sentRole.RoleName);
+            Assert.Equal(new[] { 1 }, sentRole.ParentRoleIds);
+            // the same request carrying a value of a type from another assembly is not read
+            ((SerializableConstantExpression)request.Arguments[0]).Value = new Item { Name = "Cashier" };
+            Assert.ThrowsAny<SerializationException>(() => AdminRequestOverWire(request));
         }
 
         [Theory]

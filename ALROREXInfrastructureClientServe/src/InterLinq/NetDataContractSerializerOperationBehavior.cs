@@ -17,14 +17,19 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq
 		{
 		}
 
+		/// <summary>
+		/// Resolves each type a message names; null lets the serializer load any type named.
+		/// </summary>
+		public SerializationBinder Binder { get; set; }
+
 		public override XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
 		{
-			return new NetDataContractSerializer(name, ns);
+			return new NetDataContractSerializer(name, ns) { Binder = Binder };
 		}
 
 		public override XmlObjectSerializer CreateSerializer(Type type, XmlDictionaryString name, XmlDictionaryString ns, IList<Type> knownTypes)
 		{
-			return new NetDataContractSerializer(name, ns);
+			return new NetDataContractSerializer(name, ns) { Binder = Binder };
 		}
 	}
 }
