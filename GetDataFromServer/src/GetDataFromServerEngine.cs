@@ -97,26 +97,30 @@ namespace GetDataFromServer
                         return;
                     }
 
-                    // Other kinds are fetched first, at most 44 per pass; material-shelf entries
-                    // (ObjectType.MaterialShelf) are fetched only when none are pending, at most
-                    // 100 per pass. This ordering holds back the shelf links until all other
-                    // pending kinds are drained.
+                    // Other kinds are fetched first, at most 44 per pass, the least tried first
+                    // (NumOfSendClient), so entries that keep failing do not hold back newer ones;
+                    // material-shelf entries (ObjectType.MaterialShelf), at most 100 per pass,
+                    // wait until every other pending entry has been tried, and then go when they
+                    // have been tried fewer times. This ordering holds back the shelf links until
+                    // the other kinds have had their turn.
                     Log4SyncClient[] logs = db.Log4SyncClients.Where(l=>
                         l.Status == false 
                         && l.ClientCode == Config.Instance.ClientCode 
                         && l.ObjectType != MaterialShelfObjectType
-                        ).Take(44).ToArray();
+                        ).OrderBy(l => l.NumOfSendClient).ThenBy(l => l.Id).Take(44).ToArray();
                     // Set after the first query succeeds and never reset, so once the server has
                     // been reached, later connection failures are neither shown nor written to
                     // file.
                     Activated = true;
-                    if (logs == null || logs.Length == 0)
+                    if (logs == null || logs.Length == 0 || logs[0].NumOfSendClient > 0)
                     {
-                        logs = db.Log4SyncClients.Where(l=> 
+                        var shelfLogs = db.Log4SyncClients.Where(l=> 
                             l.Status == false 
                             && l.ClientCode == Config.Instance.ClientCode 
                             && l.ObjectType == MaterialShelfObjectType
-                            ).Take(100).ToArray();
+                            ).OrderBy(l => l.NumOfSendClient).ThenBy(l => l.Id).Take(100).ToArray();
+                        if (logs == null || logs.Length == 0 || (shelfLogs.Length > 0 && shelfLogs[0].NumOfSendClient < logs[0].NumOfSendClient))
+                            logs = shelfLogs;
                     }
                     // ToArray never returns null, so this check always passes.
                     if (logs != null)
@@ -239,7 +243,8 @@ namespace GetDataFromServer
                                             get = GetDataFromServer.GetDatas.MaterialShelfGet.GetData(db, log) != null;
                                             break;
                                         // An unsupported kind only reports an error; the entry
-                                        // stays pending and is fetched again on every pass.
+                                        // stays pending and is fetched again once the entries
+                                        // tried fewer times have had their turn.
                                         default:
                                             GetDataFromServerEngineNotifier.SetStatusError(string.Format("Chưa hỗ trợ loại {0} {1}", log.ObjectType,log.SyncCode));
                                             break;
