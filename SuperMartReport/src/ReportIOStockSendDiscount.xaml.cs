@@ -225,12 +225,19 @@ namespace SuperMartReport
                         UserId = SharedData.CurrentUser.LoginId
                     }
                 };
+                // The discount is marked as applied only once the payment voucher has been saved,
+                // which gives it its id; this is checked when the payment screen closes. A payment
+                // screen closed without saving leaves the voucher as it was.
+                RoutedEventHandler applyWhenSaved = null;
+                applyWhenSaved = delegate {
+                    if (newItem._SupCusDebt.SupplierDebtId == 0)
+                        return;
+                    newItem.Unloaded -= applyWhenSaved;
+                    this.UpdateDiscountIsProccess(selectedItem);
+                    this.ReLoadData();
+                };
+                newItem.Unloaded += applyWhenSaved;
                 ViewerHelper.ShowFunction(newItem, (this.IOType == "X") ? "Công nợ khách hàng" : "Công nợ NCC", "BeginCustomerDebt", "BeginCustomerDebt_Click");
-                // The discount is marked as applied right after the payment screen is shown, not
-                // after it is saved. The voucher therefore counts as processed even if the payment
-                // is later cancelled.
-                this.UpdateDiscountIsProccess(selectedItem);
-                this.ReLoadData();
             }
         }
 
