@@ -427,10 +427,7 @@ namespace SuperMartReport
                                     if (lst.Length > 0)
                                     {
                                         // Each summary line sums the nullable money columns of one
-                                        // supplier; .Value is taken on the sum for three columns
-                                        // but on each row for TongVAT, so a null VAT on any row
-                                        // throws while null profit, revenue or cost values are
-                                        // skipped by Sum.
+                                        // supplier; Sum skips null values.
                                         DataReports.CLaiLoHangHoa cNhanVien = new DataReports.CLaiLoHangHoa()
                                         {
                                             Code = st.SupplierCode,
@@ -438,7 +435,7 @@ namespace SuperMartReport
                                             TongTienLai = lst.Sum(d => d.TongTienLai).Value,
                                             TongTienThu = lst.Sum(d => d.TongTienThu).Value,
                                             TongTienVon = lst.Sum(d => d.TongTienVon).Value,
-                                            TongVAT = lst.Sum(d => d.TongVAT.Value),
+                                            TongVAT = lst.Sum(d => d.TongVAT).Value,
                                         };
                                         LaiLoTungNCCs.Add(cNhanVien);
                                     }
