@@ -456,7 +456,7 @@ namespace SuperMartReport
                                             TongTienLai = lst.Sum(d => d.TongTienLai).Value,
                                             TongTienThu = lst.Sum(d => d.TongTienThu).Value,
                                             TongTienVon = lst.Sum(d => d.TongTienVon).Value,
-                                            TongVAT = lst.Sum(d => d.TongVAT.Value),
+                                            TongVAT = lst.Sum(d => d.TongVAT).Value,
                                         };
                                         LaiLoTungNCCs.Add(cNhanVien);
                                     }
