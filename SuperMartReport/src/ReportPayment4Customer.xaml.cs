@@ -146,12 +146,13 @@ namespace SuperMartReport
         }
         void ExportExcel2PrintDetail()
         {
-            // Only the retail detail array is checked and exported.
-            if (listPaymentSumaryDetail == null || listPaymentSumaryDetail.Length == 0)
+            // The detail shown for the selected summary row, retail or wholesale, is exported.
+            var details = ListView_Payment4SupplierDetail.ItemsSource as System.Collections.IList;
+            if (details == null || details.Count == 0)
                 return;
 
             ExportHelper.ExportToExcel(
-                    listPaymentSumaryDetail,
+                    details,
                     "ExcelTemplate/PaymentSumaryDetailTemplate.xls",
                     vmex =>
                     {
@@ -210,11 +211,12 @@ namespace SuperMartReport
         void PrintDetail()
         {
             // Same data and template as the detail export, sent to the printer instead.
-            if (listPaymentSumaryDetail == null || listPaymentSumaryDetail.Length == 0)
+            var details = ListView_Payment4SupplierDetail.ItemsSource as System.Collections.IList;
+            if (details == null || details.Count == 0)
                 return;
 
             ExportHelper.PrintByExcel(
-                    listPaymentSumaryDetail,
+                    details,
                     "ExcelTemplate/PaymentSumaryDetailTemplate.xls",
                     vmex =>
                     {
