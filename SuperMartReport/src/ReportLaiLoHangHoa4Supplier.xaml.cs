@@ -264,19 +264,20 @@ namespace SuperMartReport
                     {
                         // The retail or wholesale choice is read at selection time, so switching
                         // the radio button after loading without reloading picks the other array,
-                        // which may be null or from an earlier load.
+                        // which may be from an earlier load, or not loaded yet and then shows no
+                        // rows.
                         if (RadioButton_Sale.IsChecked == true)
                         {
                             XceedDataGrid g = ListView_Payment4SupplierDetail;
                             ViewPagingFilterHelper.SetupXceedFilter<sp_LaiLoHangHoaResult>(g,
-                                () => sp_LaiLoHangHoaResults.Where(s => s.SupplierCode == lailo.Code), null
+                                () => (sp_LaiLoHangHoaResults ?? new sp_LaiLoHangHoaResult[0]).Where(s => s.SupplierCode == lailo.Code), null
                                     );
                         }
                         else
                         {
                             XceedDataGrid g = ListView_Payment4SupplierDetail;
                             ViewPagingFilterHelper.SetupXceedFilter<sp_LaiLoHangHoa_BanSiResult>(g,
-                                () => sp_LaiLoHangHoa_BanSiResults.Where(s => s.SupplierCode == lailo.Code), null
+                                () => (sp_LaiLoHangHoa_BanSiResults ?? new sp_LaiLoHangHoa_BanSiResult[0]).Where(s => s.SupplierCode == lailo.Code), null
                                     );
                         }
                     }
