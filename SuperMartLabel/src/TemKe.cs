@@ -148,14 +148,17 @@ namespace SuperMartLabel
                     var m = DatatCaches.Shared_MaterialInfos.FirstOrDefault(x => x.MaterialCode == iodetail.ItemCode);
                     if(m!= null)
                     {
-                        // Rows from a stock receipt carry no name, unit or quantity and are not
-                        // merged with matching items already in the list; the grid is
-                        // refreshed after the loop.
+                        // Each receipt line gives one label per unit received (a part unit counts
+                        // as one); rows are not merged with matching items already in the list,
+                        // and the grid is refreshed after the loop.
                         listMaterial4Print.Add(new Material4Print()
                         {
                             BarCode = m.MaterialCode,
                             MaterialCode = m.MaterialCode,
-                            SellPrice = m.SellPrice
+                            MaterialName = m.MaterialName,
+                            SellPrice = m.SellPrice,
+                            UnitName = m.UnitName,
+                            Quanlity = (int)Math.Ceiling(iodetail.Quantity)
                         });
                     }
                 }
@@ -198,7 +201,8 @@ namespace SuperMartLabel
                 }
                 int totalQuanlity = materials.Count;
                 // Reached only if every item has a quantity of zero or less, which happens only
-                // through AddFromIOStock; the check returns before any label is written.
+                // through AddFromIOStock with receipt lines of no quantity; the check returns
+                // before any label is written.
                 if (totalQuanlity == 0)
                 {
                     xlWorkBook.Close(false, Missing.Value, Missing.Value);
