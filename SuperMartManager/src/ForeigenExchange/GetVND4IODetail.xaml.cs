@@ -33,6 +33,10 @@ namespace SuperMartManager.ForeigenExchange
                 this.Loaded -= GetVND4IODetail_Loaded;
                 this.Loaded += GetVND4IODetail_Loaded;
 
+                // Hooked before the rate is pre-filled, so a loaded rate that differs from the
+                // line's own recomputes Price as the rate shown times the value.
+                data.Current_IODetail = iodetail;
+
                 // The currency is set first because the rate lookup below filters on it.
                 iodetail.Price_ForeignCurrencyCode = "USD";
 
@@ -51,9 +55,6 @@ namespace SuperMartManager.ForeigenExchange
                         iodetail.Price_ForeignCurrencyRate = iodetailInfo.Price_ForeignCurrencyRate;
                 }
 
-                // Assigned after the rate is pre-filled, so loading that rate does not trigger a
-                // Price recalculation.
-                data.Current_IODetail = iodetail;
                 Root.DataContext = data;
             }
         }
