@@ -151,7 +151,7 @@ namespace Testing
         }
         /// <summary>
         /// Writes each type name, then its failing method names, then a blank line, replacing the
-        /// whole file each time.
+        /// whole TestReport.txt on the current user's desktop each time.
         /// </summary>
         static void Save(Dictionary<string, List<string>> dicDate)
         {
@@ -168,7 +168,7 @@ namespace Testing
                     sb.AppendLine("");
                 }
             }
-            System.IO.File.WriteAllText(@"C:\Users\noname\Desktop\TestReport.txt", sb.ToString());
+            System.IO.File.WriteAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "TestReport.txt"), sb.ToString());
         }
     }
 }

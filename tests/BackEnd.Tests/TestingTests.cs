@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Testing;
@@ -11,6 +12,8 @@ namespace BackEnd.Tests
     {
         public class Created { }
         public class Skipped { }
+        public class Broken1 { }
+        public class Broken2 { }
 
         // BuildParamaters and CreateParamaters test for System.Windows.Media.Brush, which Mono lacks: they can't run here.
 
@@ -48,6 +51,35 @@ namespace BackEnd.Tests
 
             Assert.Equal(new[] { typeof(Created), typeof(Skipped) }, created.OrderBy(t => t.Name).ToArray());
             Assert.Equal(new[] { typeof(Created) }, asked.ToArray());
+        }
+
+        // Each type whose instance can't be made is written to TestReport.txt on the user's
+        // desktop, and the run goes on to the next type.
+        [Fact]
+        public void RunMethod_ReportsEachFailedTypeOnTheDesktop()
+        {
+            var desktop = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(desktop);
+            // Mono takes the desktop folder from this variable.
+            var oldDesktop = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+            try
+            {
+                Testing_RunMethod.RunMethod(typeof(TestingTests).Assembly,
+                    t => t == typeof(Broken1) || t == typeof(Broken2),
+                    t => new MethodInfo[0],
+                    t => { throw new InvalidOperationException(); });
+
+                var report = File.ReadAllLines(Path.Combine(desktop, "TestReport.txt"));
+                Assert.Equal(new[] { "dont know", "dont know" }, report.Where(l => l == "dont know").ToArray());
+                Assert.Contains(typeof(Broken1).FullName, report);
+                Assert.Contains(typeof(Broken2).FullName, report);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", oldDesktop);
+                Directory.Delete(desktop, true);
+            }
         }
     }
 }
