@@ -33,9 +33,11 @@ namespace SuperMartManager.ForeigenExchange
                 this.Loaded -= GetVND4IODetail_Loaded;
                 this.Loaded += GetVND4IODetail_Loaded;
 
-                // Hooked before the rate is pre-filled, so a loaded rate that differs from the
-                // line's own recomputes Price as the rate shown times the value.
-                data.Current_IODetail = iodetail;
+                // A line that already has a foreign value is hooked before the rate is pre-filled,
+                // so a loaded rate that differs from the line's own recomputes Price as the rate
+                // shown times the value; a line without one keeps its Price until a value is typed.
+                if (iodetail.Price_ForeignCurrencyValue.HasValue)
+                    data.Current_IODetail = iodetail;
 
                 // The currency is set first because the rate lookup below filters on it.
                 iodetail.Price_ForeignCurrencyCode = "USD";
@@ -55,6 +57,7 @@ namespace SuperMartManager.ForeigenExchange
                         iodetail.Price_ForeignCurrencyRate = iodetailInfo.Price_ForeignCurrencyRate;
                 }
 
+                data.Current_IODetail = iodetail;
                 Root.DataContext = data;
             }
         }
