@@ -217,9 +217,10 @@ namespace SuperMartLabel
 					var m = SuperMartShared.DatatCache.DatatCaches.Shared_MaterialInfos.FirstOrDefault(x => x.MaterialCode == iodetail.ItemCode);
 					if (m != null)
 					{
-						// Receipt lines are always added as new rows carrying only code and price,
-						// with no merging by quantity. Items not in the shared cache are skipped.
-						listMaterial4Print.Add(new Material4Print() { BarCode = m.MaterialCode, MaterialCode = m.MaterialCode, SellPrice = m.SellPrice});
+						// Receipt lines are always added as new rows, one label per unit received (a
+						// part unit counts as one), with no merging. Items not in the shared cache are
+						// skipped.
+						listMaterial4Print.Add(new Material4Print() { BarCode = m.MaterialCode, MaterialCode = m.MaterialCode, MaterialName = m.MaterialName, SellPrice = m.SellPrice, UnitName = m.UnitName, Quanlity = (int)Math.Ceiling(iodetail.Quantity), SupplierCode = m.SupplierCode });
 					}
 				}
 
