@@ -179,6 +179,19 @@ namespace BackEnd.Tests
             Assert.ThrowsAny<SerializationException>(() => AdminRequestOverWire(request));
         }
 
+        [Fact]
+        public void Admin_request_with_an_object_initializer_is_read_and_builds_the_same_object()
+        {
+            Expression<Func<IAdminsRequest, AdminResult<int?>>> addRole = ar => ar.AddRole(new RoleEntity { RoleName = "Cashier", DomainId = 2 });
+            var request = (SerializableMethodCallExpression)new ALROREXExpressionConverter(addRole.Body, addRole.Parameters[0], (ILLBLCrudHandler)null, typeof(IAdminsRequest)).Visit();
+
+            var received = AdminRequestOverWire(request);
+
+            var sentRole = (RoleEntity)Expression.Lambda(received.Arguments[0].ToExpression()).Compile().DynamicInvoke();
+            Assert.Equal("Cashier", sentRole.RoleName);
+            Assert.Equal(2, sentRole.DomainId);
+        }
+
         [Theory]
         [InlineData("Table", Acl.Tbl.TblAction.Read, true)]
         [InlineData("Table", Acl.Tbl.TblAction.Delete, false)]

@@ -148,7 +148,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq.Expressions.Helpers
             if (assignment == null)
                 throw new NotSupportedException(string.Format("{0} cannot be turned back into a member binding", binding.GetType().Name));
 
-            return Expression.Bind(assignment.Member, Visit(assignment.Expression));
+            return Expression.Bind(assignment.Member.GetClrVersion(), Visit(assignment.Expression));
         }
 
         protected virtual Expression VisitNewArrayExpression(SerializableNewArrayExpression expression)

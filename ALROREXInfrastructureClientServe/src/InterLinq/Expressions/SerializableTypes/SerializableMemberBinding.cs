@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using System.Text;
 
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Expressions.Helpers;
+using ALROREX.Infrastructure.ClientServerLib.InterLinq.Types;
 
 namespace ALROREX.Infrastructure.ClientServerLib.InterLinq.Expressions.SerializableTypes
 {
@@ -16,10 +17,9 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq.Expressions.Serializa
     public abstract class SerializableMemberBinding
     {
         /// <summary>
-        /// The member is kept as the reflection MemberInfo itself. It is not converted through
-        /// InterLinqTypeSystem.
+        /// The member is kept converted through InterLinqTypeSystem, as in SerializableMemberExpression.
         /// </summary>
-        MemberInfo m_member;
+        InterLinqMemberInfo m_member;
         MemberBindingType m_BindingType;
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq.Expressions.Serializa
         {
             // Only the member and the binding kind are copied here, and expConverter is not used.
             // Each subclass converts its own payload.
-            m_member = memberBinding.Member;
+            m_member = InterLinqTypeSystem.Instance.GetInterLinqVersionOf<InterLinqMemberInfo>( memberBinding.Member );
             m_BindingType = memberBinding.BindingType;
         }
 
@@ -52,7 +52,7 @@ namespace ALROREX.Infrastructure.ClientServerLib.InterLinq.Expressions.Serializa
         /// The MemberInfo from the actual type this object is describing.
         /// </summary>
         [DataMember]
-        public MemberInfo Member
+        public InterLinqMemberInfo Member
         {
             get { return m_member; }
             set { m_member = value; }
