@@ -5,12 +5,14 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.ServiceModel.Description;
+using ALROREX.Infrastructure.Client.InterLinq.LLBL;
 using ALROREX.Infrastructure.ClientServerLib;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.AdminRequestHandler;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.Constants;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.Register;
 using ALROREX.Infrastructure.ClientServerLib.ACL2.ServiceEntities;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq;
+using ALROREX.Infrastructure.ClientServerLib.InterLinq.ALROREX;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.ALROREX.Expressions.Helpers;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud;
 using ALROREX.Infrastructure.ClientServerLib.InterLinq.Crud.Request;
@@ -130,6 +132,37 @@ namespace BackEnd.Tests
             Assert.Equal("big", stores["c"]);
             var failing = new LLBLCrudBlock((crud, store) => true, (crud, store) => (int)store["b"] < 0);
             Assert.Throws<RollbackCrudBlockException>(() => OverWire(failing).Execute(null, stores));
+        }
+
+        // The LLBLGen service's end that notes the CRUD handler method of each call it is sent.
+        class CrudCallLog : ILLBLGenLinqService
+        {
+            public readonly List<string> Calls = new List<string>();
+            public object LLBLGen_Get(bool throwException, ClientTransaction transaction, SerializableExpression expression, IGetTableRequest request) { throw new NotSupportedException(); }
+            public object LLBLGen_Crud(bool throwException, ClientTransaction transaction, SerializableExpression expression)
+            {
+                Calls.Add(((MethodCallExpression)((LambdaExpression)expression.ToExpression()).Body).Method.Name);
+                return transaction;
+            }
+        }
+
+        [Fact]
+        public void Client_transaction_left_by_an_exception_rolls_back_and_a_committed_one_is_not_ended_again()
+        {
+            var service = new CrudCallLog();
+
+            Action failingBlock = () =>
+            {
+                using (new LLBLClientTransactionExecutor(service, new ClientTransaction()))
+                    throw new InvalidOperationException();
+            };
+            Assert.Throws<InvalidOperationException>(failingBlock);
+            Assert.Equal(new[] { "RollbackTransaction" }, service.Calls);
+
+            service.Calls.Clear();
+            using (var transaction = new LLBLClientTransactionExecutor(service, new ClientTransaction()))
+                transaction.CommitTransaction();
+            Assert.Equal(new[] { "CommitTransaction" }, service.Calls);
         }
 
         [Fact]

@@ -123,6 +123,25 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Client_transaction_commits_when_its_action_completes_and_rolls_back_when_it_fails()
+        {
+            var service = new FakeLLBLService();
+            var calls = new List<string>();
+            service.OnCrud = e =>
+            {
+                calls.Add(((MethodCallExpression)(e is LambdaExpression lambda ? lambda.Body : e)).Method.Name);
+                return new ClientTransaction();
+            };
+
+            Assert.False(service.RunClientTransaction(transaction => { throw new InvalidOperationException(); }));
+            Assert.Equal(new[] { "StartTransaction", "RollbackTransaction" }, calls);
+
+            calls.Clear();
+            Assert.True(service.RunClientTransaction(transaction => { }));
+            Assert.Equal(new[] { "StartTransaction", "CommitTransaction" }, calls);
+        }
+
+        [Fact]
         public void Warehouse_registers_a_row_whose_parent_holds_its_child_collection()
         {
             var parent = Node(5, "Root");

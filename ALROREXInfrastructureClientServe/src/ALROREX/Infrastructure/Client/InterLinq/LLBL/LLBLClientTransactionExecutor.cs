@@ -53,9 +53,9 @@ namespace ALROREX.Infrastructure.Client.InterLinq.LLBL
     }
 
     /// <summary>
-    /// Automatically commits the <see cref="ClientTransaction"/>
+    /// When set, Dispose automatically commits the <see cref="ClientTransaction"/>
     /// </summary>
-    public bool AutoCommit = true;
+    public bool AutoCommit = false;
     private bool bClosed = false;
 
     /// <summary>
@@ -91,14 +91,16 @@ namespace ALROREX.Infrastructure.Client.InterLinq.LLBL
 
     /// <summary>
     /// Implements the Dispose() method of <see cref="IDisposable"/> interface
-    /// Auto-Commits the <see cref="ClientTransaction"/>
+    /// Rolls back the <see cref="ClientTransaction"/> not yet committed, unless AutoCommit is set
     /// </summary>
     public void Dispose()
     {
-      // A using block that ends without an explicit rollback commits, including when it is left by
-      // an exception.
+      // A using block that ends without an explicit commit, such as when it is left by an
+      // exception, rolls back.
       if (AutoCommit)
         CommitTransaction();
+      else if (!bClosed)
+        RollbackTransaction();
     }
 
   }
