@@ -438,7 +438,7 @@ namespace ALROREX.Infrastructure.Client
             this.ListView_Choose_ChildUser.ItemsSource = ACLUserIdToName_2.Users == null ? null : ACLUserIdToName_2.Users.Where(
                 u =>
                     (string.IsNullOrEmpty(this.ChildUserOfRoleFilter.UserName) || u.UserName.Contains(this.ChildUserOfRoleFilter.UserName))
-                    && (string.IsNullOrEmpty(this.ChildUserOfRoleFilter.DomainUserName) || u.UserName.Contains(this.ChildUserOfRoleFilter.DomainUserName))
+                    && (string.IsNullOrEmpty(this.ChildUserOfRoleFilter.DomainUserName) || u.DomainUserName.Contains(this.ChildUserOfRoleFilter.DomainUserName))
                     && (string.IsNullOrEmpty(this.ChildUserOfRoleFilter.Email) || u.Email.Contains(this.ChildUserOfRoleFilter.Email))
                     && (string.IsNullOrEmpty(this.ChildUserOfRoleFilter.Description) || u.Description.Contains(this.ChildUserOfRoleFilter.Description))
                     && u.Disabled == this.ChildUserOfRoleFilter.Disabled);
