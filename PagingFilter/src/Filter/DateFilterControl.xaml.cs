@@ -302,13 +302,15 @@ namespace PagingFilter.Filter
 
                 if (!bExistFrom && !bExistTo) return false;
 
-                string sGreater = IncludeFrom ? ">=" : ">", sLess = IncludeTo ? "<=" : "<";
+                // Bounds go by whole days, as in the expression filter: an exclusive From starts at
+                // the next day, an inclusive To ends where the next day starts.
+                string sGreater = ">=", sLess = "<";
 
                 StringBuilder sb = new StringBuilder();
                 if (bExistFrom)
                 {
                     sb.AppendFormat("{0}{1}@{2}", sFieldName, sGreater, page.FilterParams.Count);
-                    page.FilterParams.Add(FromValue.Value);
+                    page.FilterParams.Add(FromValue.Value.Date.AddDays(IncludeFrom ? 0 : 1));
                 }
 
                 // With both ends present the pair is wrapped in parentheses so it stays grouped
@@ -318,7 +320,7 @@ namespace PagingFilter.Filter
                 if (bExistTo)
                 {
                     sb.AppendFormat("{0}{1}@{2}", sFieldName, sLess, page.FilterParams.Count);
-                    page.FilterParams.Add(ToValue.Value);
+                    page.FilterParams.Add(ToValue.Value.Date.AddDays(IncludeTo ? 1 : 0));
                 }
 
                 // page.Filter is appended to with no separator; the caller has to supply any
@@ -328,12 +330,13 @@ namespace PagingFilter.Filter
             else
             {
 
-                // The Exactly branch compares the full DateTime including the time, unlike the
-                // expression filter, which compares only .Date.
+                // The Exactly branch sends the From day as its start and the next day's start, so
+                // time of day is ignored, as in the expression filter, which compares only .Date.
                 if (!FromValue.HasValue) return false;
 
-                page.Filter += string.Format("{0}{1}@{2}", sFieldName, " == ", page.FilterParams.Count);
-                page.FilterParams.Add(FromValue.Value);
+                page.Filter += string.Format("({0}>=@{1} && {0}<@{2})", sFieldName, page.FilterParams.Count, page.FilterParams.Count + 1);
+                page.FilterParams.Add(FromValue.Value.Date);
+                page.FilterParams.Add(FromValue.Value.Date.AddDays(1));
             }
             return true;
         }

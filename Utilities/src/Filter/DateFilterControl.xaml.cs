@@ -141,7 +141,9 @@ namespace Utilities.Filter
                 bool isToTrue = this.ToValue.HasValue;
                 if (isFromTrue == false && isToTrue == false) return false;
                 string sFrom = this.IncludeFrom ? ">=" : ">";
-                string sTo = this.IncludeTo ? "<=" : "<";
+                // An inclusive To ends before the next day starts, so records on the To day match
+                // whatever their time of day.
+                string sTo = "<";
 
                 StringBuilder sbAdd = new StringBuilder();
                 if (isFromTrue)
@@ -155,7 +157,7 @@ namespace Utilities.Filter
                 if (isToTrue)
                 {
                     sbAdd.AppendFormat("{0}{1}@{2}", sFieldName, sTo, page.FilterParams.Count);
-                    page.FilterParams.Add(this.ToValue.Value);
+                    page.FilterParams.Add(this.IncludeTo ? this.ToValue.Value.Date.AddDays(1) : this.ToValue.Value);
                 }
 
                 page.Filter += (isFromTrue && isToTrue) ? "(" + sbAdd.ToString() + ")" : sbAdd.ToString();
@@ -164,10 +166,11 @@ namespace Utilities.Filter
             {
                 // Any type other than Range compares against the From date only.
                 if (this.FromValue.HasValue == false) return false;
-                // The From value is sent with its time, so a record matches only when date and
-                // time are equal.
-                page.Filter += string.Format("{0}{1}@{2}", sFieldName, " == ", page.FilterParams.Count);
-                page.FilterParams.Add(this.FromValue.Value);
+                // The From day is sent as its start and the next day's start, so a record matches
+                // whatever its time of day.
+                page.Filter += string.Format("({0}>=@{1} && {0}<@{2})", sFieldName, page.FilterParams.Count, page.FilterParams.Count + 1);
+                page.FilterParams.Add(this.FromValue.Value.Date);
+                page.FilterParams.Add(this.FromValue.Value.Date.AddDays(1));
             }
             return true;
         }
@@ -188,8 +191,8 @@ namespace Utilities.Filter
         }
 
         /// <summary>
-        /// In memory the filter compares whole days only, unlike the query built in AddFilter. It
-        /// is rejected only when the caller's rule rejects both dates.
+        /// In memory the filter compares whole days, as the query built in AddFilter does. It is
+        /// rejected only when the caller's rule rejects both dates.
         /// </summary>
         public bool IsTheSame(object objCompare, Func<object, bool> funcAlwayFalseWhen)
         {

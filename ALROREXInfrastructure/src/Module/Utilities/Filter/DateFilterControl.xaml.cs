@@ -185,8 +185,10 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter {
                 bool isExistToValue = ToValue.HasValue;
                 if (!isExistFromValue && !isExistToValue) return false;
 
-                string from = IncludeFrom ? ">=" : ">";
-                string to = IncludeTo ? "<=" : "<"; 
+                // Bounds go by whole days, as in AddExpressionFilter: an exclusive From starts at the
+                // next day, an inclusive To ends where the next day starts.
+                string from = ">=";
+                string to = "<"; 
 
                 var str = new StringBuilder();
                 if (isExistFromValue)
@@ -194,7 +196,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter {
                     // The placeholder index is the parameter count before the Add, so @n lines up
                     // with the value's position in FilterParams.
                     str.AppendFormat("{0}{1}@{2}", fieldName, from, page.FilterParams.Count);
-                    page.FilterParams.Add(FromValue.Value);
+                    page.FilterParams.Add(FromValue.Value.Date.AddDays(IncludeFrom ? 0 : 1));
                 }
                 // Combines both bounds with "&&". For example, From 1 Jan inclusive and To 31 Jan
                 // exclusive become "(Field>=@0 && Field<@1)".
@@ -203,7 +205,7 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter {
                 if (isExistToValue)
                 {
                     str.AppendFormat("{0}{1}@{2}", fieldName, to, page.FilterParams.Count);
-                    page.FilterParams.Add(ToValue.Value);
+                    page.FilterParams.Add(ToValue.Value.Date.AddDays(IncludeTo ? 1 : 0));
                 }
 
                 // Parentheses only when both bounds are present, so the pair stays grouped when
@@ -213,9 +215,11 @@ namespace ALROREX.Infrastructure.Module.Utilities.Filter {
             else if (FilterType == DateFilterType.Equal || FilterType == DateFilterType.NotEqual)
             {
                 if (!FromValue.HasValue) return false;
-                // NotEqual builds "!=" text, Equal builds "==" text.
-                page.Filter += string.Format("{0}{1}@{2}", fieldName, FilterType == DateFilterType.NotEqual ? " != " : " == ", page.FilterParams.Count);
-                page.FilterParams.Add(FromValue.Value);
+                // The From day is sent as its start and the next day's start, so time of day is
+                // ignored: Equal keeps the records inside that day, NotEqual those outside it.
+                page.Filter += string.Format(FilterType == DateFilterType.NotEqual ? "({0}<@{1} || {0}>=@{2})" : "({0}>=@{1} && {0}<@{2})", fieldName, page.FilterParams.Count, page.FilterParams.Count + 1);
+                page.FilterParams.Add(FromValue.Value.Date);
+                page.FilterParams.Add(FromValue.Value.Date.AddDays(1));
             }
             else if (FilterType == DateFilterType.IsNull || FilterType == DateFilterType.IsNotNull)
             {
