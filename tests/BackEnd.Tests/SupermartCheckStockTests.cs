@@ -1,3 +1,4 @@
+using System.Linq;
 using SupermartCheckStock.Datas;
 using Xunit;
 
@@ -36,10 +37,19 @@ namespace BackEnd.Tests
 
             row.SetupAutoCompute();
             row.SetupAutoCompute();
+            var changed = new System.Collections.Generic.List<string>();
+            row.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
             row.RealQuantity = 6f;
             Assert.Equal(-4f, row.DistanceQuantity);
+            Assert.Equal(new[] { "DistanceQuantity", "RealQuantity" }, changed.OrderBy(n => n));
+            changed.Clear();
             row.DistanceQuantity = 1f;
             Assert.Equal(11f, row.RealQuantity);
+            Assert.Equal(new[] { "DistanceQuantity", "RealQuantity" }, changed.OrderBy(n => n));
+
+            // A count far from book keeps what was typed: the raised difference computes nothing back.
+            row.RealQuantity = 0.3f;
+            Assert.Equal(0.3f, row.RealQuantity);
         }
     }
 }

@@ -87,24 +87,36 @@ namespace SupermartCheckStock.Datas
         }
 
 
+        private bool _AutoComputing;
+
         /// <summary>
-        /// Runs after the setter has stored the new value. It writes the other field directly, so
-        /// no further event fires and the two branches cannot trigger each other. A change to
-        /// InventoryQuantity recomputes nothing.
+        /// Runs after the setter has stored the new value. It writes the other field directly and
+        /// raises its change for bindings; that event, coming back here, computes nothing, so the
+        /// two branches cannot trigger each other. A change to InventoryQuantity recomputes nothing.
         /// </summary>
         private void CheckStock_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            if (this._AutoComputing)
+                return;
+            this._AutoComputing = true;
             if (e.PropertyName == "DistanceQuantity")
             {
                 if (this._RealQuantity != this._DistanceQuantity + this._InventoryQuantity)
+                {
                     this._RealQuantity = this._DistanceQuantity + this._InventoryQuantity;
+                    this.SendPropertyChanged("RealQuantity");
+                }
             }
 
             if (e.PropertyName == "RealQuantity")
             {
                 if (this._DistanceQuantity != this._RealQuantity - this._InventoryQuantity)
+                {
                     this._DistanceQuantity = this._RealQuantity - this._InventoryQuantity;
+                    this.SendPropertyChanged("DistanceQuantity");
+                }
             }
+            this._AutoComputing = false;
         }
         /// <summary>
         /// Auto-compute is not attached here. Call SetupAutoCompute on each instance whose
@@ -313,7 +325,7 @@ namespace SupermartCheckStock.Datas
 				{
 					this.SendPropertyChanging();
 					// After SetupAutoCompute, the event raised below also updates
-					// DistanceQuantity, without a separate event for it.
+					// DistanceQuantity and raises its change.
 					this._RealQuantity = value;
 					this.SendPropertyChanged("RealQuantity");
 				}
@@ -332,8 +344,8 @@ namespace SupermartCheckStock.Datas
 				if ((this._DistanceQuantity != value))
 				{
 					this.SendPropertyChanging();
-					// After SetupAutoCompute, the event raised below also updates RealQuantity,
-					// without a separate event for it.
+					// After SetupAutoCompute, the event raised below also updates RealQuantity
+					// and raises its change.
 					this._DistanceQuantity = value;
 					this.SendPropertyChanged("DistanceQuantity");
 				}
