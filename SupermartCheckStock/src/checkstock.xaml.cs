@@ -413,6 +413,8 @@ namespace SupermartCheckStock
 				using (var context = new CheckStockDataContext(DataConfigurations.SQLServerAddress))
 				{
 					var checks = context.sp_CheckStockCreateData(FromDate, ToDate, nStockId, nGrpMaterialId, nTypeGoodId, nTradeGoodId, sMaterialCode, 0L, 0)
+						// The procedure takes no branch, so a chosen branch keeps the rows of its own stocks.
+						.Where(c => nBranchId == 0 || DatatCaches.Shared_StockInfos.Any(s => s.StockId == c.StockId && s.BranchId == nBranchId))
 						.Select(c => new Datas.CheckStock
 						{
 							EntDate = ToDate.Value,
