@@ -193,8 +193,8 @@ namespace Utilities.Bindings
             }
         }
         /// <summary>
-        /// Passes values through unchanged on display and, on write-back, turns empty or unparsable
-        /// text into null for Nullable int, long, double or decimal targets.
+        /// Passes values through unchanged on display and, on write-back, turns empty text into null
+        /// for Nullable int, long, double or decimal targets and rejects unparsable text.
         /// </summary>
         internal class NullableConverter : IValueConverter
         {
@@ -223,24 +223,24 @@ namespace Utilities.Bindings
                 if (realType == typeof(int))
                 {
                     int iDump;
-                    return int.TryParse(sValue, out iDump) ? iDump : (int?)null;
+                    return int.TryParse(sValue, out iDump) ? iDump : DependencyProperty.UnsetValue;
                 }
                 else if (realType == typeof(long))
                 {
                     long lDump;
-                    return long.TryParse(sValue, out lDump) ? lDump : (long?)null;
+                    return long.TryParse(sValue, out lDump) ? lDump : DependencyProperty.UnsetValue;
                 }
                 else if (realType == typeof(double))
                 {
                     double dDump;
                     // double and decimal accept currency-style text using the shared number format
                     // of NumberConverter; int and long use the current culture's default parsing.
-                    return double.TryParse(sValue, NumberStyles.Currency, NumberConverter.nfiGarsaRex, out dDump) ? dDump : (double?)null;
+                    return double.TryParse(sValue, NumberStyles.Currency, NumberConverter.nfiGarsaRex, out dDump) ? dDump : DependencyProperty.UnsetValue;
                 }
                 else if (realType == typeof(decimal))
                 {
                     decimal dcDump;
-                    return decimal.TryParse(sValue, NumberStyles.Currency, NumberConverter.nfiGarsaRex, out dcDump) ? dcDump : (decimal?)null;
+                    return decimal.TryParse(sValue, NumberStyles.Currency, NumberConverter.nfiGarsaRex, out dcDump) ? dcDump : DependencyProperty.UnsetValue;
                 }
                 else
                     return value;

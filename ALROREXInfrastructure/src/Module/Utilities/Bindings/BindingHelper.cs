@@ -428,21 +428,21 @@ namespace ALROREX.Infrastructure.Module.Utilities.Bindings
     if (outputType == typeof(int))
     {
      int valueInt;
-     // Text that does not parse returns null rather than the default, so "abc" clears the field.
+     // Text that does not parse is rejected (UnsetValue), so "abc" leaves the source value as it was.
      // int parsing uses the current culture, not the shared number format.
-     return int.TryParse(output, out valueInt) ? valueInt : (int?)null;
+     return int.TryParse(output, out valueInt) ? valueInt : DependencyProperty.UnsetValue;
     }
 
     if (outputType == typeof(double))
     {
      double valueInt;
-     return double.TryParse(output, NumberStyles.Currency, NumberConverter.nfiALROREX, out valueInt) ? valueInt : (double?)null;
+     return double.TryParse(output, NumberStyles.Currency, NumberConverter.nfiALROREX, out valueInt) ? valueInt : DependencyProperty.UnsetValue;
     }
 
     if (outputType == typeof(decimal))
     {
      decimal valueInt;
-     return decimal.TryParse(output, NumberStyles.Currency, NumberConverter.nfiALROREX, out valueInt) ? valueInt : (decimal?)null;
+     return decimal.TryParse(output, NumberStyles.Currency, NumberConverter.nfiALROREX, out valueInt) ? valueInt : DependencyProperty.UnsetValue;
     }
 
     // Other target types get the raw string back, which the binding then tries to convert itself.
