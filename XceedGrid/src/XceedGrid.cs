@@ -159,6 +159,18 @@ namespace XceedGrid
         /// edit made it dirty.
         /// </summary>
         bool _RowIsDirty = false;
+
+        /// <summary>
+        /// Items whose row an edit made dirty. Recycling hands a row container on to other items, so
+        /// the flag is kept by item and put on whichever container shows the item.
+        /// </summary>
+        readonly HashSet<object> _DirtyItems = new HashSet<object>();
+
+        protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
+        {
+            base.PrepareContainerForItemOverride(element, item);
+            XceedRow.SetIsDirty(element, _DirtyItems.Contains(item));
+        }
         
         private void RowEditBeginningRoutedEventHandler(object sender, CancelRoutedEventArgs e)
         {
@@ -175,7 +187,10 @@ namespace XceedGrid
             // Flags the row only when this edit made it dirty; a row already dirty before the edit
             // keeps its flag.
             if (drow.IsDirty && !_RowIsDirty)
+            {
                 XceedRow.SetIsDirty(drow, true);
+                _DirtyItems.Add(drow.DataContext);
+            }
         }
 
         private void CellEditCancelRoutedEventHandler(object sender, RoutedEventArgs e)
@@ -185,7 +200,10 @@ namespace XceedGrid
             // On cancel, a row that was clean before the edit and holds no committed change is set
             // back to clean; a row that was already dirty is left alone.
             if (!_RowIsDirty && !drow.IsDirty)
+            {
                 XceedRow.SetIsDirty(drow, _RowIsDirty);
+                _DirtyItems.Remove(drow.DataContext);
+            }
         } 
         #endregion
 
