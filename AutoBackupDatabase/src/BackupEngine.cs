@@ -150,6 +150,10 @@ namespace AutoBackupDatabase
                 // "Db_20240101_120000.bak.7z"; DeleteOldFile finds it with the "*.7z" filter.
                 using (FileStream tgtFileStream = new FileStream(path + ".7z", FileMode.Create))
                 {
+                    //The .lzma header comes first: the coder properties, then the source size in 8 bytes
+                    enc.WriteCoderProperties(tgtFileStream);
+                    for (int i = 0; i < 8; i++) tgtFileStream.WriteByte((byte)(srcFileStream.Length >> (8 * i)));
+
                     //This line starts the actual compression process
                     enc.Code(srcFileStream, tgtFileStream, -1, -1, null);
 

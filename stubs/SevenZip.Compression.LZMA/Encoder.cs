@@ -47,6 +47,17 @@ namespace SevenZip.Compression.LZMA
         }
 
         /// <summary>
+        /// Writes the 5 coder-property bytes (lc, lp, pb and dictionary size) of the stream that
+        /// Code writes.
+        /// </summary>
+        public void WriteCoderProperties(Stream outStream)
+        {
+            byte[] properties;
+            using (var lzma = new LzmaStream(new LzmaEncoderProperties(), false, new MemoryStream())) properties = lzma.Properties;
+            outStream.Write(properties, 0, properties.Length);
+        }
+
+        /// <summary>
         /// Passes writes on to the caller's stream and leaves it open when disposed.
         /// </summary>
         private sealed class KeepOpenStream : Stream

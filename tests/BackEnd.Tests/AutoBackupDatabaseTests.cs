@@ -53,14 +53,18 @@ namespace BackEnd.Tests
                 BackupDatabaseConfig.Instance.Use7Zip = true;
                 Call("CompressFile7Zip", bak);
 
-                byte[] properties;
-                using (var encoder = new LzmaStream(new LzmaEncoderProperties(), false, new MemoryStream())) properties = encoder.Properties;
                 using (var packed = File.OpenRead(bak + ".7z"))
-                using (var lzma = new LzmaStream(properties, packed, packed.Length, content.Length))
-                using (var unpacked = new MemoryStream())
                 {
-                    lzma.CopyTo(unpacked);
-                    Assert.Equal(content, unpacked.ToArray());
+                    byte[] properties = new byte[5], size = new byte[8];
+                    packed.Read(properties, 0, 5);
+                    packed.Read(size, 0, 8);
+                    Assert.Equal(content.Length, BitConverter.ToInt64(size, 0));
+                    using (var lzma = new LzmaStream(properties, packed, packed.Length - 13, content.Length))
+                    using (var unpacked = new MemoryStream())
+                    {
+                        lzma.CopyTo(unpacked);
+                        Assert.Equal(content, unpacked.ToArray());
+                    }
                 }
             }
             finally { Directory.Delete(folder, true); }
