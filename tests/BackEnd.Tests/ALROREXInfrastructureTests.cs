@@ -4,6 +4,9 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.Serialization;
 using ALROREX.Infrastructure.DAL.EntityClasses;
 using ALROREX.Infrastructure.Library.ExtraControls.Extras.ALROREXDataGrid;
@@ -120,6 +123,22 @@ namespace BackEnd.Tests
             if (windowsLogin) config.Authentication = new WindowAuthenticationSQLDBConfiguration();
 
             Assert.Equal(expected, config.CreateConnectionString());
+        }
+
+        [Fact]
+        public void Sql_server_probe_tries_the_port_after_the_comma_and_leaves_a_named_instance_to_the_connection()
+        {
+            MethodInfo probe = typeof(SQLDBConfiguration).GetMethod("TestServerName", BindingFlags.Instance | BindingFlags.NonPublic);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            try
+            {
+                Assert.True((bool)probe.Invoke(SqlConfig("localhost," + port, "Shop"), null));
+            }
+            finally { listener.Stop(); }
+            Assert.False((bool)probe.Invoke(SqlConfig("localhost," + port, "Shop"), null));
+            Assert.True((bool)probe.Invoke(SqlConfig("localhost\\SQLEXPRESS", "Shop"), null));
         }
 
         [Theory]

@@ -79,22 +79,26 @@ namespace ALROREX.Infrastructure.Module.Utilities.DatabaseConfiguration {
         #region Test Connection
         public override bool TestConnection() {
             // The TCP probe runs first and short-circuits, so the base connection test runs only
-            // once the server port answers.
+            // once the server port answers or the probe leaves the server to it.
             return TestServerName() && base.TestConnection();
         }
 		private bool TestServerName() {
 			try {
-				// Probes the default SQL Server port only, so a named instance or a non-default
-				// port fails this check even when the database is reachable.
-				int	PortNumber = 1433;
+				// Probes the port given after a comma ("host,port"), else the default 1433. A named
+				// instance without a port and the local names "." and "(local)" need not listen on a
+				// known TCP port, so they are left to the connection test.
+				string[] hostPort = ServerName.Split(',');
+				string host = hostPort[0].Split('\\')[0].Trim();
+				if ((hostPort.Length == 1 && hostPort[0].Contains("\\")) || host == "." || host.Equals("(local)", StringComparison.OrdinalIgnoreCase)) return true;
+				int	PortNumber = hostPort.Length > 1 ? int.Parse(hostPort[1].Trim()) : 1433;
 				String MyName = Dns.GetHostName();
 				// Throws when ServerName is null or cannot be resolved; the catch below turns that
 				// into false.
-				IPAddress MyIPAddress = Dns.GetHostAddresses(ServerName)[0];           
+				IPAddress MyIPAddress = Dns.GetHostAddresses(host)[0];           
 				Socket MySock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
-				//connect to SQLServer using port 1433
-				MySock.Connect(ServerName, PortNumber);            
+				//connect to SQLServer using the port
+				MySock.Connect(host, PortNumber);            
 
 				if(MySock.Connected) MySock.Close();
 
