@@ -13,11 +13,6 @@ namespace ALROREX.Infrastructure.Module
 	/// </summary>
     public partial class ViewLogFilterManager
     {
-        public ViewLogFilterManager()
-        {
-            this.InitializeComponent();
-        }
-
         public Model.ModelFilterListGroup GetUpdatedModel()
         {
             return presenter.GetUpdatedModel();
